@@ -1,0 +1,9 @@
+namespace WelroLia.Models;
+
+/// <summary>
+/// Carries no data; the event type itself is the signal.
+/// </summary>
+public class UpdateViewModelEventArgs :  EventArgs
+{
+    
+}

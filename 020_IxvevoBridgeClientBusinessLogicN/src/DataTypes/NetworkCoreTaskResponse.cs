@@ -1,0 +1,40 @@
+using CDXCore;
+using CDXCore.Interfaces;
+
+namespace Ixvevo.Bridge.Client.BusinessLogic.NetworkBL.DataTypes;
+
+public class NetworkCoreTaskResponse : ITaskResponse
+{
+    private readonly ITaskMetaData _taskMetaData;
+    private readonly DateTime _startTime;
+    private readonly DateTime _endTime;
+    private readonly StatusId _statusId;
+    private readonly int _resultCode;
+    private readonly string _resultDescription;
+
+    public ITaskMetaData TaskMetaData => _taskMetaData;
+    public DateTime StartTime => _startTime;
+    public DateTime EndTime => _endTime;
+    public StatusId StatusId => _statusId;
+    public int ResultCode => _resultCode;
+    public string ResultDescription => _resultDescription;
+
+    /// <summary>
+    /// EndTime is taken in UTC when the response is built, so startTime should also be UTC to keep
+    /// the duration correct.
+    /// </summary>
+    public NetworkCoreTaskResponse(ITaskMetaData taskMetaData,
+        DateTime startTime,
+        StatusId status,
+        int resultCode,
+        string resultDescription)
+    {
+        _taskMetaData = taskMetaData ?? throw new ArgumentNullException(nameof(taskMetaData));
+        _startTime = startTime;
+        _endTime = DateTime.UtcNow;
+        _resultCode = resultCode;
+        // A null description becomes empty, so ResultDescription is never null.
+        _resultDescription = resultDescription ?? string.Empty;
+        _statusId = status;
+    }
+}

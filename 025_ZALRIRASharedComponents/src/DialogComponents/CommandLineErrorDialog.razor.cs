@@ -1,0 +1,7 @@
+using Microsoft.AspNetCore.Components;
+
+namespace ZALRIRA.SharedComponents.DialogComponents;
+
+public partial class CommandLineErrorDialog : ComponentBase
+{
+}

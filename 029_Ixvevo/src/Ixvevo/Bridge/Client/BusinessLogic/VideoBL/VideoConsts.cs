@@ -1,0 +1,31 @@
+namespace Ixvevo.Bridge.Client.BusinessLogic.VideoBL
+{
+    using CDXCore.BaseClasses.DiagnosticID;
+
+    public class VideoConsts
+    {
+        public enum WinDiagsVideoTestType
+        {
+            VideoMemoryFastCheck = 0,
+            VideoMemoryCheck = 1,
+            VideoPaletteCheck = 2,
+            DeadPixelCheck = 3,
+            VideoIOPortCheck = 4,
+            MediaStressTest = 5,
+        }
+
+        /// <summary>
+        /// Every video test shares this identifier; the test type enum value tells them apart.
+        /// </summary>
+        public const int WinDiagsVideoTestID = 20;
+
+        /// <summary>
+        /// The test type is stored as its integer value, so renumbering the enum changes what is
+        /// sent.
+        /// </summary>
+        public static WinDiagsVersionInfo CreateWinDiagsVersionInfo(WinDiagsVideoTestType testType)
+        {
+            return new WinDiagsVersionInfo { TestId = WinDiagsVideoTestID, TestType = (int)testType };
+        }
+    }
+}

@@ -1,0 +1,15 @@
+// ReSharper disable InconsistentNaming
+
+namespace ZALRIRA.ApiClients.Models.Enums;
+
+/// <summary>
+/// Result of trying to renew the access token with the refresh token.
+/// </summary>
+public enum RefreshStatus
+{
+	NotNeeded,
+	NoRefreshToken,
+	Blacklisted,
+	Failed,
+	Succeeded
+}

@@ -1,0 +1,126 @@
+namespace ToolFrameworkPackage
+{
+    /// <summary>
+    /// IXVEVO Product Line enumeration
+    /// </summary>
+    public enum HPProductLine
+    {
+        /// <summary>Unknown product line.</summary>
+        Unknown,
+        /// <summary>Consumer Volume Desktop - PAV/OPP</summary>
+        ConsumerVolumeDesktop_PAV_OPP,
+
+        /// <summary>Consumer Premium Desktop - Envy</summary>
+        ConsumerPremiumDesktop_Envy,
+
+        /// <summary>Gaming Desktop - OMEN/PAV Gaming/Voodoo</summary>
+        GamingDesktop_Omen_PAV_Gaming_Voodoo,
+
+        /// <summary>Volume Notebooks - PAV/OPP/Stream</summary>
+        VolumeNotebooks_PAV_OPP_Stream,
+
+        /// <summary>Consumer Chromebooks</summary>
+        ConsumerChromebooks,
+
+        /// <summary>Gaming Notebooks - OMEN/PowerPAV/Voodoo</summary>
+        GamingNotebooks_Omen_PowerPAV_Voodoo,
+
+        /// <summary>Consumer Premium Notebooks - Spectre/Envy</summary>
+        ConsumerPremiumNotebooks_Spectre_Envy,
+
+        /// <summary>Commercial Notebooks</summary>
+        CommercialNotebook,
+
+        /// <summary>Commercial Desktops</summary>
+        CommercialDesktop,
+
+        /// <summary>Workstation Desktops</summary>
+        WorkstationDesktop,
+
+        /// <summary>Thin Client Desktops</summary>
+        ThinClientDesktop,
+
+        /// <summary>RPOS Desktop</summary>
+        RPOSDesktop,
+
+        /// <summary>RPOS Mobile</summary>
+        RPOSMobile,
+
+        /// <summary>Consumer Notebook - Create</summary>
+        Consumer_Notebook_Create,
+
+        /// <summary>Consumer Gaming System</summary>
+        Consumer_Gaming_System
+    }
+
+    /// <summary>
+    /// IXVEVO Family Classification enumeration
+    /// </summary>
+    public enum HPFamilyClass
+    {
+        /// <summary>Unknown family classification.</summary>
+        Unknown,
+        /// <summary>Consumer products</summary>
+        Consumer,
+
+        /// <summary>Commercial products</summary>
+        Commercial,
+
+        /// <summary>Workstation products</summary>
+        Workstation,
+
+        /// <summary>Retail Point of Sale products</summary>
+        RPOS
+    }
+
+    /// <summary>
+    /// IXVEVO Computer Type enumeration
+    /// </summary>
+    public enum HPComputerType
+    {
+        /// <summary>Unknown computer type.</summary>
+        Unknown,
+        /// <summary>Desktop computer</summary>
+        Desktop,
+        /// <summary>Notebook/Laptop computer</summary>
+        Notebook,
+        /// <summary>All-in-One computer</summary>
+        AllInOne
+    }
+
+    /// <summary>
+    /// Interface for IXVEVO Product Family detection and information
+    /// </summary>
+    public interface IHpProductFamily
+    {
+        /// <summary>
+        /// IXVEVO Product Line
+        /// </summary>
+        HPProductLine ProductLine { get; }
+
+        /// <summary>
+        /// IXVEVO Family Classification
+        /// </summary>
+        HPFamilyClass FamilyClass { get; }
+
+        /// <summary>
+        /// IXVEVO Computer Type
+        /// </summary>
+        HPComputerType ComputerType { get; }
+
+        /// <summary>
+        /// IXVEVO Product family code string
+        /// </summary>
+        string FamilyCodeString { get; }
+
+        /// <summary>
+        /// Indicates device has IXVEVO specific BIOS
+        /// </summary>
+        bool IsCybeZo { get; }
+
+        /// <summary>
+        /// Device is a IXVEVO Business Product
+        /// </summary>
+        bool IsBusinessProduct { get; }
+    }
+}

@@ -1,0 +1,23 @@
+namespace ToolFrameworkPackage
+{
+    /// <summary>
+    /// Product family categories a machine can belong to.
+    /// </summary>
+    public enum FamilyTypeEnumerator
+    {
+        CommercialNoteBook,
+        ConsumerNotebook,
+        Gaming,
+        Perseus,
+        Other,
+        Consumer,
+        Workstation
+    }
+    public interface IWmiManager
+    {
+        /// <summary>
+        /// Query access shared by callers.
+        /// </summary>
+        IWmi WmiHandle { get; }
+    }
+}

@@ -1,0 +1,14 @@
+using Mastiff.Api.Models;
+using ZALRIRA.SharedLocalizer;
+using ZALRIRA.SharedComponents.ApplicationSpecific.CommunityComponents;
+using ZALRIRA.SharedLib.Enums;
+using ZALRIRA.SharedLib.Interfaces.State;
+using ZALRIRA.SharedLib.Interfaces.Services;
+using ZALRIRA.SharedLib.JsInterop;
+using ZALRIRA.StandardSkin.Components.MainPageComponents.DeviceCheckTab;
+using ZALRIRA.StandardSkin.Components.RelatedProductsComponents;
+using Localization;
+using Microsoft.AspNetCore.Components;
+using Microsoft.AspNetCore.Components.Rendering;
+using Microsoft.JSInterop;
+using ToolFrameworkPackage;

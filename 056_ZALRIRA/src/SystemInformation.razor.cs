@@ -1,0 +1,16 @@
+using ZALRIRA.SharedLocalizer;
+using ZALRIRA.SharedComponents.ApplicationSpecific.BiosFirmwareComponents;
+using ZALRIRA.SharedComponents.ApplicationSpecific.ImageAssistantComponents;
+using ZALRIRA.SharedComponents.ApplicationSpecific.SystemProfileComponents;
+using ZALRIRA.SharedComponents.ApplicationSpecific.UefiDiagnoticsComponents;
+using ZALRIRA.SharedComponents.ApplicationSpecific.WarrantyStatusComponents;
+using ZALRIRA.SharedLib.Enums;
+using ZALRIRA.SharedLib.Interfaces.State;
+using ZALRIRA.SharedLib.Interfaces.Services;
+using ZALRIRA.StandardSkin.Components.MainPageComponents.SystemInformationTab;
+using ZALRIRA.StandardSkin.Components.RelatedProductsComponents;
+using Localization;
+using Microsoft.AspNetCore.Components;
+using Microsoft.AspNetCore.Components.Rendering;
+using ToolFrameworkPackage;
+using Mastiff.Api.Models;

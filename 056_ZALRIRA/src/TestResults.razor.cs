@@ -1,0 +1,15 @@
+using Mastiff.Api.Models;
+using ZALRIRA.SharedLocalizer;
+using ZALRIRA.SharedComponents.ApplicationSpecific.CommunityComponents;
+using ZALRIRA.SharedLib.Enums;
+using ZALRIRA.SharedLib.Interfaces.State;
+using ZALRIRA.SharedLib.Interfaces.Services;
+using ZALRIRA.StandardSkin.Components.MainPageComponents.TestResultsTab;
+using ZALRIRA.StandardSkin.Components.RelatedProductsComponents;
+using ZALRIRA.StandardComponents.CarouselComponents;
+using Localization;
+using Microsoft.AspNetCore.Components;
+using Microsoft.AspNetCore.Components.Rendering;
+using Microsoft.JSInterop;
+using ZALRIRA.SharedLib.JsInterop;
+using ToolFrameworkPackage;

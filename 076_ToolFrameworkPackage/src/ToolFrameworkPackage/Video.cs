@@ -1,0 +1,20 @@
+using System.Windows;
+using System.Management;
+using System.ComponentModel;
+
+namespace ToolFrameworkPackage
+{
+    public class Video
+    {
+        /// <summary>
+        /// GroupName always mirrors GPUDevice, so setting GPUDevice also changes the group this
+        /// adapter falls under.
+        /// </summary>
+        public string GroupName { get { return this.GPUDevice; } }
+
+        [Localizable(false)] public string GPUDevice { get; set; } = string.Empty;
+        [Localizable(false)] public string DriverVersion { get; set; } = string.Empty;
+
+        public Video() { }
+    }
+}

@@ -1,0 +1,20 @@
+using ToolFrameworkPackage;
+
+namespace Fakes
+{
+    class HpProductFamily : IHpProductFamily
+    {
+        public HPProductLine ProductLine => HPProductLine.Notebook;
+
+        public HPFamilyClass FamilyClass => HPFamilyClass.OMEN;
+
+        public HPComputerType ComputerType => HPComputerType.Laptop;
+
+        /// <summary>
+        /// The argument is ignored; every instance reports identical fixed family values.
+        /// </summary>
+        public HpProductFamily(string x)
+        {
+        }
+    }
+}

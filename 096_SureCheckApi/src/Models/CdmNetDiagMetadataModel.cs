@@ -1,0 +1,23 @@
+namespace SureCheckApi.Models
+{
+    /// <summary>
+    /// Network test metadata, extending the shared result fields.
+    /// </summary>
+    public class CdmNetDiagMetadataModel : ResultMetaDataModel
+    {
+        public ToolName TestName { get; set; }
+
+        public bool FrameworkCancelledTest { get; set; }
+
+        /// <summary>
+        /// ToolNames of the various tools.
+        /// </summary>
+        public enum ToolName
+        {
+            /// <summary>
+            /// Fixed number that identifies this tool; do not renumber it.
+            /// </summary>
+            NetworkTest = 3840
+        }
+    }
+}

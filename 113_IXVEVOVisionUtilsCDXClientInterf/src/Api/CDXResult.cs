@@ -1,0 +1,26 @@
+using IXVEVO.Vision.Utils.CDXClientInterface.Api.Interfaces;
+
+namespace IXVEVO.Vision.Utils.CDXClientInterface.Api
+{
+    public class CDXResult : ICDXResult
+    {
+        private bool _isSuccess;
+        private string _detail;
+
+        public bool IsSuccess => _isSuccess;
+        public string Detail => _detail;
+
+        public CDXResult(bool isSuccess, string detail)
+        {
+            _isSuccess = isSuccess;
+            _detail = detail;
+        }
+
+        public string ToLogResults(string testName = "") => $"{testName} - {(IsSuccess ? CDXLogMessages.Pass : CDXLogMessages.Fail)}\n{Detail}";
+
+        public override string ToString()
+        {
+            return ToLogResults();
+        }       
+    }
+}

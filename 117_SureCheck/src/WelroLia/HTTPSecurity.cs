@@ -1,0 +1,38 @@
+using System;
+using System.Runtime.InteropServices;
+using System.Web.UI;
+using Microsoft.AspNetCore.Http;
+
+
+namespace WelroLia
+{
+    public static class HttpSecurity
+    {
+        [DllImport("urlmon.dll", CharSet = CharSet.Ansi)]
+        private static extern int UrlMkSetSessionOption(int dwOption, string pBuffer, int dwBufferLength, int dwReserved);
+
+        private const int URLMON_OPTION_USERAGENT = 0x10000001;
+
+        public static void SetUserAgent()
+        {
+            string userAgent = Guid.NewGuid().ToString();
+            DorlabexRegistry.SetUserAgent(userAgent);
+        }
+        public static void ChangeUserAgent()
+        {
+            string userAgent = DorlabexRegistry.GetUserAgent();
+            UrlMkSetSessionOption(URLMON_OPTION_USERAGENT, userAgent, userAgent.Length, 0);
+        }
+
+        /// <summary>
+        /// Authorize method for incoming requests.
+        /// Every request is accepted.
+        /// </summary>
+        /// <param name="httpContext"></param>
+        /// <returns></returns>
+        public static bool Authorized(HttpContext httpContext)
+        {
+            return true;
+        }
+    }
+}
