@@ -9,8 +9,6 @@ using System.Reflection;
 using System.Security.AccessControl;
 using System.Security.Principal;
 using Detect_EMUBatteryRecallv2;
-using Detect_EMUBatteryRecallv2.Weasel;
-using Detect_EMUBatteryRecallv2.Constants;
 
 namespace BatteryTest
 {
@@ -90,9 +88,9 @@ namespace BatteryTest
         private uint LastPercentComplete = 0xFF;
 
         /// <summary>
-        /// Holds at most two documents, unlike the three-slot arrays used in Main.
+        /// One document per battery slot, like the three-slot arrays used in Main.
         /// </summary>
-        private XmlDocument[] TestBatteryXmlData = new XmlDocument[2];
+        private XmlDocument[] TestBatteryXmlData = new XmlDocument[3];
 
         #region Declarations
         /// <summary>
@@ -434,7 +432,7 @@ namespace BatteryTest
 
                     // Recall detection fills systemInfo, which the dump uses for the Recalled node
                     // and the state test receives as an argument.
-                    var systemInfo = new HP.BRCU.SystemInfo();
+                    var systemInfo = new IXVEVO.BRCU.SystemInfo();
                     var dll = new EBR2_DET();
                     dll.runDetection(ref systemInfo);
 

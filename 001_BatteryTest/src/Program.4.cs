@@ -6,9 +6,6 @@ using System.Linq;
 using System.Windows.Forms;
 using System.Threading;
 using Microsoft.Win32;
-using IXVEVO.CynotroToolsWmiLib;
-using IXVEVO.SSM;
-using IXVEVO.Trace;
 using System.IO;
 using System.Security.Principal;
 

@@ -36,7 +36,7 @@ namespace BatteryTest
             }
 
             //Is Charge Control Supported. If not Error out.
-            if (ChargeControlSupported == ChargeControlSupport.ChargeControlNotSupported)
+            if (ChargeControlSupported == ChargeControlSupport.NotSupported)
             {
                 HandleTestError("Charge Control is not supported, test only available with a single battery.", BatteryTestErrorCodes.ERROR_CHARGETEST_MULTICHARGE_REQUIRED);
                 return false;

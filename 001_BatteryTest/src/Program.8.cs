@@ -3,6 +3,8 @@ using System.Linq;
 using System.Xml;
 using System.Management;
 using System.Runtime.InteropServices.ComTypes;
+using ClassLibraryCommon;
+using OSDataCapture;
 
 namespace BatteryTest
 {
@@ -183,11 +185,11 @@ namespace BatteryTest
                                 
                                 //Check for charge status
                                 BatteryData[i].BatteryCharge = false;
-                                // A Supported state always allows charging. An Undefined state
+                                // A Supported state always allows charging. A NotSupported state
                                 // allows it only when the reported current is positive. A Failed
                                 // state never allows it.
                                 if (ChargeControlSupported == ChargeControlSupport.Supported ||
-                                    (ChargeControlSupported == ChargeControlSupport.Undefined
+                                    (ChargeControlSupported == ChargeControlSupport.NotSupported
                                         &&
                                         (BatteryInfo[i].Current > 0) // Charging
                                     )
@@ -427,7 +429,7 @@ namespace BatteryTest
                                     else if (batHealthMan == BAT_HEALTH_MAN_OPTIONS.BAT_MAX_HEALTH) {
                                         WriteDebugLogs("Battery" + i + ": Charged to " + ((BatteryData[i].RemainingCapacity * 100) / (BatteryInfo[i].FullChargeCapacity)) + "% and current is " + (BatteryInfo[i].Current) + "mA. Health Manager is set in BIOS to 75% ~ 80% Maximize my battery health.");
                                     }
-                                    else if (batHealthMan == BAT_HEALTH_MAN_OPTIONS.BAT_DURATION) {
+                                    else if (batHealthMan == BAT_HEALTH_MAN_OPTIONS.BAT_MAX_DUR) {
                                         WriteDebugLogs("Battery" + i + ": Charged to " + ((BatteryData[i].RemainingCapacity * 100) / (BatteryInfo[i].FullChargeCapacity)) + "% and current is " + (BatteryInfo[i].Current) + "mA. Health Manager is set in BIOS to 95% ~ 100% Maximize my battery duration.");
                                     }
 
@@ -737,7 +739,7 @@ namespace BatteryTest
                     BattLowTemp[i] = false;
                 }
 
-                ManagementObjectSearcher searcher   = new ManagementObjectSearcher("root\\IXVEVO\\InstrumentedBIOS", "SELECT * FROM HP_BIOSSetting where Name='Batt_LTemp'");
+                ManagementObjectSearcher searcher   = new ManagementObjectSearcher("root\\HP\\InstrumentedBIOS", "SELECT * FROM HP_BIOSSetting where Name='Batt_LTemp'");
                 ManagementObjectCollection searchCollection = searcher.Get();
 
                 // With several matching objects, only the last value is kept. A blank value on any

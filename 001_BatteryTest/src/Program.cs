@@ -115,7 +115,16 @@ namespace BatteryTest
             e_ERROR = 1, //General error
             e_INVALID_PARAMETER = 2,
             e_NOT_IMPLEMENTED = 4,
+            e_NOT_SUPPORTED = 3,
             e_GENERAL_EXCEPTION = 5,
+            // Firmware (BIOS) command failures carry the firmware code.
+            e_BIOS_INVALID_COMMAND_PARAM = 0x06,
+            e_INVALID_HP_SIGNATURE = 0x07,
+            e_BIOS_BATTERY_NOT_PRESENT = 0x34,
+            e_BIOS_BATTERY_CONTROLLER_OPERATION_IN_PROGRESS = 0x36,
+            e_BIOS_BATTERY_NOT_COMMUNICATING = 0x37,
+            Success = e_OK,
+            ReturnCode_SUCCESS = e_OK,
             /// <summary>
             /// The unchecked cast gives int.MinValue. The members after it count up from there:
             /// e_NR_MINUS1_PARAM is base + 1, and so on up to e_OUT_OF_MEMORY at base + 7.
@@ -130,21 +139,10 @@ namespace BatteryTest
             e_OUT_OF_MEMORY
         };
 
-        //Service enum result for charge test
-        private enum ChargeControlSupport
-        {
-            //Not Support Charge Control.
-            NonChargeControl = -1,
-            // Support Charge Control.only Health Mangent.
-            SupportChargeControl = 0,
-            // Support Charge Control. Charge and Health Mangent.
-            SupportFullChargeControl = 1
-        }
-
         /// <summary>
-        /// This stays at NonChargeControl until support is determined.
+        /// This stays at NotSupported until support is determined.
         /// </summary>
-        private ChargeControlSupport ChargeControlSupported = ChargeControlSupport.NonChargeControl;
+        private ChargeControlSupport ChargeControlSupported = ChargeControlSupport.NotSupported;
         private UInt32 SystemBatterySupport = 0;
         private String XMLDirectory = null;
         private String BatteryXMLDirectory = null;
@@ -171,10 +169,9 @@ namespace BatteryTest
         // Test Input Data Variables
         private String TestInputFile = null;
         private Boolean TestACStatus = false;
-        private ChargeControlSupport TestChargeControl = ChargeControlSupport.NonChargeControl;
+        private ChargeControlSupport TestChargeControl = ChargeControlSupport.NotSupported;
 
-        public enum ChargeTestStates { Charge = 0, SoftLimit, HardLimit, Discharge, Rest, Restart, Disable, Done, Error };
-        private ChargeTestStates CurrentState = ChargeTestStates.Charge;
+        private ChargeTestStates CurrentState = ChargeTestStates.InitialState;
         /// <summary>
         /// This stays 255 unless -batteryindex is given.
         /// </summary>

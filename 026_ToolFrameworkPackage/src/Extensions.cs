@@ -2,7 +2,7 @@ using System.Reactive;
 
 namespace ToolFrameworkPackage
 {
-    public static class Extensions
+    public static partial class Extensions
     {
         /// <summary>
         /// This has to be here as it uses ToolLoader.

@@ -1,4 +1,4 @@
-using ToolFrameworkPackage.Core;
+using ToolFrameworkPackage;
 
 namespace ToolFrameworkPackage
 {

@@ -1,16 +1,16 @@
 using ExtensionMethods;
-using ZALRIRA.System.Session.Abstractions;
-using ZALRIRA.Framework.Tool;
+using ToolFrameworkPackage;
+using ToolFrameworkPackage;
 using System.Reactive.Subjects;
 using System.Xml.Serialization;
 using App.Text;
-using ZALRIRA.Framework.Tool.Abstractions;
-using SystemInfo = Zalrira.System.SystemInformation.SystemInfo;
-using ToolContext = ZALRIRA.Framework.Tool.ToolContext;
+using ToolFrameworkPackage;
+using SystemInfo = ToolFrameworkPackage.SystemInfo;
+using ToolContext = ToolFrameworkPackage.ToolContext;
 
 namespace ToolFrameworkPackage;
 
-public class ToolFramework : IToolFramework, IException, IDisposable
+public partial class ToolFramework : IToolFramework, IException, IDisposable
 {
    #region Private members
 

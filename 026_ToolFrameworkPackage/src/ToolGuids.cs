@@ -1,7 +1,7 @@
 using System;
 using System.Collections.Generic;
 using App.Text;
-using ZALRIRA.Tool.Abstractions;
+using ToolFrameworkPackage;
 
 namespace ToolFrameworkPackage
 {

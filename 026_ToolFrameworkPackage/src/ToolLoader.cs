@@ -1,14 +1,14 @@
-using ZALRIRA.FrameworkAbstractions;
-using ZALRIRA.Loggers;
+using ToolFrameworkPackage;
+using ToolFrameworkPackage;
 using System.Collections.Concurrent;
 using System.Diagnostics;
 using System.Reflection;
 using System.Runtime.Versioning;
-using ZALRIRA.System;
+using ToolFrameworkPackage;
 using App.Text;
-using static ZALRIRA.SystemAbstractions.ISystemConstants;
-using static ZALRIRA.Loggers.Abstractions.ILoggerConstants;
-using static ZALRIRA.Tools.Abstractions.IToolConstants;
+using ToolFrameworkPackage;
+using ToolFrameworkPackage;
+using ToolFrameworkPackage;
 
 namespace ToolFrameworkPackage;
 

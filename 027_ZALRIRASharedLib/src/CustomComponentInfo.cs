@@ -1,4 +1,4 @@
-using ZALRIRA.Interfaces;
+using Interfaces;
 
 public class CustomComponentInfo : ICustomComponentInfo
 {

@@ -2,7 +2,7 @@ using System;
 using System.Threading.Tasks;
 using Newtonsoft.Json;
 using System.IO;
-using ZALRIRA.SystemAbstractions;
+using ToolFrameworkPackage;
 
 namespace ToolFrameworkPackage
 {

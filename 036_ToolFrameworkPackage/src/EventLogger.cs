@@ -21,23 +21,38 @@ namespace ToolFrameworkPackage
 				eventLog.WriteEvent(eventInstance, messages);
 			}
 		}
-		public virtual Task InformationAsync(string source, EventLoggerInstanceId instanceId, object[] data)
+		public virtual Task InformationAsync(string source, EventLoggerInstanceId instanceId, params object[] data)
 		{
 			return WriteEventAsync(source, EventLogEntryType.Information, instanceId, data);
 		}
 
-		public virtual Task WarningAsync(string source, EventLoggerInstanceId instanceId, object[] data)
+		public virtual Task WarningAsync(string source, EventLoggerInstanceId instanceId, params object[] data)
 		{
 			return WriteEventAsync(source, EventLogEntryType.Warning, instanceId, data);
 		}
 
-		public virtual Task ErrorAsync(string source, EventLoggerInstanceId instanceId, object[] data)
+		public virtual Task ErrorAsync(string source, EventLoggerInstanceId instanceId, params object[] data)
 		{
 			return WriteEventAsync(source, EventLogEntryType.Error, instanceId, data);
 		}
 
+		public void Information(string source, EventLoggerInstanceId instanceId, params object[] data)
+		{
+			InformationAsync(source, instanceId, data).Wait();
+		}
+
+		public void Warning(string source, EventLoggerInstanceId instanceId, params object[] data)
+		{
+			WarningAsync(source, instanceId, data).Wait();
+		}
+
+		public void Error(string source, EventLoggerInstanceId instanceId, params object[] data)
+		{
+			ErrorAsync(source, instanceId, data).Wait();
+		}
+
 		//This is asynch because of the timeout when first cretaing the event log source.
-		async Task WriteEventAsync(string source, EventLogEntryType type, EventLoggerInstanceId instanceId, object[] data)
+		async Task WriteEventAsync(string source, EventLogEntryType type, EventLoggerInstanceId instanceId, params object[] data)
 		{
 			try
 			{

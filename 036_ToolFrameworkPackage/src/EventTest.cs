@@ -3,9 +3,9 @@ using System.Collections.Generic;
 using System.Linq;
 using System.Net.Mail;
 using System.Net.NetworkInformation;
-using Ixvevo.Bridge.Client.BusinessLogic.BatteryBL;
-using Ixvevo.Bridge.Client.BusinessLogic.CommonBL;
-using ZALRIRA.Tool.Abstractions;
+using ToolFrameworkPackage;
+using ToolFrameworkPackage;
+using ToolFrameworkPackage;
 
 namespace ToolFrameworkPackage {
     public abstract class MultiEventTest<E0> : EventTestBase

@@ -4,7 +4,7 @@ namespace ToolFrameworkPackage
     using IXVEVO.Vision.Utils.CDXClientInterface.Api.Interfaces;
     using System;
 
-    public static class Extensions
+    public static partial class Extensions
     {
         private const string seperator = "\r\n";
 

@@ -197,8 +197,9 @@ namespace ToolFrameworkPackage
 			OfficialBiosDiags,
 			DebugBiosDiags,
       OfficialWindows,
-      DebugWindows
-    }
+      DebugWindows,
+			PSG = 6,
+}
 
 		/// <summary>
 		/// Returns the number only when it parses and lies between 0 and 9. Anything else,

@@ -29,7 +29,8 @@ public enum NPUManufacturer
     Intel,
     Qualcomm,
     AMD,
-    Nvidia
+    Nvidia,
+    Unknown = 4,
 }
 
 public enum WiFi_Preconditions
@@ -76,5 +77,6 @@ public enum _NDIS_PHYSICAL_MEDIUM : uint
     /// <summary>
     /// Range checks should treat values at or above this as invalid.
     /// </summary>
-    NdisPhysicalMediumMax // Not a real physical type, defined as an upper-bound
+    NdisPhysicalMediumMax, // Not a real physical type, defined as an upper-bound
+    NdisPhysicalMedium802_11 = NdisPhysicalMediumNative802_11,
 }

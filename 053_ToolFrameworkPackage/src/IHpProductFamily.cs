@@ -50,7 +50,23 @@ namespace ToolFrameworkPackage
         Consumer_Notebook_Create,
 
         /// <summary>Consumer Gaming System</summary>
-        Consumer_Gaming_System
+        Consumer_Gaming_System,
+        UnKnown = Unknown,
+        EliteBook840Rev10 = 1000,
+        ElitePad1000 = 1001,
+        HP15G1 = 1002,
+        HP15v = 1003,
+        Omen15v = 1004,
+        PrDesktop6000ProBusiness = 1005,
+        PrDesktop6000ProBusinessSFF = 1006,
+        PrNB255Price = 1007,
+        PrNB450G6Business = 1008,
+        ProBook6565b = 1009,
+        WP255G1 = 1010,
+        Z800 = 1011,
+        ZBook15x = 1012,
+        ZBook17 = 1013,
+        ZBookStudio = 1014,
     }
 
     /// <summary>
@@ -70,7 +86,17 @@ namespace ToolFrameworkPackage
         Workstation,
 
         /// <summary>Retail Point of Sale products</summary>
-        RPOS
+        RPOS,
+        UnKnown = Unknown,
+        Legacy = 5,
+        W = 6,
+        Gozer = 7,
+        Zeta = 8,
+        Foster = 9,
+        OMEN = 10,
+        NotebookSensor = 11,
+        Legacy_Legacy_Business = 12,
+        Legacy_Legacy_Workstation_1stGen = 13,
     }
 
     /// <summary>
@@ -85,7 +111,12 @@ namespace ToolFrameworkPackage
         /// <summary>Notebook/Laptop computer</summary>
         Notebook,
         /// <summary>All-in-One computer</summary>
-        AllInOne
+        AllInOne,
+        UnKnown = Unknown,
+        AiO = AllInOne,
+        Laptop = Notebook,
+        Tablet = 4,
+        Consumer = 5,
     }
 
     /// <summary>

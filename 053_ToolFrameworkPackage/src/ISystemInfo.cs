@@ -166,6 +166,10 @@ namespace ToolFrameworkPackage
         /// </summary>
         Task<IInstanceDictionary<IHdd>> HardDriveTask { get; set; }
 
+        string GPUDevice { get; }
+
+        string CPUsDetected { get; }
+
         /// <summary>
         /// Gets the collection of optical drive (CD/DVD/Blu-ray) information.
         /// </summary>

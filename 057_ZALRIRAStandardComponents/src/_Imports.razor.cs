@@ -8,20 +8,9 @@ using Microsoft.AspNetCore.Components.Web.Virtualization;
 using Microsoft.JSInterop;
 using ZALRIRA.StandardComponents;
 using ZALRIRA.StandardComponents.AnimatedComponents;
-using ZALRIRA.StandardComponents.DisplayComponents;
-using ZALRIRA.StandardComponents.ErrorComponents;
-using ZALRIRA.StandardComponents.EventComponents;
-using ZALRIRA.StandardComponents.FormComponents;
-using ZALRIRA.StandardComponents.LayoutComponents;
-using ZALRIRA.StandardComponents.LoadComponents;
-using ZALRIRA.StandardComponents.MediaComponents;
 using ZALRIRA.StandardComponents.NavMenuComponents;
-using ZALRIRA.StandardComponents.ReflectionComponents;
-using ZALRIRA.StandardComponents.SearchComponents;
 using ZALRIRA.StandardComponents.TimeComponents;
 using ZALRIRA.StandardComponents.ToastComponents;
-using ZALRIRA.StandardComponents.TreeComponents;
-using ZALRIRA.StandardComponents.ValidationComponents;
 
 namespace ZALRIRA.StandardComponents
 {

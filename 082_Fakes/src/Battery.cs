@@ -29,5 +29,7 @@ namespace Fakes
 			// Sends a null sender and empty args. Nothing happens when no handler is attached.
 			Event?.Invoke(null, new BatteryEventArgs());
 		}
+
+		public bool Compare(IBattery other) => SerialNumber == other?.SerialNumber;
 }
 }

@@ -39,5 +39,8 @@ namespace Fakes
 		public uint BytesPerSector { get; set; }
 		public int DeviceId { get; set; }
 		public int? WearLevelingCountRemaining { get; set; }
+		public string PhysicalDrive { get; set; } = @"\\.\PhysicalDrive0";
+
+		public bool Compare(IHdd other) => SerialNumber == other?.SerialNumber;
 }
 }

@@ -27,7 +27,7 @@ namespace Fakes
 		/// here.
 		/// </summary>
 		Task<IHistory?> IInitialize<IHistory>.Initialize() => Task.FromResult<IHistory?>(new History());
-		IEnumerable<HistoryRecord> IHistory.LogReading(IEnumerable<ITestResult> tools, ISessionContext session) => Enumerable.Empty<HistoryRecord>();
+		Task<IEnumerable<HistoryRecord>> IHistory.LogReading(IEnumerable<ITestResult> tools, ISessionContext session) => Task.FromResult(Enumerable.Empty<HistoryRecord>());
 		public void DeleteRecords() { }
 }
 }

@@ -9,6 +9,9 @@ namespace Fakes
         public HPFamilyClass FamilyClass => HPFamilyClass.OMEN;
 
         public HPComputerType ComputerType => HPComputerType.Laptop;
+        public string FamilyCodeString => "DEFAULT";
+        public bool IsCybeZo => false;
+        public bool IsBusinessProduct => false;
 
         /// <summary>
         /// The argument is ignored; every instance reports identical fixed family values.

@@ -17,5 +17,8 @@ namespace Fakes
 		public string PartNumber { get; set; } = "HP37D4U1S8ME-8XR";
 		public string SerialNumber { get; set; } = "37EC80F8";
 		public string TypeDetail { get; set; } = "Synchronous";
+		public ushort? ClockSpeed { get; set; } = 3200;
+
+		public bool Compare(IMemoryDimm other) => SerialNumber == other?.SerialNumber;
 }
 }

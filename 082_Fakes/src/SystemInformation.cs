@@ -33,6 +33,7 @@ namespace Fakes
         public string BiosDate { get; set; } = "09/17/2020";
         public string BiosRevision { get; set; } = "B.31";
         public string SerialNumber { get; set; } = "8CG137G0HL";
+        public string BaseBoardSerialNumber { get; set; } = "PXXXXX";
         public string AssetTag { get; set; } = "AssetTag";
         public string OperatingSystemImage { get; set; } = "OperatingSystemImage";
         public string InstalledOSVersion { get; set; } = "10.0.22000";

@@ -31,6 +31,8 @@ namespace Fakes
         /// <summary>
         /// Messages are not retained; this returns a new empty list.
         /// </summary>
+        public IEnumerable<ITraceData> AsEnumerable() => ToList();
+
         public IEnumerable<ITraceData> ToList()
         {
             return new List<ITraceData>();

@@ -93,4 +93,14 @@ public enum EventLoggerInstanceId : long
     UserInteractionTestExperienceFinished      = 607,
     WarrantyStatus                             = 134,
     TelemetryRecord                            = 134,
+
+    ParallelLoaderId = 161,
+
+    Ceement = 134,
+
+    HpcmInformationalEvent = 162,
+
+    HpcmDiagnosticsEvent = 163,
+
+    EventLogWriteFailure = 151,
 }

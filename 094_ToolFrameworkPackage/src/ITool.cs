@@ -83,4 +83,8 @@ public interface ITool
     bool ExCancel();
 
     bool ExAbort();
+
+    bool Install(IToolContext context);
+
+    bool Uninstall(IToolContext context);
 }

@@ -1,4 +1,4 @@
-using ZALRIRA.Tool.Abstractions;
+using ToolFrameworkPackage;
 using System;
 using System.Linq;
 

@@ -1,4 +1,4 @@
-using Tool;
+using ToolFrameworkPackage;
 using System;
 using System.Collections.Generic;
 using System.Threading.Tasks;

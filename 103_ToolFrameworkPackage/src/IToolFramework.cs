@@ -154,5 +154,14 @@ namespace ToolFrameworkPackage
         BackgroundInit<IHistory> History { get; set; }
 
         ITrace Trace { get; }
+
+        void FirePreInstall(ITool tool, State state);
+
+        void FireInstallCompleted(ITool tool, State state);
+
+        void FirePreUninstall(ITool tool, State state);
+
+        void FireUninstallCompleted(ITool tool, State state);
+
     }
 }

@@ -26,7 +26,7 @@ namespace ToolFrameworkPackage
         /// <summary>
         /// Concurrent so tool contexts can be added and read from several threads at once.
         /// </summary>
-        ConcurrentDictionary<IToolContextKey, ZALRIRA.Tool.Abstractions.IToolContext> ToolContextDictionary { get; }
+        ConcurrentDictionary<IToolContextKey, IToolContext> ToolContextDictionary { get; }
 
         /// <summary>
         /// Loads Tools

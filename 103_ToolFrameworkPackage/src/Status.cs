@@ -1,6 +1,6 @@
 using System;
 using System.Collections.Generic;
-using ZALRIRA.Tool.Abstractions;
+using ToolFrameworkPackage;
 
 namespace ToolFrameworkPackage {
     public class Status {

@@ -28,6 +28,12 @@ namespace ToolFrameworkPackage
             CSO = cso;
         }
 
+        public Task WriteLog(IEnumerable<EventLogEntryBase> records)
+        {
+            WriteLog(records.OfType<HistoryRecord>());
+            return Task.CompletedTask;
+        }
+
         public void WriteLog( IEnumerable<HistoryRecord> records )
         {
             StringBuilder builder = new StringBuilder();
@@ -90,14 +96,14 @@ namespace ToolFrameworkPackage
             }
 
             string output = builder.ToString();
-            platform.WriteLogFile( output, CSO, ".csv" );
+            platform.WriteLogFile( output, CSO, platformInfo.SerialNumber, platformInfo.BiosVersion, ".csv" );
 
             // Hash is over the UTF-8 bytes of the exact text written, as 32 uppercase hex digits,
             // e.g. "D41D8CD9...".
             using (MD5 md5 = MD5.Create())
             {
                 byte[] hash = md5.ComputeHash(Encoding.UTF8.GetBytes(output));
-                platform.WriteLogFile(BitConverter.ToString(hash).Replace("-", string.Empty), CSO, ".csv.md5");
+                platform.WriteLogFile(BitConverter.ToString(hash).Replace("-", string.Empty), CSO, platformInfo.SerialNumber, platformInfo.BiosVersion, ".csv.md5");
             }
         }
     }

@@ -2,7 +2,7 @@ using System;
 using System.Linq;
 using System.Xml.Linq;
 
-using Diagnostics.Logging.EventLog;
+using ToolFrameworkPackage;
 
 using Newtonsoft.Json;
 using Newtonsoft.Json.Linq;

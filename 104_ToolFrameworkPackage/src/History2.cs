@@ -13,12 +13,12 @@ using Serilog;
 using Serilog.Events;
 using ToolFrameworkPackage;
 using App.Text;
-using ZALRIRA.Logger.Abstractions;
-using ToolFramework.Abstractions;
-using ZALRIRA.Framework.Abstractions;
-using ZALRIRA.Abstractions.Compliance;
-using ZALRIRA.DiagFoundation.Abstractions;
-using ToolFramework.Services.Logging.DummyWriter;
+using ToolFrameworkPackage;
+using ToolFrameworkPackage;
+using ToolFrameworkPackage;
+using ToolFrameworkPackage;
+using ToolFrameworkPackage;
+using ToolFrameworkPackage;
 
 namespace ToolFrameworkPackage
 {
@@ -315,7 +315,7 @@ namespace ToolFrameworkPackage
                         result.Id,
                         testResultErrorCode,
                         systemInfo.SerialNumber,
-                        timestamp: result.StartTime);
+                        testDate: result.StartTime);
 
                     // The failure ID and error code are replaced only by a valid warranty;
                     // otherwise the defaults set at creation remain.

@@ -4,7 +4,7 @@ using Newtonsoft.Json.Linq;
 using System.Diagnostics;
 using System.Diagnostics.Eventing.Reader;
 using System.Runtime.Versioning;
-using ToolFramework;
+using ToolFrameworkPackage;
 
 namespace ToolFrameworkPackage
 {
@@ -84,16 +84,16 @@ namespace ToolFrameworkPackage
                     logMessage = ToJson(record);
                     record.MetaData = jObject;
                     
-                    await errorLogger.InformationAsync(recordNotificationSource, 408, $"{StringTable.GetText147()}{record.Id}{StringTable.GetText148()}");
+                    await errorLogger.InformationAsync(recordNotificationSource, (EventLoggerInstanceId)408, $"{StringTable.GetText147()}{record.Id}{StringTable.GetText148()}");
                 }
 
                 string[] args = new[] { logMessage };
-                await errorLogger.InformationAsync(recordSource, 406, args);
+                await errorLogger.InformationAsync(recordSource, (EventLoggerInstanceId)406, args);
             }
             catch (Exception ex)
             {
                 EventLogger errorLogger = new EventLogger(recordLogname);
-                await errorLogger.ErrorAsync(recordNotificationSource, 408, $"{Constants.FailedToWriteToRecordLog}{ex.Message}");
+                await errorLogger.ErrorAsync(recordNotificationSource, (EventLoggerInstanceId)408, $"{Constants.FailedToWriteToRecordLog}{ex.Message}");
             }
         }
 
@@ -178,7 +178,7 @@ namespace ToolFrameworkPackage
                 EventLogger errorLogger = new EventLogger(recordLogname);
                 // The error write is not awaited so that this synchronous conversion can still
                 // return null and let the caller skip the event.
-                _ = errorLogger.ErrorAsync(recordNotificationSource, 407, ex.Message);
+                _ = errorLogger.ErrorAsync(recordNotificationSource, (EventLoggerInstanceId)407, ex.Message);
                 return null;
             }
         }

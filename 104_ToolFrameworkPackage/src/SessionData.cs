@@ -1,15 +1,16 @@
 namespace ToolFrameworkPackage
 {
     /// <summary>
-    /// Process-wide mutable state; every logger reads the same values.
+    /// The data of one test session (its id and launch point), as history records and the
+    /// session manager carry it.
     /// </summary>
-    public static class SessionData
+    public class SessionData : ISessionContext
     {
         /// <summary>
         /// Null until a session sets it.
         /// </summary>
-        public static string SessionId;
+        public string SessionId { get; set; }
 
-        public static int LaunchPoint;
+        public int LaunchPoint { get; set; }
     }
 }

@@ -1,8 +1,8 @@
-using ZALRIRA.FrameworkAbstractions;
-using ZALRIRA.Logger.Abstractions;
-using ZALRIRA.SystemAbstractions;
-using ZALRIRA.Tool.Abstractions;
-using ZALRIRA.WarrantyGenerator.Abstractions;
+using ToolFrameworkPackage;
+using ToolFrameworkPackage;
+using ToolFrameworkPackage;
+using ToolFrameworkPackage;
+using ToolFrameworkPackage;
 using Microsoft.Extensions.DependencyInjection;
 using System.Diagnostics;
 using System.Diagnostics.Eventing.Reader;

@@ -1,5 +1,5 @@
-using ZALRIRA.LoggingAbstractions;
-using ZALRIRA.SystemAbstractions;
+using ToolFrameworkPackage;
+using ToolFrameworkPackage;
 
 
 namespace ToolFrameworkPackage

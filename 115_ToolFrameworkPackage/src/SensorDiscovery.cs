@@ -42,7 +42,7 @@ namespace ToolFrameworkPackage
             { SensorCategories.Mechanical, "Mechanical" },
             { SensorCategories.Motion, "Motion" },
             { SensorCategories.Orientation, "Orientation" },
-            { SensorCategories.Other, "Orientation" },
+            { SensorCategories.Other, "Other" },
             { SensorCategories.Scanner, "Scanner" },
             { SensorCategories.Unsupported, "Unsupported" }
         };

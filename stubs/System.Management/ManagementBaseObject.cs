@@ -1,6 +1,5 @@
 // Stands in for Windows WMI (System.Management): objects, properties and methods of WMI classes.
-// Instances come from what this Linux machine exposes (see LinuxMachine.cs); WMI methods that
-// would change the machine are not supported here and answer as WMI does for such a provider.
+// Instances and method results come from the machine description (see Machine.cs).
 using System.Collections;
 using System.Collections.Generic;
 using System.ComponentModel;
@@ -152,6 +151,17 @@ namespace System.Management
 
         public virtual PropertyDataCollection Properties { get; }
 
+        public virtual PropertyDataCollection SystemProperties
+        {
+            get
+            {
+                PropertyDataCollection system = new PropertyDataCollection(false);
+                system.Add(new PropertyData("__CLASS", CimType.String, false, ClassName));
+                system.Add(new PropertyData("__NAMESPACE", CimType.String, false, NamespacePath));
+                return system;
+            }
+        }
+
         public object this[string propertyName]
         {
             get { return GetPropertyValue(propertyName); }
@@ -203,16 +213,15 @@ namespace System.Management
             return new ManagementBaseObject(NamespacePath, "__PARAMETERS", true);
         }
 
-        // Methods of WMI classes act on the Windows host (BIOS calls, adapter enable/disable,
-        // power states). None has a provider on this machine.
+        // A method answers with the out parameters the description holds for it.
         public ManagementBaseObject InvokeMethod(string methodName, ManagementBaseObject inParameters, InvokeMethodOptions options)
         {
-            throw new ManagementException(ManagementStatus.NotSupported);
+            return Machine.Invoke(this, methodName, inParameters);
         }
 
         public object InvokeMethod(string methodName, object[] args)
         {
-            throw new ManagementException(ManagementStatus.NotSupported);
+            return Machine.Invoke(this, methodName, null).Properties.Find("ReturnValue")?.Value;
         }
     }
 
@@ -242,7 +251,14 @@ namespace System.Management
             {
                 NamespacePath = WmiNames.NamespaceOf(scope);
             }
-            LinuxMachine.AddClassProperties(this);
+            // As in WMI, a class that is not there fails only when it is used.
+            try
+            {
+                Machine.AddClassProperties(this);
+            }
+            catch (ManagementException)
+            {
+            }
         }
 
         public ManagementObjectCollection GetInstances()

@@ -1,6 +1,6 @@
 // Stands in for Windows WMI (System.Management): scopes, paths, queries and options.
 // Every namespace the program names (root\cimv2, root\wmi, vendor BIOS namespaces, ...) is
-// accepted; what a namespace holds on this machine is decided in LinuxMachine.cs.
+// accepted here; a query into a namespace the machine description lacks fails as WMI does.
 using System.Globalization;
 
 namespace System.Management

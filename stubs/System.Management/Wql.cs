@@ -1,7 +1,8 @@
 // Stands in for Windows WMI (System.Management): the WQL the program sends,
 // "SELECT props FROM Class [WITHIN n] [WHERE conditions]", evaluated over the instances
-// LinuxMachine.cs reads from this machine. Conditions: =, <>, !=, <, >, <=, >=, LIKE, IS [NOT]
-// NULL, ISA, NOT, AND, OR and parentheses. Text that is no such query fails as "Invalid query".
+// the machine description holds (Machine.cs). Conditions as the program sends them: =, <>, LIKE,
+// AND, OR, parentheses, and ISA in event queries. Text that is no such query fails as "Invalid
+// query".
 using System.Collections;
 using System.Collections.Generic;
 using System.Globalization;
@@ -95,8 +96,6 @@ namespace System.Management
                 case CimType.UInt64: return Convert.ToUInt64(value, CultureInfo.InvariantCulture);
                 case CimType.Real32: return Convert.ToSingle(value, CultureInfo.InvariantCulture);
                 case CimType.Real64: return Convert.ToDouble(value, CultureInfo.InvariantCulture);
-                case CimType.DateTime:
-                    return value is DateTime date ? ManagementDateTimeConverter.ToDmtfDateTime(date) : value.ToString();
                 case CimType.Object: return value;
                 default: return Convert.ToString(value, CultureInfo.InvariantCulture);
             }
@@ -129,7 +128,7 @@ namespace System.Management
         {
             Parsed query = Parse(queryText);
             List<ManagementBaseObject> result = new List<ManagementBaseObject>();
-            foreach (ManagementObject instance in LinuxMachine.Instances(namespacePath, query.ClassName))
+            foreach (ManagementObject instance in Machine.Instances(namespacePath, query.ClassName))
             {
                 if (query.Where != null && !query.Where(instance))
                 {
@@ -252,12 +251,12 @@ namespace System.Management
                     }
                     tokens.Add(new Token { Text = text.Substring(start, i - start) });
                 }
-                else if ((c == '<' || c == '>' || c == '!') && i + 1 < text.Length && (text[i + 1] == '=' || (c == '<' && text[i + 1] == '>')))
+                else if (c == '<' && i + 1 < text.Length && text[i + 1] == '>')
                 {
                     tokens.Add(new Token { Text = text.Substring(i, 2) });
                     i += 2;
                 }
-                else if ("=<>(),*".IndexOf(c) >= 0)
+                else if ("=(),*".IndexOf(c) >= 0)
                 {
                     tokens.Add(new Token { Text = c.ToString() });
                     i++;
@@ -338,23 +337,18 @@ namespace System.Management
 
             private Func<ManagementBaseObject, bool> And()
             {
-                Func<ManagementBaseObject, bool> left = Not();
+                Func<ManagementBaseObject, bool> left = Term();
                 while (Accept("AND") != null)
                 {
                     Func<ManagementBaseObject, bool> first = left;
-                    Func<ManagementBaseObject, bool> second = Not();
+                    Func<ManagementBaseObject, bool> second = Term();
                     left = o => first(o) && second(o);
                 }
                 return left;
             }
 
-            private Func<ManagementBaseObject, bool> Not()
+            private Func<ManagementBaseObject, bool> Term()
             {
-                if (Accept("NOT") != null)
-                {
-                    Func<ManagementBaseObject, bool> inner = Not();
-                    return o => !inner(o);
-                }
                 if (Accept("(") != null)
                 {
                     Func<ManagementBaseObject, bool> inner = Or();
@@ -367,19 +361,13 @@ namespace System.Management
             private Func<ManagementBaseObject, bool> Comparison()
             {
                 string property = Identifier();
-                if (Accept("IS") != null)
-                {
-                    bool negate = Accept("NOT") != null;
-                    Expect("NULL");
-                    return o => (Value(o, property) == null) != negate;
-                }
                 if (Accept("ISA") != null)
                 {
                     Literal();
                     return o => false;
                 }
                 string op = null;
-                foreach (string candidate in new[] { "=", "<>", "!=", "<=", ">=", "<", ">", "LIKE" })
+                foreach (string candidate in new[] { "=", "<>", "LIKE" })
                 {
                     if (Accept(candidate) != null)
                     {
@@ -400,20 +388,7 @@ namespace System.Management
                 return o =>
                 {
                     int? order = Compare(Value(o, property), literal);
-                    if (order == null)
-                    {
-                        return false;
-                    }
-                    switch (op)
-                    {
-                        case "=": return order == 0;
-                        case "<>":
-                        case "!=": return order != 0;
-                        case "<": return order < 0;
-                        case ">": return order > 0;
-                        case "<=": return order <= 0;
-                        default: return order >= 0;
-                    }
+                    return order != null && (op == "=" ? order == 0 : order != 0);
                 };
             }
 
@@ -431,10 +406,6 @@ namespace System.Management
                 }
                 if (token.IsNumber)
                 {
-                    if (token.Text.StartsWith("0x", StringComparison.OrdinalIgnoreCase))
-                    {
-                        return (double)Convert.ToInt64(token.Text.Substring(2), 16);
-                    }
                     double number;
                     if (double.TryParse(token.Text, NumberStyles.Float, CultureInfo.InvariantCulture, out number))
                     {
@@ -445,7 +416,6 @@ namespace System.Management
                 {
                     case "TRUE": return true;
                     case "FALSE": return false;
-                    case "NULL": return null;
                 }
                 throw new ManagementException(ManagementStatus.InvalidQuery);
             }
@@ -508,17 +478,6 @@ namespace System.Management
                     else if (c == '_')
                     {
                         pattern.Append('.');
-                    }
-                    else if (c == '[')
-                    {
-                        int end = like.IndexOf(']', i + 1);
-                        if (end < 0)
-                        {
-                            throw new ManagementException(ManagementStatus.InvalidQuery);
-                        }
-                        string set = like.Substring(i + 1, end - i - 1);
-                        pattern.Append('[').Append(set.StartsWith("^", StringComparison.Ordinal) ? "^" + Regex.Escape(set.Substring(1)) : Regex.Escape(set)).Append(']');
-                        i = end;
                     }
                     else
                     {

@@ -23,8 +23,8 @@ namespace Ixvevo.Bridge.Client.BusinessLogic.NetworkBL.Diagnostics
 
         public ConnectivityIncidentDiagnostic()
         {
-            Name = AppStrings.StringTable.LookupString513();
-            Description = AppStrings.StringTable.LookupString514();
+            Name = App.Strings.StringTable.LookupString513();
+            Description = App.Strings.StringTable.LookupString514();
             NetworkDiagnosticId = 8;
             // DiagnosticId always equals NetworkDiagnosticId (8).
             DiagnosticId = NetworkDiagnosticId;
@@ -97,7 +97,7 @@ namespace Ixvevo.Bridge.Client.BusinessLogic.NetworkBL.Diagnostics
                             new DiagnoseIncidentRequest
                             {
                                 incidentType = 1,
-                                additionalInfo = AppStrings.StringTable.LookupString54(),
+                                additionalInfo = App.Strings.StringTable.LookupString54(),
                                 createNew = true
                             });
                         return result;
@@ -113,20 +113,20 @@ namespace Ixvevo.Bridge.Client.BusinessLogic.NetworkBL.Diagnostics
                 // throws into the catch below.
                 networkStatus = MapResultCodeToStatus(Incidenttask.Result.CommandResponse.ResultCode);
 
-                var operationId = AppStrings.StringTable.LookupString32();
+                var operationId = App.Strings.StringTable.LookupString32();
 
                 // If the parse fails, correlationId is left as Guid.Empty and the run carries on.
-                Guid.TryParse(AppStrings.StringTable.LookupString515(), out correlationId);
+                Guid.TryParse(App.Strings.StringTable.LookupString515(), out correlationId);
 
                 // The description depends only on whether the code is 0, so an Undefined status
                 // still gets the non-zero text.
                 if (Incidenttask.Result.CommandResponse.ResultCode == 0)
                 {
-                    solutionResultDescription = AppStrings.StringTable.LookupString516();
+                    solutionResultDescription = App.Strings.StringTable.LookupString516();
                 }
                 else
                 {
-                    solutionResultDescription = AppStrings.StringTable.LookupString517();
+                    solutionResultDescription = App.Strings.StringTable.LookupString517();
                 }
 
 
@@ -134,7 +134,7 @@ namespace Ixvevo.Bridge.Client.BusinessLogic.NetworkBL.Diagnostics
                     DiagnosticModule.ConnectivityIncident);
                 // The return code is looked up from the description text chosen above, so the two
                 // texts must stay matched to entries the mapper knows.
-                returnCode = codeMapper.GetReturnCodeforTest(AppStrings.StringTable.LookupString518());
+                returnCode = codeMapper.GetReturnCodeforTest(App.Strings.StringTable.LookupString518());
                 taskResponse = new NetworkTaskResponse(Name,
                 Description,
                 returnCode.ErrorDescription,
@@ -155,11 +155,11 @@ namespace Ixvevo.Bridge.Client.BusinessLogic.NetworkBL.Diagnostics
                 // Any failure reports FixNotRun with code -1 and an empty correlation id.
                 taskResponse = new NetworkTaskResponse(Name,
                 Description,
-                AppStrings.StringTable.LookupString519(),
+                App.Strings.StringTable.LookupString519(),
                 startTime,
                 DateTime.UtcNow,
                 Guid.Empty,
-                AppStrings.StringTable.LookupString54(),
+                App.Strings.StringTable.LookupString54(),
                 NetworkStatusId.FixNotRun,
                 -1);
                 return -1;

@@ -21,8 +21,8 @@ namespace Ixvevo.Bridge.Client.BusinessLogic.NetworkBL.Solutions
 
         public ConnectivityIncidentSolution()
         {
-            this.Name = AppStrings.StringTable.LookupString289();
-            this.Description = AppStrings.StringTable.LookupString290();
+            this.Name = App.Strings.StringTable.LookupString289();
+            this.Description = App.Strings.StringTable.LookupString290();
             // Fixed at 0 for every instance.
             this.SolutionId = 0;
         }

@@ -77,4 +77,5 @@ public enum ObligationStatusCode
     PendingSubscription  = 22,
     SignInRequired = 24,
     SignedInToWrongAccount = 25,
+    No_warranty,
 }

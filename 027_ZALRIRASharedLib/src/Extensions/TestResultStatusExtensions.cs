@@ -4,6 +4,8 @@ using ToolFrameworkPackage;
 
 namespace ZALRIRA.SharedLib.Extensions
 {
+    using State = ToolFrameworkPackage.State;
+
     public static class TestResultStatusExtensions
     {
         public static TestResultStatus[] PassOrFail { get; } =

@@ -8,6 +8,7 @@ using System.Threading.Tasks;
 using Microsoft.Extensions.Configuration;
 using Microsoft.Extensions.DependencyInjection;
 using ToolFrameworkPackage;
+using ZALRIRA.Interfaces;
 
 namespace ZALRIRA.SharedLib.General
 {

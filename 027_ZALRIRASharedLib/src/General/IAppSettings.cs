@@ -65,7 +65,7 @@ namespace ZALRIRA.SharedLib.General
 
 		public bool Minimized { get; set; } // To target any window.
 
-		public bool HPCDXSupport { get; set; }
+		public bool IXMEVELSupport { get; set; }
 
 		public bool PSA { get; set; } // To indicate PSA flow
 

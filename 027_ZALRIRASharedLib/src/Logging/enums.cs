@@ -308,9 +308,18 @@ namespace ZALRIRA.SharedLib.Enums
 
     public enum TroubleshootingStep
 	{
+		NotStarted,
+		DiagnosticsLaunched,
+		PostLaunchConfirmed,
+		Ui,
+		Finished,
 		GuidanceQuestion,
 		ResolvedQuestion,
+		NotNeeded,
+		TroubleshootSuccessful,
+		ShowHpSupport,
 		PrivacyPrompt,
+		Warranty,
 		Completed,
 		Submitted,
 		MoreInfo

@@ -14,6 +14,8 @@ using ToolFrameworkPackage;
 
 namespace ZALRIRA.SharedLib.Services;
 
+using State = ToolFrameworkPackage.State;
+
 /// <summary>
 /// Service responsible for test execution, validation, logging, and UI exchange.
 /// </summary>
@@ -237,12 +239,10 @@ public class TestService(
                     if (testResult.ExecutionState == State.Failed)
                     {
                         (failureId, errorCode) = _warrantyGenerator.GenerateFailureIdAndErrorCode(
-                            toolId: testResult.Id,
-                            toolError: Convert.ToUInt32(testResult.MetaData?.ToolError),
-                            serialNumber: _systemInfo.SerialNumber,
-                            productNumber: null,
-                            startTime: testResult.StartTime,
-                            deviceState: null);
+                            id: testResult.Id,
+                            testError: Convert.ToUInt32(testResult.MetaData?.ToolError),
+                            serial: _systemInfo.SerialNumber,
+                            testDate: testResult.StartTime);
                     }
                 }
 

@@ -5,7 +5,7 @@ using ZALRIRA.SharedLib.Helpers;
 using ZALRIRA.SharedLib.Interfaces.Services;
 using ZALRIRA.SharedLib.Interfaces.State;
 using ZALRIRA.SharedLib.Models.UserPreferencesModels;
-using ZALRIRA.SharedLocalizer.SharedLocalizerContext;
+using static ZALRIRA.SharedLocalizer.SharedLocalizerContext;
 using ToolFrameworkPackage;
 using System.Globalization;
 using System.ComponentModel;

@@ -9,7 +9,6 @@ using ZALRIRA.SharedLib.Extensions;
 using ZALRIRA.SharedLib.General;
 using ZALRIRA.SharedLib.Interfaces.State;
 using ZALRIRA.SharedLib.Models.ScheduledScanModels;
-using ZALRIRA.SharedLib.Models.Utility;
 
 namespace ZALRIRA.SharedLib.State
 {

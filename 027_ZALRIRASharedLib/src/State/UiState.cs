@@ -156,6 +156,13 @@ public class UiState : BaseNotifyPropertyChanges, IUiState
         set => SetProperty(ref _narratorAttached, value);
     }
 
+    private double _scrollPosition;
+    public double ScrollPosition
+    {
+        get => _scrollPosition;
+        set => SetProperty(ref _scrollPosition, value);
+    }
+
     public bool CMSLSupport { get; }
     public bool GalrirexSupport { get; }
     public bool SmartSupport { get; }

@@ -19,5 +19,11 @@ public enum AuthenticationStatus
 
 	TimedOut,
 
-	Cancelled
+	Cancelled,
+
+	Initialized,
+
+	AcquiredTokens,
+
+	Died
 }

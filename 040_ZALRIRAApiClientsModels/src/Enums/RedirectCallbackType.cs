@@ -12,5 +12,7 @@ public enum RedirectCallbackType
 	HttpListener,
 	
 	[Display(Name = "Custom Protocol")]
-	CustomProtocol
+	CustomProtocol,
+
+	Url = HttpListener
 }

@@ -11,5 +11,10 @@ public enum RefreshStatus
 	NoRefreshToken,
 	Blacklisted,
 	Failed,
-	Succeeded
+	Succeeded,
+	NoRefreshNeeded = NotNeeded,
+	NoOperationNeeded = NotNeeded,
+	TokenBlacklisted = Blacklisted,
+	RefreshAfterReload = Succeeded,
+	Success = Succeeded
 }

@@ -11,5 +11,7 @@ public enum SignInPresentationType
 	Browser,
 	
 	[Display(Name = "Use WPF Dialog with WebBrowser control")]
-	Wpf
+	Wpf,
+
+	Redirect
 }

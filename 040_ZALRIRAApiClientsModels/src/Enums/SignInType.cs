@@ -18,5 +18,13 @@ public enum SignInType
 	AuthCodeFlow,
 
 	[Display(Name = "Authorization Code Flow with PKCE")]
-	AuthCodeWithPkce
+	AuthCodeWithPkce,
+
+	OCPortalRightClick,
+
+	PKCEFlow,
+
+	ApiKey,
+
+	MicrosoftAuthenticationClient
 }

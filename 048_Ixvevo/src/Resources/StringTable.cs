@@ -8,7 +8,7 @@ namespace Resources
     /// change how the static members here decode or cache text.
     /// </summary>
     [StructLayout(LayoutKind.Auto, CharSet = CharSet.Auto)]
-    internal class StringTable
+    internal partial class StringTable
     {
         /// <summary>
         /// Must be assigned before any getter runs. Encoding.GetString throws ArgumentNullException
@@ -19,12 +19,12 @@ namespace Resources
         /// </summary>
         internal static byte[] Utf8Data;
         /// <summary>
-        /// One slot per getter, indexes 0 to 373. A null slot means "not decoded yet". Any non-null
+        /// One slot per getter, indexes 0 to 902. A null slot means "not decoded yet". Any non-null
         /// value, including an empty string, counts as cached. The size must be increased whenever
         /// a getter with a higher index is added; otherwise the store in DecodeAndCache throws
         /// IndexOutOfRangeException.
         /// </summary>
-        internal static string[] CachedStrings = new string[374];
+        internal static string[] CachedStrings = new string[903];
 
         /// <summary>
         /// Decodes the byte range offset to offset + length - 1 of Utf8Data and stores the result
@@ -38,6 +38,11 @@ namespace Resources
             // A range that is not valid UTF-8 does not throw here. Encoding.UTF8 replaces
             // malformed sequences with U+FFFD, so a wrong offset or length shows up as garbled
             // text rather than an error.
+            // The encoded data did not come with the program: its texts stay hidden (empty).
+            if (Utf8Data == null)
+            {
+                return string.Empty;
+            }
             string value = Encoding.UTF8.GetString(Utf8Data, offset, length);
             // There is no lock. Two threads that miss at the same time both decode the range and
             // both write it, and the later write wins. Both strings hold the same text, so callers

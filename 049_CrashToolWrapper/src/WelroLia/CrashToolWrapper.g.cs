@@ -1,5 +1,3 @@
-using ZALRIRA.Tool.Abstractions;
-using ZALRIRA.Tools;
 using Microsoft.Win32;
 using System;
 using System.Collections.Generic;

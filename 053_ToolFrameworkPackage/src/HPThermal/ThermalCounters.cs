@@ -24,7 +24,15 @@ namespace HPThermal
         /// <summary>Battery charging current counter</summary>
         HP_THERMAL_CHARGING_CURRENT,
         /// <summary>Unknown or unspecified counter type</summary>
-        HP_THERMAL_UNKNOWN
+        HP_THERMAL_UNKNOWN,
+        CpuTemperature = HP_THERMAL_CPU_STATUS,
+        GpuTemperature = HP_THERMAL_GPU_STATUS,
+        SystemTemperature = HP_THERMAL_SYSTEM_STATUS,
+        BatteryTemperature = HP_THERMAL_BATTERY_STATUS,
+        FanState = HP_THERMAL_FAN_STATUS,
+        FanSpeed = HP_THERMAL_FAN_RPM,
+        FanTargetSpeed = HP_THERMAL_FAN_TARGET_RPM,
+        ChargingCurrent = HP_THERMAL_CHARGING_CURRENT,
     }
 
     /// <summary>
@@ -39,7 +47,12 @@ namespace HPThermal
         /// <summary>Percentage value</summary>
         PERCENTAGE,
         /// <summary>Current measurement in milliamperes</summary>
-        MILLIAMPERE
+        MILLIAMPERE,
+        Celsius = DEGREE_CELSIUS,
+        RotationsPerSecond = RPM,
+        Percent = PERCENTAGE,
+        Milliamps = MILLIAMPERE,
+        String = 4,
     }
 
     /// <summary>

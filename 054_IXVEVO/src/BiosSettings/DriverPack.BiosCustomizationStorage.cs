@@ -28,21 +28,21 @@ namespace BiosSettings
 				return this;
 			}
 			rawValue = biosSetting;
-			// The match includes the Ver: prefix, so Ver holds the label as well as the version.
-			Ver = Regex.Match(biosSetting, @"Ver:(\S+(?:\s+\S+)*?)(?=\s+Date:)").Value.ToString();
+			// Each field is the first group of its match, without the Ver:/Date:/Bin: label.
+			Ver = Regex.Match(biosSetting, @"Ver:(\S+(?:\s+\S+)*?)(?=\s+Date:)").Groups[1].Value.ToString();
 			// The first form expects three space-separated parts after Date:, matching the
 			// MM/dd/yyyy hh:mm:ss tt layout parsed below.
-			DateAsString = Regex.Match(biosSetting, @"Date:((?:\S+\s+){2}\S+)").Value.ToString();
+			DateAsString = Regex.Match(biosSetting, @"Date:((?:\S+\s+){2}\S+)").Groups[1].Value.ToString();
 			if (string.IsNullOrEmpty(DateAsString))
 			{
-				DateAsString = Regex.Match(biosSetting, @"Date:(\d{4}-\d{2}-\d{2})").Value.ToString();
+				DateAsString = Regex.Match(biosSetting, @"Date:(\d{4}-\d{2}-\d{2})").Groups[1].Value.ToString();
 				Date = DateTime.ParseExact(DateAsString, "yyyy-MM-dd", System.Globalization.CultureInfo.InvariantCulture);
 			}
 			else
 			{
 				Date = DateTime.ParseExact(DateAsString, "MM/dd/yyyy hh:mm:ss tt", System.Globalization.CultureInfo.InvariantCulture);
 			}
-			Bin = Regex.Match(biosSetting, @"Bin:(\w+.*)").Value.ToString();
+			Bin = Regex.Match(biosSetting, @"Bin:(\w+.*)").Groups[1].Value.ToString();
 			return this;
 		}
 

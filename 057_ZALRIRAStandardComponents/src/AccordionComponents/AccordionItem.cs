@@ -68,7 +68,7 @@ namespace ZALRIRA.StandardComponents.AccordionComponents
                 // Expanded does not learn of the change.
                 Expanded = value;
             }));
-            builder.AddAttribute(3, "Toggle", (RenderFragment)(b =>
+            builder.AddAttribute(3, "HeaderContent", (RenderFragment)(b =>
             {
                 if(IconContent != null)
                 {
@@ -80,11 +80,11 @@ namespace ZALRIRA.StandardComponents.AccordionComponents
                     b.AddContent(5, HeaderContent);
                 }
             }));
-            builder.AddAttribute(6, "Expandable", (RenderFragment)(b =>
+            builder.AddAttribute(6, "BodyContent", (RenderFragment)(b =>
             {
                 b.AddContent(7, BodyContent);
             }));
-            builder.AddAttribute(8, "Actions", (RenderFragment)(b =>
+            builder.AddAttribute(8, "FooterContent", (RenderFragment)(b =>
             {
                 if(FooterContent != null)
                 {

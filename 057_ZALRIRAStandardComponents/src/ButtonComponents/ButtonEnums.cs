@@ -13,7 +13,11 @@ public enum ButtonSize : int
     /// <summary>
     /// Small button size.
     /// </summary>
-    Small = 1
+    Small = 1,
+
+    Medium = 2,
+
+    ExtraSmall = 3
 }
 
 /// <summary>
@@ -35,7 +39,18 @@ public enum ButtonStyle : int
     /// <summary>
     /// Ghost button style for low-emphasis actions.
     /// </summary>
-    Ghost = 2
+    Ghost = 2,
+
+    Light = 3,
+    Warning = 4,
+    Tertiary = 5,
+    TertiaryNoColor = 6,
+    ShowInverted = 7,
+    PrimaryOutline = 8,
+    Outline = 9,
+    None = 10,
+    ColorRed = 11,
+    Action = 12
 }
 
 /// <summary>
@@ -61,5 +76,12 @@ public enum ButtonType : int
     /// Button type with negative semantic meaning. This is the highest defined value; any int above
     /// 3 cast to ButtonType is not a named member.
     /// </summary>
-    Negative = 3
+    Negative = 3,
+    Solid = 4,
+    Button = 5,
+    Secondary = 6,
+    Primary = 7,
+    Success = 8,
+    OpenApplication = 9,
+    Error = 10
 }

@@ -255,4 +255,253 @@ public enum IconName
     /// </summary>
     [IconInfo(FileName = "offer-arrow-right.svg", CssClassName = "offer-arrow-right", IconComponent = typeof(OfferArrowRight))]
     OfferArrowRight = 69,
+
+    [IconInfo(FileName = "accessories.svg", CssClassName = "accessories", IconComponent = typeof(Accessories))]
+    Accessories = 70,
+
+    [IconInfo(FileName = "alert-triangle.svg", CssClassName = "alert-triangle", IconComponent = typeof(AlertTriangle))]
+    AlertTriangle = 71,
+
+    [IconInfo(FileName = "arrow-left.svg", CssClassName = "arrow-left", IconComponent = typeof(ArrowLeft))]
+    ArrowLeft = 72,
+
+    [IconInfo(FileName = "arrow-right.svg", CssClassName = "arrow-right", IconComponent = typeof(ArrowRight))]
+    ArrowRight = 73,
+
+    [IconInfo(FileName = "assistance.svg", CssClassName = "assistance", IconComponent = typeof(Assistance))]
+    Assistance = 74,
+
+    [IconInfo(FileName = "audio.svg", CssClassName = "audio", IconComponent = typeof(Audio))]
+    Audio = 75,
+
+    [IconInfo(FileName = "battery-bolt.svg", CssClassName = "battery-bolt", IconComponent = typeof(BatteryBolt))]
+    BatteryBolt = 76,
+
+    [IconInfo(FileName = "brand-logo.svg", CssClassName = "brand-logo", IconComponent = typeof(BrandLogo))]
+    BrandLogo = 77,
+
+    [IconInfo(FileName = "bug-report.svg", CssClassName = "bug-report", IconComponent = typeof(BugReport))]
+    BugReport = 78,
+
+    [IconInfo(FileName = "camera.svg", CssClassName = "camera", IconComponent = typeof(Camera))]
+    Camera = 79,
+
+    [IconInfo(FileName = "care-and-services.svg", CssClassName = "care-and-services", IconComponent = typeof(CareAndServices))]
+    CareAndServices = 80,
+
+    [IconInfo(FileName = "caret-left.svg", CssClassName = "caret-left", IconComponent = typeof(CaretLeft))]
+    CaretLeft = 81,
+
+    [IconInfo(FileName = "caret-left-fill.svg", CssClassName = "caret-left-fill", IconComponent = typeof(CaretLeftFill))]
+    CaretLeftFill = 82,
+
+    [IconInfo(FileName = "caret-right.svg", CssClassName = "caret-right", IconComponent = typeof(CaretRight))]
+    CaretRight = 83,
+
+    [IconInfo(FileName = "caret-right-fill.svg", CssClassName = "caret-right-fill", IconComponent = typeof(CaretRightFill))]
+    CaretRightFill = 84,
+
+    [IconInfo(FileName = "caret-up.svg", CssClassName = "caret-up", IconComponent = typeof(CaretUp))]
+    CaretUp = 85,
+
+    [IconInfo(FileName = "check-circle.svg", CssClassName = "check-circle", IconComponent = typeof(CheckCircle))]
+    CheckCircle = 86,
+
+    [IconInfo(FileName = "check-mark.svg", CssClassName = "check-mark", IconComponent = typeof(CheckMark))]
+    CheckMark = 87,
+
+    [IconInfo(FileName = "clean-hands.svg", CssClassName = "clean-hands", IconComponent = typeof(CleanHands))]
+    CleanHands = 88,
+
+    [IconInfo(FileName = "clock.svg", CssClassName = "clock", IconComponent = typeof(Clock))]
+    Clock = 89,
+
+    [IconInfo(FileName = "close.svg", CssClassName = "close", IconComponent = typeof(Close))]
+    Close = 90,
+
+    [IconInfo(FileName = "computer.svg", CssClassName = "computer", IconComponent = typeof(Computer))]
+    Computer = 91,
+
+    [IconInfo(FileName = "contact-info.svg", CssClassName = "contact-info", IconComponent = typeof(ContactInfo))]
+    ContactInfo = 92,
+
+    [IconInfo(FileName = "core.svg", CssClassName = "core", IconComponent = typeof(Icons.Core))]
+    Core = 93,
+
+    [IconInfo(FileName = "description-circle.svg", CssClassName = "description-circle", IconComponent = typeof(DescriptionCircle))]
+    DescriptionCircle = 94,
+
+    [IconInfo(FileName = "diagnostics.svg", CssClassName = "diagnostics", IconComponent = typeof(Diagnostics))]
+    Diagnostics = 95,
+
+    [IconInfo(FileName = "display.svg", CssClassName = "display", IconComponent = typeof(Display))]
+    Display = 96,
+
+    [IconInfo(FileName = "driver.svg", CssClassName = "driver", IconComponent = typeof(Driver))]
+    Driver = 97,
+
+    [IconInfo(FileName = "edit.svg", CssClassName = "edit", IconComponent = typeof(Edit))]
+    Edit = 98,
+
+    [IconInfo(FileName = "email-filled.svg", CssClassName = "email-filled", IconComponent = typeof(EmailFilled))]
+    EmailFilled = 99,
+
+    [IconInfo(FileName = "error.svg", CssClassName = "error", IconComponent = typeof(Error))]
+    Error = 100,
+
+    [IconInfo(FileName = "exclamation-circle-fill.svg", CssClassName = "exclamation-circle-fill", IconComponent = typeof(ExclamationCircleFill))]
+    ExclamationCircleFill = 101,
+
+    [IconInfo(FileName = "eye.svg", CssClassName = "eye", IconComponent = typeof(Eye))]
+    Eye = 102,
+
+    [IconInfo(FileName = "floppy.svg", CssClassName = "floppy", IconComponent = typeof(Floppy))]
+    Floppy = 103,
+
+    [IconInfo(FileName = "gift.svg", CssClassName = "gift", IconComponent = typeof(Gift))]
+    Gift = 104,
+
+    [IconInfo(FileName = "hard-drive.svg", CssClassName = "hard-drive", IconComponent = typeof(HardDrive))]
+    HardDrive = 105,
+
+    [IconInfo(FileName = "hard-drive-outline.svg", CssClassName = "hard-drive-outline", IconComponent = typeof(HardDriveOutline))]
+    HardDriveOutline = 106,
+
+    [IconInfo(FileName = "heart.svg", CssClassName = "heart", IconComponent = typeof(Heart))]
+    Heart = 107,
+
+    [IconInfo(FileName = "home-page.svg", CssClassName = "home-page", IconComponent = typeof(HomePage))]
+    HomePage = 108,
+
+    [IconInfo(FileName = "hourglass-empty.svg", CssClassName = "hourglass-empty", IconComponent = typeof(HourglassEmpty))]
+    HourglassEmpty = 109,
+
+    [IconInfo(FileName = "info.svg", CssClassName = "info", IconComponent = typeof(Info))]
+    Info = 110,
+
+    [IconInfo(FileName = "laptop.svg", CssClassName = "laptop", IconComponent = typeof(Laptop))]
+    Laptop = 111,
+
+    [IconInfo(FileName = "lightning.svg", CssClassName = "lightning", IconComponent = typeof(Lightning))]
+    Lightning = 112,
+
+    [IconInfo(FileName = "location.svg", CssClassName = "location", IconComponent = typeof(Location))]
+    Location = 113,
+
+    [IconInfo(FileName = "offers.svg", CssClassName = "offers", IconComponent = typeof(Offers))]
+    Offers = 114,
+
+    [IconInfo(FileName = "packaging-sealed.svg", CssClassName = "packaging-sealed", IconComponent = typeof(PackagingSealed))]
+    PackagingSealed = 115,
+
+    [IconInfo(FileName = "parts.svg", CssClassName = "parts", IconComponent = typeof(Parts))]
+    Parts = 116,
+
+    [IconInfo(FileName = "pc.svg", CssClassName = "pc", IconComponent = typeof(Pc))]
+    Pc = 117,
+
+    [IconInfo(FileName = "phone.svg", CssClassName = "phone", IconComponent = typeof(Phone))]
+    Phone = 118,
+
+    [IconInfo(FileName = "power-supply.svg", CssClassName = "power-supply", IconComponent = typeof(PowerSupply))]
+    PowerSupply = 119,
+
+    [IconInfo(FileName = "pricing-and-procurement.svg", CssClassName = "pricing-and-procurement", IconComponent = typeof(PricingAndProcurement))]
+    PricingAndProcurement = 120,
+
+    [IconInfo(FileName = "question.svg", CssClassName = "question", IconComponent = typeof(Question))]
+    Question = 121,
+
+    [IconInfo(FileName = "queue-play-next.svg", CssClassName = "queue-play-next", IconComponent = typeof(QueuePlayNext))]
+    QueuePlayNext = 122,
+
+    [IconInfo(FileName = "reference.svg", CssClassName = "reference", IconComponent = typeof(Reference))]
+    Reference = 123,
+
+    [IconInfo(FileName = "replay.svg", CssClassName = "replay", IconComponent = typeof(Replay))]
+    Replay = 124,
+
+    [IconInfo(FileName = "shield-check.svg", CssClassName = "shield-check", IconComponent = typeof(ShieldCheck))]
+    ShieldCheck = 125,
+
+    [IconInfo(FileName = "shopping-bag.svg", CssClassName = "shopping-bag", IconComponent = typeof(ShoppingBag))]
+    ShoppingBag = 126,
+
+    [IconInfo(FileName = "smart-cpu.svg", CssClassName = "smart-cpu", IconComponent = typeof(SmartCpu))]
+    SmartCpu = 127,
+
+    [IconInfo(FileName = "speed.svg", CssClassName = "speed", IconComponent = typeof(Speed))]
+    Speed = 128,
+
+    [IconInfo(FileName = "standard-angle-bracket-left.svg", CssClassName = "standard-angle-bracket-left", IconComponent = typeof(StandardAngleBracketLeft))]
+    StandardAngleBracketLeft = 129,
+
+    [IconInfo(FileName = "standard-angle-bracket-right.svg", CssClassName = "standard-angle-bracket-right", IconComponent = typeof(StandardAngleBracketRight))]
+    StandardAngleBracketRight = 130,
+
+    [IconInfo(FileName = "standard-edit.svg", CssClassName = "standard-edit", IconComponent = typeof(StandardEdit))]
+    StandardEdit = 131,
+
+    [IconInfo(FileName = "standard-menu.svg", CssClassName = "standard-menu", IconComponent = typeof(StandardMenu))]
+    StandardMenu = 132,
+
+    [IconInfo(FileName = "status-good.svg", CssClassName = "status-good", IconComponent = typeof(StatusGood))]
+    StatusGood = 133,
+
+    [IconInfo(FileName = "system-info.svg", CssClassName = "system-info", IconComponent = typeof(SystemInfo))]
+    SystemInfo = 134,
+
+    [IconInfo(FileName = "timer.svg", CssClassName = "timer", IconComponent = typeof(Icons.Timer))]
+    Timer = 135,
+
+    [IconInfo(FileName = "transform.svg", CssClassName = "transform", IconComponent = typeof(Transform))]
+    Transform = 136,
+
+    [IconInfo(FileName = "translate.svg", CssClassName = "translate", IconComponent = typeof(Translate))]
+    Translate = 137,
+
+    [IconInfo(FileName = "trending-up.svg", CssClassName = "trending-up", IconComponent = typeof(TrendingUp))]
+    TrendingUp = 138,
+
+    [IconInfo(FileName = "triple-dots.svg", CssClassName = "triple-dots", IconComponent = typeof(TripleDots))]
+    TripleDots = 139,
+
+    [IconInfo(FileName = "warning.svg", CssClassName = "warning", IconComponent = typeof(Warning))]
+    Warning = 140,
+
+    [IconInfo(FileName = "wifi-alt.svg", CssClassName = "wifi-alt", IconComponent = typeof(WifiAlt))]
+    WifiAlt = 141,
+
+    [IconInfo(FileName = "you-tube.svg", CssClassName = "you-tube", IconComponent = typeof(YouTube))]
+    YouTube = 142,
+
+    [IconInfo(FileName = "check2.svg", CssClassName = "check2", IconComponent = typeof(Check2Icon))]
+    check2 = 143,
+
+    [IconInfo(FileName = "cloud.svg", CssClassName = "cloud", IconComponent = typeof(CloudIcon))]
+    cloud = 144,
+
+    [IconInfo(FileName = "desktop.svg", CssClassName = "desktop", IconComponent = typeof(DesktopIcon))]
+    desktop = 145,
+
+    [IconInfo(FileName = "hp-logo.svg", CssClassName = "hp-logo", IconComponent = typeof(HpLogoIcon))]
+    hp_logo = 146,
+
+    [IconInfo(FileName = "laptop.svg", CssClassName = "laptop", IconComponent = typeof(LaptopIcon))]
+    laptop = 147,
+
+    [IconInfo(FileName = "omen-logo.svg", CssClassName = "omen-logo", IconComponent = typeof(OmenLogoIcon))]
+    omen_logo = 148,
+
+    [IconInfo(FileName = "tablet.svg", CssClassName = "tablet", IconComponent = typeof(TabletIcon))]
+    tablet = 149,
+
+    [IconInfo(FileName = "triangle-exclamation.svg", CssClassName = "triangle-exclamation", IconComponent = typeof(TriangleExclamationIcon))]
+    triangle_exclamation = 150,
+
+    [IconInfo(FileName = "unknown.svg", CssClassName = "unknown", IconComponent = typeof(UnknownIcon))]
+    unknown = 151,
+
+    [IconInfo(FileName = "xmark.svg", CssClassName = "xmark", IconComponent = typeof(XmarkIcon))]
+    xmark = 152,
 }

@@ -18,4 +18,16 @@ public enum LoaderType
     TextSkeleton = 5,
 
     Checkmark = 6,
+
+    Skeleton = 7,
+    Spinner = 8,
+    InlineLight = 9,
+    InlineLightSmall = 10,
+    RotatingArc = 11,
+    Dots = 12,
+    Toggle = 13,
+    Standard = 14,
+    Rectangular = 15,
+    Circular = 16,
+    Arc = 17,
 }

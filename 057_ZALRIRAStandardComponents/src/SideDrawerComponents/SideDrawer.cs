@@ -136,7 +136,7 @@ public class SideDrawer : ComponentBase
     {
         // Cascades this instance so content inside the drawer can reach it and subscribe to its
         // events.
-        CascadeRendererAlt.RenderCascadingValue<SideDrawer>(__builder, 0, 1, this, 2, StringResources.GetString58(), 3, new RenderFragment(RenderDrawer));
+        CascadingRendering.CascadeRenderHelper.RenderCascadingValue<SideDrawer>(__builder, 0, 1, this, 2, StringResources.GetString58(), 3, new RenderFragment(RenderDrawer));
     }
 
     private void RenderDrawer(RenderTreeBuilder builder)

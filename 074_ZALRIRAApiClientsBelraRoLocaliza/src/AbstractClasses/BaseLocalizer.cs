@@ -1,4 +1,4 @@
-using ZALRIRA.ApiClients.BelraRo.Localizations.Interfaces;
+using Interfaces;
 
 namespace ZALRIRA.ApiClients.BelraRo.Localizations.AbstractClasses;
 

@@ -1,7 +1,7 @@
 using System;
 using System.Collections.Generic;
 using ToolFrameworkPackage;
-using static ToolFrameworkPackage.AlneTo;
+using ToolFrameworkPackage;
 
 
 namespace HPThermal

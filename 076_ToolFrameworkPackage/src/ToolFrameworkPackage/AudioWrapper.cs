@@ -9,7 +9,7 @@ using System.Runtime.InteropServices;
 using System.Text;
 using System.Threading;
 using System.Threading.Tasks;
-using ToolFrameworkPackage.Interfaces;
+using ToolFrameworkPackage;
 
 namespace ToolFrameworkPackage
 {

@@ -85,6 +85,9 @@ namespace ToolFrameworkPackage
         private const string HP_EFI_PATH = @"\EFI\HP";
         private const string SYSDIAGS_PATH = HP_EFI_PATH + @"\SystemDiags";
         private const string DMI_INFO_FILE = @"diw.efi";
+        private const string BIOS_FLAGS_PATH = HP_EFI_PATH + @"\BIOS";
+        private const string SYSINFO_PATH_BYTES = BIOS_FLAGS_PATH + @"\" + DMI_INFO_FILE;
+        private const string DMI_INFO_PATH_BYTES = SYSDIAGS_PATH + @"\" + DMI_INFO_FILE;
 
         private readonly ISystemInfo SystemInfo;
         private EventLoggerApi eventLoggerApi;
@@ -373,7 +376,7 @@ namespace ToolFrameworkPackage
 
         private void WriteFactoryXml(SystemMountPoint rootedMountedPartition, List<TestDescription> tests)
         {
-            FactoryXmlBuilder factoryXml = new FactoryXmlBuilder();
+            a.TestListBuilder factoryXml = new a.TestListBuilder();
             foreach (TestDescription test in tests)
             {
                 // Overwrites FileName on the caller's TestDescription objects. The caller's list
@@ -381,7 +384,7 @@ namespace ToolFrameworkPackage
                 test.FileName = UefiExecutable;
                 factoryXml.AddTest(test);
             }
-            rootedMountedPartition.WriteAllText(UEFI_FACTORY_XML, factoryXml.Build());
+            rootedMountedPartition.WriteAllText(UEFI_FACTORY_XML, factoryXml.ToXml());
         }
 
         /// <summary>

@@ -1,5 +1,5 @@
 using ToolFrameworkPackage;
-using IXVEVO.Omen.Plugins.System.NetworkManagement.Attributes;
+using ToolFrameworkPackage;
 using IXVEVO.Omen.Tools.System.Utils;
 using Newtonsoft.Json;
 

@@ -1,6 +1,6 @@
 namespace ToolFrameworkPackage;
 
-using ZALRIRANpu;
+using ToolFrameworkPackage;
 
 /// <summary>
 /// This class represents a NPU device

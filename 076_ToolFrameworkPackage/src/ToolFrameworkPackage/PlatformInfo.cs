@@ -1,8 +1,8 @@
 namespace ToolFrameworkPackage;
 
 using System;
-using ZALRIRA.Tool.Abstractions;
-using ZALRIRANpu;
+using ToolFrameworkPackage;
+using ToolFrameworkPackage;
 
 /// <summary>
 /// This class implements the IPlatformInfo interface

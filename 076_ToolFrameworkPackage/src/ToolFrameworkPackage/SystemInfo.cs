@@ -5,7 +5,7 @@ using System.Management;
 using ToolFrameworkPackage.Wmi;
 using Microsoft.Win32;
 using System.ServiceProcess;
-using ZALRIRA.SystemAbstractions;
+using ToolFrameworkPackage;
 using Newtonsoft.Json;
 
 namespace ToolFrameworkPackage
@@ -105,6 +105,10 @@ namespace ToolFrameworkPackage
 
         [JsonConverter( typeof(ConcreteTypeConverter<List<Processor>>)) ]
         public IEnumerable<IProcessor> Processor { get; private set; } = new List<IProcessor>();
+
+        public string GPUDevice => string.Join(", ", CIMV2.Win32_VideoControllers.GetInstances().Select(v => v.Name));
+
+        public string CPUsDetected => string.Join(", ", Processor.Select(p => p.ProcessorType));
 
         public IEnumerable<IMemoryDimm> Memory { get; private set; } = new List<IMemoryDimm>();
         /// <summary>

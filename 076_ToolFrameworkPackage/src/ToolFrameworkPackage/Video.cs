@@ -12,8 +12,8 @@ namespace ToolFrameworkPackage
         /// </summary>
         public string GroupName { get { return this.GPUDevice; } }
 
-        [Localizable(false)] public string GPUDevice { get; set; } = string.Empty;
-        [Localizable(false)] public string DriverVersion { get; set; } = string.Empty;
+        [System.ComponentModel.Localizable(false)] public string GPUDevice { get; set; } = string.Empty;
+        [System.ComponentModel.Localizable(false)] public string DriverVersion { get; set; } = string.Empty;
 
         public Video() { }
     }

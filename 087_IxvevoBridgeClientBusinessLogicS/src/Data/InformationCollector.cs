@@ -66,7 +66,7 @@ namespace Ixvevo.Bridge.Client.BusinessLogic.StorageBL.Data
         {
             // DeviceID is compared exactly and case-sensitively here, unlike the OrdinalIgnoreCase
             // lookups above. Checks run in priority order: a USBSTOR device ID wins over any media
-            // type, then the MediaType strings apply, and only what is left goes to
+            // type, then the "Unspecified" MediaType applies, and only what is left goes to
             // MSFT_PhysicalDisk.
             var searcher = new ManagementObjectSearcher("SELECT * FROM CIM_StorageExtent");
             foreach (ManagementObject disk in searcher.Get())
@@ -86,11 +86,8 @@ namespace Ixvevo.Bridge.Client.BusinessLogic.StorageBL.Data
                         continue;
                     }
 
-                    if (mediaType.Equals("Fixed hard disk media", StringComparison.OrdinalIgnoreCase))
-                    {
-                        strgNativeTestInput.DriveType = DriveTypes.DriveTypeSSD;
-                        continue;
-                    }
+                    // "Fixed hard disk media" is reported for every internal disk, SSD or HDD, so
+                    // it decides nothing: such drives go to the MSFT_PhysicalDisk lookup below.
 
                     if (mediaType.Equals("Unspecified", StringComparison.OrdinalIgnoreCase))
                     {
@@ -165,10 +162,9 @@ namespace Ixvevo.Bridge.Client.BusinessLogic.StorageBL.Data
 
                             switch (type)
                             {
-                                case 17: mediaType = DriveTypes.DriveTypeSSD; break; // SSD
-                                case 11: mediaType = DriveTypes.DriveTypeNonSSD; break; // HDD
-                                case 3: mediaType = DriveTypes.DriveTypeNVMe; break;  // NVMe
-                                case 10: mediaType = DriveTypes.DriveTypeUSB; break;   // USB/Removable
+                                // MSFT_PhysicalDisk.MediaType: 3 is HDD, 4 is SSD (NVMe drives included).
+                                case 4: mediaType = DriveTypes.DriveTypeSSD; break; // SSD
+                                case 3: mediaType = DriveTypes.DriveTypeNonSSD; break; // HDD
                                 // Any other code maps to Unknown, which FindDriveType then records
                                 // as NonSSD.
                                 default: mediaType = DriveTypes.DriveTypeUnknown; break;

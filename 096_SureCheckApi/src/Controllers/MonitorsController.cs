@@ -556,7 +556,7 @@ namespace SureCheckApi.Controllers
 
         private static bool IsRunningAsUwp()
         {
-            return new Helpers().IsRunningAsUwp();
+            return new DesktopBridge.Helpers().IsRunningAsUwp();
         }
 
         private static string ConvertDate(DateTime date)

@@ -12,7 +12,7 @@ namespace SureCheckApi.Controllers
 	/// </summary>
 	public class TaskScheduler
 	{
-		public const string path = "Fabrikam\\Fabrikam Diagnostics";
+		public const string path = "Fabrikam\\Fabrikam Diagnostics\\";
 
 		public static Task CreateTask(string name, string description, IEnumerable<Action> actions,
 			IEnumerable<Trigger> triggers, bool enabled, string userId)
@@ -24,8 +24,7 @@ namespace SureCheckApi.Controllers
 
 			FillTask(taskDefinition, description, actions, triggers, enabled, userId);
 
-			// No separator is added, so name joins the last path segment unless it starts with a
-			// backslash.
+			// path ends with the separator, so name becomes a task inside that folder.
 			return scheduleService.RootFolder.RegisterTaskDefinition(path + name, taskDefinition);
 		}
 
@@ -102,7 +101,7 @@ namespace SureCheckApi.Controllers
 
 			FillTask(task.Definition, description, actions, triggers, enabled, userId);
 			// Edits to Definition are not stored until RegisterChanges runs.
-			_ = task.RegisterChanges();
+			task.RegisterChanges();
 
 			return true;
 		}

@@ -84,6 +84,16 @@ public class DORDALIO
     /// <summary>
     /// Reports pointer size of this process, so a 32-bit process on a 64-bit OS returns false.
     /// </summary>
+    public static string GetOSVersion()
+    {
+        return WmiBase.GetOperatingSystemCaptions().FirstOrDefault() ?? string.Empty;
+    }
+
+    public static string GetManufacturer()
+    {
+        return WmiBase.GetComputerSystemManufacturers().FirstOrDefault() ?? string.Empty;
+    }
+
     private static bool Is64BitOperatingSystem()
     {
         return IntPtr.Size == 8;

@@ -5,7 +5,6 @@ using Newtonsoft.Json;
 using Newtonsoft.Json.Linq;
 using SureCheckApi.Models;
 using ToolFrameworkPackage;
-using ToolFrameworkPackage.ExtensionMethods;
 
 namespace SureCheckApi.Packets
 {

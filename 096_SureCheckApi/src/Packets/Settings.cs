@@ -5,9 +5,8 @@ using System.Reflection;
 using System.Threading.Tasks;
 using Newtonsoft.Json;
 using SureCheckApi.AbstractClasses;
-using SureCheckApi.Interfaces;
+using Interfaces;
 using SureCheckApi.Models;
-using ToolFrameworkPackage.ExtensionMethods;
 
 namespace SureCheckApi.Packets
 {
@@ -55,6 +54,11 @@ namespace SureCheckApi.Packets
                 public Settings()
                 {
 
+                }
+
+                public Settings(ToolFrameworkPackage.IPlatform platform)
+                {
+                        this.platform = platform;
                 }
 
                 /// <summary>

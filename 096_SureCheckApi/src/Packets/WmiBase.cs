@@ -1,7 +1,6 @@
 using System.Collections.Generic;
 using System.Linq;
 using System.Management;
-using ToolFrameworkPackage.ExtensionMethods;
 
 namespace SureCheckApi.Packets
 {

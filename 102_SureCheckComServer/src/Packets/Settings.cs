@@ -12,7 +12,7 @@ namespace SureCheckComServer.Packets {
 		/// </summary>
 		public Settings (ISettings settings) {
 			repairMode = settings.RepairMode;
-			cso = settings.Cso;
+			cso = settings.CSO;
 		}
 	}
 }

@@ -20,6 +20,7 @@ namespace ToolFrameworkPackage.Ceement
         F10Disabled = 12,
         PCIDeviceNotDetected = 13,
         Reserved = 14,
-        ModuleMissing = 15
+        ModuleMissing = 15,
+        Incomplete = 16,
     }
 }

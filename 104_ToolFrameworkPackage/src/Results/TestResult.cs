@@ -44,4 +44,6 @@ internal class TestResult()
     public string ToolName { get; set; } = string.Empty;
     public string ToolNameInvariant { get; set; } = string.Empty;
     public string ToolVersion { get; set; } = string.Empty;
+    public ToolFrameworkPackage.IResultMetaData MetaData { get; set; }
+    public bool Evaluate() => ExecutionState == ToolFrameworkPackage.State.Passed;
 }

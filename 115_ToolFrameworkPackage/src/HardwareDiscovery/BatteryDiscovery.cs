@@ -83,17 +83,16 @@ namespace ToolFrameworkPackage.HardwareDiscovery
                 {
                     Batteries.UpdateData(actual.Values.ToList());
                 }
-                else
+            }
+            else
+            {
+                // Reached when no battery was found; the not-present placeholders for the
+                // supported battery count replace the stored list when they differ from it.
+                var actualExpected = this.GenerateDummyBatteryList(this.BatteriesSupported);
+                var expected = actualExpected.Values.ToList();
+                if (!expected.All(x => Batteries.Data.Any(y => x.Compare(y))) || !Batteries.Data.All(x => expected.Any(y => x.Compare(y))))
                 {
-                    // Reached when the stored list already matches the live findings; the
-                    // placeholders are then compared against it, and since placeholders are marked
-                    // not present they usually differ and replace it.
-                    var actualExpected = this.GenerateDummyBatteryList(this.BatteriesSupported);
-                    var expected = actualExpected.Values.ToList();
-                    if (!expected.All(x => Batteries.Data.Any(y => x.Compare(y))) || !Batteries.Data.All(x => expected.Any(y => x.Compare(y))))
-                    {
-                        Batteries.UpdateData(expected);
-                    }
+                    Batteries.UpdateData(expected);
                 }
             }
 

@@ -1,6 +1,6 @@
 using System.Management;
 using System.Net.NetworkInformation;
-using ZALRIRA.Tool.Abstractions;
+using ToolFrameworkPackage;
 using ToolFrameworkPackage;
 using ToolFrameworkPackage.Wmi;
 

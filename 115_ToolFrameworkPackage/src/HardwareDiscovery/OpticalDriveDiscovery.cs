@@ -1,6 +1,6 @@
 using System.Data;
 using System.Management;
-using ZALRIRA.Tool.Abstractions;
+using ToolFrameworkPackage;
 using ToolFrameworkPackage;
 
 namespace ToolFrameworkPackage.HardwareDiscovery

@@ -1,4 +1,4 @@
-using ZALRIRA.Tool.Abstractions;
+using ToolFrameworkPackage;
 using ToolFrameworkPackage;
 using ToolFrameworkPackage.Wmi;
 
@@ -21,11 +21,11 @@ public class PowerSupplyDiscovery : IHWDiscoverer
     public Task DoDiscovery()
     {
         List<PowerSupply> powerSupplies = new List<PowerSupply>();
-        // Non-desktop products publish an empty list here, but the loop still runs and publishes
-        // again below.
+        // Non-desktop products publish an empty list and stop here.
         if (SmbiosTable.ProductId.ToLowerInvariant() != StringConstants.DESKTOP_PRODUCT_ID)
         {
             PowerSupply.UpdateData(powerSupplies);
+            return Task.CompletedTask;
         }
         foreach (Smbios.PowerSupply smbios_psu in SmbiosTable.PowerSupplies)
         {

@@ -1,5 +1,5 @@
 using System.Management;
-using ZALRIRA.Tool.Abstractions;
+using ToolFrameworkPackage;
 using ToolFrameworkPackage;
 using ToolFrameworkPackage.Wmi;
 

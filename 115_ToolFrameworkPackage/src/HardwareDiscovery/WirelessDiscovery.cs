@@ -2,7 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using System.Threading.Tasks;
-using ToolFrameworkPackage.NativeWifi.Wlan;
+using static ToolFrameworkPackage.NativeWifi.Wlan;
 
 namespace ToolFrameworkPackage.HardwareDiscovery {
 

@@ -1,4 +1,3 @@
-using LoggerInterfaces;
 
 namespace WelroLia
 {

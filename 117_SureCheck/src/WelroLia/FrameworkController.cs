@@ -17,12 +17,11 @@ using Newtonsoft.Json;
 using ToolFrameworkPackage;
 using Zen.Barcode;
 using HistoryRecord = ToolFrameworkPackage.HistoryRecord;
-using ReportRecord = ToolFrameworkPackage.ReportRecord;
-using Settings = WelroLia.WebApi.Settings;
+using Settings = WelroLia.Settings;
 using SystemInfo = ToolFrameworkPackage.SystemInfo;
 using TestComponent = WelroLia.WebApi.TestComponent;
 using TestGroupComponent = WelroLia.WebApi.TestGroupComponent;
-using TestInstanceComponent = WelroLia.WebApi.TestInstanceComponent;
+using TestInstanceComponent = WelroLia.TestInstanceComponent;
 using ToolStatus = ToolFrameworkPackage.ToolStatus;
 
 namespace WelroLia

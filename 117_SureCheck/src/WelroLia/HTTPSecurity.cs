@@ -1,6 +1,5 @@
 using System;
 using System.Runtime.InteropServices;
-using System.Web.UI;
 using Microsoft.AspNetCore.Http;
 
 

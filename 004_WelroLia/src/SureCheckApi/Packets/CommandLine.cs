@@ -1,5 +1,7 @@
 namespace SureCheckApi.Packets
 {
+    using System;
+    using System.Collections.Generic;
     using System.Diagnostics;
     using ToolFrameworkPackage;
 

@@ -16,7 +16,7 @@ using ToolFrameworkPackage.ManagedWifi;
 
 namespace ZALRIRA.SharedComponents.ApplicationSpecific.ImageAssistantComponents;
 
-public class ImageAssistantLinkCard : ComponentBase, IDisposable
+public partial class ImageAssistantLinkCard : ComponentBase, IDisposable
 {
     [Inject] private SharedLocalizerContext SharedLocalizerService { get; set; } = null!;
     [Inject] private IJSRuntime JsRuntime { get; set; } = null!;

@@ -19,7 +19,7 @@ namespace ZALRIRA.SharedComponents.ApplicationSpecific.SideDrawerContentComponen
     /// Side drawer for starting firmware diagnostics and opening the diagnostics website. Its links
     /// depend on whether there is an internet connection.
     /// </summary>
-    public class UefiDiagnosticsLauncherSideDrawer : SideDrawerContentBase
+    public partial class UefiDiagnosticsLauncherSideDrawer : SideDrawerContentBase
     {
         [Inject]
         private Interfaces.IUefiService UefiService { get; set; }

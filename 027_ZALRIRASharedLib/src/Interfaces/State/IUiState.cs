@@ -104,6 +104,8 @@ public interface IUiState : IObservableState
     /// </summary>
     bool NarratorAttached { get; set; }
 
+    double ScrollPosition { get; set; }
+
     /// <summary>
     /// App is on home page (DeviceSelect page)
     /// </summary>

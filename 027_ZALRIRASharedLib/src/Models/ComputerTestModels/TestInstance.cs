@@ -4,7 +4,6 @@ using ea;
 using ZALRIRA.SharedLib.AbstractClasses;
 using ZALRIRA.SharedLib.Enums;
 using ZALRIRA.SharedLib.Models.CustomTestModels;
-using StandardComponents.ComputerTest.Models.Test;
 using ToolFrameworkPackage;
 
 public class TestInstance : BaseNotifyPropertyChanges

@@ -3,10 +3,8 @@ using ZALRIRA.SharedLib.Enums;
 using ZALRIRA.SharedLib.Extensions;
 using ZALRIRA.SharedLib.Models.CustomTestModels;
 using ToolFrameworkPackage;
-using ToolFrameworkPackage.ComponentDetectionToolKit;
 using Microsoft.AspNetCore.Components;
 
-using HpLocalizer = ZALRIRA.SharedLocalizer.Helpers.Localizer;
 
 namespace ZALRIRA.SharedLib.Models.ComputerTestModels
 {

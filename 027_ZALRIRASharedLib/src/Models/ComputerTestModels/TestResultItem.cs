@@ -6,6 +6,8 @@ using System.Text.Json.Serialization;
 using ToolFrameworkPackage;
 namespace ZALRIRA.SharedLib.Models.ComputerTestModels
 {
+	using State = ToolFrameworkPackage.State;
+
 	/// <summary>
 	/// One recorded run of a test, wrapping a HistoryRecord. Most values are read through from that
 	/// record.

@@ -76,13 +76,14 @@ public class BelraRoAuthListener :IDisposable
 	/// <summary>
 	/// Class to handle a HttpListener and start events depending on incoming requests
 	/// </summary>
-	public BelraRoAuthListener(BelraRoLocalizerContext sharedLocalizerContext)
+	public BelraRoAuthListener(BelraRoLocalizerContext sharedLocalizerContext, string? listenerPrefix = null)
 	{
 		_listener = new HttpListener();
 		_usedPortIndex = GetUsedPortIndex();
 		// The prefix is built from the chosen port, so the port is fixed for the life of this
 		// instance.
-		_listener.Prefixes.Add($"{StringResources.l()}{UsedPort}{StringResources.M()}");
+		// A prefix from the settings ("http://127.0.0.1:{0}/") replaces the built-in one.
+		_listener.Prefixes.Add(listenerPrefix is null ? $"{StringResources.l()}{UsedPort}{StringResources.M()}" : string.Format(listenerPrefix, UsedPort));
 
 		// The timer is not auto-resetting, so this handler fires at most once per Start.
 		_listenerTimeout.Elapsed += OnListenerTimeoutOleOnListenerTimeout;
@@ -123,8 +124,9 @@ public class BelraRoAuthListener :IDisposable
     /// <param name="timeout">Timeout specifying a time which counts as the maximum-allowed session-time</param>
     public void StartListening(TimeSpan timeout = default)
 	{
-		// Only sets the interval. Nothing shown here starts the timer.
+		// The session ends (Died) when the timeout passes before the listener is stopped.
 		_listenerTimeout.Interval = timeout.TotalMilliseconds;
+		_listenerTimeout.Start();
 
 		// Runs the blocking accept loop off the caller's thread, so StartListening returns at
 		// once.

@@ -34,6 +34,19 @@ namespace IXVEVO.Telemetry
         SK1Z_0 = 8,
         SK2Z_0 = 9,
         PCHZ_0 = 10,
+        CPU = CPUZ_0,
+        GPU = GFXZ_0,
+        Socket1 = SK1Z_0,
+        Socket2 = SK2Z_0,
+        PCH = PCHZ_0,
+        UNKNOWN = Other,
+        Memory = 11,
+        Fan0 = 12,
+        Fan1 = 13,
+        Fan2 = 14,
+        Fan3 = 15,
+        Fan4 = 16,
+        TSA = 17,
     }
 
     public enum UnitOfMeasure
@@ -51,7 +64,19 @@ namespace IXVEVO.Telemetry
         MINUTE,
         BOOLEAN,
         FLAG,
-        NONE
+        NONE,
+        Celsius = DEGREE_CELSIUS,
+        Celcium = DEGREE_CELSIUS,
+        Rpm = RPM,
+        Percent = PERCENTAGE,
+        Raw = 10,
+        Epoch = 11,
+        Bitmask = 12,
+        Watt = 13,
+        Volt = 14,
+        Ampere = 15,
+        Status = 16,
+        Counter = 17,
     }
 
     public interface IDeviceMonitor

@@ -8,6 +8,8 @@ using System.Text.Json.Serialization;
 using System.Threading.Tasks;
 using Mastiff.Api.Helpers;
 using ApiStrings;
+using ZALRIRA.ApiClients.BelraRo.Models;
+using ZALRIRA.ApiClients.Models.Abstract;
 
 namespace Mastiff.Api
 {
@@ -17,9 +19,20 @@ namespace Mastiff.Api
     /// </summary>
     public class MastiffClient : IMastiffClient
     {
+        /// <summary>
+        /// The settings' ApiBaseAddress; when set, requests go to that host instead of the built-in
+        /// one (a run or test on this machine points it at the local stand-in).
+        /// </summary>
+        private readonly string _apiBaseAddress;
+
         public MastiffClient()
         {
 
+        }
+
+        public MastiffClient(ApiClientSettings<IApiClient> settings) : this()
+        {
+            _apiBaseAddress = settings.ApiBaseAddress;
         }
 
         /// <summary>
@@ -75,6 +88,10 @@ namespace Mastiff.Api
                     StringTable.GetText79());
 
                 var endpoint = MastiffEndpoints.GetMultiProductOffers_Endpoint;
+                if (!string.IsNullOrWhiteSpace(_apiBaseAddress))
+                {
+                    endpoint = new System.Uri(new System.Uri(_apiBaseAddress), new System.Uri(endpoint).PathAndQuery).ToString();
+                }
 
                 var response = await httpClient.PostAsync(endpoint, content);
                 var responseBody = await response.Content.ReadAsStringAsync();

@@ -2,7 +2,8 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using ToolFrameworkPackage;
-using static ToolFrameworkPackage.Wmi;
+using ToolFrameworkPackage.Wmi;
+using AlneTo = ToolFrameworkPackage.AlneTo;
 
 namespace IXVEVO.Telemetry
 {

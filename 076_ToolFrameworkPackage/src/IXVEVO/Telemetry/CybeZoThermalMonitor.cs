@@ -1,7 +1,8 @@
 using System;
 using System.Collections.Generic;
 using ToolFrameworkPackage;
-using static ToolFrameworkPackage.Wmi;
+using ToolFrameworkPackage.Wmi;
+using AlneTo = ToolFrameworkPackage.AlneTo;
 
 namespace IXVEVO.Telemetry
 {

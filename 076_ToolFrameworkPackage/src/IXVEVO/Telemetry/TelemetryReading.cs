@@ -1,4 +1,4 @@
-using IXVEVO.ToolFrameworkPackage;
+using ToolFrameworkPackage;
 
 namespace IXVEVO.Telemetry;
 

@@ -1,7 +1,7 @@
 using System;
 using System.Threading.Tasks;
-using ZALRIRA.HpToastService;
-using ZALRIRA.Tool.Abstractions;
+using ToolFrameworkPackage;
+using ToolFrameworkPackage;
 using System.Net.NetworkInformation;
 
 namespace ToolFrameworkPackage.ManagedWifi

@@ -109,7 +109,7 @@ namespace ToolFrameworkPackage.Uefi
             {
                 // Only the result of the last write survives in telemetryUploaded. An earlier
                 // failed write is hidden when a later one succeeds.
-                telemetryUploaded = await eventLoggerApi.WriteInformationRecordAsync(EventLogs.UEFI_APPLICATION_OUTPUTS, (EventLoggerInstanceId)134, string.Join(Environment.NewLine, record.AsTelemetryRecord()));
+                telemetryUploaded = await eventLoggerApi.WriteInformationRecordAsync(EventLogs.UEFI_APPLICATION_OUTPUTS, (EventLoggerInstanceId)134, new[] { string.Join(Environment.NewLine, record.AsTelemetryRecord()) });
             }
 
             if (summary.HasUpload())

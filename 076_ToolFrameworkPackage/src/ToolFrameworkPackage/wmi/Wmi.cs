@@ -203,6 +203,26 @@ namespace ToolFrameworkPackage.Wmi
 
     public class CYBEZO_BIOSNumericSensor : WmiBase
     {
+        public const string CpuTemperatureKey = "CPU Temperature";
+        public const string CpuPerceivedTemperatureKey = "CPU Perceived Temperature";
+        public const string MemoryControllerTemperatureKey = "Memory Controller Temperature";
+        public const string MemoryTemperatureKey = "Memory Temperature";
+        public const string MemoryPerceivedTemperatureKey = "Memory Perceived Temperature";
+        public const string SystemTemperature1Key = "System Temperature 1";
+        public const string SystemTemperature2Key = "System Temperature 2";
+        public const string SkinTemperature1Key = "Skin Temperature 1";
+        public const string SkinTemperature2Key = "Skin Temperature 2";
+        public const string FanLevel1Key = "Fan Level 1";
+        public const string FanLevel2Key = "Fan Level 2";
+        public const string FanLevel3Key = "Fan Level 3";
+        public const string FanLevel4Key = "Fan Level 4";
+        public const string FanLevel5Key = "Fan Level 5";
+        public const string Pch1TemperatureKey = "PCH 1 Temperature";
+        public const string Pch2TemperatureKey = "PCH 2 Temperature";
+        public const string TsaTemperature1Key = "TSA Temperature 1";
+        public const string TsaTemperature2Key = "TSA Temperature 2";
+        public const string EnabledState = "Enabled";
+
         public bool Active => GetPropertyValue<bool>(ResourceStrings.BG());
 
         public int BaseUnits => GetPropertyValue<int>(ResourceStrings.LV());

@@ -26,6 +26,6 @@ public class WmiProperty(PropertyData p)
             return;
         }
         // Name is left-aligned and padded to 30 characters.
-        Console.WriteLine($"{Name,-30}{ee()}{v}{IXVEVO()}{SystemType}{Hp()}");
+        Console.WriteLine($"{Name,-30}{ee()}{v}{ResourceStrings.IXVEVO()}{SystemType}{Hp()}");
     }
 }

@@ -1,11 +1,10 @@
 using System;
 using DesktopBridge;
 using WelroLia;
-using Interfaces.Controllers;
+using Interfaces;
 using Microsoft.AspNetCore.Mvc;
 using Microsoft.Win32.TaskScheduler;
 using SureCheck.Models;
-using SureCheck.Utils;
 using System.IO;
 using System.Linq;
 using System.Reflection;

@@ -42,9 +42,13 @@ public class BelraRoClient
 
 	protected event Func<IAuthenticationResponse, Task>? OnAuthenticationTokenChanged;
 
-	private const string _baseAddress = "https://login.example";
+	private const string _defaultBaseAddress = "https://login.example";
+	/// <summary>
+	/// The settings' LoginBaseAddress, else the built-in address.
+	/// </summary>
+	private readonly string _baseAddress;
 
-	private readonly HttpClient _httpClient = new HttpClient { BaseAddress = new Uri(_baseAddress) };
+	private readonly HttpClient _httpClient;
 	private HttpClient? _belraRoAuthedHttpClient = null;
 
 	private const string _baseApiPattern = "oauth2/v1/{0}";
@@ -62,7 +66,7 @@ public class BelraRoClient
 	protected readonly BelraRoAuthListener _authListener;
 
 	// [https://learn.microsoft.com/en-us/azure/active-directory-b2c/authorization-code-flow]
-	private const string _authEndpointTempate = "https://login.example/oauth2/v1/auth?client_id={0}&response_type={1}&redirect_uri={2}&scope={3}&state={4}&config_id={5}&nonce={6}";
+	private const string _authEndpointTempate = "{7}/oauth2/v1/auth?client_id={0}&response_type={1}&redirect_uri={2}&scope={3}&state={4}&config_id={5}&nonce={6}";
 	private static readonly string _profileEndpoint = string.Format(_baseApiPattern, BelraRoConstants.UserInfoResource);
 	private const string _pkceQueryParameters = "&code_challenge={0}&code_challenge_method={1}";
 	private const string _challengeMethod = "S256";
@@ -88,7 +92,9 @@ public class BelraRoClient
 	public BelraRoClient(ApiClientSettings<IApiClient> belraRoSettings, BelraRoLocalizerContext localizerContext)
 	{
 		this._belraRoSettings = belraRoSettings;
-		this._authListener = new BelraRoAuthListener(localizerContext);
+		this._baseAddress = string.IsNullOrWhiteSpace(belraRoSettings.LoginBaseAddress) ? _defaultBaseAddress : belraRoSettings.LoginBaseAddress;
+		this._httpClient = new HttpClient { BaseAddress = new Uri(this._baseAddress) };
+		this._authListener = new BelraRoAuthListener(localizerContext, belraRoSettings.ListenerPrefix);
 		this._authListener.OnProgressChanged += this.BelraRoAuthListener_OnProgressChanged;
 		this._authListener.OnRequestReceived += this.BelraRoAuthListener_OnAuthRequestReceived;
 		this._authListener.OnCompleted += this.BelraRoAuthListener_OnCompleted;
@@ -505,7 +511,7 @@ public class BelraRoClient
 	{
 		// nonce is the current UTC ticks
 		StringBuilder sbAuthEndpoint = new StringBuilder(string.Format(_authEndpointTempate, this._belraRoSettings.ClientId, this.GetResponseType(), this.GetRedirectUrl(),
-			string.IsNullOrWhiteSpace(overrideScope) ? this.GetScope() : overrideScope, this._belraRoSettings.CurrentSignInSettings!.CurrentState, BelraRoClient._pkceConfigId, DateTime.UtcNow.Ticks));
+			string.IsNullOrWhiteSpace(overrideScope) ? this.GetScope() : overrideScope, this._belraRoSettings.CurrentSignInSettings!.CurrentState, BelraRoClient._pkceConfigId, DateTime.UtcNow.Ticks, this._baseAddress.TrimEnd('/')));
 
 		// Only these sign-in types append the PKCE challenge. Other types leave _codeVerifier as
 		// it was.

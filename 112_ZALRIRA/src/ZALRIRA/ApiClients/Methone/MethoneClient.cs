@@ -18,14 +18,15 @@ namespace ZALRIRA.ApiClients.Methone;
 /// </summary>
 public class MethoneClient : BelraRoClient, IMethoneClient
 {
-    private const string _methoneBaseAddress = "https://api2-methone.example";
+    private const string _defaultMethoneBaseAddress = "https://api2-methone.example";
+    /// <summary>
+    /// The settings' ApiBaseAddress, else the built-in address.
+    /// </summary>
+    private readonly string _methoneBaseAddress;
     private const string _methoneApiEndpoint = "v4/";
 
     private readonly BelraRoLocalizerContext _localizerContext;
-    private readonly HttpClient _methonePublicClient = new()
-    {
-        BaseAddress = new Uri(_methoneBaseAddress)
-    };
+    private readonly HttpClient _methonePublicClient;
     private HttpClient? _methoneAuthedClient;
     /// <summary>
     /// nameof on a namespace yields only its last segment, so this is "Methone".
@@ -42,6 +43,8 @@ public class MethoneClient : BelraRoClient, IMethoneClient
         ApiClientSettings<IApiClient> belraRoSettings
         ,BelraRoLocalizerContext localizerContext) : base(belraRoSettings, localizerContext)
     {
+        _methoneBaseAddress = string.IsNullOrWhiteSpace(belraRoSettings.ApiBaseAddress) ? _defaultMethoneBaseAddress : belraRoSettings.ApiBaseAddress;
+        _methonePublicClient = new() { BaseAddress = new Uri(_methoneBaseAddress) };
         // The public client carries only the client ID header, with no authorization, for the
         // anonymous lookups.
         _methonePublicClient.DefaultRequestHeaders.Add("X-HP-ClientID", _appClientId);
@@ -173,7 +176,7 @@ public class MethoneClient : BelraRoClient, IMethoneClient
             throw new NullReferenceException("Please authenticate to access this feature.");
         }
 
-        var uriBuilder = new UriBuilder("/methone/v4/warranty/" + deviceId);
+        var uriBuilder = new UriBuilder(new Uri(_methoneAuthedClient.BaseAddress!, _methoneApiEndpoint + "warranty/" + deviceId));
 
         if (!string.IsNullOrWhiteSpace(countryCode))
         {
@@ -200,7 +203,7 @@ public class MethoneClient : BelraRoClient, IMethoneClient
             }
 
             var response = await _methoneAuthedClient.GetAsync(
-                    "/v4/warranty/" + uriBuilder.Uri.ToString().TrimStart('/'),
+                    uriBuilder.Uri,
                     ct);
 
             return await response.Content.ReadFromJsonAsync<WarrantyStatusResponse>(ct);

@@ -1,6 +1,6 @@
 namespace Ixvevo.Bridge.Client.BusinessLogic.VideoBL
 {
-    using CDXCore.BaseClasses.DiagnosticID;
+    using static CDXCore.BaseClasses.DiagnosticID;
 
     public class VideoConsts
     {

@@ -32,7 +32,9 @@ namespace Ixvevo.Bridge.Client.BusinessLogic.CpuBL
         /// <summary>
         /// The device is not in a state that it should be because the HP app has not run the fix.
         /// </summary>
-        FixNotRun = 4
+        FixNotRun = 4,
+        ExecutionFailed = 5,
+        Fatal = 6
     }
 
     /// <summary>

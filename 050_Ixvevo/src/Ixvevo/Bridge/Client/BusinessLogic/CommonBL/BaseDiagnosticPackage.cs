@@ -717,8 +717,7 @@ namespace Ixvevo.Bridge.Client.BusinessLogic.CommonBL
         protected BaseDiagnosticResult RunSolution(ISolution solution)
         {
             CDXCmnData.GetInstance().LogOut.Dbg3(0, "BaseDiagnosticPackage.RunSolution", 0);
-            BaseDiagnosticResult? result = null;
-            _ = solution.RunSolutionAsync().Result;
+            BaseDiagnosticResult? result = solution.RunSolutionAsync().Result;
             GetOverallResult(result);
             var resultsLoggingManager = new ResultManager(result);
             CDXCmnData.GetInstance().LogOut.Dbg2(44120, "Diagnostic logging complete", 0);

@@ -1,9 +1,7 @@
 using App.Resources;
-using IXVEVO.CDX.Event;
 using IXVEVO.CDX.Utils.MgrTran;
 using IXVEVO.Vision.HW.Devices;
 using IXVEVO.Vision.Models.CDX;
-using IXVEVO.Vision.Models.Technology;
 using IXVEVO.Vision.Utils.Logging;
 using Ixvevo.Bridge.Client.BusinessLogic.CommonBL.Data;
 using Ixvevo.Bridge.Client.BusinessLogic.CommonBL.Utilities;
@@ -11,7 +9,6 @@ using Ixvevo.Bridge.Client.SDKs.SmbiosSDK;
 using System;
 using System.Collections.Generic;
 using System.Threading.Tasks;
-using static IXVEVO.CDX.Event.SharedCode;
 
 namespace Ixvevo.Bridge.Client.BusinessLogic.CommonBL
 {

@@ -25,7 +25,10 @@ namespace Ixvevo.Bridge.Client.BusinessLogic.CommonBL
         /// Undefined sits last at 12 so the hardware and software modules keep contiguous values
         /// from zero.
         /// </summary>
-        Undefined = 12
+        Undefined = 12,
+        BusinessLogic = 13,
+        CPU_Module = 14,
+        Cpu = 15
     };
 
     public enum DiagnosticResultCode
@@ -60,7 +63,8 @@ namespace Ixvevo.Bridge.Client.BusinessLogic.CommonBL
         Completed = 2,
         Failed = 3,
         Cancelled = 4,
-        Aborted = 5
+        Aborted = 5,
+        Success = 6
     };
 
     /// <summary>
@@ -114,6 +118,19 @@ namespace Ixvevo.Bridge.Client.BusinessLogic.CommonBL
         Warning = 7,
         Error = 8,
         Critical = 9,
+        // Names other modules use for the same single-digit severities (BuildBusinessLogicCode
+        // needs one digit).
+        NoErrorsDetected = Pass,
+        FixSucceeded = Notify,
+        Information = Notify,
+        Fixable = Warning,
+        WARNING_CODE = Warning,
+        WARNING_HIGH = Warning,
+        FixFailed = Error,
+        ERROR_LOW = Error,
+        ERROR_MEDIUM = Error,
+        LoggedError = Error,
+        Fatal = Critical
     };
 
     public enum SolutionType
@@ -122,7 +139,12 @@ namespace Ixvevo.Bridge.Client.BusinessLogic.CommonBL
         Undefined = -1,
         Automatic = 0,
         Interactive = 1,
-        HelpArticle = 2
+        HelpArticle = 2,
+        no_solutions = 3,
+        ANY = 4,
+        None = 5,
+        Unknown = 6,
+        NotSupported = 7
     };
 
     /// <summary>
@@ -137,6 +159,12 @@ namespace Ixvevo.Bridge.Client.BusinessLogic.CommonBL
         IssueFixed = 2,
         IssueNotFixed = 3,
         FixNotRun = 4,
-        DiagnosticNotRun = 5
+        DiagnosticNotRun = 5,
+        Pass = 6,
+        Fail = 7,
+        Cancel = 8,
+        Information = 9,
+        Warning = 10,
+        Error = 11
     };
 }

@@ -1,4 +1,3 @@
-using static IXVEVO.CDX.Event.SharedCode;
 
 namespace Ixvevo.Bridge.Client.BusinessLogic.CommonBL
 {

@@ -8,6 +8,7 @@ using Ixvevo.Bridge.Constants;
 using Ixvevo.Bridge.Logging;
 using Newtonsoft.Json;
 using Newtonsoft.Json.Linq;
+using y;
 
 namespace Ixvevo.Bridge.Client.SDKs.NetworkSDK
 {

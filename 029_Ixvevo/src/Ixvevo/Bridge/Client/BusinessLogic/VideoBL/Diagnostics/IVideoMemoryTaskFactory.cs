@@ -1,4 +1,4 @@
-using DecoupledVideoMemoryDiagnostic;
+using static Ixvevo.Bridge.Client.BusinessLogic.VideoBL.Diagnostics.DecoupledVideoMemoryDiagnostic;
 
 namespace Ixvevo.Bridge.Client.BusinessLogic.VideoBL.Diagnostics
 {

@@ -1,4 +1,4 @@
-using CDXCore.BaseClasses.DiagnosticID;
+using static CDXCore.BaseClasses.DiagnosticID;
 
 namespace Ixvevo.Bridge.Client.BusinessLogic.CpuBL.Data
 {

@@ -1,4 +1,3 @@
-using Ixvevo.Bridge.Client.BusinessLogic.CommonBL.DataModels.DataExchangeFormat;
 
 namespace Ixvevo.Bridge.Client.BusinessLogic.CpuBL.Data
 {

@@ -9,7 +9,7 @@ namespace Ixvevo.Bridge.Client.BusinessLogic.CpuBL.Data
         /// Each status maps to a numeric code and its display text. Statuses not listed here have
         /// no entry, so indexing with them throws.
         /// </summary>
-        public static readonly Dictionary<StatusId, (int, string)> Values = new()
+        public static readonly Dictionary<StatusId, (int Code, string Description)> Values = new()
         {
             { StatusId.Passed, (208000000, "Passed") },
             { StatusId.Aborted, (708000000, "Aborted") },

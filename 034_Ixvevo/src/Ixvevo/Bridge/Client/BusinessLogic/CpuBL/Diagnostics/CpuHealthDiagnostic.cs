@@ -75,11 +75,9 @@ namespace Ixvevo.Bridge.Client.BusinessLogic.CpuBL.Diagnostics
 				() => {
 					foreach (ICDXTask<CpuSpeedTestParameters, Task<TaskResponse>> task in TaskList)
 					{
-						// ExecuteAsync is not awaited, so tests start in order but run
-						// concurrently and their responses never reach the dictionary; the result
-						// returns before they finish.
-						task.ExecuteAsync(cts.Token, new Progress<int>(p => CDXCmnData.GetInstance().LogOut.Normal(0, StringTable.GetString184() + p)),
-										new CpuSpeedTestParameters());
+						// Each test runs to its end in order and its response goes into the dictionary.
+						TaskDictionary.Add(task.ExecuteAsync(cts.Token, new Progress<int>(p => CDXCmnData.GetInstance().LogOut.Normal(0, StringTable.GetString184() + p)),
+										new CpuSpeedTestParameters()).Result, new List<ISolution>());
 					}
 
 					InitActionList();
@@ -99,8 +97,9 @@ namespace Ixvevo.Bridge.Client.BusinessLogic.CpuBL.Diagnostics
 		/// <returns></returns>
 		public async Task<BaseDiagnosticResult> RunDiagnosticAsync(IDeviceItem device)
 		{
-			// The dictionary stays empty because no task response is added to it.
 			Dictionary<TaskResponse, List<ISolution>> TaskDictionary = new Dictionary<TaskResponse, List<ISolution>>();
+			// Nothing else sets Devices: the device passed in is the one tested.
+			Devices ??= new List<DeviceItem> { new DeviceItem(device) };
 			InitTaskList();
 
 			var cts = new System.Threading.CancellationTokenSource();
@@ -109,8 +108,8 @@ namespace Ixvevo.Bridge.Client.BusinessLogic.CpuBL.Diagnostics
 				{
 					foreach (ICDXTask<CpuSpeedTestParameters, Task<TaskResponse>> task in TaskList)
 					{
-						task.ExecuteAsync(cts.Token, new Progress<int>(p => CDXCmnData.GetInstance().LogOut.Normal(0, StringTable.GetString184() + p)),
-										new CpuSpeedTestParameters());
+						TaskDictionary.Add(task.ExecuteAsync(cts.Token, new Progress<int>(p => CDXCmnData.GetInstance().LogOut.Normal(0, StringTable.GetString184() + p)),
+										new CpuSpeedTestParameters()).Result, new List<ISolution>());
 					}
 
 					InitActionList();
@@ -127,6 +126,11 @@ namespace Ixvevo.Bridge.Client.BusinessLogic.CpuBL.Diagnostics
 		/// For CPU, we've gone with individual "Tests" so that we can package individual info up
 		/// in the DataContract.
 		/// </summary>
+		public Task<BaseDiagnosticResult> RunDiagnosticAsync(IDeviceItem device, IProgress<int> progress, string instance)
+		{
+			return RunDiagnosticAsync(device);
+		}
+
 		private void InitTaskList()
 		{
             //Initialize Task List with all the tests to be run

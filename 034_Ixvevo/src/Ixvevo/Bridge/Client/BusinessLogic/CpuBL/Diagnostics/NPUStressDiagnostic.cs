@@ -16,6 +16,7 @@ using System.Linq;
 using System.Reflection;
 using System.Threading.Tasks;
 using Ixvevo.Bridge.Client.BusinessLogic.CpuBL.Data;
+using StatusId = CDXCore.StatusId;
 
 
 namespace Ixvevo.Bridge.Client.BusinessLogic.CpuBL.Diagnostics;

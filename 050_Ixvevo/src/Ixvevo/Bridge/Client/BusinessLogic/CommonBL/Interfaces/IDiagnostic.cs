@@ -15,13 +15,15 @@ namespace Ixvevo.Bridge.Client.BusinessLogic.CommonBL.Interfaces
         string Description { get; }
         int DiagnosticId { get; }
         Version MinimumFusionVersion { get; }
-        Task<BaseDiagnosticResult> RunDiagnosticAsync();
+        // Diagnostics written against the earlier form of this interface implement only the
+        // device overload; the other two fall back the way BaseDiagnostic's do.
+        Task<BaseDiagnosticResult> RunDiagnosticAsync() => throw new NotImplementedException();
 
         Task<BaseDiagnosticResult> RunDiagnosticAsync(IDeviceItem device);
 
         /// <summary>
         /// An empty instance string is the default when no specific instance is named.
         /// </summary>
-        Task<BaseDiagnosticResult> RunDiagnosticAsync(IDeviceItem device, IProgress<int> progress = null, string instance = "");
+        Task<BaseDiagnosticResult> RunDiagnosticAsync(IDeviceItem device, IProgress<int> progress = null, string instance = "") => RunDiagnosticAsync(device);
     }
 }

@@ -2,7 +2,6 @@ using System.Runtime.Versioning;
 using App.Resources;
 using Ixvevo.Bridge.Client.BusinessLogic.CommonBL.DataTypes;
 using Ixvevo.Bridge.Client.SDKs.CDXConnectorSDK;
-using IXVEVO.Vision.DM.Tools.Tran;
 using IXVEVO.Vision.HW.Devices;
 using IXVEVO.Vision.Models.CDX;
 using IXVEVO.Vision.Utils.Logging;

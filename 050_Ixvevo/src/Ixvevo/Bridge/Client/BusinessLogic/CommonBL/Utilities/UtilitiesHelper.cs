@@ -11,12 +11,9 @@ using IXVEVO.Vision.Models.CDX;
 using Microsoft.Win32;
 using Newtonsoft.Json;
 using Ixvevo.Bridge.Client.SDKs;
-using Ixvevo.CDX.Utils;
 using Newtonsoft.Json.Linq;
 using Ixvevo.Bridge.Client.SDKs.WMISDK;
 using System.Threading.Tasks;
-using IXVEVO.Vision.HW.Devices.SWCI;
-using IXVEVO.Vision.HW.Devices.SCDDEVWrapper;
 using App.Resources;
 
 namespace Ixvevo.Bridge.Client.BusinessLogic.CommonBL.Utilities
@@ -266,9 +263,9 @@ namespace Ixvevo.Bridge.Client.BusinessLogic.CommonBL.Utilities
             // Keys come from SetDiagVers. Dictionary.Add throws on a duplicate key, so these four
             // names must stay distinct.
             listOfAllDiags.Add(SetDiagVers(DIAGS_CAP), systemInventoryDiags);
-            listOfAllDiags.Add(SetDiagVers(APP_HELPER_CAP), networkDiags);
+            listOfAllDiags.Add(SetDiagVers(APP_HELPER_CAP), applicationHelperDiags);
             listOfAllDiags.Add(SetDiagVers(SYS_INFO_CAP), dorlaBexCap);
-            listOfAllDiags.Add(SetDiagVers(NETWORK_CAP), applicationHelperDiags);
+            listOfAllDiags.Add(SetDiagVers(NETWORK_CAP), networkDiags);
             #endregion
 
             // The JSON holds the Fusion version, this assembly's version and the capability map,

@@ -1,5 +1,3 @@
-using IXVEVO.Vision.HW.Devices.WMI;
-using IXVEVO.Vision.Models.Diagnostics;
 using IXVEVO.Vision.Utils.Logging;
 using System;
 using Ixvevo.Bridge.Client.SDKs.CDXConnectionSDK;

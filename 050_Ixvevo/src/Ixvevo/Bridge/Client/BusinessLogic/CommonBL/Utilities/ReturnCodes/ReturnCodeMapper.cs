@@ -2,7 +2,6 @@ using System;
 using System.Collections.Generic;
 using System.Text.RegularExpressions;
 using App.Resources;
-using Ixvevo.Bridge.Client.BusinessLogic.CommonBL.Common;
 using Ixvevo.Bridge.Client.BusinessLogic.CommonBL.Interfaces;
 using CommonConstants = Ixvevo.Bridge.Client.BusinessLogic.CommonBL.Utilities.Constants.Constants;
 using IXVEVO.CDX.Utils.MgrTran;

@@ -1,0 +1,389 @@
+using System;
+using System.Collections.Generic;
+using IXVEVO.Vision.HW.Devices;
+using Newtonsoft.Json;
+
+namespace IXVEVO.Vision.Models.CDX
+{
+    /// <summary>
+    /// Request and answer of a CDX task, as JSON: {"CoreData": {...}}.
+    /// </summary>
+    public class CDXDataContract
+    {
+        private static readonly JsonSerializerSettings settings = new JsonSerializerSettings
+        {
+            NullValueHandling = NullValueHandling.Ignore,
+            MissingMemberHandling = MissingMemberHandling.Ignore
+        };
+
+        public CDXDataContract()
+        {
+        }
+
+        /// <summary>
+        /// Deep copy of another contract (null gives an empty one).
+        /// </summary>
+        public CDXDataContract(CDXDataContract inComing)
+        {
+            if (inComing != null)
+            {
+                Deserialize(inComing.Serialize());
+            }
+        }
+
+        public CoreData CoreData { get; set; } = new CoreData();
+
+        public string Serialize()
+        {
+            return JsonConvert.SerializeObject(this, Formatting.None, settings);
+        }
+
+        /// <summary>
+        /// Fills this contract from JSON; false (and the contract unchanged) when the text is no
+        /// contract.
+        /// </summary>
+        public bool Deserialize(string json)
+        {
+            if (string.IsNullOrWhiteSpace(json))
+            {
+                return false;
+            }
+            try
+            {
+                var parsed = JsonConvert.DeserializeObject<CDXDataContract>(json, settings);
+                if (parsed?.CoreData == null)
+                {
+                    return false;
+                }
+                CoreData = parsed.CoreData;
+                return true;
+            }
+            catch (JsonException)
+            {
+                return false;
+            }
+        }
+    }
+
+    /// <summary>
+    /// Deep copies of the contract parts (a null source leaves the defaults).
+    /// </summary>
+    internal static class ModelCopy
+    {
+        private static readonly JsonSerializerSettings settings = new JsonSerializerSettings
+        {
+            ObjectCreationHandling = ObjectCreationHandling.Replace,
+            NullValueHandling = NullValueHandling.Ignore
+        };
+
+        internal static void Fill(object source, object target)
+        {
+            if (source != null)
+            {
+                JsonConvert.PopulateObject(JsonConvert.SerializeObject(source, settings), target, settings);
+            }
+        }
+    }
+
+    public class CoreData
+    {
+        public string TaskID { get; set; } = string.Empty;
+        public string TaskName { get; set; } = string.Empty;
+        public string TaskVersion { get; set; } = string.Empty;
+        public string TestID { get; set; } = string.Empty;
+        public string TestName { get; set; } = string.Empty;
+        public string TestVersion { get; set; } = string.Empty;
+        public string Status { get; set; } = string.Empty;
+        public string Result { get; set; } = string.Empty;
+        public int ReturnCode { get; set; }
+        public string ReturnMessage { get; set; } = string.Empty;
+        public string TimeStamp { get; set; } = string.Empty;
+        public StateInfo StateInfo { get; set; } = new StateInfo();
+        public DeviceInfo DeviceInfo { get; set; } = new DeviceInfo();
+        public DiagnosticInfo DiagnosticInfo { get; set; } = new DiagnosticInfo();
+        public TaskArguments TaskArguments { get; set; } = new TaskArguments();
+        public UIRender UIRendering { get; set; } = new UIRender();
+        public EventLoggerData EventLoggerData { get; set; } = new EventLoggerData();
+        public SoftwareInfo SoftwareInfo { get; set; } = new SoftwareInfo();
+    }
+
+    public class StateInfo
+    {
+        public StateInfo()
+        {
+        }
+
+        public StateInfo(StateInfo inComing)
+        {
+            ModelCopy.Fill(inComing, this);
+        }
+
+        public string State { get; set; } = string.Empty;
+        public int Progress { get; set; }
+        public string StartTime { get; set; } = string.Empty;
+    }
+
+    public class DeviceInfo
+    {
+        public DeviceInfo()
+        {
+        }
+
+        public DeviceInfo(DeviceInfo inComing)
+        {
+            ModelCopy.Fill(inComing, this);
+        }
+
+        public string DeviceID { get; set; } = string.Empty;
+        public string DeviceInstanceID { get; set; } = string.Empty;
+        public string DUID { get; set; } = string.Empty;
+        public string Name { get; set; } = string.Empty;
+        public string Type { get; set; } = string.Empty;
+        public DevProperties DevProperties { get; set; } = new DevProperties();
+        public DevList DevList { get; set; } = new DevList();
+        public NICData NICData { get; set; }
+        public CPUData CPUData { get; set; }
+        public StorageData StorageData { get; set; }
+    }
+
+    /// <summary>
+    /// One device property as the service sends it.
+    /// </summary>
+    public class DevProp
+    {
+        public DevProp()
+        {
+        }
+
+        public DevProp(DevProp inComing)
+        {
+            ModelCopy.Fill(inComing, this);
+        }
+
+        /// <summary>
+        /// A device property as the service model carries it (a single value becomes a one-item array).
+        /// </summary>
+        public DevProp(PropertyItem inComing)
+        {
+            if (inComing != null)
+            {
+                Name = inComing.Name;
+                Type = inComing.Type;
+                Value = inComing.Value;
+                IsArray = inComing.IsArray;
+                ValueArray = inComing.IsArray ? new List<string>(inComing.ValueArray) : new List<string> { inComing.Value };
+            }
+        }
+
+        public string Name { get; set; } = string.Empty;
+        public string Type { get; set; } = string.Empty;
+        public string Value { get; set; } = string.Empty;
+        public bool IsArray { get; set; }
+        public IList<string> ValueArray { get; set; } = new List<string>();
+    }
+
+    public class DevProperties
+    {
+        public List<DevProp> Properties { get; set; } = new List<DevProp>();
+    }
+
+    /// <summary>
+    /// One device of a device list.
+    /// </summary>
+    public class DevListSegment
+    {
+        public string DeviceID { get; set; } = string.Empty;
+        public string DeviceInstanceID { get; set; } = string.Empty;
+        public string DUID { get; set; } = string.Empty;
+        public string Name { get; set; } = string.Empty;
+        public string Type { get; set; } = string.Empty;
+    }
+
+    public class DevList
+    {
+        public int TotalCount { get; set; }
+        public List<DevListSegment> Segment { get; set; } = new List<DevListSegment>();
+
+        public void Add(DevListSegment segment)
+        {
+            Segment.Add(segment);
+            TotalCount = Segment.Count;
+        }
+    }
+
+    public class DiagnosticInfo
+    {
+        public DiagnosticInfo()
+        {
+        }
+
+        public DiagnosticInfo(DiagnosticInfo inComing)
+        {
+            ModelCopy.Fill(inComing, this);
+        }
+
+        public string DiagnosticID { get; set; } = string.Empty;
+        public string DiagnosticName { get; set; } = string.Empty;
+        public string DiagnosticComponent { get; set; } = string.Empty;
+        public string DiagnosticActivationRequirement { get; set; } = string.Empty;
+        public string DiagnosticDataType { get; set; } = string.Empty;
+        public IList<IList<IDictionary<string, string>>> DiagnosticData { get; set; }
+    }
+
+    public class ArgumentData
+    {
+        public string TaskArgumentName { get; set; } = string.Empty;
+        public string TaskArgumentValue { get; set; } = string.Empty;
+    }
+
+    public class TaskArguments
+    {
+        public TaskArguments()
+        {
+        }
+
+        public TaskArguments(TaskArguments inComing)
+        {
+            ModelCopy.Fill(inComing, this);
+        }
+
+        public List<ArgumentData> ArgumentList { get; set; } = new List<ArgumentData>();
+    }
+
+    /// <summary>
+    /// What the UI shows or asks for a task.
+    /// </summary>
+    public class UIRender
+    {
+        public UIRender()
+        {
+        }
+
+        public UIRender(UIRender inComing)
+        {
+            ModelCopy.Fill(inComing, this);
+        }
+
+        public const string USER_APPROVAL = "UserApproval";
+        public const string USER_APPROVE_ACTION = "Approve";
+        public const string USER_DECLINE_ACTION = "Decline";
+
+        public string Message { get; set; } = string.Empty;
+        public string MessageID { get; set; } = string.Empty;
+        public string MessageLabel { get; set; } = string.Empty;
+        public string CategoryType { get; set; } = string.Empty;
+        public string Request { get; set; } = string.Empty;
+        public string Requestor { get; set; } = string.Empty;
+        public string Recipient { get; set; } = string.Empty;
+        public Dictionary<string, string> Parameters { get; set; } = new Dictionary<string, string>();
+
+        public void AddParameter(string name, string value)
+        {
+            Parameters[name] = value;
+        }
+    }
+
+    public class EventModel
+    {
+        public int EventID { get; set; }
+        public string Source { get; set; } = string.Empty;
+        public int Severity { get; set; }
+        public string Payload { get; set; } = string.Empty;
+    }
+
+    public class EventLoggerData
+    {
+        public EventLoggerData()
+        {
+        }
+
+        public EventLoggerData(EventLoggerData inComing)
+        {
+            ModelCopy.Fill(inComing, this);
+        }
+
+        public EventModel evModel { get; set; } = new EventModel();
+    }
+
+    public class SoftwareInfo
+    {
+        public SoftwareInfo()
+        {
+        }
+
+        public SoftwareInfo(SoftwareInfo inComing)
+        {
+            ModelCopy.Fill(inComing, this);
+        }
+
+        public string ProductName { get; set; } = string.Empty;
+        public string ProductVersion { get; set; } = string.Empty;
+    }
+
+    /// <summary>
+    /// Names of the CDX tasks.
+    /// </summary>
+    public class TaskNames
+    {
+        public const string GetSensorsDevList = "GetSensorsDevList";
+        public const string GetSensorCapability = "GetSensorCapability";
+        public const string GetSensorProperties = "GetSensorProperties";
+    }
+
+    public class NICData
+    {
+        public int NICWmiIndexNumber { get; set; } = -1;
+    }
+
+    public class CPUData
+    {
+        public int CoreCount { get; set; }
+        public int stressSeconds { get; set; }
+    }
+
+    /// <summary>
+    /// Storage data of a drive; di holds the drive information as name/value pairs.
+    /// </summary>
+    public class StorageData
+    {
+        public Dictionary<string, string> di { get; set; } = new Dictionary<string, string>();
+        public string driveHandleStr { get; set; } = string.Empty;
+        public int cylinderLowRegister { get; set; }
+        public int cylinderHighRegister { get; set; }
+        public int selfTestStatus { get; set; }
+        public List<Dictionary<string, string>> smartAttributes { get; set; } = new List<Dictionary<string, string>>();
+
+        public ItemProperties GetAsItemProperties() => GetAsItemProperties(string.Empty);
+
+        /// <summary>
+        /// The drive information as properties; a prefix is put before every name.
+        /// </summary>
+        public ItemProperties GetAsItemProperties(string prefix)
+        {
+            var properties = new ItemProperties();
+            foreach (var pair in di)
+            {
+                properties.UpdateOrAdd(prefix + pair.Key, pair.Value);
+            }
+            if (!string.IsNullOrEmpty(driveHandleStr))
+            {
+                properties.UpdateOrAdd(prefix + nameof(driveHandleStr), driveHandleStr);
+            }
+            return properties;
+        }
+    }
+}
+
+namespace IXVEVO.Vision.Models.CDX
+{
+    /// <summary>
+    /// SCSI address of a drive.
+    /// </summary>
+    public class SCSIAddress
+    {
+        public int Adapter { get; set; }
+        public int Bus { get; set; }
+        public int Target { get; set; }
+        public int Lun { get; set; }
+    }
+}

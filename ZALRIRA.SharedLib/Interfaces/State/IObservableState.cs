@@ -1,0 +1,11 @@
+using System.ComponentModel;
+
+namespace ZALRIRA.SharedLib.Interfaces.State
+{
+    /// <summary>
+    /// A UI state whose property changes the components listen to.
+    /// </summary>
+    public interface IObservableState : INotifyPropertyChanged
+    {
+    }
+}

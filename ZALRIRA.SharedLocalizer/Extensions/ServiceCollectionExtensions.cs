@@ -1,0 +1,17 @@
+using Microsoft.Extensions.DependencyInjection;
+
+namespace ZALRIRA.SharedLocalizer.Extensions
+{
+    public static class ServiceCollectionExtensions
+    {
+        /// <summary>
+        /// Registers the shared texts once for the app; they follow the registered ILocalizeContext.
+        /// </summary>
+        public static IServiceCollection AddSharedLocalizerContext(this IServiceCollection services)
+        {
+            services.AddSingleton<SharedLocalizerContext>();
+            services.AddSingleton(provider => provider.GetRequiredService<SharedLocalizerContext>().Localized);
+            return services;
+        }
+    }
+}

@@ -1,0 +1,41 @@
+using System;
+using System.Linq;
+using System.Threading.Tasks;
+using Xunit;
+
+namespace ToolFrameworkPackage.Tests;
+
+public class ToolFrameworkTests
+{
+    [Fact]
+    public async Task ToolsCreatedByFactoryRunThroughFrameworkIntoHistory()
+    {
+        var env = new TestEnvironment(new InProcessTool(), new ShellTool());
+        var inProcess = env.Factory.Create(new InProcessTool());
+        var shell = (ShellTool)env.Factory.Create(new ShellTool());
+
+        var results = await env.RunAsync(new[] { inProcess, shell }, TimeSpan.FromSeconds(30));
+
+        Assert.Equal(2, results.Count);
+        Assert.All(results, r => Assert.Equal(State.Passed, r.ExecutionState));
+        Assert.Contains("shell-run", shell.Output);
+
+        var history = new History2(env.Platform, new LocalizedSystemInfo(env.SystemInfo, env.Trace), env.SystemInfo, env.Framework, env.Localizer, env.Provider);
+        await history.LogReading(results);
+        var record = Assert.Single(history.Records, r => r.Id == shell.Id);
+        Assert.Equal(State.Passed, record.Result);
+        Assert.True(history.GetLastResult(inProcess.Id));
+    }
+
+    [Fact]
+    public async Task FailingProcessToolIsRecordedAsFailed()
+    {
+        var env = new TestEnvironment(new ShellTool());
+        var shell = new ShellTool { ExitWith = 3 };
+
+        var result = Assert.Single(await env.RunAsync(new[] { shell }, TimeSpan.FromSeconds(30)));
+
+        Assert.Equal(State.Failed, result.ExecutionState);
+        Assert.Equal(3, shell.ExitCode);
+    }
+}
