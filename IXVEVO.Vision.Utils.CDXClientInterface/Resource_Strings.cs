@@ -2,7 +2,9 @@ namespace IXVEVO.Vision.Utils.CDXClientInterface
 {
     /// <summary>
     /// Encoded string table of the CDX client (obfuscated keys). Its data is not in the
-    /// repository, so every member the code uses is empty (the texts stay hidden).
+    /// repository, so every member the code uses is empty (the texts stay hidden); the four
+    /// members used as switch labels (I, J, K, L) need distinct constants and hold one control
+    /// character each, which no real text matches.
     /// </summary>
     public static class Resource_Strings
     {
@@ -20,10 +22,10 @@ namespace IXVEVO.Vision.Utils.CDXClientInterface
         public const string E = "";
         public const string F = "";
         public const string G = "";
-        public const string I = "";
-        public const string J = "";
-        public const string K = "";
-        public const string L = "";
+        public const string I = "\u0001";
+        public const string J = "\u0002";
+        public const string K = "\u0003";
+        public const string L = "\u0004";
         public const string M = "";
         public const string N = "";
         public const string O = "";

@@ -78,7 +78,7 @@ namespace IXVEVO.Vision.Utils.CDXClientInterface
         public const string Hpbridge174DefferedValueIsNotSetYperationInvalidExceptionW174 = "Deffered value is not set yperation invalid exception";
         public const string Hpbridge175DevelopmentlogsTxtW175 = "developmentlogs.txt";
         public const string Hpbridge185DevelopmentloggerLogHlogstringStrftimeDateTimeNowToStringYyyyMmddHhMmSsFfW185 = "yyyyMMdd HH:mm:ss.ff";
-        public const string Hpbridge186DevelopmentloggerLogErrorW186 = "Developmentlogger log error";
+        public const string Hpbridge186DevelopmentloggerLogErrorW186 = " : ";
     }
 }
 

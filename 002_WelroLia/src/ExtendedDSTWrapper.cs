@@ -1,4 +1,3 @@
-using ZALRIRA.LnP.SessionSummary;
 using ToolFrameworkPackage;
 using System;
 using System.Collections.Generic;
@@ -15,7 +14,7 @@ namespace WelroLia {
     /// </summary>
     public class ExtendedDSTWrapper : WinDSTToolWrapper {
 
-        protected override ZALRIRA.Tools.WinDSTMetaData.ToolName WinDSTSubtest => ZALRIRA.Tools.WinDSTMetaData.ToolName.LongDST;
+        protected override WinDSTMetaData.ToolName WinDSTSubtest => WinDSTMetaData.ToolName.LongDST;
         protected override string COMMAND_LINE_TEST_ARGUMENT { get; } = "--dst-startlong";
 
         /// <summary>

@@ -24,19 +24,19 @@ public partial class GPUStressTestUI
         this.progressEvent = this.Context.UpdateProgress.Subscribe(this.UpdateProgressEvent);
         // Rendering starts only after the progress subscription exists, so early progress updates
         // reach the bar.
-        await this.InvokeVoidAsync("startRendering");
+        await this.Test.InvokeVoidAsync("startRendering");
     }
 
     public override async ValueTask DisposeAsync()
     {
         // Rendering is stopped before the progress subscription is released and the base disposal
         // runs.
-        await this.InvokeVoidAsync("stopRendering");
+        await this.Test.InvokeVoidAsync("stopRendering");
         this.progressEvent?.Dispose();
         await base.DisposeAsync();
     }
 
-    private void UpdateProgressEvent(ProgressEventArgs e)
+    private void UpdateProgressEvent(ToolFrameworkPackage.ProgressEventArgs e)
     {
         this.progress = e.Percentage;
         // Progress arrives from the framework's observable, possibly off the renderer thread, so

@@ -3,7 +3,6 @@ using System;
 using System.Collections.Generic;
 using System.ComponentModel;
 using System.Globalization;
-using ZALRIRA.SystemAbstractions;
 using ToolFrameworkPackage;
 
 namespace WelroLia

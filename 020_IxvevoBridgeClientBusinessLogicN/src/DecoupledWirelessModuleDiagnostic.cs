@@ -16,9 +16,10 @@ using System.Net;
 using System.Net.Sockets;
 using System.Text.RegularExpressions;
 using System.Linq;
-using IXVEVO.Vision.Models.Responses;
 using ReturnCodeMapping;
 using static CDXCore.BaseClasses.DiagnosticID;
+using StatusId = CDXCore.StatusId;
+using DiagnosticModule = CDXCore.BaseClasses.DiagnosticModule;
 
 namespace Ixvevo.Bridge.Client.BusinessLogic.NetworkBL
 {
@@ -146,7 +147,7 @@ namespace Ixvevo.Bridge.Client.BusinessLogic.NetworkBL
                 // cancellation flag.
                 if (cancellationToken.IsCancellationRequested || wirelessTaskList.Count <= 0)
                 {
-                    progressHandler.Report(0);
+                    ((IProgress<int>)progressHandler).Report(0);
                     // With no tasks (for example an empty device list), the result is CLOSED with
                     // the cancellation code. A populated list with cancellation requested goes to
                     // the else branch and reports FAIL with the unknown code.

@@ -5,7 +5,6 @@ using System.Threading.Tasks;
 using CDXCore;
 using CDXCore.Interfaces;
 using CDXCore.BaseClasses;
-using CDXCore.Utilities;
 using IXVEVO.Vision.Utils.Logging;
 using Ixvevo.Bridge.Client.BusinessLogic.NetworkBL.Data;
 using System.Text.RegularExpressions;

@@ -75,7 +75,7 @@ namespace WelroLia
             return true;
         }
 
-        public override IEnumerable<string> Instances
+        public override List<string> Instances
         {
             get
             {

@@ -2,8 +2,6 @@ using ZALRIRA.SharedLib.Interfaces.Services;
 using ZALRIRA.SharedLib.Interfaces.State;
 using ZALRIRA.SharedLocalizer;
 using ZALRIRA.StandardComponents.IconComponents;
-using ZALRIRA.StandardComponents.MessageComponents;
-using ZALRIRA.StandardComponents.ModalRoot._2;
 using Microsoft.AspNetCore.Components;
 using ToolFrameworkPackage;
 

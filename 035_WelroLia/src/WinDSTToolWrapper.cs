@@ -1,6 +1,4 @@
 using System.Globalization;
-using ZALRIRA.SystemAbstractions;
-using ZALRIRA.Tool.Abstractions;
 using System;
 using ToolFrameworkPackage;
 using System.Collections.Generic;

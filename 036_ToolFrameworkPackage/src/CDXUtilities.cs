@@ -1,3 +1,6 @@
+using Ixvevo.Bridge.Client.BusinessLogic.CommonBL;
+using Ixvevo.Bridge.Client.BusinessLogic.CommonBL.DataTypes;
+using Ixvevo.Bridge.Client.BusinessLogic.CommonBL.Diagnostics;
 using ToolFrameworkPackage;
 using Microsoft.JSInterop;
 using System.Reactive.Subjects;

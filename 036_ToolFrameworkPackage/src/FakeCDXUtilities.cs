@@ -1,3 +1,4 @@
+using Ixvevo.Bridge.Client.BusinessLogic.CommonBL.DataTypes;
 using Newtonsoft.Json;
 
 namespace ToolFrameworkPackage

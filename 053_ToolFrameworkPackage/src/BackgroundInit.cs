@@ -32,10 +32,17 @@ namespace ToolFrameworkPackage
             });
         }
 
+        // Runs the initialization again on the thread pool; Instance then returns the new task
+        public Task<T> ReInitialize()
+        {
+            instanceTask = Task.Run(() => instance.Initialize());
+            return instanceTask;
+        }
+
         // Public property to access the initialization task
         public Task<T> Instance 
         { 
-            // Every caller gets the same task, created once in the constructor. It may still be
+            // Every caller gets the same task, created in the constructor or by ReInitialize. It may still be
             // pending, so callers must await it. If the delay task or Initialize faults, awaiting
             // this task rethrows that exception each time.
             get 

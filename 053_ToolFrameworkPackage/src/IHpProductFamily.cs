@@ -67,6 +67,10 @@ namespace ToolFrameworkPackage
         ZBook15x = 1012,
         ZBook17 = 1013,
         ZBookStudio = 1014,
+        Notebook = 1100,
+        Workstation = 1101,
+        Retail_kiosk = 1102,
+        StreamLine = 1103,
     }
 
     /// <summary>
@@ -97,6 +101,14 @@ namespace ToolFrameworkPackage
         NotebookSensor = 11,
         Legacy_Legacy_Business = 12,
         Legacy_Legacy_Workstation_1stGen = 13,
+        Business = 14,
+        Enterprise = 15,
+        Notebook = 16,
+        Retail = 17,
+        Thin_Client = 18,
+        ANDRO = 19,
+        BELEM = 20,
+        CARMEL = 21,
     }
 
     /// <summary>
@@ -117,6 +129,12 @@ namespace ToolFrameworkPackage
         Laptop = Notebook,
         Tablet = 4,
         Consumer = 5,
+        DesktopPC = Desktop,
+        NOTEBOOK = Notebook,
+        TABLET = Tablet,
+        CONVERTIBLE = 6,
+        VIRTUAL = 7,
+        Windows = 8,
     }
 
     /// <summary>

@@ -1,9 +1,7 @@
 using System.Diagnostics;
 using System.Xml.Linq;
 using ToolFrameworkPackage;
-using ToolFrameworkPackage.Legacy;
 using ToolFrameworkPackage.Wmi;
-using Wek.Tools;
 
 namespace WelroLia
 {

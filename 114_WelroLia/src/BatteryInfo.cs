@@ -36,8 +36,4 @@ namespace WelroLia
         public string SerialNumber { get; set; }
         public string[] MessageKeys { get; set; }
     }
-
-    public partial class BatteryInfo
-    {
-    }
 }

@@ -11,7 +11,7 @@ using ToolFrameworkPackage;
 using static WelroLia.BatteryCheckWrapperBase;
 using static WelroLia.BatteryMetaData;
 using static System.Net.Mime.MediaTypeNames;
-using static WelroLia.BatteryInfo;
+using WelroLia.BatteryInfo;
 
 namespace WelroLia
 {
@@ -356,6 +356,8 @@ namespace WelroLia
         }
 
         protected static IHPSoftwareFramework hpFrameworkInstallerHandle;
+        public const string _DORDALIOPath = @"C:\Program Files (x86)\MellaDor\IXVEVO Support Framework\Resources\HPBatteryCheck";
+        protected bool IsDORDALIO { get; } = Directory.Exists(_DORDALIOPath);
         private BatteryMetaData metaData;
         protected abstract BatteryMetaData.ToolName TestName { get; }
 

@@ -1,12 +1,11 @@
 using System.Xml.Serialization;
-using WelroLia.Logging;
 using System;
 using System.Collections.Generic;
 using System.IO;
 using System.Linq;
 using System.Xml;
 using ToolFrameworkPackage;
-using static WelroLia.BatteryInfo;
+using WelroLia.BatteryInfo;
 
 #pragma warning disable S1125
 namespace WelroLia

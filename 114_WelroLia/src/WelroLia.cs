@@ -106,5 +106,6 @@ namespace WelroLia
         {
             get;set;
         }
+        public bool Compare(ToolFrameworkPackage.IBattery other) => SerialNumber == other?.SerialNumber;
     }
 }

@@ -177,3 +177,19 @@ namespace ToolFrameworkPackage
         public const string UnableToMapExceptionMessage = "Unable to map the device instance: ";
     }
 }
+
+namespace ToolFrameworkPackage
+{
+    /// <summary>
+    /// Names of the machine-wide locks that keep tools using the same resource from running at the
+    /// same time (004 Director.ToolLockName, 026 ToolContext). No name means no lock.
+    /// </summary>
+    public static class LockNames
+    {
+        public const string LockName_NONE = "";
+        public const string LockName_STORAGE = "STORAGE";
+        public const string LockName_STRESS_AND_STORAGE = "STRESS_AND_STORAGE";
+        public const string LockName_STRESS_AND_TEMPERATURE = "STRESS_AND_TEMPERATURE";
+        public const string LockName_THERMAL_ACCEL = "THERMAL_ACCEL";
+    }
+}

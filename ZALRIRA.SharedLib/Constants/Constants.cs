@@ -65,27 +65,30 @@ namespace ZALRIRA.SharedLib
     {
         internal const string HardwareNotSupported = "\uE000";
     }
+}
+
+namespace ZALRIRA.SharedLib.Constants
+{
+    /// <summary>
+    /// Windows event log sources of the interaction tracker.
+    /// </summary>
+    internal enum EventSource
+    {
+        Interaction,
+        Privacy,
+    }
+
+    internal static class EventSources
+    {
+        internal static string GetName(EventSource source) => source.ToString();
+    }
 
     /// <summary>
-    /// Windows event log sources and messages of the interaction tracker.
+    /// Event log messages of the interaction tracker.
     /// </summary>
-    internal static class Constants
+    internal static class Messages
     {
-        internal enum EventSource
-        {
-            Interaction,
-            Privacy,
-        }
-
-        internal static class EventSources
-        {
-            internal static string GetName(EventSource source) => source.ToString();
-        }
-
-        internal static class Messages
-        {
-            internal const string PrivacyOptInGiven = "Privacy opt-in given";
-            internal const string PrivacyOptInRevoked = "Privacy opt-in revoked";
-        }
+        internal const string PrivacyOptInGiven = "Privacy opt-in given";
+        internal const string PrivacyOptInRevoked = "Privacy opt-in revoked";
     }
 }

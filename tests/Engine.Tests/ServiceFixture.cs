@@ -17,6 +17,9 @@ namespace Engine.Tests
             Host.Start();
             Port = Host.Port;
             Environment.SetEnvironmentVariable("IXVEVO_RPC_PORT", Port.ToString());
+            DmiFolder = System.IO.Path.Combine(System.IO.Path.GetTempPath(), "engine-tests-dmi-" + Guid.NewGuid().ToString("N"));
+            System.IO.Directory.CreateDirectory(DmiFolder);
+            LinuxFacts.DmiRoot = DmiFolder;
             Cdx = (CdxService)Host.Services["CDXService"];
             Cdx.DeviceSource = () => new List<FactDevice>
             {
@@ -31,9 +34,20 @@ namespace Engine.Tests
 
         public CdxService Cdx { get; }
 
+        /// <summary>
+        /// The machine's firmware facts the SMBIOS service answers with (one file per field).
+        /// </summary>
+        public string DmiFolder { get; }
+
+        public void SetBoardName(string boardName)
+        {
+            System.IO.File.WriteAllText(System.IO.Path.Combine(DmiFolder, "board_name"), boardName);
+        }
+
         public void Dispose()
         {
             Host.Dispose();
+            System.IO.Directory.Delete(DmiFolder, true);
         }
     }
 

@@ -2,7 +2,6 @@ using System;
 using System.Collections.Generic;
 using System.Diagnostics;
 using System.Linq;
-using ZALRIRA.Tools;
 using System.Threading;
 using System.Threading.Tasks;
 using ToolFrameworkPackage;

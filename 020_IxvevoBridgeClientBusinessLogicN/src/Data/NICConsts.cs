@@ -5,6 +5,10 @@ namespace Ixvevo.Bridge.Client.BusinessLogic.NetworkBL.Data;
 public class NICConsts
 {
     public const int WinDiagsNICTestID = 25;
+
+    /// <summary>WinDiags codes of a false positive (non-physical adapter) and of a failed ROM test.</summary>
+    public const string WinDiagsFalsePositiveCode = "0";
+    public const string WinDiagsNICRomFail = "2502";
     /// <summary>
     /// These values are cast to int into TestType, so changing any of them changes the reported
     /// test type.

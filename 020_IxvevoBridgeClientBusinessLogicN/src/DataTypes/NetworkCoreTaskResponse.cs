@@ -24,17 +24,17 @@ public class NetworkCoreTaskResponse : ITaskResponse
     /// the duration correct.
     /// </summary>
     public NetworkCoreTaskResponse(ITaskMetaData taskMetaData,
-        DateTime startTime,
-        StatusId status,
-        int resultCode,
-        string resultDescription)
+        DateTime startTimeUTC,
+        StatusId returnStatus,
+        int returnValue,
+        string returnDescription)
     {
         _taskMetaData = taskMetaData ?? throw new ArgumentNullException(nameof(taskMetaData));
-        _startTime = startTime;
+        _startTime = startTimeUTC;
         _endTime = DateTime.UtcNow;
-        _resultCode = resultCode;
+        _resultCode = returnValue;
         // A null description becomes empty, so ResultDescription is never null.
-        _resultDescription = resultDescription ?? string.Empty;
-        _statusId = status;
+        _resultDescription = returnDescription ?? string.Empty;
+        _statusId = returnStatus;
     }
 }

@@ -16,7 +16,7 @@ public class NetworkTaskResponse(
     string version,
     NetworkStatusId networkStatusId,
     int resultCode,
-    SolutionType troubleshooterType)
+    SolutionType troubleshooterType = SolutionType.Undefined)
     : TaskResponse(name, description, errorDescription, startTime, endTime, testId, version,
                    Convert.ToInt32(networkStatusId), resultCode, troubleshooterType)
 {

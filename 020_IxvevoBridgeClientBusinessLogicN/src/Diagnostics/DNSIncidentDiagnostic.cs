@@ -10,8 +10,8 @@ using Ixvevo.Bridge.Client.BusinessLogic.NetworkBL.Data;
 using Ixvevo.Bridge.Client.BusinessLogic.CommonBL.DataTypes;
 using CDXCore;
 using Ixvevo.Bridge.Client.BusinessLogic.CommonBL;
-using Ixvevo.Bridge.Client.BusinessLogic.CommonBL.DataTypes.TroubleshootingCodes.Network;
 using Ixvevo.Bridge.Client.SDKs.NetworkSDK;
+using StatusId = CDXCore.StatusId;
 
 namespace Ixvevo.Bridge.Client.BusinessLogic.NetworkBL.Diagnostics
 {

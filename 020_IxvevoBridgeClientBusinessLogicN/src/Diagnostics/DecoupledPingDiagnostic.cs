@@ -12,6 +12,7 @@ using IXVEVO.CDX.Utils.MgrTran;
 using IXVEVO.Vision.Models.CDX;
 using IXVEVO.Vision.Utils.Logging;
 using ReturnCodeMapping;
+using StatusId = CDXCore.StatusId;
 
 namespace Ixvevo.Bridge.Client.BusinessLogic.NetworkBL.Diagnostics
 {

@@ -1,9 +1,7 @@
 using CDXCore;
 using CDXCore.BaseClasses;
 using CDXCore.Interfaces;
-using CDXCore.OS.Logs;
 using Ixvevo.Bridge.Client.BusinessLogic.NetworkBL.Data;
-using Ixvevo.Bridge.Client.BusinessLogic.NetworkBL.SProviders;
 using IXVEVO.CDX.Utils.MgrTran;
 using IXVEVO.Vision.Utils.Logging;
 using ReturnCodeMapping;

@@ -11,6 +11,7 @@ using System.Linq;
 using System.Net.NetworkInformation;
 using System.Threading;
 using System.Threading.Tasks;
+using StatusId = CDXCore.StatusId;
 
 namespace Ixvevo.Bridge.Client.BusinessLogic.NetworkBL.Diagnostics
 {
@@ -219,7 +220,7 @@ namespace Ixvevo.Bridge.Client.BusinessLogic.NetworkBL.Diagnostics
             var tasks = new List<Task<ITaskResponse>>();
             foreach (var test in tier1testsList)
             {
-                tasks.Add(test.ExecuteAsync(_cancellationToken, _progress));
+                tasks.Add(test.ExecuteAsync(_cancellationToken, _progress, null));
                 // Counted when a task starts, not when it ends. Fix tasks and re-runs also add to
                 // it, so it can go past totalTestCount later in a diagnosis.
                 _currentTask += 1;

@@ -2,7 +2,6 @@ using Ixvevo.Bridge.Client.BusinessLogic.CommonBL;
 using Ixvevo.Bridge.Client.BusinessLogic.CommonBL.DataTypes;
 using Ixvevo.Bridge.Client.BusinessLogic.CommonBL.Interfaces;
 using Ixvevo.Bridge.Client.BusinessLogic.CommonBL.Utilities;
-using Ixvevo.Bridge.Client.BusinessLogic.CommonBL.Utilities.Device;
 using Ixvevo.Bridge.Client.BusinessLogic.NetworkBL.Interfaces;
 using Ixvevo.Bridge.Client.SDKs.CDXConnectorSDK;
 using IXVEVO.CDX.Utils.MgrTran;

@@ -8,7 +8,6 @@ using System.Security.Principal;
 using System.Threading.Tasks;
 using Ixvevo.Bridge.Client.BusinessLogic.CommonBL;
 using Ixvevo.Bridge.Client.BusinessLogic.CommonBL.DataTypes;
-using Ixvevo.Bridge.Client.BusinessLogic.CommonBL.Framework;
 using Ixvevo.Bridge.Client.BusinessLogic.CommonBL.Interfaces;
 using Ixvevo.Bridge.Client.BusinessLogic.CommonBL.Utilities;
 using Ixvevo.Bridge.Client.BusinessLogic.CommonBL.Utilities.ReturnCodes;

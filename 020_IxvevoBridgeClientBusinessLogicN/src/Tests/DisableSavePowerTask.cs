@@ -5,7 +5,7 @@ using Ixvevo.Bridge.Client.BusinessLogic.CommonBL;
 using Ixvevo.Bridge.Client.BusinessLogic.NetworkBL.DataTypes;
 using Ixvevo.Bridge.Client.BusinessLogic.NetworkBL.Interfaces;
 using Ixvevo.Bridge.Client.BusinessLogic.NetworkBL.Utilities;
-using Ixvevo.Vision.HW.Interfaces.Utils.Log;
+using StatusId = CDXCore.StatusId;
 
 namespace Ixvevo.Bridge.Client.BusinessLogic.NetworkBL.Tests;
 

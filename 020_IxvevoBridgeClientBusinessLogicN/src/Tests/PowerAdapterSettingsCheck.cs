@@ -10,6 +10,7 @@ using System;
 using System.Linq;
 using System.Threading;
 using System.Threading.Tasks;
+using StatusId = CDXCore.StatusId;
 
 namespace Ixvevo.Bridge.Client.BusinessLogic.NetworkBL.Tests
 {

@@ -9,6 +9,7 @@ using Ixvevo.Bridge.Client.BusinessLogic.NetworkBL.Utilities;
 using System;
 using System.Threading;
 using System.Threading.Tasks;
+using StatusId = CDXCore.StatusId;
 
 namespace Ixvevo.Bridge.Client.BusinessLogic.NetworkBL.Tests
 {

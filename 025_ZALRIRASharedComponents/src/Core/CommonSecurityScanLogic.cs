@@ -1,6 +1,5 @@
 using System;
 using System.IO;
-using ZALRIRA.Tool.Abstractions;
 
 namespace ZALRIRA.SharedComponents.Core
 {

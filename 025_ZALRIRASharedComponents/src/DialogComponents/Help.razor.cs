@@ -1,4 +1,3 @@
-using ZALRIRA.SharedComponents.StandardComponents;
 using ZALRIRA.SharedLib.Enums;
 using ZALRIRA.SharedLib.Extensions;
 using ZALRIRA.SharedLib.General;

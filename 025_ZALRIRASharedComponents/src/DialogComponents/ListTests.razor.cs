@@ -1,3 +1,4 @@
+using ZALRIRA.Interfaces;
 using ZALRIRA.SharedLib.General;
 using Microsoft.AspNetCore.Components;
 using Microsoft.JSInterop;

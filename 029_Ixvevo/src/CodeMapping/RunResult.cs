@@ -1,4 +1,3 @@
-using CDXCore.DataTypes;
 
 namespace CodeMapping
 {

@@ -4,7 +4,7 @@ using System.Security;
 using System.Text;
 using Diagnostics;
 using ToolFrameworkPackage;
-using ToolFrameworkPackage.NativeWifi.WlanClient;
+using static ToolFrameworkPackage.NativeWifi.WlanClient;
 using Windows.Devices.Geolocation;
 using WindowsApp = global::Windows.ApplicationModel;
 
@@ -15,7 +15,6 @@ namespace WelroLia
     /// </summary>
     [DebuggerDisplay("{" + nameof(Type) + "}")]
     [ExcludeFromCodeCoverage]
-    [SecuritySafeCritical]
     public class WirelessDriverUpdate : DriverTest
     {
         private readonly HardwareData<WlanInterface> interfaces;

@@ -6,7 +6,6 @@ using IXVEVO.Vision.Utils.Logging;
 using Ixvevo.Bridge.Client.BusinessLogic.StorageBL.Data;
 using Ixvevo.Bridge.Client.BusinessLogic.StorageBL.Diagnostics;
 using IXVEVO.CDX.Utils.MgrTran;
-using Ixvevo.Bridge.Client.BusinessLogic.StorageBL.Utils;
 using Localization;
 using StorageStatusCodes;
 

@@ -1,5 +1,4 @@
 using CDXCore.DTO;
-using Ixvevo.Bridge.Client.BusinessLogic.CommonBL.Dtos.EventsV1;
 using System;
 using System.Collections.Generic;
 using System.Linq;

@@ -1,7 +1,6 @@
 using CDXCore;
 using CDXCore.Interfaces;
 using Ixvevo.Bridge.Client.BusinessLogic.StorageBL.Data;
-using Ixvevo.Bridge.Client.BusinessLogic.StorageBL.XMLParser;
 
 namespace Ixvevo.Bridge.Client.BusinessLogic.StorageBL.Diagnostics
 {

@@ -109,7 +109,7 @@ namespace IXVEVO.Vision.Utils.CDXClientInterface.Api
                 throw new CDXTaskCanceledException();
             }
 
-            return new CDXResult(true, CDXResult.CDXTaskType.Initialize);
+            return new CDXResult(true, CDXResult.CDXTaskType.Shutdown);
         }
 
         /// <summary>

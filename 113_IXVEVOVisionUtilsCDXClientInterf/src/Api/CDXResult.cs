@@ -16,6 +16,23 @@ namespace IXVEVO.Vision.Utils.CDXClientInterface.Api
             _detail = detail;
         }
 
+        public CDXResult(bool isSuccess) : this(isSuccess, string.Empty)
+        {
+        }
+
+        public CDXResult(bool isSuccess, CDXTaskType taskType) : this(isSuccess, taskType.ToString())
+        {
+        }
+
+        /// <summary>
+        /// Client operations a result can be for.
+        /// </summary>
+        public enum CDXTaskType
+        {
+            Initialize,
+            Shutdown
+        }
+
         public string ToLogResults(string testName = "") => $"{testName} - {(IsSuccess ? CDXLogMessages.Pass : CDXLogMessages.Fail)}\n{Detail}";
 
         public override string ToString()

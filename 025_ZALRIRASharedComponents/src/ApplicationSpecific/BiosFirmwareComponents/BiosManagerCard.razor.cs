@@ -1,3 +1,4 @@
+using Interfaces;
 using ZALRIRA.Interfaces;
 using ZALRIRA.SharedComponents.ApplicationSpecific.SideDrawerContentComponents;
 using ZALRIRA.SharedComponents.ApplicationSpecific.LearnMoreLinkComponents;

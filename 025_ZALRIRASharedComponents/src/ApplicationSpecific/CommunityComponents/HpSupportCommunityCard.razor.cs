@@ -1,4 +1,3 @@
-using ZALRIRA.SharedContainers.Constants;
 using ZALRIRA.SharedLib.Enums;
 using ZALRIRA.SharedLib.Helpers;
 using ZALRIRA.SharedLib.Interfaces.Services;
@@ -7,7 +6,7 @@ using ZALRIRA.SharedLocalizer;
 using Microsoft.AspNetCore.Components;
 using System.ComponentModel;
 using ToolFrameworkPackage;
-using static ToolFrameworkPackage.ManagedWifi;
+using ToolFrameworkPackage.ManagedWifi;
 
 namespace ZALRIRA.SharedComponents.ApplicationSpecific.CommunityComponents;
 

@@ -1,16 +1,13 @@
-using ZALRIRA.SharedContainers.Constants;
 using ZALRIRA.SharedComponents.ApplicationSpecific.CommunityComponents;
 using ZALRIRA.SharedLib.Enums;
 using ZALRIRA.SharedLib.Helpers;
 using ZALRIRA.SharedLib.Interfaces.Services;
 using ZALRIRA.SharedLib.Interfaces.State;
 using ZALRIRA.SharedLocalizer;
-using ZALRIRA.SharedLocalizer.Models;
-using ZALRIRA.SharedModels.Items;
 using Microsoft.AspNetCore.Components;
 using Microsoft.AspNetCore.Components.Web;
 using ToolFrameworkPackage;
-using static ToolFrameworkPackage.ManagedWifi;
+using ToolFrameworkPackage.ManagedWifi;
 
 namespace ZALRIRA.SharedComponents.ApplicationSpecific.CustomerPrivacyComponents;
 

@@ -1,7 +1,4 @@
 using ZALRIRA.SharedComponents.ApplicationSpecific.LearnMoreLinkComponents;
-using ZALRIRA.SharedComponents.Components.FormComponents;
-using ZALRIRA.SharedComponents.Components.PopUpComponents.CommonPopUpComponents;
-using ZALRIRA.SharedComponents.Components.AdvancedPopUpComponents;
 using ZALRIRA.SharedLib.Enums;
 using ZALRIRA.SharedLib.Helpers;
 using ZALRIRA.SharedLib.Interfaces.Services;
@@ -13,8 +10,6 @@ using Microsoft.JSInterop;
 using ZALRIRA.SharedLib.Interfaces.State;
 using ZALRIRA.SharedLib.Models.UserPreferencesModels;
 using Microsoft.AspNetCore.Components.Forms;
-using ZALRIRA.FrameworkAbstractions.Localization;
-using ZALRIRA.FrameworkAbstractions.Logging;
 using ZALRIRA.StandardComponents.ButtonComponents;
 using ZALRIRA.StandardComponents.CardComponents;
 using ZALRIRA.SharedComponents.ApplicationSpecific.CustomerPrivacyComponents;

@@ -1,10 +1,8 @@
 using System.ComponentModel;
-using ZALRIRA.Localizations;
 using ZALRIRA.SharedLib.Enums;
 using ZALRIRA.SharedLib.Interfaces.Services;
 using ZALRIRA.SharedLib.Interfaces.State;
 using ZALRIRA.SharedLib.Models.ComputerTestModels;
-using ZALRIRA.SharedLib.Services.Logger;
 using ZALRIRA.SharedLocalizer;
 using ZALRIRA.StandardComponents.ButtonComponents;
 using ZALRIRA.StandardComponents.IconComponents;

@@ -1,8 +1,8 @@
+using Interfaces;
 using System;
 using System.ComponentModel;
 using System.Linq;
 using System.Threading.Tasks;
-using ZALRIRA.SharedComponents.Interfaces;
 using ZALRIRA.SharedLib.Enums;
 using ZALRIRA.SharedLib.Interfaces.Services;
 using ZALRIRA.SharedLib.Interfaces.State;

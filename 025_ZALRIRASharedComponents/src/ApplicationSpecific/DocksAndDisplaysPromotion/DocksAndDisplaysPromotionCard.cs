@@ -1,10 +1,8 @@
-using ZALRIRA.Benzene.Shared.Consts;
 using ZALRIRA.SharedComponents.ApplicationSpecific.SideDrawerContentComponents;
 using ZALRIRA.SharedLib.Enums;
 using ZALRIRA.SharedLib.Helpers;
 using ZALRIRA.SharedLib.Interfaces.Services;
 using ZALRIRA.SharedLib.Interfaces.State;
-using ZALRIRA.SharedLibrary.Consts;
 using ZALRIRA.SharedLocalizer;
 using ZALRIRA.StandardComponents.ButtonComponents;
 using ZALRIRA.StandardComponents.CardComponents;

@@ -12,7 +12,6 @@ using System.ComponentModel;
 using Microsoft.JSInterop;
 using ZALRIRA.ApiClients.BelraRo.Localizations;
 using ZALRIRA.ApiClients.Methone.Models;
-using ZALRIRA.ApiClients.Mastiff.Models;
 using System;
 using System.Timers;
 

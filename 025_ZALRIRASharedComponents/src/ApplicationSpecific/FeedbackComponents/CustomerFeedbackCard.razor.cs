@@ -1,3 +1,5 @@
+using Timer = System.Timers.Timer;
+using Interfaces;
 using System;
 using System.Threading.Tasks;
 using System.Timers;
@@ -7,28 +9,17 @@ using Microsoft.AspNetCore.Components;
 using Microsoft.AspNetCore.Components.Forms;
 using Microsoft.AspNetCore.Components.Web;
 using Microsoft.JSInterop;
-using ZALRIRA.FrameworkAbstractions.Enums;
-using ZALRIRA.SharedComponents.ApplicationSpecific.Markdown;
-using ZALRIRA.SharedComponents.Interfaces;
-using ZALRIRA.SharedComponents.JavaScript;
-using ZALRIRA.SharedComponents.JavaScript.History;
 using ZALRIRA.SharedLib.Enums;
-using ZALRIRA.SharedLib.Enums.WebApp;
-using ZALRIRA.SharedLib.Enums.WindowsDrive;
 using ZALRIRA.SharedLib.Interfaces.Services;
 using ZALRIRA.SharedLib.Interfaces.State;
 using ZALRIRA.SharedLib.JsInterop;
-using ZALRIRA.SharedLib.Models.AdditionalComponents.WindowsDrive;
 using ZALRIRA.SharedLib.Models.FeedbackModels;
 using ZALRIRA.SharedLib.Models.UserPreferencesModels;
 using ZALRIRA.SharedLocalizer;
 using ZALRIRA.StandardComponents.ButtonComponents;
 using ZALRIRA.StandardComponents.CardComponents;
 using ZALRIRA.StandardComponents.IconComponents;
-using ZALRIRA.StandardComponents.InputComponents;
-using ZALRIRA.StandardComponents.LinkComponents;
 using ZALRIRA.StandardComponents.LoaderComponents;
-using ZALRIRA.StandardComponents.TextComponents;
 using ZALRIRA.SharedLib.Helpers;
 
 #pragma warning disable 1591

@@ -4,16 +4,12 @@ using Microsoft.AspNetCore.Components.Web;
 using ToolFrameworkPackage;
 using Microsoft.AspNetCore.Components;
 using Microsoft.Extensions.Localization;
-using ZALRIRA.SharedLib.Constants.ClassNames;
 using ZALRIRA.SharedLib.Interfaces.State;
 using ZALRIRA.ApiClients.Models.Abstract.StateInterfaces;
 using System.Diagnostics.CodeAnalysis;
-using ZALRIRA.ApiClients.Models.Abstract.Client;
 using Microsoft.Extensions.Logging;
-using ZALRIRA.SharedLib.Extensions.Enums;
 using ZALRIRA.SharedLib.Enums;
 using ZALRIRA.SharedLib.Interfaces.Services;
-using LocalizationResources;
 using ZALRIRA.ApiClients.Methone.Models.Abstract;
 using ApiClients.Abstractions.Models;
 #pragma warning disable S6934

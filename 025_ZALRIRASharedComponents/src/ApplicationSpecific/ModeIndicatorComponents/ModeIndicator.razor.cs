@@ -1,8 +1,6 @@
 using System.ComponentModel;
 using Microsoft.AspNetCore.Components;
 using ToolFrameworkPackage;
-using global::ApplicationSpecificResources;
-using global::InstanceResources;
 using ZALRIRA.SharedComponents.StyleHelperComponents;
 using ZALRIRA.SharedLib.Interfaces.State;
 using ZALRIRA.SharedLib.Interfaces.Services;
@@ -16,12 +14,12 @@ namespace ZALRIRA.SharedComponents.ApplicationSpecific.ModeIndicatorComponents;
 /// </summary>
 public class ModeIndicator : ComponentBase, IDisposable
 {
-    private                   Interfaces.ISettings _settings;
+    private                   global::Interfaces.ISettings _settings;
     [Inject]  private SharedLocalizerContext          SharedLocalizerService { get; set; } = default!;
     [Inject]  private IUiState                        UiState                { get; set; } = default!;
     [Inject]  private ILocalizeContext                LocalizeContext        { get; set; } = default!;
     [Inject]  private IInteractionTrackerService      EventTrackerService    { get; set; } = default!;
-    [Inject]  private BackgroundInit<Interfaces.ISettings> SettingsBgInit { get; set; } = default!;
+    [Inject]  private BackgroundInit<global::Interfaces.ISettings> SettingsBgInit { get; set; } = default!;
 
     protected override async Task OnInitializedAsync()
     {

@@ -3,8 +3,6 @@ using System.Diagnostics.CodeAnalysis;
 using Microsoft.AspNetCore.Components;
 using Microsoft.AspNetCore.Components.Rendering;
 using ToolFrameworkPackage;
-using global::ApplicationSpecificResources;
-using global::InstanceResources;
 using ZALRIRA.ApiClients.Methone.Models;
 using ZALRIRA.ApiClients.Methone.Models.Abstract;
 using ZALRIRA.SharedComponents.StyleHelperComponents;

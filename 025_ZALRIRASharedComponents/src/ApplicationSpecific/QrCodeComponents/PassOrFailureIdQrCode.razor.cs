@@ -10,7 +10,7 @@ namespace ZALRIRA.SharedComponents.ApplicationSpecific.QrCodeComponents
         private string _imgSrc = string.Empty;
 
         [Inject]
-        private Interfaces.IFrameworkController FrameworkController { get; set; }
+        private global::Interfaces.IFrameworkController FrameworkController { get; set; }
 
         /// <summary>
         /// string if pass occured after updating service codes.

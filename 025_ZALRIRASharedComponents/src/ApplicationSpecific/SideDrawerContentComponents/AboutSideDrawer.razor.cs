@@ -32,7 +32,7 @@ public partial class AboutSideDrawer : SideDrawerContentBase
     private ILocalizeContext LocalizeContext { get; set; }
 
     [Inject]
-    private Interfaces.IMainWindow MainWindow { get; set; }
+    private global::Interfaces.IMainWindow MainWindow { get; set; }
 
     [Inject]
     private ISystemInfo SystemInfo { get; set; }

@@ -1,5 +1,4 @@
 using ZALRIRA.SharedLib.Enums;
-using ZALRIRA.SharedLib.Events.EventArgs;
 using ZALRIRA.SharedLib.Helpers;
 using ZALRIRA.SharedLib.Interfaces.Services;
 using Microsoft.AspNetCore.Components;

@@ -3,14 +3,12 @@ using System.Collections.Generic;
 using System.Linq;
 using System.Threading.Tasks;
 using Microsoft.AspNetCore.Components;
-using ZALRIRA.SharedComponents.Extensions;
 using ZALRIRA.SharedLib.Enums;
 using ZALRIRA.SharedLib.Extensions;
 using ZALRIRA.SharedLib.Helpers;
 using ZALRIRA.SharedLib.Interfaces.State;
 using ZALRIRA.SharedLib.Models.ScheduledScanModels;
 using ZALRIRA.SharedLocalizer;
-using ZALRIRA.SharedLocalizer.AbstractClasses;
 using ZALRIRA.StandardComponents.ButtonComponents;
 using ZALRIRA.StandardComponents.SideDrawerComponents;
 

@@ -1,4 +1,3 @@
-using A;
 using Microsoft.AspNetCore.Components;
 using Microsoft.AspNetCore.Components.Web;
 using pa;

@@ -5,7 +5,6 @@ namespace ZALRIRA.SharedComponents.ApplicationSpecific.SideDrawerContentComponen
     using System.Collections.Generic;
     using System.IO;
     using System.Linq;
-    using ZALRIRA.SharedComponents.DataProviderComponents;
     using ZALRIRA.SharedLocalizer;
     using ZALRIRA.SharedLib.Interfaces.State;
     using ZALRIRA.SharedLib.Interfaces.Services;
@@ -19,7 +18,6 @@ namespace ZALRIRA.SharedComponents.ApplicationSpecific.SideDrawerContentComponen
     using System.Text;
     using System.Threading.Tasks;
     using ToolFrameworkPackage;
-    using Tool.Abstractions;
 
     public class SoftwareTab : ComponentBase
     {
@@ -30,7 +28,7 @@ namespace ZALRIRA.SharedComponents.ApplicationSpecific.SideDrawerContentComponen
         private ISystemInfo SystemInfo { get; set; }
 
         [Inject]
-        private Interfaces.ILocalizer Localizer { get; set; }
+        private global::Interfaces.ILocalizer Localizer { get; set; }
 
         [Inject]
         private IJSRuntime JSRuntime { get; set; }

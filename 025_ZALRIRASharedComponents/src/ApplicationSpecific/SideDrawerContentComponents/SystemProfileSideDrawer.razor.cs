@@ -10,7 +10,6 @@ using ZALRIRA.SharedLib.Interfaces.State;
 using ZALRIRA.SharedLib.Models;
 using ZALRIRA.SharedLocalizer;
 using ZALRIRA.StandardComponents.ButtonComponents;
-using SharedComponents.Services;
 using ZALRIRA.StandardComponents.SideDrawerComponents;
 using ToolFrameworkPackage;
 

@@ -1,12 +1,9 @@
 using Microsoft.AspNetCore.Components;
 using Microsoft.AspNetCore.Components.Rendering;
 using Microsoft.AspNetCore.Components.Web;
-using ZALRIRA.SharedComponents.ApplicationSpecific.TestLogComponents;
-using ZALRIRA.SharedLib.Events;
 using ZALRIRA.SharedLib.Enums;
 using ZALRIRA.SharedLib.Interfaces.Services;
 using ZALRIRA.SharedLib.Interfaces.State;
-using ZALRIRA.SharedLib.Models.NotesModels;
 using ZALRIRA.SharedLocalizer;
 using ZALRIRA.StandardComponents.SideDrawerComponents;
 using ToolFrameworkPackage;

@@ -2,12 +2,9 @@ using Microsoft.AspNetCore.Components;
 using Microsoft.AspNetCore.Components.Rendering;
 using Microsoft.AspNetCore.Components.Web;
 using System.Threading.Tasks;
-using ToolFrameworkPackage.ManagedOps;
-using ZALRIRA.SharedLib.Events;
 using ZALRIRA.SharedLib.Enums;
 using ZALRIRA.SharedLib.Interfaces.Services;
 using ZALRIRA.SharedLib.Interfaces.State;
-using ZALRIRA.SharedLib.Log.Events;
 using ZALRIRA.SharedLocalizer;
 using ZALRIRA.StandardComponents.ButtonComponents;
 using ZALRIRA.StandardComponents.SideDrawerComponents;
@@ -22,7 +19,7 @@ namespace ZALRIRA.SharedComponents.ApplicationSpecific.SideDrawerContentComponen
     public partial class UefiDiagnosticsLauncherSideDrawer : SideDrawerContentBase
     {
         [Inject]
-        private Interfaces.IUefiService UefiService { get; set; }
+        private global::Interfaces.IUefiService UefiService { get; set; }
 
         [Inject]
         private ZALRIRA.SharedLib.Helpers.UrlHelper UrlHelper { get; set; }

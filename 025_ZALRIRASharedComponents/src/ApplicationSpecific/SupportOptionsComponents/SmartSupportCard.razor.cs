@@ -26,7 +26,7 @@ public class SmartSupportCard : ComponentBase, IDisposable
     [Inject] private IUiState UiState { get; set; } = null!;
     [Inject] private ILocalizeContext LocalizeContext { get; set; } = null!;
     [Inject] private ISystemInformation SystemInformation { get; set; } = null!;
-    [Inject] private Interfaces.IUpdateService UpdateService { get; set; } = null!;
+    [Inject] private global::Interfaces.IUpdateService UpdateService { get; set; } = null!;
     [Inject] private UrlHelper UrlHelper { get; set; } = null!;
     [Inject] private IInteractionTrackerService EventTrackerService { get; set; } = null!;
     [Inject] private NetworkReady _networkReady { get; set;} = null!;

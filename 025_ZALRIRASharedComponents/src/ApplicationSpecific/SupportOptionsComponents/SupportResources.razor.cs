@@ -1,7 +1,6 @@
 #nullable enable
 #pragma warning disable CS1591 // Missing XML comment for publicly visible type or member
 using System.ComponentModel;
-using ApiClients.BelraRo.Models.Enums;
 using ZALRIRA.SharedLib.Enums;
 using ZALRIRA.SharedLib.Extensions;
 using ZALRIRA.SharedLib.Helpers;
@@ -10,7 +9,6 @@ using ZALRIRA.SharedLib.Interfaces.State;
 using ZALRIRA.SharedLocalizer;
 using Microsoft.AspNetCore.Components;
 using ToolFrameworkPackage;
-using static ZALRIRA.SharedLib.Extensions.EnumExtensions;
 
 namespace ZALRIRA.SharedComponents.ApplicationSpecific.SupportOptionsComponents;
 
@@ -28,14 +26,14 @@ public partial class SupportResources : IDisposable
     [Inject]
     private ISystemInformation SystemInformation { get; set; } = default!;
     [Inject]
-    private Interfaces.IUpdateService UpdateService { get; set; } = default!;
+    private global::Interfaces.IUpdateService UpdateService { get; set; } = default!;
     [Inject]
     private UrlHelper UrlHelper { get; set; } = default!;
     [Inject]
     private IInteractionTrackerService EventTrackerService { get; set; } = null!;
 
-    [Inject] private BackgroundInit<Interfaces.ISettings> SettingsBgInit { get; set; } = default!;
-    private Interfaces.ISettings? _settings;
+    [Inject] private BackgroundInit<global::Interfaces.ISettings> SettingsBgInit { get; set; } = default!;
+    private global::Interfaces.ISettings? _settings;
     #endregion Injected Properties
 
     #region Life-cycle

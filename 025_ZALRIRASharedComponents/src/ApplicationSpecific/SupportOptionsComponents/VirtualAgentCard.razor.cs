@@ -9,7 +9,6 @@ using ZALRIRA.SharedLocalizer;
 using Microsoft.AspNetCore.Components;
 using ToolFrameworkPackage;
 using ToolFrameworkPackage.ManagedWifi;
-using static ZALRIRA.SharedLib.Extensions.EnumExtensions;
 using UrlHelper = ZALRIRA.SharedLib.Helpers.UrlHelper;
 
 namespace ZALRIRA.SharedComponents.ApplicationSpecific.SupportOptionsComponents;

@@ -1,3 +1,4 @@
+using Timer = System.Timers.Timer;
 using System;
 using System.Linq;
 using System.Threading.Tasks;

@@ -1,4 +1,3 @@
-using ZALRIRA.SharedLib.EventArgs;
 using ZALRIRA.SharedLib.Interfaces.Callables;
 using Microsoft.AspNetCore.Components;
 

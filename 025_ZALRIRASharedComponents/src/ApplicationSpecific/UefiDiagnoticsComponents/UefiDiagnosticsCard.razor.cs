@@ -1,10 +1,9 @@
+using Interfaces;
 using System;
 using System.ComponentModel;
 using System.Globalization;
 using System.Threading;
 using System.Threading.Tasks;
-using ZALRIRA.ApiClients.Models.Localizations;
-using ZALRIRA.SharedComponents.ApplicationSpecific.UefiDiagnoticsComponents.Interfaces;
 using ZALRIRA.SharedComponents.ApplicationSpecific.LearnMoreLinkComponents;
 using ZALRIRA.SharedComponents.ApplicationSpecific.SideDrawerContentComponents;
 using ZALRIRA.SharedLib.Enums;

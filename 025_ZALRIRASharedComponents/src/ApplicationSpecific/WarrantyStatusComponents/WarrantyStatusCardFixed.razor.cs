@@ -12,7 +12,7 @@ namespace ZALRIRA.SharedComponents.ApplicationSpecific.WarrantyStatusComponents;
 /// Code-behind for the warranty status card, shown either fixed or collapsible depending on
 /// Expandable.
 /// </summary>
-public class WarrantyStatusCardFixed : ComponentBase
+public partial class WarrantyStatusCardFixed : ComponentBase
 {
     protected string _cssClass = string.Empty;
 

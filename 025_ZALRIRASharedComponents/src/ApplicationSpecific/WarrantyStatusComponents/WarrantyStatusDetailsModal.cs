@@ -1,3 +1,4 @@
+using Timer = System.Timers.Timer;
 using ZALRIRA.ApiClients.Methone.Models;
 using ZALRIRA.ApiClients.Methone.Models.Abstract;
 using ZALRIRA.ApiClients.Methone.Models.Enums;

@@ -1,4 +1,4 @@
-using ZALRIRA.SharedComponents.Interfaces;
+using Interfaces;
 using ZALRIRA.SharedLib.Models.ComputerTestModels;
 using ZALRIRA.SharedLib.Enums;
 using ZALRIRA.StandardComponents.ButtonComponents;
@@ -17,7 +17,7 @@ namespace ZALRIRA.SharedComponents.ApplicationSpecific.TestViewComponents.Device
 
 public partial class DeviceCheckGroupList : IDisposable
 {
-    private Interfaces.ISettings _settings;
+    private global::Interfaces.ISettings _settings;
 
     [Inject] private SharedLocalizerContext SharedLocalizerService { get; set; }
     [Inject] private ZALRIRA.SharedLib.Interfaces.State.ITestState TestState { get; set; }

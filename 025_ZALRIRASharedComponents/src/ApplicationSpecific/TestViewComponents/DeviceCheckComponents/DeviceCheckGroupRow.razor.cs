@@ -1,10 +1,8 @@
 using ZALRIRA.SharedLib.Extensions;
-using ZALRIRA.SharedLib.Interfaces.Observers;
 using ZALRIRA.SharedLib.Interfaces.Services;
 using ZALRIRA.SharedLib.Interfaces.State;
 using ZALRIRA.SharedLib.Models;
 using ZALRIRA.SharedLib.Models.ComputerTestModels;
-using ZALRIRA.StandardComponents.ClickableComponents;
 using ZALRIRA.StandardComponents.IconComponents;
 using ZALRIRA.StandardComponents.ProgressIndicatorComponents;
 using Interfaces;

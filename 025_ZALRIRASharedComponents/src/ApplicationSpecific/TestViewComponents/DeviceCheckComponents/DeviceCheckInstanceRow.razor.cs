@@ -1,5 +1,4 @@
 using ZALRIRA.SharedLib.Extensions;
-using ZALRIRA.SharedLib.Interfaces.Observers;
 using ZALRIRA.SharedLib.Interfaces.Services;
 using ZALRIRA.SharedLib.Interfaces.State;
 using ZALRIRA.SharedLib.Models.ComputerTestModels;

@@ -1,11 +1,9 @@
 using ZALRIRA.ApiClients.Models;
-using ZALRIRA.SharedComponents.ApplicationSpecific.TestComponents.TestComponents;
 using ZALRIRA.SharedLib.Enums;
 using ZALRIRA.SharedLib.Interfaces.Services;
 using ZALRIRA.SharedLib.Interfaces.State;
 using ZALRIRA.SharedLib.Models.ComputerTestModels;
 using ZALRIRA.SharedLocalizer;
-using ZALRIRA.SharedLocalizer.Localizations;
 using Microsoft.AspNetCore.Components;
 using Microsoft.AspNetCore.Components.Rendering;
 using Microsoft.AspNetCore.Components.Web;

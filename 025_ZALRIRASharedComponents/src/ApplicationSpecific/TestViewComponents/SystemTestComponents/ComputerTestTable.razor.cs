@@ -1,3 +1,4 @@
+using ProgressEventArgs = ToolFrameworkPackage.ProgressEventArgs;
 using ZALRIRA.StandardComponents.ButtonComponents;
 using ZALRIRA.StandardComponents.IconComponents;
 using ZALRIRA.StandardComponents.LoaderComponents;

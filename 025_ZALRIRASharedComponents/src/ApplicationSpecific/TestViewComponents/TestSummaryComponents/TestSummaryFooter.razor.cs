@@ -19,7 +19,7 @@ public partial class TestSummaryFooter : ComponentBase, IDisposable
     /// Framework Controller.
     /// </summary>
     [Inject]
-    private Interfaces.IFrameworkController FrameworkController { get; set; }
+    private global::Interfaces.IFrameworkController FrameworkController { get; set; }
 
     /// <summary>
     /// Event that is fired when the back button is visible and clicked

@@ -8,8 +8,6 @@ using ZALRIRA.SharedLib.Interfaces;
 using ZALRIRA.SharedLib.Interfaces.Services;
 using ZALRIRA.SharedLib.Interfaces.State;
 using ZALRIRA.SharedLib.Models.ComputerTestModels;
-using ZALRIRA.SharedLib.Models.Parameters;
-using ZALRIRA.SharedLib.Models.Parameters.RelatedProductsService.Cmp;
 using ZALRIRA.SharedLocalizer;
 using Mastiff.Api.Models;
 using ToolFrameworkPackage;

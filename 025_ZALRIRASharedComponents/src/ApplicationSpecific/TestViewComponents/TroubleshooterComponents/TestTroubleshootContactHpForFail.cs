@@ -180,7 +180,7 @@ public partial class TestTroubleshootContactHpForFail : ComponentBase, IDisposab
 public partial class TestTroubleshootContactHpForFail
 {
   [Inject]
-  private Interfaces.IClipboard Clipboard { get; set; } = default!;
+  private global::Interfaces.IClipboard Clipboard { get; set; } = default!;
 
   [Inject]
   private ISystemInformation SystemInformation { get; set; } = default!;

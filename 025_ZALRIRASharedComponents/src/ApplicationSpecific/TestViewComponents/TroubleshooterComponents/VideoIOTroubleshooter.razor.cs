@@ -1,4 +1,3 @@
-using ZALRIRA.ApiClients.Procule.ClientPagetées;
 using ZALRIRA.SharedComponents.ApplicationSpecific.TestViewComponents.AdditionalGuidanceComponents;
 using ZALRIRA.SharedComponents.ApplicationSpecific.TestViewComponents.AdditionalReferencesComponents;
 using ZALRIRA.SharedLib.Interfaces.Services;

@@ -35,7 +35,8 @@ namespace Ixvevo.Bridge.Client.BusinessLogic.VideoBL
         FixNotRun,
         InProgress,
         DiagnosticsCancelled,
-        Completed
+        Completed,
+        Error
     }
 
 }

@@ -334,7 +334,7 @@ namespace Ixvevo.Bridge.Client.BusinessLogic.VideoBL
             // Blocks the worker thread until the async diagnostic finishes. RunWorkerCompleted
             // fires when DoWork returns, so the results and holderContract must be ready before
             // this method exits.
-            Task.Run(async () => results = await package.RunDiagnosticAsync(diagnostic: gpuStressTest, devList: devList, progress: null, taskName: ConstantHelper.CDX__vide)).GetAwaiter().GetResult();
+            Task.Run(async () => results = await package.RunDiagnosticAsync(diagnostic: gpuStressTest, devList: devList, progress: null, instance: ConstantHelper.CDX__vide)).GetAwaiter().GetResult();
 
             // holderContract is overwritten by the next line with the package's service response,
             // and that response is what the completion handler reads.
@@ -390,7 +390,7 @@ namespace Ixvevo.Bridge.Client.BusinessLogic.VideoBL
             IList<BaseDiagnosticResult> results = new List<BaseDiagnosticResult>();
             // Synchronous wait, so that holderContract is filled before
             // VideoMemoryTest_RunWorkerCompleted runs.
-            Task.Run(async () => results = await package.RunDiagnosticAsync(diagnostic: videoMemoryTest, devList: devList, progress: null, taskName: ConstantHelper.CDX__vide)).GetAwaiter().GetResult();
+            Task.Run(async () => results = await package.RunDiagnosticAsync(diagnostic: videoMemoryTest, devList: devList, progress: null, instance: ConstantHelper.CDX__vide)).GetAwaiter().GetResult();
 
             // The handler for the memory test reads its outcome from a copy of the diagnostic's
             // own contract.

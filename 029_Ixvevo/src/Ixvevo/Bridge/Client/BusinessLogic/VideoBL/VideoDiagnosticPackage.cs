@@ -3,7 +3,6 @@ using App.Strings;
 using Ixvevo.Bridge.Client.BusinessLogic.CommonBL;
 using Ixvevo.Bridge.Client.BusinessLogic.CommonBL.DataTypes;
 using Ixvevo.Bridge.Client.BusinessLogic.VideoBL.Diagnostics;
-using Ixvevo.Bridge.Client.BusinessLogic.VideoBL.Enums;
 using Ixvevo.Bridge.Client.BusinessLogic.VideoBL.Interfaces;
 using IXVEVO.Vision.Models.CDX;
 using System.Threading.Tasks;

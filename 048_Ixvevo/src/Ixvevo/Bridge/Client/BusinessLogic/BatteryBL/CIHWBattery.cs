@@ -12,6 +12,7 @@ using Ixvevo.Bridge.Client.BusinessLogic.CommonBL.Interfaces;
 using Ixvevo.Bridge.Client.BusinessLogic.BatteryBL.Diagnostics;
 using BatteryAdapterHelpers;
 using Resources;
+using TaskResponse = Ixvevo.Bridge.Client.BusinessLogic.CommonBL.DataTypes.TaskResponse;
 
 namespace Ixvevo.Bridge.Client.BusinessLogic.BatteryBL
 {

@@ -28,7 +28,9 @@ namespace Ixvevo.Bridge.Client.BusinessLogic.CommonBL
         Undefined = 12,
         BusinessLogic = 13,
         CPU_Module = 14,
-        Cpu = 15
+        Cpu = 15,
+        CDXBL = 16,
+        ConnectivityIncident = 17
     };
 
     public enum DiagnosticResultCode
@@ -130,6 +132,9 @@ namespace Ixvevo.Bridge.Client.BusinessLogic.CommonBL
         ERROR_LOW = Error,
         ERROR_MEDIUM = Error,
         LoggedError = Error,
+        Major = Error,
+        Minor = Warning,
+        Informational = Notify,
         Fatal = Critical
     };
 
@@ -144,7 +149,8 @@ namespace Ixvevo.Bridge.Client.BusinessLogic.CommonBL
         ANY = 4,
         None = 5,
         Unknown = 6,
-        NotSupported = 7
+        NotSupported = 7,
+        NONE = None
     };
 
     /// <summary>

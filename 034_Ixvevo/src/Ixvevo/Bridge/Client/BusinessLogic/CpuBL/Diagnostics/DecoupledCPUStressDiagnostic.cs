@@ -9,7 +9,6 @@ using CDXCore.PowerTransitionDetection;
 using IXVEVO.CDX.Utils.MgrTran;
 using Ixvevo.Bridge.Client.BusinessLogic.CpuBL.Data;
 using IXVEVO.Vision.Utils.Logging;
-using IXVEVO.Vision.Utils.Logging.Interface;
 using Newtonsoft.Json;
 using Newtonsoft.Json.Converters;
 using App.Text;

@@ -7,20 +7,16 @@ using Ixvevo.Bridge.Client.BusinessLogic.BatteryBL.DataTypes;
 using Ixvevo.Bridge.Client.BusinessLogic.BatteryBL.Interfaces;
 using Ixvevo.Bridge.Client.BusinessLogic.CommonBL;
 using Ixvevo.Bridge.Client.BusinessLogic.CommonBL.Diagnostics;
-using Ixvevo.Bridge.Client.BusinessLogic.CommonBL.Diagnostics.Models;
 using Ixvevo.Bridge.Client.BusinessLogic.CommonBL.Utilities.ReturnCodes;
 using Ixvevo.Bridge.Client.BusinessLogic.BatteryBL.DataTypes.BatteryTest;
-using Ixvevo.Bridge.Client.BusinessLogic.BatteryBL.Utilities;
 using Ixvevo.Bridge.Client.BusinessLogic.CommonBL.DataTypes;
 using Ixvevo.Bridge.Client.BusinessLogic.CommonBL.Interfaces;
-using Ixvevo.Bridge.Client.BusinessLogic.CommonBL.Troubleshooter;
 using Ixvevo.Bridge.Client.BusinessLogic.CommonBL.Utilities;
 using IXVEVO.Vision.HW.Devices;
 using IXVEVO.Vision.Utils.Logging;
 using Ixvevo.Bridge.Client.SDKs.SmbiosSDK;
 using System.Reflection;
 using System.ComponentModel;
-using Ixvevo.Bridge.Client.BusinessLogic.BatteryBL.DataTypes.BatteryTroubleshoot.ProductInfo;
 namespace Ixvevo.Bridge.Client.BusinessLogic.BatteryBL.Diagnostics
 {
     /// <summary>
@@ -48,7 +44,7 @@ namespace Ixvevo.Bridge.Client.BusinessLogic.BatteryBL.Diagnostics
         public override bool CancellationPending { get; set; }
 
         public SmartACAdapterDiagnostic()
-            : base(DiagnosticModule.Battery)
+            : base(DiagnosticModule.Battery.ToString())
         {
             Name = "Smart Adapter";
             Description = "Tests the AC Adapter and compares its wattage to the system's requirements.";

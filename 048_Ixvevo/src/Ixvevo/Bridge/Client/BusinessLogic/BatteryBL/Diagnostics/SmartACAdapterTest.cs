@@ -1,7 +1,6 @@
 using System;
 using System.Reflection;
 using System.Threading.Tasks;
-using Ixvevo.Bridge.Client.BusinessLogic.CommonBL.EnvironmentHardwareMonitor;
 using Ixvevo.Bridge.Client.BusinessLogic.BatteryBL.DataTypes.BatteryTest;
 using System.Diagnostics;
 using IXVEVO.Vision.Utils;
