@@ -107,6 +107,7 @@ namespace CDXCore.Interfaces
     {
         string DeviceID { get; }
         string Name { get; }
+        string DUID { get; }
     }
 
     /// <summary>

@@ -6,7 +6,7 @@ namespace CDXCore.PowerTransitionDetection
     /// <summary>
     /// Watches for a sleep/resume while a test runs and cancels the linked source when one happens.
     /// </summary>
-    public interface IPowerStateMonitor
+    public interface IPowerStateMonitor : IDisposable
     {
         bool WasTransitionDetected { get; }
         DateTime SuspendedAtUtc { get; }

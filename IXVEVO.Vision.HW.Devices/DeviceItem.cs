@@ -65,6 +65,11 @@ namespace IXVEVO.Vision.HW.Devices
         public string Service { get; set; } = string.Empty;
         public string ErrorDescription { get; set; } = string.Empty;
         public ItemProperties DeviceProperties { get; set; } = new ItemProperties();
+
+        /// <summary>
+        /// The last CDX contract of this device (task arguments and answers of the CDX service).
+        /// </summary>
+        public CDXDataContract DeviceDataContract { get; set; } = new CDXDataContract();
         public LogItem ResultItem { get; set; } = new LogItem();
 
         /// <summary>
@@ -169,6 +174,24 @@ namespace IXVEVO.Vision.HW.Devices
             data[nameof(Type)] = Type;
             data[nameof(Status)] = Status;
             return data;
+        }
+
+        /// <summary>
+        /// The device as a CDX contract: identity and every property.
+        /// </summary>
+        public CDXDataContract ConvertToCDXModel()
+        {
+            var contract = new CDXDataContract();
+            contract.CoreData.DeviceInfo.DeviceID = DeviceID;
+            contract.CoreData.DeviceInfo.DeviceInstanceID = DeviceInstanceID;
+            contract.CoreData.DeviceInfo.DUID = DUID;
+            contract.CoreData.DeviceInfo.Name = Name;
+            contract.CoreData.DeviceInfo.Type = Type;
+            foreach (PropertyItem property in DeviceProperties.PropertyList)
+            {
+                contract.CoreData.DeviceInfo.DevProperties.Properties.Add(new DevProp(property));
+            }
+            return contract;
         }
 
         public DeviceDataModel ConvertToJsonModel()

@@ -1,4 +1,5 @@
 using System.Collections.Generic;
+using IXVEVO.Vision.Models.CDX;
 using IXVEVO.Vision.Utils.Logging;
 
 namespace IXVEVO.Vision.HW.Devices
@@ -17,6 +18,7 @@ namespace IXVEVO.Vision.HW.Devices
         string Service { get; set; }
         string ErrorDescription { get; set; }
         ItemProperties DeviceProperties { get; set; }
+        CDXDataContract DeviceDataContract { get; set; }
         LogItem ResultItem { get; set; }
 
         bool Copy(IDeviceItem inComing);
@@ -29,6 +31,7 @@ namespace IXVEVO.Vision.HW.Devices
         Dictionary<string, string> ReturnDataAsDictionary();
         void SendNotification(string deviceUUID, string reason, string detail, string data);
         void SetDeviceProperty(string name, string value);
+        CDXDataContract ConvertToCDXModel();
     }
 
     /// <summary>

@@ -8,32 +8,32 @@ namespace IXVEVO.Vision.Utils.Logging
     {
         LoggerEventSvc EventSender { get; }
 
-        LogItem Normal(int localCode, string message);
-        LogItem Normal(int localCode, string message, double percentComplete);
-        LogItem Normal(int localCode, string message, string component);
+        LogItem Normal(long localCode, string message);
+        LogItem Normal(long localCode, string message, double percentComplete);
+        LogItem Normal(long localCode, string message, string component);
 
-        LogItem Notify(int localCode, string message);
-        LogItem Notify(int localCode, string message, double percentComplete);
-        LogItem Notify(int localCode, string message, string component);
+        LogItem Notify(long localCode, string message);
+        LogItem Notify(long localCode, string message, double percentComplete);
+        LogItem Notify(long localCode, string message, string component);
 
-        LogItem Warn(int localCode, string message);
-        LogItem Warn(int localCode, string message, double percentComplete);
-        LogItem Warn(int localCode, string message, string component);
+        LogItem Warn(long localCode, string message);
+        LogItem Warn(long localCode, string message, double percentComplete);
+        LogItem Warn(long localCode, string message, string component);
 
-        LogItem Error(int localCode, string message);
-        LogItem Error(int localCode, string message, double percentComplete);
-        LogItem Error(int localCode, string message, string component);
+        LogItem Error(long localCode, string message);
+        LogItem Error(long localCode, string message, double percentComplete);
+        LogItem Error(long localCode, string message, string component);
 
-        LogItem Test1(int localCode, string message, double percentComplete = 0);
-        LogItem Test2(int localCode, string message, double percentComplete = 0);
-        LogItem Test3(int localCode, string message, double percentComplete = 0);
+        LogItem Test1(long localCode, string message, double percentComplete = 0);
+        LogItem Test2(long localCode, string message, double percentComplete = 0);
+        LogItem Test3(long localCode, string message, double percentComplete = 0);
 
-        LogItem Dbg1(int localCode, string message, double percentComplete = 0);
-        LogItem Dbg2(int localCode, string message, double percentComplete = 0);
-        LogItem Dbg3(int localCode, string message, double percentComplete = 0);
+        LogItem Dbg1(long localCode, string message, double percentComplete = 0);
+        LogItem Dbg2(long localCode, string message, double percentComplete = 0);
+        LogItem Dbg3(long localCode, string message, double percentComplete = 0);
 
         void Log(string message);
-        LogItem Log(LogSeverity severity, int localCode, string message, object data, System.Type dataType, double percentComplete);
+        LogItem Log(LogSeverity severity, long localCode, string message, object data, System.Type dataType, double percentComplete);
 
         string GetLogFileName();
         void SetLogFileName(string logFileName);

@@ -60,6 +60,15 @@ namespace IXVEVO.Vision.Utils.Logging
     }
 
     /// <summary>
+    /// Log sources of the diagnostics (the code a message is logged under).
+    /// </summary>
+    public enum DiagLogSource : uint
+    {
+        DIAG = 1,
+        DIAG_TASK = 2
+    }
+
+    /// <summary>
     /// One logged entry; also the result item a device or task sends out.
     /// </summary>
     public class LogItem

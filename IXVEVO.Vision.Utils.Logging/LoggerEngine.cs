@@ -79,36 +79,36 @@ namespace IXVEVO.Vision.Utils.Logging
         /// </summary>
         public void SetLogSeverity(int level) => this.level = level;
 
-        public LogItem Normal(int localCode, string message) => Write(LogSeverity.normal, LogLevel.Success, localCode, message, 0, name);
-        public LogItem Normal(int localCode, string message, double percentComplete) => Write(LogSeverity.normal, LogLevel.Success, localCode, message, percentComplete, name);
-        public LogItem Normal(int localCode, string message, string component) => Write(LogSeverity.normal, LogLevel.Success, localCode, message, 0, component);
+        public LogItem Normal(long localCode, string message) => Write(LogSeverity.normal, LogLevel.Success, localCode, message, 0, name);
+        public LogItem Normal(long localCode, string message, double percentComplete) => Write(LogSeverity.normal, LogLevel.Success, localCode, message, percentComplete, name);
+        public LogItem Normal(long localCode, string message, string component) => Write(LogSeverity.normal, LogLevel.Success, localCode, message, 0, component);
 
-        public LogItem Notify(int localCode, string message) => Write(LogSeverity.notify, LogLevel.Notify, localCode, message, 0, name);
-        public LogItem Notify(int localCode, string message, double percentComplete) => Write(LogSeverity.notify, LogLevel.Notify, localCode, message, percentComplete, name);
-        public LogItem Notify(int localCode, string message, string component) => Write(LogSeverity.notify, LogLevel.Notify, localCode, message, 0, component);
+        public LogItem Notify(long localCode, string message) => Write(LogSeverity.notify, LogLevel.Notify, localCode, message, 0, name);
+        public LogItem Notify(long localCode, string message, double percentComplete) => Write(LogSeverity.notify, LogLevel.Notify, localCode, message, percentComplete, name);
+        public LogItem Notify(long localCode, string message, string component) => Write(LogSeverity.notify, LogLevel.Notify, localCode, message, 0, component);
 
-        public LogItem Warn(int localCode, string message) => Write(LogSeverity.warning, LogLevel.Warning, localCode, message, 0, name);
-        public LogItem Warn(int localCode, string message, double percentComplete) => Write(LogSeverity.warning, LogLevel.Warning, localCode, message, percentComplete, name);
-        public LogItem Warn(int localCode, string message, string component) => Write(LogSeverity.warning, LogLevel.Warning, localCode, message, 0, component);
+        public LogItem Warn(long localCode, string message) => Write(LogSeverity.warning, LogLevel.Warning, localCode, message, 0, name);
+        public LogItem Warn(long localCode, string message, double percentComplete) => Write(LogSeverity.warning, LogLevel.Warning, localCode, message, percentComplete, name);
+        public LogItem Warn(long localCode, string message, string component) => Write(LogSeverity.warning, LogLevel.Warning, localCode, message, 0, component);
 
-        public LogItem Error(int localCode, string message) => Write(LogSeverity.error, LogLevel.Error, localCode, message, 0, name);
-        public LogItem Error(int localCode, string message, double percentComplete) => Write(LogSeverity.error, LogLevel.Error, localCode, message, percentComplete, name);
-        public LogItem Error(int localCode, string message, string component) => Write(LogSeverity.error, LogLevel.Error, localCode, message, 0, component);
+        public LogItem Error(long localCode, string message) => Write(LogSeverity.error, LogLevel.Error, localCode, message, 0, name);
+        public LogItem Error(long localCode, string message, double percentComplete) => Write(LogSeverity.error, LogLevel.Error, localCode, message, percentComplete, name);
+        public LogItem Error(long localCode, string message, string component) => Write(LogSeverity.error, LogLevel.Error, localCode, message, 0, component);
 
-        public LogItem Test1(int localCode, string message, double percentComplete = 0) => Write(LogSeverity.test, LogLevel.Notice, localCode, message, percentComplete, name);
-        public LogItem Test2(int localCode, string message, double percentComplete = 0) => Write(LogSeverity.test, LogLevel.Notice, localCode, message, percentComplete, name);
-        public LogItem Test3(int localCode, string message, double percentComplete = 0) => Write(LogSeverity.test, LogLevel.Notice, localCode, message, percentComplete, name);
+        public LogItem Test1(long localCode, string message, double percentComplete = 0) => Write(LogSeverity.test, LogLevel.Notice, localCode, message, percentComplete, name);
+        public LogItem Test2(long localCode, string message, double percentComplete = 0) => Write(LogSeverity.test, LogLevel.Notice, localCode, message, percentComplete, name);
+        public LogItem Test3(long localCode, string message, double percentComplete = 0) => Write(LogSeverity.test, LogLevel.Notice, localCode, message, percentComplete, name);
 
-        public LogItem Dbg1(int localCode, string message, double percentComplete = 0) => Write(LogSeverity.debug, LogLevel.Debug, localCode, message, percentComplete, name);
-        public LogItem Dbg2(int localCode, string message, double percentComplete = 0) => Write(LogSeverity.debug, LogLevel.Debug, localCode, message, percentComplete, name);
-        public LogItem Dbg3(int localCode, string message, double percentComplete = 0) => Write(LogSeverity.debug, LogLevel.Debug, localCode, message, percentComplete, name);
+        public LogItem Dbg1(long localCode, string message, double percentComplete = 0) => Write(LogSeverity.debug, LogLevel.Debug, localCode, message, percentComplete, name);
+        public LogItem Dbg2(long localCode, string message, double percentComplete = 0) => Write(LogSeverity.debug, LogLevel.Debug, localCode, message, percentComplete, name);
+        public LogItem Dbg3(long localCode, string message, double percentComplete = 0) => Write(LogSeverity.debug, LogLevel.Debug, localCode, message, percentComplete, name);
 
         public void Log(string message) => Write(LogSeverity.normal, LogLevel.Success, 0, message, 0, name);
 
         /// <summary>
         /// Logs a result item that carries data (e.g. a device model) of the given type.
         /// </summary>
-        public LogItem Log(LogSeverity severity, int localCode, string message, object data, Type dataType, double percentComplete)
+        public LogItem Log(LogSeverity severity, long localCode, string message, object data, Type dataType, double percentComplete)
         {
             int itemLevel = severity >= LogSeverity.error ? LogLevel.Error : severity >= LogSeverity.warning ? LogLevel.Warning : LogLevel.Information;
             LogItem item = Write(severity, itemLevel, localCode, message, percentComplete, name);
@@ -117,7 +117,7 @@ namespace IXVEVO.Vision.Utils.Logging
             return item;
         }
 
-        private LogItem Write(LogSeverity severity, int itemLevel, int localCode, string message, double percentComplete, string component)
+        private LogItem Write(LogSeverity severity, int itemLevel, long localCode, string message, double percentComplete, string component)
         {
             var item = new LogItem
             {
@@ -125,7 +125,7 @@ namespace IXVEVO.Vision.Utils.Logging
                 Severity = severity,
                 Component = component ?? name,
                 LogMessage = message ?? string.Empty,
-                ReturnCode = ConvertSeverityAndRtnCodeToFullReturnCode(severity, localCode).ToString(),
+                ReturnCode = ConvertSeverityAndRtnCodeToFullReturnCode(severity, (int)(localCode % LocalCodeFactor)).ToString(),
                 PercentComplete = percentComplete
             };
             if (level == LogLevel.All || level == LogLevel.Default || itemLevel >= level)

@@ -183,4 +183,97 @@ namespace ZALRIRA.SharedComponents
         Ask_the_community,
         presspresspress,
     }
+
+    internal static class ClickEventNames
+    {
+        public static readonly string ButtonDocksAndDisplaysMoreInfo = string.Empty;
+    }
+
+    internal static class ComponentIds
+    {
+        public static readonly string PrivacySettingsApplicationLinkButton = string.Empty;
+    }
+
+    internal static class PrivacySettingsApplicationAdapter
+    {
+        internal static class HpPrivacySettingsAdapter
+        {
+            public static readonly string HpPwSettingsToolId = global::System.Guid.Empty.ToString();
+        }
+    }
+
+    /// <summary>
+    /// Names of support links, read only through nameof.
+    /// </summary>
+    internal static class Strings
+    {
+        public static readonly string SmartHealthSupport = string.Empty;
+        public static readonly string CustomerSupport = string.Empty;
+        public static readonly string VirtualAgent = string.Empty;
+    }
+
+    /// <summary>
+    /// HTML input types the test prompt switches between.
+    /// </summary>
+    internal static class HtmlInputTypes
+    {
+        public const string Text = "text";
+        public const string Password = "password";
+    }
+
+    internal enum ButtonLayout { Default }
+
+    internal enum FluentSize { Large }
+
+    internal enum IconColor { SuccessGreen }
+
+    internal enum IconLarge { Undefined }
+
+    internal enum LearnMoreLinkType
+    {
+        [global::System.ComponentModel.Description("Website")]
+        Website,
+    }
+
+    internal static class ComponentExtensions
+    {
+        /// <summary>
+        /// Replaces only the first occurrence of oldValue.
+        /// </summary>
+        public static string ReplaceFirst(this string text, string oldValue, string newValue)
+        {
+            var index = text.IndexOf(oldValue, global::System.StringComparison.Ordinal);
+            return index < 0 ? text : text.Substring(0, index) + newValue + text.Substring(index + oldValue.Length);
+        }
+
+        /// <summary>
+        /// "TestManager" gives "Test Manager".
+        /// </summary>
+        public static string CamelCaseToString(this global::System.Enum value)
+        {
+            return global::System.Text.RegularExpressions.Regex.Replace(value.ToString(), "(?<=[a-z0-9])(?=[A-Z])", " ");
+        }
+
+        /// <summary>
+        /// The Description attribute of the member, or its name.
+        /// </summary>
+        public static string GetCustomAttributeDescription(this global::System.Enum value)
+        {
+            var field = value.GetType().GetField(value.ToString());
+            var attribute = field == null ? null : (global::System.ComponentModel.DescriptionAttribute?)global::System.Attribute.GetCustomAttribute(field, typeof(global::System.ComponentModel.DescriptionAttribute));
+            return attribute?.Description ?? value.ToString();
+        }
+    }
+
+    internal static class SettingsProperty
+    {
+        /// <summary>
+        /// The name of the settings property the expression reads, used as its key.
+        /// </summary>
+        public static string? GetSettingsKeyName<T>(global::System.Linq.Expressions.Expression<global::System.Func<T, object>> property)
+        {
+            var body = property.Body is global::System.Linq.Expressions.UnaryExpression unary ? unary.Operand : property.Body;
+            return (body as global::System.Linq.Expressions.MemberExpression)?.Member.Name;
+        }
+    }
 }

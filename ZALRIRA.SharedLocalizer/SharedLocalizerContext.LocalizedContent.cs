@@ -41,6 +41,7 @@ namespace ZALRIRA.SharedLocalizer
             public string BiosRevision => Get(nameof(BiosRevision));
             public string BiosSystemFirmware => Get(nameof(BiosSystemFirmware));
             public string BiosUpdate => Get(nameof(BiosUpdate));
+            public string BiosUpdateButtonText => Get(nameof(BiosUpdateButtonText));
             public string BiosUpdateCheckForBiosUpdateOption => Get(nameof(BiosUpdateCheckForBiosUpdateOption));
             public string BiosUpdateDisclaimer => Get(nameof(BiosUpdateDisclaimer));
             public string BiosUpdateError => Get(nameof(BiosUpdateError));
@@ -64,6 +65,7 @@ namespace ZALRIRA.SharedLocalizer
             public string CarePackOffer => Get(nameof(CarePackOffer));
             public string Change => Get(nameof(Change));
             public string ChangesDetected => Get(nameof(ChangesDetected));
+            public string Chat => Get(nameof(Chat));
             public string ChatNow => Get(nameof(ChatNow));
             public string CheckForBiosUpdate => Get(nameof(CheckForBiosUpdate));
             public string CheckForUpdate => Get(nameof(CheckForUpdate));
@@ -102,6 +104,7 @@ namespace ZALRIRA.SharedLocalizer
             public string DisplayAdapterProblemMessage => Get(nameof(DisplayAdapterProblemMessage));
             public string DisplayAndPrivacySettings => Get(nameof(DisplayAndPrivacySettings));
             public string DisplayOptions => Get(nameof(DisplayOptions));
+            public string DocksAndDisplaysPromotionDescription => Get(nameof(DocksAndDisplaysPromotionDescription));
             public string DocksAndDisplaysPromotionTitle => Get(nameof(DocksAndDisplaysPromotionTitle));
             public string Download => Get(nameof(Download));
             public string DownloadSpeedUnitsTemplate => Get(nameof(DownloadSpeedUnitsTemplate));
@@ -173,6 +176,7 @@ namespace ZALRIRA.SharedLocalizer
             public string LaunchUefiDiagnosticsText => Get(nameof(LaunchUefiDiagnosticsText));
             public string LaunchYouTube => Get(nameof(LaunchYouTube));
             public string LearnMore => Get(nameof(LearnMore));
+            public string LearnMoreCardHeaderText => Get(nameof(LearnMoreCardHeaderText));
             public string LoadSoftware => Get(nameof(LoadSoftware));
             public string LoadingHistoryMessage => Get(nameof(LoadingHistoryMessage));
             public string LoadingWithEllipsis => Get(nameof(LoadingWithEllipsis));

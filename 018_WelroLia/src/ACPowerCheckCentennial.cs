@@ -141,8 +141,9 @@ namespace WelroLia
         /// Recieves GUI events.
         /// </summary>
         /// <param name="data">The encoded data.</param>
-        public override void GuiEventReceived(string data)
+        public override Task GuiEventReceived(string data)
         {
+            return Task.CompletedTask;
         }
 
         /// <summary>

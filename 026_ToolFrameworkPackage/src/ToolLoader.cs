@@ -188,7 +188,7 @@ public class ToolLoader :
             List<ToolContext> Contexts =
                 toolsIn
                     .Where(static g => g.FrameworkContext == null)
-                    .Select(g => new ToolContext(g, toolFramework, localizeContext, toolFramework.Trace, systemInfo, State.NotInstalled, StringTable.Literal18()))
+                    .Select(g => new ToolContext(g, toolFramework, localizeContext, toolFramework.Trace, systemInfo, State.NoInstall, StringTable.Literal18()))
                     .Where(g => !ToolContextDictionary.ContainsKey(new ToolContextKey(g.Tool.Id, StringTable.Literal18())))
                     .ToList();
             List<ToolContext> installed = new List<ToolContext>();

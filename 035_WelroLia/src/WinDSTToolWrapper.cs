@@ -326,8 +326,8 @@ namespace WelroLia
                     etdHddRunInfo.RawDstCsvHeader = etdFileRow;
                     etdHddRunInfo.Id = Convert.ToInt32(etdTokens[0]);
                     etdHddRunInfo.Serial = etdTokens[2].Trim('\"');
-                    etdHddRunInfo.ModelName = etdTokens[3].Trim('\"');
-                    etdHddRunInfo.Firmware = etdTokens[4].Trim('\"');
+                    etdHddRunInfo.ModelName = etdTokens[1].Trim('\"');
+                    etdHddRunInfo.Firmware = etdTokens[3].Trim('\"');
                 }
                 // A row of 10 tokens is a line where both the Short and Long DST were run, so we read in both values
                 else if (etdTokens.Length == OPTANE_REAL_SHORT_DST_LOOP_COUNT)

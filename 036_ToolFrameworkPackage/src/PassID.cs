@@ -199,7 +199,8 @@ namespace ToolFrameworkPackage
       OfficialWindows,
       DebugWindows,
 			PSG = 6,
-}
+			SysInformation = 7,
+		}
 
 		/// <summary>
 		/// Returns the number only when it parses and lies between 0 and 9. Anything else,

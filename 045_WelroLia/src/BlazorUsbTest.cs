@@ -1,5 +1,4 @@
 using DeviceTree;
-using LogFramework;
 using System;
 using System.Collections.Concurrent;
 using System.Collections.Generic;

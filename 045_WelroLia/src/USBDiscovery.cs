@@ -32,7 +32,7 @@ namespace WelroLia
             try
             {
                 var ports = GalmeRia.GetPorts();
-                foreach (CYBEZO_BiosEnumeration record in ports)
+                foreach (CYBEZO_BIOSEnumeration record in ports)
                 {
                     try
                     {

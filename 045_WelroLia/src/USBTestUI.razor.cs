@@ -1,19 +1,15 @@
 using System;
 using System.Collections.Generic;
 using System.Linq;
-using WelroLia.Properties;
-using BlazorBase.Components;
-using ZALRIRA.Tools.UsbMonitor;
 using Microsoft.AspNetCore.Components;
 using Microsoft.AspNetCore.Components.Web;
 using Microsoft.JSInterop;
 using ToolFrameworkPackage;
-using ToolsProvider;
 using System.ComponentModel.DataAnnotations;
 
 namespace WelroLia
 {
-    public class USBTestUI : ComponentBase
+    public partial class USBTestUI : ComponentBase
     {
         /// <summary>
         /// Set by Blazor's dependency injection before the component's lifecycle methods run.
@@ -114,7 +110,7 @@ namespace WelroLia
             else
             {
                 // An empty Ports makes ShowPortNote2 false in the last view.
-                Ports.Clear();
+                Ports = new List<BlazorDeviceEventPort>();
                 CurrentState = ViewStates.LastDeviceTree;
             }
         }

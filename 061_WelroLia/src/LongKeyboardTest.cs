@@ -10,7 +10,7 @@ using System.Reflection;
 using System.Threading.Tasks;
 using ToolFrameworkPackage;
 using ToolFrameworkPackage.wmi.cybezo.properties;
-using static WelroLia.KeyboardEventArgs;
+using WelroLia.KeyboardEventArgs;
 
 #endregion
 
@@ -66,7 +66,7 @@ namespace WelroLia
             { "hr", new KeyValuePair< string,string> ("hr","Hrvatski") },
             { "hu", new KeyValuePair< string,string> ("hu","Magyar") },
             { "it", new KeyValuePair< string,string> ("it","Italiano") },
-            { "Ja", new KeyValuePair< string,string> ("ja","日本語") },
+            { "ja", new KeyValuePair< string,string> ("ja","日本語") },
             { "ko", new KeyValuePair< string,string> ("ko","한국어") },
             { "lt", new KeyValuePair< string,string> ("lt","Lietuviškas") },
             { "lv", new KeyValuePair< string,string> ("lv","Latvietis") },
@@ -300,9 +300,9 @@ namespace WelroLia
         {
             FrameworkContext.FireTestResultPrompt(new KeyboardPromptEventArgs()
             {
-                Query = localized.NextQuery,
+                Query = Localized.NextQuery,
                 ExitOnPass = false,
-                TrueOption = localized.Next,
+                TrueOption = Localized.Next,
                 IgnoreTrueCallback = true,
                 IgnoreFalseOption = true
             });
@@ -316,7 +316,7 @@ namespace WelroLia
         {
             FrameworkContext.FireTestResultPrompt(new KeyboardPromptEventArgs()
             {
-                Query = localized.KeysNotPressedQuery,
+                Query = Localized.KeysNotPressedQuery,
                 ExitOnPass = true
             });
         }

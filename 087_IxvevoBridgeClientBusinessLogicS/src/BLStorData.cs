@@ -17,6 +17,9 @@ namespace Ixvevo.Bridge.Client.BusinessLogic.StorageBL
         {
         #region class member Declarations
 
+        /// <summary>Id of the ATA firmware (DST) diagnostic the legacy requests carry.</summary>
+        public const string ATA_FIRMWARE_DIAG_GUID = "6b856d5a-5c04-5b91-8d2b-4208a581164b";
+
         private ILogger logOut;
         public LogItem ResultItem;
         internal IList<CDXDataContract> TaskReturnList { get; set; } = new List<CDXDataContract>();

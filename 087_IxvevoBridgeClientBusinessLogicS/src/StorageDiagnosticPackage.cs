@@ -1,4 +1,4 @@
-using CDX.Utils.MgrTran;
+using IXVEVO.CDX.Utils.MgrTran;
 using Ixvevo.Bridge.Client.BusinessLogic.CommonBL;
 using Ixvevo.Bridge.Client.BusinessLogic.CommonBL.DataTypes;
 using Ixvevo.Bridge.Client.BusinessLogic.CommonBL.Diagnostics;

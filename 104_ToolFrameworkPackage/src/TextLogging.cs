@@ -17,6 +17,11 @@ namespace ToolFrameworkPackage
     public class TextLogging {
         private static string DEFAULT_TEMPLATE = "{value}";
 
+        /// <summary>
+        /// Identifies this run's log; sent along with web requests so they can be matched to it.
+        /// </summary>
+        public static string LogGuid { get; } = Guid.NewGuid().ToString();
+
         public const string INFO = "INFO";
         public const string VERBOSE = "VERBOSE";
         public const string DEBUG = "DEBUG";

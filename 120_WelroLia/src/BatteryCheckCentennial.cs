@@ -23,19 +23,19 @@ namespace WelroLia
 			: base(batteries) { }
 
 		/// <summary>
-		/// Builds the arguments from the Instance property; the duration, logFile and instance
-		/// parameters are not read. Each argument begins with a space so it can follow other text.
-		/// For Instance "2" the result is " -batteryindex=1 -log="&lt;working
-		/// directory&gt;\Battery.xml"". With no Instance the index is left out and only the log
+		/// Builds the arguments from the instance; the duration and logFile parameters are not
+		/// read. Each argument begins with a space so it can follow other text. For the battery
+		/// with InstanceId 2 the result is " -batteryindex=1 -log="&lt;working
+		/// directory&gt;\Battery.xml"". With no instance the index is left out and only the log
 		/// path is passed.
 		/// </summary>
 		public override string GetDefaultCommandLineArgs(TimeSpan duration, string logFile = null, string instance = null)
 		{
 			var commandLineArgs = "";
 
-			if (!string.IsNullOrEmpty(Instance))
+			if (!string.IsNullOrEmpty(instance))
 			{
-				commandLineArgs += " -batteryindex=" + ZeroBasedInstance;
+				commandLineArgs += " -batteryindex=" + ZeroBasedInstance(instance);
 			}
 			// The log path is always passed, and it is the same path RawBatteryContent reads after
 			// the run, so the result is collected from where the tool was told to write. The
@@ -49,7 +49,7 @@ namespace WelroLia
 		/// Both the -log argument and RawBatteryContent go through this method, so they stay in
 		/// step.
 		/// </summary>
-		protected override string GetBatteryCheckFilePath() { return Path.Combine(FrameworkContext.WorkingDirectory, "Battery.xml"); }
+		protected string GetBatteryCheckFilePath() { return Path.Combine(FrameworkContext.WorkingDirectory, "Battery.xml"); }
 
 		/// <summary>
 		/// Returns true only when at least one battery was supplied; the install outcome does not

@@ -4,7 +4,7 @@ using System.Linq;
 using System.Runtime.InteropServices;
 using System.Security.Principal;
 using ToolFrameworkPackage;
-using System.Web.Script.Serialization;
+using Newtonsoft.Json;
 
 namespace WelroLia
 {

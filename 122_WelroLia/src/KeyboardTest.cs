@@ -3,8 +3,8 @@ using System.Collections.Generic;
 using System.Globalization;
 using System.Linq;
 using System.Reflection;
-using System.Web;
-using System.Web.Script.Serialization;
+using System.Threading.Tasks;
+using Newtonsoft.Json;
 using ToolFrameworkPackage;
 
 namespace WelroLia
@@ -1479,7 +1479,7 @@ namespace WelroLia
 		/// treated as a yes/no answer; anything else must be JSON that deserializes to
 		/// KeyboardTestEventArgs.
 		/// </summary>
-		public override void GuiEventReceived(string data)
+		public override Task GuiEventReceived(string data)
 		{
 			// The comparison is exact and case-sensitive: "True" or " true" falls through to the
 			// JSON parser instead of being treated as an answer.
@@ -1491,15 +1491,14 @@ namespace WelroLia
 				}
 				// Neither answer touches keyboardTestArgs, so after a "true" the reported result
 				// is still the last JSON reply, including its unpressed keys.
-				return;
+				return Task.CompletedTask;
 			}
 			// Deserialize throws on text it cannot turn into KeyboardTestEventArgs. The assignment
 			// below happens only after it returns, so a failed parse leaves the previous result in
 			// place.
-			var tr = new JavaScriptSerializer();
 			// This replaces the previous result even when the branch below cancels the tool, so
 			// the reported result is always the latest reply.
-			keyboardTestArgs = tr.Deserialize<KeyboardTestEventArgs>(data);
+			keyboardTestArgs = JsonConvert.DeserializeObject<KeyboardTestEventArgs>(data);
 			// A prompt appears only when at least one key is left unpressed and the user neither
 			// skipped nor canceled. A null or empty list, or either flag set, ends the tool at
 			// once. The null test comes first so that Count is never read on null.
@@ -1518,6 +1517,7 @@ namespace WelroLia
 				// keyboardTestArgs already holds that reply by the time the tool is cancelled.
 				FrameworkContext.CancelTool();
 			}
+			return Task.CompletedTask;
 		}
 
 		/// <summary>
@@ -1532,7 +1532,7 @@ namespace WelroLia
 		/// Runs once per execution, in this order: clear the result, gather locale and layout, send
 		/// them to the screen, then run the base.
 		/// </summary>
-		public override ITestResult ExExecute(TimeSpan duration, IFrameworkContext framework, string instance = null, string commandLineArgs = null)
+		public override Task<ITestResult> ExExecute(TimeSpan duration, IFrameworkContext framework, string instance = null, string commandLineArgs = null)
 		{
 			// Cleared before every run so a reply from an earlier run is never reported for this
 			// one. A null UnpressedKeys skips the prompt path in GuiEventReceived.

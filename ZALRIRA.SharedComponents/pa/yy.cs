@@ -75,6 +75,7 @@ namespace pa
         internal static string aP() => string.Empty;
         internal static string ap() => string.Empty;
         internal static string ar() => string.Empty;
+        internal static string @as() => string.Empty;
         internal static string bA() => string.Empty;
         internal static string bP() => string.Empty;
         internal static string bR() => string.Empty;

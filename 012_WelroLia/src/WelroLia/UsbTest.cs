@@ -1,4 +1,4 @@
-using WelroLia.DeviceTree;
+using DeviceTree;
 using System;
 using System.Collections.Generic;
 using System.Linq;
@@ -1259,7 +1259,7 @@ namespace WelroLia
                 public string Language
                 {
                     get { return "English"; }
-                    set { Language = value; }
+                    set { }
                 }
 
                 event PropertyChangedEventHandler ILocalizeContext.LanguageChanged
@@ -1530,7 +1530,7 @@ namespace WelroLia
         /// does nothing. A parse or send failure is logged and ends the tool through CancelTool,
         /// the same call the "cancel" button uses.
         /// </summary>
-        public override async void GuiEventReceived(string data)
+        public override async Task GuiEventReceived(string data)
         {
             await Task.Run(() =>
             {
@@ -1729,7 +1729,7 @@ namespace WelroLia
             List<DeviceEventPort> deviceEventPorts = new List<DeviceEventPort>();
             try
             {
-                CYBEZO_BiosEnumeration[] ports = GalmeRia.GetPorts();
+                CYBEZO_BiosEnumeration[] ports = HPInstrumentedBios.GetPorts().ToArray();
                 foreach (CYBEZO_BiosEnumeration port in ports)
                 {
                     try

@@ -89,7 +89,10 @@ namespace ZALRIRA.SharedLib.Enums
 	{
 		Neither = -1,
 		Off,
-		On
+		On,
+		True = On,
+		False = Off,
+		Null = Neither,
     }
 
     /// <summary>
@@ -117,7 +120,15 @@ namespace ZALRIRA.SharedLib.Enums
 		[Display(Name = "Failed")]
 		Failed,
 		[Display(Name = "Warning")]
-		Warning
+		Warning,
+		[Display(Name = "Canceled")]
+		Cancelled = Canceled,
+		[Display(Name = "Passed")]
+		Pass = Passed,
+		[Display(Name = "ToolReviewPass")]
+		ToolReviewPass,
+		[Display(Name = "ToolReviewFail")]
+		ToolReviewFail,
 	}
 
 	public enum DiagnosticsTab
@@ -149,7 +160,32 @@ namespace ZALRIRA.SharedLib.Enums
 		/// <summary>
 		/// None is the last member, so adding a tab above it changes None's integer value.
 		/// </summary>
-		None
+		None,
+		AUTOMATED_SCANS,
+		AllProducts,
+		COMPUTER_HEALTH,
+		CareAndServices,
+		ComputerVitals,
+		ConnectionPage,
+		DIAGNOSE_DEVICE,
+		DeviceInfoDashboard,
+		DeviceInfoPage,
+		HardwareVerification,
+		Management,
+		Offers_Accessories,
+		Offers_All,
+		Offers_Cares,
+		Offers_PCs,
+		Offers_Parts,
+		PerformanceTest,
+		QuickStart,
+		RELATED_PRODUCTS,
+		RUN_TEST,
+		SYSTEM_INFORMATION,
+		TEST_RESULT,
+		Testing,
+		Wifi,
+		ZigbeePage,
 	}
 
     public enum ColorTheme
@@ -159,7 +195,11 @@ namespace ZALRIRA.SharedLib.Enums
 		[Display(Name = "Dark")]
 		Dark,
 		[Display(Name = "HighContrast")]
-        HighContrast
+        HighContrast,
+		[Display(Name = "Standard")]
+		Light = Standard,
+		[Display(Name = "Auto")]
+		Auto,
     }
 	/// <summary>
 	/// Numbering starts at 1, so a default ApplicationTheme of 0 matches no member.
@@ -173,7 +213,19 @@ namespace ZALRIRA.SharedLib.Enums
 		[Display(Name = "Gaming (OMEN)")]
 		Omen = 3,
 		[Display(Name = "Gaming (Victus)")]
-        Victus = 4
+        Victus = 4,
+		[Display(Name = "Classic")]
+		Classic = HpCommercial,
+		[Display(Name = "Classic")]
+		Commercial = HpCommercial,
+		[Display(Name = "Modern")]
+		Standard = HpStandard,
+		[Display(Name = "Modern")]
+		Default = HpStandard,
+		Light = 5,
+		LightGaming = 6,
+		System = 7,
+		SystemDefault = 8,
     }
 
 	public enum ApplicationFontFamily
@@ -183,7 +235,13 @@ namespace ZALRIRA.SharedLib.Enums
 		[Display(Name = "IXVEVO Simplified")]
 		HpSimplified = 1,
 		[Display(Name = "UseSystem")]
-        UseSystem = 2
+        UseSystem = 2,
+		[Display(Name = "Forma DJR")]
+		Standard = FormaDjrMicro,
+		[Display(Name = "UseSystem")]
+		System = UseSystem,
+		Custom = 3,
+		SamsungSans = 4,
     }
 
     public enum TestCategory
@@ -193,7 +251,9 @@ namespace ZALRIRA.SharedLib.Enums
 		[Display(Name = "ExtensiveSystemTest", ShortName = "ExtensiveSystem")]
 		SystemExtensiveTest,
 		[Display(Name = "DeviceCheck", ShortName = "Device")]
-		DeviceCheck
+		DeviceCheck,
+		FunctionalityTesting,
+		LiveTests,
 	}
 
 	/// <summary>
@@ -270,7 +330,11 @@ namespace ZALRIRA.SharedLib.Enums
 		NoTroubleshootDeclinedPrivacySharing = NoTroubleshootingLinkFollowed | AllowPrivacyNo,
 		NoTroubleshootEasFollowed = NoTroubleshootEasReached | EasFollowed,
 		NoTroubleshooContactedSupportYes = NoTroubleshootEasReached | ContactedSupportYes,
-		NoTroubleshooContactedSupportNo = NoTroubleshootEasReached | ContactedSupportNo
+		NoTroubleshooContactedSupportNo = NoTroubleshootEasReached | ContactedSupportNo,
+
+		None = NotLaunched,
+		HpSupportContacted = ContactedSupportYes,
+		RemoteSupportElected = 1u << 11,
 	}
 
 	public enum LoginDisplayMenuItem
@@ -280,7 +344,11 @@ namespace ZALRIRA.SharedLib.Enums
 		[Display(Name = "ViewProfile")]
 		Profile,
 		[Display(Name = "SignOut")]
-		SignOut
+		SignOut,
+		[Display(Name = "SignIn")]
+		LoginVerb = SignIn,
+		[Display(Name = "ViewProfile")]
+		ManageProfile = Profile,
 	}
 
 	public enum ApplicationArea
@@ -303,7 +371,64 @@ namespace ZALRIRA.SharedLib.Enums
 		SideDrawer,
 		LoginDisplay,
 		WarrantyDetails,
-		RelatedProducts
+		RelatedProducts,
+		AL,
+		AccountDrawer,
+		AppHeader,
+		AssistedServices,
+		AutomatedScans,
+		BiosInfo,
+		Body,
+		CallUsCard,
+		Computer,
+		ComputerHealth,
+		ComputerTests,
+		ConfigurationCategory,
+		CustomerFeedback,
+		CustomerPrivacy,
+		CustomerSupport,
+		DM,
+		Device,
+		DeviceCheck,
+		DeviceCheckList,
+		DeviceHealthStatus,
+		Diagnostics,
+		DiagnosticsAndTests,
+		DriverUpdates,
+		EditScanDateCard,
+		Exercises,
+		Feedback,
+		Header,
+		Helpers,
+		Home,
+		HpUefiDiagnostics,
+		Language,
+		LanguageSelection,
+		Login,
+		Main,
+		MyHpStatus,
+		NavBar,
+		Profile,
+		RemoteControlAssessment,
+		Shared,
+		SideMenu,
+		SupportOptions,
+		SupportOptionsPage,
+		SupportPage,
+		SysInfo,
+		SystemTests,
+		TestManager,
+		TestPage,
+		TestSummaryPage,
+		Testing,
+		Tests,
+		TestsPage,
+		Toolbox,
+		Troubleshooter,
+		Warranty,
+		WarrantyStatusRequiredSignIn,
+		WhyThisRequest,
+		Webcam,
 	}
 
     public enum TroubleshootingStep
@@ -342,6 +467,11 @@ namespace ZALRIRA.SharedLib.Enums
         /// Default is the same value as Always, so code that turns values into names may print
         /// either name.
         /// </summary>
-        Default = Always
+        Default = Always,
+		IsDeviceGroupSummary = 1 << 5,
+		ShowTestCompletedModal = 1 << 6,
+		SkipSummaryAndGoToLog = 1 << 7,
+		SuppressPopup = 1 << 8,
+		UseCollapsible = 1 << 9,
     }
 }

@@ -1,7 +1,6 @@
 using System;
 using System.Linq;
 using App.Resources;
-using DragNDropComparers;
 using Newtonsoft.Json;
 using ToolFrameworkPackage;
 

@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using System.ComponentModel;
 using System.Threading.Tasks;
 using App.Resources;
-using IXVEVO.Support.SystemAbstractions;
 using ToolFrameworkPackage;
 
 namespace WelroLia

@@ -33,6 +33,14 @@ namespace HPThermal
         FanSpeed = HP_THERMAL_FAN_RPM,
         FanTargetSpeed = HP_THERMAL_FAN_TARGET_RPM,
         ChargingCurrent = HP_THERMAL_CHARGING_CURRENT,
+        cpu_temperature = HP_THERMAL_CPU_STATUS,
+        gpu_temperature = HP_THERMAL_GPU_STATUS,
+        zone_temperature = HP_THERMAL_SYSTEM_STATUS,
+        battery_temperature = HP_THERMAL_BATTERY_STATUS,
+        fan_status = HP_THERMAL_FAN_STATUS,
+        fan_speed = HP_THERMAL_FAN_RPM,
+        fan_target_speed = HP_THERMAL_FAN_TARGET_RPM,
+        battery_current = HP_THERMAL_CHARGING_CURRENT,
     }
 
     /// <summary>
@@ -53,6 +61,7 @@ namespace HPThermal
         Percent = PERCENTAGE,
         Milliamps = MILLIAMPERE,
         String = 4,
+        Miliamperes = MILLIAMPERE,
     }
 
     /// <summary>

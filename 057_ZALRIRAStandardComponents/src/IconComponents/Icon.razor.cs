@@ -42,6 +42,18 @@ namespace ZALRIRA.StandardComponents.IconComponents
         public string? ScreenReaderText { get; set; }
 
         /// <summary>
+        /// The same icon under the name other callers pass it with.
+        /// </summary>
+        [Parameter]
+        public IconName Name { get => IconName; set => IconName = value; }
+
+        /// <summary>
+        /// The same extra CSS class under the name other callers pass it with.
+        /// </summary>
+        [Parameter]
+        public string? Class { get => AdditionalCssClass; set => AdditionalCssClass = value; }
+
+        /// <summary>
         /// Example: Size "24px" and Color1 red give "width: 24px; height: 24px;color: red;". ToHtml
         /// returns a known colour's name, not hex, so it is lowercased.
         /// </summary>

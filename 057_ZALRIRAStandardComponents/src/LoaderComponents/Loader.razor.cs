@@ -66,6 +66,19 @@ namespace ZALRIRA.StandardComponents.LoaderComponents
         /// </summary>
         [Parameter]
         public string? MessageFontSize { get; set; }
+
+        /// <summary>
+        /// The loader type, wrapper class and background opacity under the names other callers
+        /// pass them with.
+        /// </summary>
+        [Parameter]
+        public LoaderType Type { get => LoaderType; set => LoaderType = value; }
+
+        [Parameter]
+        public string? Class { get => AddWrapperCssClass; set => AddWrapperCssClass = value; }
+
+        [Parameter]
+        public double BackgroundOpacity { get; set; }
         #endregion
 
         /// <summary>

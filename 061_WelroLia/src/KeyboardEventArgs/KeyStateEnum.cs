@@ -14,5 +14,7 @@ public enum KeyStateEnum
     Suspicious = -2,
     Unknown = -1,
     Undefined = 0,
-    Disabled = 4
+    Disabled = 4,
+    DefinitelyDefective = 6,
+    PossiblyDefective = 7
 }

@@ -11,6 +11,9 @@ namespace Ixvevo.Bridge.Client.BusinessLogic.StorageBL.Data
     {
         public const int WinDiagsStorageTestID = 10;
 
+        /// <summary>Sub-module id the storage telemetry events carry.</summary>
+        public const string SUBMODULEID = "MASSSTOR";
+
         /// <summary>
         /// Values are cast to int verbatim into WinDiagsVersionInfo.TestType, so renumbering them
         /// changes what gets reported.

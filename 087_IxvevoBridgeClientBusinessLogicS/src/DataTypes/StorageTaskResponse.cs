@@ -20,7 +20,7 @@ namespace Ixvevo.Bridge.Client.BusinessLogic.StorageBL.DataTypes
                                           string version,
                                           StorageStatusId storageStatusId,
                                           int resultCode,
-                                          SolutionType troubleshooterType) :
+                                          SolutionType troubleshooterType = SolutionType.Undefined) :
                                     base(name, description, errorDescription, startTime, endTime, testId, version, (int)storageStatusId, resultCode, troubleshooterType)
         { }
     }

@@ -13,7 +13,6 @@ using Ixvevo.Bridge.Client.SDKs.CDXConnectorSDK;
 using IXVEVO.Vision.HW.Devices;
 using IXVEVO.Vision.HW.Devices.Storage;
 using IXVEVO.Vision.Models.CDX;
-using IXVEVO.Vision.Models.Common;
 using IXVEVO.Vision.Utils.Logging;
 using StorageStatusCodes;
 using System;

@@ -1,4 +1,3 @@
-using CDXCore.DTO;
 using System;
 using System.Collections.Generic;
 using System.Linq;

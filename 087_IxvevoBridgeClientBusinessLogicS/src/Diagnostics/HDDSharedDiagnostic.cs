@@ -10,8 +10,6 @@ using IXVEVO.Vision.Utils.Logging;
 using Ixvevo.Bridge.Client.SDKs.CDXConnectorSDK;
 using Ixvevo.Bridge.Client.BusinessLogic.CommonBL.Utilities.ReturnCodes;
 using Ixvevo.Bridge.Client.BusinessLogic.CommonBL;
-using Ixvevo.Vision.Utils.Specific.Res;
-using IXVEVO.Vision.Utils.System.Management;
 using StorageStatusCodes;
 
 namespace Ixvevo.Bridge.Client.BusinessLogic.StorageBL.Diagnostics

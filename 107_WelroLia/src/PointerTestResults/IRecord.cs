@@ -4,9 +4,9 @@ namespace PointerTestResults;
 internal interface IRecord
 {
     /// <summary>
-    /// Numeric identifier used to tell stored results apart.
+    /// Number of mismatches between the actual and the expected counts.
     /// </summary>
-    int GetId();
+    int MismatchCount();
 
     string GetTitle();
 

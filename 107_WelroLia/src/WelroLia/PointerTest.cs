@@ -1091,7 +1091,6 @@ namespace WelroLia
                     }
                     set
                     {
-                        this.Language = value;
                     }
                 }
 
@@ -1371,7 +1370,7 @@ namespace WelroLia
             {
                 // The driver query is started before the interactive part and awaited only at the
                 // end. Its work can then overlap the user's time on the test.
-                var uidsWithPropertyValue = DriverInfoLogger.StartDriverQueryAsync(DriverCategory.DISPLAY_TOUCHPAD);
+                var uidsWithPropertyValue = DriverInfoLogger.StartDriverQueryAsync(this.isLaptop ? DriverCategory.DISPLAY_TOUCHPAD : DriverCategory.POINTING_DEVICE);
                 // Reset at the start of each run, so data from a previous run never leaks into
                 // this result.
                 GuiDataReceived = string.Empty;

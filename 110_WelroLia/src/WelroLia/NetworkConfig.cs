@@ -17,10 +17,10 @@ public static class NetworkConfig
     /// <summary>
     /// Server address for gRPC communication (native)
     /// </summary>
-    public static string ServerAddress = $"{Strings.StringTable.GetString105()}{Port}";
+    public static string ServerAddress = $"{StringTable.GetString105()}{Port}";
 
     /// <summary>
     /// Server address for gRPC-Web communication (WebAssembly)
     /// </summary>
-    public static string GrpcWebAddress = $"{Strings.StringTable.GetString105()}{Port}";
+    public static string GrpcWebAddress = $"{StringTable.GetString105()}{Port}";
 }

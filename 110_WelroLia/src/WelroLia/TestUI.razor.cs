@@ -98,17 +98,15 @@ public partial class TestUI : OwningComponentBase
 
     private string FormatDeviceText(int numButtons)
     {
-        // In the two-button layout the right-click label reads the "MIDDLE" counter rather than
-        // "RIGHT".
         return numButtons == 2
-            ? $"<strong>{GetButCountStr("LEFT")}</strong> Left- / <strong>{GetButCountStr("MIDDLE")}</strong> Right- Clicks"
+            ? $"<strong>{GetButCountStr("LEFT")}</strong> Left- / <strong>{GetButCountStr("RIGHT")}</strong> Right- Clicks"
             : $"<strong>{GetButCountStr("LEFT")}</strong> Left- / <strong>{GetButCountStr("RIGHT")}</strong> Right- / <strong>{GetButCountStr("MIDDLE")}</strong> Middle-Clicks";
     }
 
     private string FormatConfigButtonText(int numButtons)
     {
         return numButtons == 2
-            ? $"<strong>{GetButCountStr("LEFT")}</strong> Left- and <strong>{GetButCountStr("MIDDLE")}</strong> Right-Click"
+            ? $"<strong>{GetButCountStr("LEFT")}</strong> Left- and <strong>{GetButCountStr("RIGHT")}</strong> Right-Click"
             : $"<strong>{GetButCountStr("LEFT")}</strong> Left- , <strong>{GetButCountStr("RIGHT")}</strong> Right- and <strong>{GetButCountStr("MIDDLE")}</strong> Middle-Click";
     }
 }

@@ -12,9 +12,6 @@ using System.Reflection;
 
 using System.Linq;
 using System.Threading.Tasks;
-using IXVEVO.DAU.SystemAbstractions.Abstractions;
-using IXVEVO.DAU.Abstractions.Logging;
-using JunoTests;
 using Localization;
 
 namespace WelroLia

@@ -121,7 +121,7 @@ public class BiosManagerCard:ComponentBase, IDisposable
         
         // Navigation is blocked, so no tracking is recorded.
         if (UiState.PreventNav) return;
-        await EventTrackerService.TrackLinkClickAsync(ApplicationArea.BiosInfo, [SharedTrackerIds.CustomizeAndOptions.BiosSystemFirmware.BiosSystemFirmwareLearnMoreTheatreLink], nameof(LocalizeContext.LocalizedStrings.LearnMoreCardHeaderText));
+        await EventTrackerService.TrackLinkClickAsync(ApplicationArea.BiosInfo, [SharedTrackerIds.CustomizeAndOptions.BiosSystemFirmware.BiosSystemFirmwareLearnMoreTheatreLink], nameof(SharedLocalizerService.Localized.LearnMoreCardHeaderText));
     }
 
     private async Task HandleCheckBiosUpdate()
@@ -131,7 +131,7 @@ public class BiosManagerCard:ComponentBase, IDisposable
         await EventTrackerService.TrackButtonClickAsync(
             ApplicationArea.BiosInfo,
             [SharedTrackerIds.CustomizeAndOptions.BiosSystemFirmware.BiosSystemFirmwareCheckUpdte],
-            nameof(LocalizeContext.LocalizedStrings.BiosUpdateButtonText));
+            nameof(SharedLocalizerService.Localized.BiosUpdateButtonText));
         if (UiState.CMSLSupport)
         {
             // If the drawer does not open, nothing further happens. No state on this card depends

@@ -64,7 +64,7 @@ public class PrivacySettingsBaseComponent : ComponentBase, IDisposable
         {
             // Every change to PrivacyOptedIn is tracked, including the one made on load and the
             // one made by a toggle.
-            await EventTrackerService.TrackPrivacyOptInChangedAsync(isOptIn: OptedIn, "HandleStatePropertyChanged");
+            await EventTrackerService.TrackPrivacyOptInChangedAsync(newOptIn: OptedIn, "HandleStatePropertyChanged");
         }
 
         if (_refreshProperties.Contains(e.PropertyName))
@@ -82,7 +82,7 @@ public class PrivacySettingsBaseComponent : ComponentBase, IDisposable
         UserPreferences.PrivacyOptedIn = on ?? !UserPreferences.PrivacyOptedIn;
         WindowsRegistry.UserAgreedToPrivacyStatement = UserPreferences.PrivacyOptedIn;
         return EventTrackerService.TrackButtonClickAsync(ApplicationArea.CustomerPrivacy,
-            eventTrackProps: new[] { $"Toggled Privacy Opt In status to {UserPreferences.PrivacyOptedIn}" },
+            messages: new[] { $"Toggled Privacy Opt In status to {UserPreferences.PrivacyOptedIn}" },
             "HandleToggleOptInStatus");
     }
 
@@ -90,7 +90,7 @@ public class PrivacySettingsBaseComponent : ComponentBase, IDisposable
     {
         UrlHelper.PopWebPagePrivacyStatement();
         return EventTrackerService.TrackButtonClickAsync(ApplicationArea.CustomerPrivacy,
-            eventTrackProps: new[] { "Lean more link clicked for Customer Privacy" },
+            messages: new[] { "Lean more link clicked for Customer Privacy" },
             "HandleLearnMoreClicked");
     }
 

@@ -31,7 +31,7 @@ namespace ZALRIRA.SharedComponents.ApplicationSpecific.DocksAndDisplaysPromotion
                 bool agreed = await UiState.OpenSideDrawerAsync(DocksAndDisplaysLauncherContent);
                 await EventTrackerService.TrackLinkClickAsync(
                    ApplicationArea.Home,
-                   ClickEventNames.ButtonDocksAndDisplaysMoreInfo,
+                   [ClickEventNames.ButtonDocksAndDisplaysMoreInfo],
                    PageUrls.Home
                 );
             }

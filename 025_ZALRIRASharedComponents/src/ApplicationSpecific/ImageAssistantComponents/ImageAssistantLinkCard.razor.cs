@@ -1,3 +1,4 @@
+using ZALRIRA.StandardComponents.ButtonComponents;
 using System.ComponentModel;
 using ZALRIRA.SharedLib.Enums;
 using ZALRIRA.SharedLib.Helpers;
@@ -109,7 +110,7 @@ public partial class ImageAssistantLinkCard : ComponentBase, IDisposable
         // also blocks the launch while navigation is locked.
         if (this.PreventInteraction || this.UiState.PreventNav || this._galrirexTool == null) return;
         
-        await EventTrackerService.TrackButtonClickAsync(ApplicationArea.ConfigurationCategory, nameof(SharedLocalizerService.Localized.ImageAssistantTitle), ButtonType.OpenApplication);
+        await EventTrackerService.TrackButtonClickAsync(ApplicationArea.ConfigurationCategory, [nameof(SharedLocalizerService.Localized.ImageAssistantTitle)], ButtonType.OpenApplication.ToString());
 
         // Remember every instance selected before the launch, so the user's choices can be put
         // back once the assistant's run returns.

@@ -25,7 +25,7 @@ public class RegisteredDevicesList : ComponentBase, IDisposable
     [Inject] private											IPreferencesState               PreferencesState          { get; set; }  = default!;
     [Inject] private											SharedLocalizerContext          SharedLocalizerService    { get; set; }  = default!;
     [Inject] private											IUiState                        UiState                   { get; set; }  = default!;
-    [Inject] private ILocalizeContext LocalizeContext { get; set; }  = default!;
+    [Inject] private SharedLocalizerContext LocalizeContext { get; set; }  = default!;
     [Inject] private IInteractionTrackerService                          EventTrackerService { get; set; }  = default!;
     [Inject, AllowNull] private IMethoneClient                           MethoneClient       { get; set; } 
 

@@ -27,7 +27,7 @@ namespace ZALRIRA.SharedComponents.ApplicationSpecific.SideDrawerContentComponen
             // The click is reported as a side drawer button under the single label
             // "DocksAndDisplaysDownload".
             await EventTrackerService.TrackLinkClickAsync(ApplicationArea.SideDrawer,
-                new[] { "DocksAndDisplaysDownload" }, ToolFrameworkPackage.ClickKind.Button);
+                new[] { "DocksAndDisplaysDownload" });
         }
     }
 }

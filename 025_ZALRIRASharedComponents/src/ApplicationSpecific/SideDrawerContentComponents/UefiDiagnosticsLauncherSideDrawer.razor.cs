@@ -1,3 +1,4 @@
+using ManagedWifi = ToolFrameworkPackage.ManagedWifi;
 using Microsoft.AspNetCore.Components;
 using Microsoft.AspNetCore.Components.Rendering;
 using Microsoft.AspNetCore.Components.Web;

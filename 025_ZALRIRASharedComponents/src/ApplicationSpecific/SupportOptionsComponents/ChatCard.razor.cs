@@ -54,7 +54,7 @@ public partial class ChatCard:ComponentBase, IDisposable
         // While navigation is blocked the page is not opened and no click is tracked.
         if (UiState.PreventNav) return Task.CompletedTask;
         UrlHelper.PopWebPageChatNow();
-        return EventTrackerService.TrackButtonClickAsync(ParentArea, [nameof(LocalizeContext.English.Chat)], nameof(SharedLocalizerService.Localized.ChatNow));
+        return EventTrackerService.TrackButtonClickAsync(ParentArea, [nameof(SharedLocalizerService.English.Chat)], nameof(SharedLocalizerService.Localized.ChatNow));
     }
 
     /// <summary>

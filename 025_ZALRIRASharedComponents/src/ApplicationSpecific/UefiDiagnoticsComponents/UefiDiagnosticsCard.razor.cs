@@ -1,3 +1,4 @@
+using ManagedWifi = ToolFrameworkPackage.ManagedWifi;
 using Interfaces;
 using System;
 using System.ComponentModel;

@@ -129,7 +129,7 @@ public partial class WarrantyStatusCard : WarrantyStatusDisplayBase
             await _urlHelper.StartBrowser(WarrantyOffer.DisplayButtonURL);
         }
 
-        await EventTrackerService.TrackButtonClickAsync(ApplicationArea.Warranty, [nameof(LocalizeContext.Localized.WarrantyPopularTools)], nameof(LocalizeContext.Localized.WarrantyStatusRelatedSupport));
+        await EventTrackerService.TrackButtonClickAsync(ApplicationArea.Warranty, [nameof(SharedLocalizerService.Localized.WarrantyPopularTools)], nameof(SharedLocalizerService.Localized.WarrantyStatusRelatedSupport));
 
         // Without support sharing the privacy opt-in is shown, and no warranty telemetry is
         // logged.
@@ -155,7 +155,7 @@ public partial class WarrantyStatusCard : WarrantyStatusDisplayBase
         await Task.WhenAll(
             UpdateWarrantyStatus(),
             LoadDeviceInfo(),
-            EventTrackerService.TrackButtonClickAsync(ApplicationArea.Warranty, [nameof(LocalizeContext.Localized.WarrantyPopularTools)], nameof(LocalizeContext.Localized.WarrantyStatusHelp))
+            EventTrackerService.TrackButtonClickAsync(ApplicationArea.Warranty, [nameof(SharedLocalizerService.Localized.WarrantyPopularTools)], nameof(SharedLocalizerService.Localized.WarrantyStatusHelp))
         );
 
         if(!_hpPrivacySettings.AllowSupport)

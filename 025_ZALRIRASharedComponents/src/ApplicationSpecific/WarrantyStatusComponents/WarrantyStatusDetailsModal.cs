@@ -1,3 +1,4 @@
+using ErrorEventArgs = Microsoft.AspNetCore.Components.Web.ErrorEventArgs;
 using Timer = System.Timers.Timer;
 using ZALRIRA.ApiClients.Methone.Models;
 using ZALRIRA.ApiClients.Methone.Models.Abstract;

@@ -68,5 +68,18 @@ namespace ZALRIRA.SharedLib.Interfaces.State
 		/// </summary>
 		Task SetToDefaultSkinAsync();
 		void SetBaseFontSize(string cssFontSize);
+
+		#region Members of later versions (names the components listen for)
+
+		ApplicationTheme ApplicationTheme => ActiveAppTheme;
+		ApplicationTheme Theme => ActiveAppTheme;
+		bool InitialLoadCompleted => Initialized;
+		string Language => ActiveLanguage;
+		string PreferredLanguage => ActiveLanguage;
+		string ToolLocale => ActiveLanguageCode;
+		bool UseLightOnDark => ActiveColorTheme == ColorTheme.Dark;
+		int RefreshIntervalSeconds => 0;
+
+		#endregion
 	}
 }

@@ -119,4 +119,15 @@ public interface ITestState : IObservableState, INotifyPropertyChanged, INotifyP
 	/// </summary>
 	Task ToggleHpSupportForFailedTroubleshooting(bool show, TestResultItem resultItem);
 	Task DismissTestSummary();
+
+	#region Members of later versions (names the components listen for)
+
+	HistoryRecord? ActiveHistoryRecord => TroubleshootingTestResult?.HistoryRecord;
+	TestItem? ActiveTest => CurrentExecutingTool;
+	object? ComponentConfiguration => null;
+	object? ModalParameters => null;
+	object? ToolsResponse => null;
+	bool StateHasChanged => false;
+
+	#endregion
 }

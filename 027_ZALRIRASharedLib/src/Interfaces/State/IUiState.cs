@@ -320,4 +320,21 @@ public interface IUiState : IObservableState
     public string ActiveLanguageCodeFiveLetter { get; }
 
     #endregion
+
+    #region Members of later versions (names the components listen for)
+
+    DeviceInformation? SelectedDevice => ActiveDevice;
+    bool ConnectedToInternet => false;
+    bool IsMobile => false;
+    bool IsCurrentBusy => false;
+    bool DriverUpdateVisible => false;
+    bool RxEligible => false;
+    bool OptedIntoRx => false;
+    bool IsBlackFridayOpen => false;
+    bool ShowHotkeyMenu => false;
+    bool ShowPreferenceMenu => false;
+    object? Global => null;
+    object? CurrentAppTestViewPage => null;
+
+    #endregion
 }

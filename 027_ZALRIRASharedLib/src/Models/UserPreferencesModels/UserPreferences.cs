@@ -47,5 +47,12 @@ public class UserPreferences : BaseNotifyPropertyChanges
 
     public DisplayOptions DisplayOptions { get; init; }
     public bool BHM_Check { get; set; }
+
+    private bool _privacyOptedIn;
+    public bool PrivacyOptedIn
+    {
+        get => _privacyOptedIn;
+        set => SetProperty(ref _privacyOptedIn, value);
+    }
     public DeviceImage? CachedDeviceImage { get; set; }
 }

@@ -287,15 +287,15 @@ namespace ToolFrameworkPackage.Uefi
             switch (result)
             {
                 case SubtestResultEnumerator.Passed:
-                    return State.TEST_PASS;
+                    return State.Passed;
                 case SubtestResultEnumerator.Cancelled:
-                    return State.TEST_CANCEL;
+                    return State.Cancelled;
                 case SubtestResultEnumerator.Failed:
-                    return State.TEST_FAIL;
+                    return State.Failed;
                 default:
                     // Any result other than Passed or Failed, including values added to the enum
                     // later, is reported as a cancel.
-                    return State.TEST_CANCEL;
+                    return State.Cancelled;
             }
         }
 

@@ -52,7 +52,7 @@ public partial class RunningTestsModal : ComponentBase, IDisposable
 		{
 			await TestState.CancelRunningTestsAsync();
 
-			await EventTrackerService.TrackButtonClickAsync(ApplicationArea.TestManager, [nameof(TestingView)], ApplicationArea.TestManager.CamelCaseToString());
+			await EventTrackerService.TrackButtonClickAsync(ApplicationArea.TestManager, ["TestingView"], ApplicationArea.TestManager.CamelCaseToString());
 		}
 	}
 

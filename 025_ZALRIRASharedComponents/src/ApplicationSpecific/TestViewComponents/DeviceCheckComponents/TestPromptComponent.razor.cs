@@ -35,7 +35,7 @@ public partial class TestPromptComponent : ComponentBase, IDisposable
 	{
 		// Only prompt or modal changes re-render. Other test-state changes are ignored to avoid
 		// needless renders.
-		if (e.PropertyName == nameof(Model.PromptOptions) || e.PropertyName == nameof(Model.ModalParameters))
+		if (e.PropertyName == nameof(ITestState.PromptOptions) || e.PropertyName == nameof(ITestState.ModalParameters))
 		{
 			await InvokeAsync(StateHasChanged);
 		}

@@ -365,7 +365,7 @@ namespace ZALRIRA.SharedComponents.ApplicationSpecific.TestViewComponents.System
                         // Only the first "{fileName}" placeholder in the localized text is
                         // replaced with the row's tool instance id.
                         builder.AddAttribute(85, "title", SharedLocalizerService.Localized.ResultsForLastTestHaveBeenWrittenToDatabase.ReplaceFirst("{fileName}", toolInstanceId));
-                        builder.AddContent(86, inst.ResultStatus.GetDisplayName(SharedLocalizerService, forceBaseTranslation: false).ToUpper(CultureInfo.CurrentCulture));
+                        builder.AddContent(86, inst.ResultStatus.GetDisplayName(SharedLocalizerService).ToUpper(CultureInfo.CurrentCulture));
                         builder.CloseElement();
                         builder.CloseElement();
                         builder.CloseElement();

@@ -12,6 +12,12 @@ namespace ZALRIRA.SharedComponents.ApplicationSpecific.TestViewComponents.Troubl
         [Inject]
         protected UrlHelper UrlHelper { get; set; }
 
+        /// <summary>
+        /// Class names of the troubleshooter views, looked up by key in the assembly's hashed
+        /// string table; that table is not in the repo, so every key gives an empty string.
+        /// </summary>
+        protected static string S(string key) => string.Empty;
+
         [Parameter]
         public bool HasInternetConnection { get; set; }
 

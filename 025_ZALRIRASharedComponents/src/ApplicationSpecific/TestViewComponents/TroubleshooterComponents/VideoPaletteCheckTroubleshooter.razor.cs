@@ -43,18 +43,18 @@ public class VideoPaletteCheckTroubleshooter : TroubleshooterBase
     /// </summary>
     protected override void BuildRenderTree(RenderTreeBuilder __builder)
     {
-        __builder.OpenElement(0, ZALRIRA.ApiClients.Procule.ClientPagetées.PublicConstants.DIVELEMENT);
+        __builder.OpenElement(0, PublicConstants.DIVELEMENT);
         // A null value leaves aria-hidden off, so the attribute appears only as "true".
-        __builder.AddAttribute(1,ZALRIRA.ApiClients.Procule.ClientPagetées.PublicConstants.TFND,ZALRIRA.ApiClients.Procule.ClientPagetées.PublicConstants.CSSCLASSVIEWCOMPONENT); __builder.AddAttribute(2,ZALRIRA.ApiClients.Procule.ClientPagetées.PublicConstants.ARIAHIDDEN, HideFromScreenReader   ? HideFromScreenReader.ToString().ToLower() : null);
+        __builder.AddAttribute(1,PublicConstants.TFND,PublicConstants.CSSCLASSVIEWCOMPONENT); __builder.AddAttribute(2,PublicConstants.ARIAHIDDEN, HideFromScreenReader   ? HideFromScreenReader.ToString().ToLower() : null);
         __builder.AddContent(3,SharedLocalizerService.Localized.DisplayAdapterProblemMessage);
         __builder.CloseElement();
-        __builder.AddMarkupContent(4,ZALRIRA.ApiClients.Procule.ClientPagetées.PublicConstants.HORIZONTALRULEAMPNBSP);
+        __builder.AddMarkupContent(4,PublicConstants.HORIZONTALRULEAMPNBSP);
         __builder.OpenComponent<AdditionalGuidance>(5);
         // The guidance block gets the same screen reader flag as the message, so both are hidden
         // together.
         __builder.AddComponentParameter(6, "HideFromScreenReader", Microsoft.AspNetCore.Components.CompilerServices.RuntimeHelpers.TypeCheck<bool>(HideFromScreenReader));
         __builder.AddAttribute(7, "ChildContent", (Microsoft.AspNetCore.Components.RenderFragment)(__builder2 => {
-            __builder2.OpenElement(8,ZALRIRA.ApiClients.Procule.ClientPagetées.PublicConstants.DIVELEMENT);
+            __builder2.OpenElement(8,PublicConstants.DIVELEMENT);
             __builder2.AddContent(9,SharedLocalizerService.Localized.ReconnectDisplayInstruction);
             __builder2.CloseElement();
         }));

@@ -150,7 +150,9 @@ namespace Ixvevo.Bridge.Client.BusinessLogic.CommonBL
         None = 5,
         Unknown = 6,
         NotSupported = 7,
-        NONE = None
+        NONE = None,
+        NA = 8,
+        Invalid = 9
     };
 
     /// <summary>
@@ -171,6 +173,7 @@ namespace Ixvevo.Bridge.Client.BusinessLogic.CommonBL
         Cancel = 8,
         Information = 9,
         Warning = 10,
-        Error = 11
+        Error = 11,
+        NotRun = DiagnosticNotRun
     };
 }

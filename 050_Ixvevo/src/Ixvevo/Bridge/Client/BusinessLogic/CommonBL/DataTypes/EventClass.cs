@@ -72,24 +72,25 @@ namespace Ixvevo.Bridge.Client.BusinessLogic.CommonBL.DataTypes
             public int TestType; 
         };
 
-        // Hashtable that maps PassID information
+        // Hashtable that maps PassID information (indexer form: while the table texts are hidden
+        // the keys read alike, and a repeated key keeps its last entry instead of throwing)
         private Dictionary<string, string> PassIdDiagsType = new Dictionary<string, string>
         {
-            {StringTable.LocalText361(), VERSION_INFO_NUMBER_DEVICECHECK_PASSID },
-            {StringTable.LocalText295(), VERSION_INFO_NUMBER_TPACLIENT_PASSID },
-            {StringTable.LocalText296(), VERSION_INFO_NUMBER_TPACLIENT_PASSID },
-            {StringTable.LocalText362(), VERSION_INFO_NUMBER_CDXTESTER_PASSID },
-            {StringTable.LocalText363(), VERSION_INFO_NUMBER_HP_PC_HARDWARE_DIAGNOSTICS_WINDOWS_PASSID }
+            [StringTable.LocalText361()] = VERSION_INFO_NUMBER_DEVICECHECK_PASSID,
+            [StringTable.LocalText295()] = VERSION_INFO_NUMBER_TPACLIENT_PASSID,
+            [StringTable.LocalText296()] = VERSION_INFO_NUMBER_TPACLIENT_PASSID,
+            [StringTable.LocalText362()] = VERSION_INFO_NUMBER_CDXTESTER_PASSID,
+            [StringTable.LocalText363()] = VERSION_INFO_NUMBER_HP_PC_HARDWARE_DIAGNOSTICS_WINDOWS_PASSID
         };
 
         // Hashtable that maps FailureID information
         private Dictionary<string, int> WarrantyIdDiagsType = new Dictionary<string, int>
         {
-             {StringTable.LocalText361(), VERSION_INFO_NUMBER_DEVICECHECK_FAILID },
-             {StringTable.LocalText295(), VERSION_INFO_NUMBER_TPACLIENT_FAILID },
-             {StringTable.LocalText296(), VERSION_INFO_NUMBER_TPACLIENT_FAILID },
-             {StringTable.LocalText362(), VERSION_INFO_NUMBER_CDXTESTER_FAILID },
-            {StringTable.LocalText363(), VERSION_INFO_NUMBER_HP_PC_HARDWARE_DIAGNOSTICS_WINDOWS_FAILID }
+             [StringTable.LocalText361()] = VERSION_INFO_NUMBER_DEVICECHECK_FAILID,
+             [StringTable.LocalText295()] = VERSION_INFO_NUMBER_TPACLIENT_FAILID,
+             [StringTable.LocalText296()] = VERSION_INFO_NUMBER_TPACLIENT_FAILID,
+             [StringTable.LocalText362()] = VERSION_INFO_NUMBER_CDXTESTER_FAILID,
+            [StringTable.LocalText363()] = VERSION_INFO_NUMBER_HP_PC_HARDWARE_DIAGNOSTICS_WINDOWS_FAILID
         }; 
         //
         // Member variables
@@ -190,20 +191,20 @@ namespace Ixvevo.Bridge.Client.BusinessLogic.CommonBL.DataTypes
             // entries without touching other events.
             PassIdDiagsType = new Dictionary<string, string>
             {
-                {StringTable.LocalText361(), VERSION_INFO_NUMBER_DEVICECHECK_PASSID },
-                {StringTable.LocalText295(), VERSION_INFO_NUMBER_TPACLIENT_PASSID },
-                {StringTable.LocalText296(), VERSION_INFO_NUMBER_TPACLIENT_PASSID },
-                {StringTable.LocalText362(), VERSION_INFO_NUMBER_CDXTESTER_PASSID },
-                {StringTable.LocalText363(), VERSION_INFO_NUMBER_HP_PC_HARDWARE_DIAGNOSTICS_WINDOWS_PASSID }
+                [StringTable.LocalText361()] = VERSION_INFO_NUMBER_DEVICECHECK_PASSID,
+                [StringTable.LocalText295()] = VERSION_INFO_NUMBER_TPACLIENT_PASSID,
+                [StringTable.LocalText296()] = VERSION_INFO_NUMBER_TPACLIENT_PASSID,
+                [StringTable.LocalText362()] = VERSION_INFO_NUMBER_CDXTESTER_PASSID,
+                [StringTable.LocalText363()] = VERSION_INFO_NUMBER_HP_PC_HARDWARE_DIAGNOSTICS_WINDOWS_PASSID
             };
 
             WarrantyIdDiagsType = new Dictionary<string, int>
             {
-                 {StringTable.LocalText361(), VERSION_INFO_NUMBER_DEVICECHECK_FAILID },
-                 {StringTable.LocalText295(), VERSION_INFO_NUMBER_TPACLIENT_FAILID },
-                 {StringTable.LocalText296(), VERSION_INFO_NUMBER_TPACLIENT_FAILID },
-                 {StringTable.LocalText362(), VERSION_INFO_NUMBER_CDXTESTER_FAILID },
-                {StringTable.LocalText363(), VERSION_INFO_NUMBER_HP_PC_HARDWARE_DIAGNOSTICS_WINDOWS_FAILID }
+                 [StringTable.LocalText361()] = VERSION_INFO_NUMBER_DEVICECHECK_FAILID,
+                 [StringTable.LocalText295()] = VERSION_INFO_NUMBER_TPACLIENT_FAILID,
+                 [StringTable.LocalText296()] = VERSION_INFO_NUMBER_TPACLIENT_FAILID,
+                 [StringTable.LocalText362()] = VERSION_INFO_NUMBER_CDXTESTER_FAILID,
+                [StringTable.LocalText363()] = VERSION_INFO_NUMBER_HP_PC_HARDWARE_DIAGNOSTICS_WINDOWS_FAILID
             };
 
             if (taskResponse != null)

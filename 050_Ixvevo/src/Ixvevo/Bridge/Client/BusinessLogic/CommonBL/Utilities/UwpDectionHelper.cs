@@ -19,8 +19,8 @@ namespace Ixvevo.Bridge.Client.BusinessLogic.CommonBL.Utilities
         public static bool IsRunningAsUwp()
         {
             // GetCurrentPackageFullName exists only from Windows 8, so it is not called on older
-            // systems.
-            if(IsWindows7OrLower)
+            // systems, nor on systems other than Windows, which have no app packages.
+            if(!OperatingSystem.IsWindows() || IsWindows7OrLower)
             {
                 return false;
             }

@@ -1,0 +1,23 @@
+using System.Linq;
+using System.Threading.Tasks;
+using Ixvevo.Bridge.Client.BusinessLogic.CommonBL.Interfaces;
+using Ixvevo.Bridge.Client.BusinessLogic.CpuBL.Diagnostics;
+using IXVEVO.Vision.HW.Devices;
+using Xunit;
+
+namespace EngineBL.Tests
+{
+    public class CpuBLTests
+    {
+        [Fact]
+        public async Task HealthCheckKeepsTheResponsesOfItsSpeedAndStressTests()
+        {
+            IDiagnostic health = new CpuHealthDiagnostic();
+            var device = new DeviceItem { Name = "CPU0" };
+
+            var result = await health.RunDiagnosticAsync(device);
+
+            Assert.Equal(2, result.TaskResponses.Count);
+        }
+    }
+}
