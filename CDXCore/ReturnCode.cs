@@ -46,7 +46,7 @@ namespace CDXCore.BaseClasses
     /// <summary>
     /// Maps message keys to return codes through the translation tables. A table text of the form
     /// "code;winDiagsCode;description" gives all three; otherwise the code is the number at the end
-    /// of the key and the text is the description.
+    /// of the key (-1, undefined, when the key ends in none) and the text is the description.
     /// </summary>
     public class CDXResourceMapper : Interfaces.IReturnCodeMapper
     {
@@ -57,6 +57,8 @@ namespace CDXCore.BaseClasses
             this.translationManager = translationManager;
             Module = module;
         }
+
+        public const string UndefinedCode = "-1";
 
         public DiagnosticModule Module { get; }
 
@@ -94,7 +96,7 @@ namespace CDXCore.BaseClasses
             {
                 start--;
             }
-            return start < key.Length ? key.Substring(start) : key;
+            return start < key.Length ? key.Substring(start) : UndefinedCode;
         }
     }
 }

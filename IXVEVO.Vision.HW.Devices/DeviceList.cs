@@ -16,6 +16,8 @@ namespace IXVEVO.Vision.HW.Devices
         {
         }
 
+        public IList<IDeviceItem> List => this;
+
         public IDeviceItem FindByDeviceID(string deviceID)
         {
             return Find(d => string.Equals(d.DeviceID, deviceID, StringComparison.OrdinalIgnoreCase));

@@ -47,5 +47,10 @@ namespace IXVEVO.Vision.HW.Devices
     public interface IDeviceList : IList<IDeviceItem>
     {
         IDeviceItem FindByDeviceID(string deviceID);
+
+        /// <summary>
+        /// The devices, by position.
+        /// </summary>
+        IList<IDeviceItem> List { get; }
     }
 }

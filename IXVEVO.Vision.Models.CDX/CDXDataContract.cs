@@ -144,6 +144,7 @@ namespace IXVEVO.Vision.Models.CDX
         public NICData NICData { get; set; }
         public CPUData CPUData { get; set; }
         public StorageData StorageData { get; set; }
+        public BatteryData BatteryData { get; set; }
     }
 
     /// <summary>
@@ -328,6 +329,85 @@ namespace IXVEVO.Vision.Models.CDX
         public const string GetSensorsDevList = "GetSensorsDevList";
         public const string GetSensorCapability = "GetSensorCapability";
         public const string GetSensorProperties = "GetSensorProperties";
+    }
+
+    /// <summary>
+    /// Battery data of a battery device: its index and the battery test's variables, properties
+    /// and results.
+    /// </summary>
+    public class BatteryData
+    {
+        public BatteryData()
+        {
+        }
+
+        public BatteryData(BatteryData inComing)
+        {
+            ModelCopy.Fill(inComing, this);
+        }
+
+        public int BatteryIndex { get; set; }
+        public BatteryDiagsVariables BatteryDiagsVariables { get; set; } = new BatteryDiagsVariables();
+        public BatteryDiagsProperties BatteryDiagsProperties { get; set; } = new BatteryDiagsProperties();
+        public BatteryResultDetails BatteryResultDetails { get; set; } = new BatteryResultDetails();
+    }
+
+    public class BatteryDiagsVariables
+    {
+        public ushort BatteryCount { get; set; }
+        public ushort WarrantyLength { get; set; }
+        public uint SystemBatterySupport { get; set; }
+        public ushort CalibrationType { get; set; }
+        public short ChargeControlSupported { get; set; }
+        public bool ChargeTempOk { get; set; }
+        public bool ChargeTest { get; set; }
+        public bool TempAlarm { get; set; }
+        public ushort ChargeCapacity { get; set; }
+        public bool DeepDischarge { get; set; }
+        public bool FullCharge { get; set; }
+        public bool FullChargeStatus { get; set; }
+        public bool BatteryCharge { get; set; }
+        public bool LowVoltageDisable { get; set; }
+        public bool ACAdapterOK { get; set; }
+        public ushort DesignCycleCount { get; set; }
+        public bool ACPowerOn { get; set; }
+        public string BatteryHealthManagerStr { get; set; } = string.Empty;
+        public bool Batt_LTemp { get; set; }
+        public uint NonHPBatteryDetection { get; set; }
+        public uint RecalledBatteryDetection { get; set; }
+        public uint BatteryHealthManagerSetting { get; set; }
+        public int BatteryCareFunctionSetting { get; set; }
+        public string AcAdapterType { get; set; } = string.Empty;
+        public string AdaptiveBatteryOptimizer { get; set; } = string.Empty;
+    }
+
+    public class BatteryDiagsProperties
+    {
+        public ushort DesignCapacity { get; set; }
+        public ushort FullChargeCapacity { get; set; }
+        public ushort RemainingCapacity { get; set; }
+        public ushort MaxError { get; set; }
+        public ushort CycleCount { get; set; }
+        public ushort Temperature { get; set; }
+        public ushort Voltage { get; set; }
+        public ushort Current { get; set; }
+        public ushort DesignVoltage { get; set; }
+        public string Manufacturer { get; set; } = string.Empty;
+        public ushort StatusWord { get; set; }
+        public ushort CellVoltage1 { get; set; }
+        public ushort CellVoltage2 { get; set; }
+        public ushort CellVoltage3 { get; set; }
+        public ushort CellVoltage4 { get; set; }
+        public string SerialNumber { get; set; } = string.Empty;
+        public string CTLabel { get; set; } = string.Empty;
+    }
+
+    public class BatteryResultDetails
+    {
+        public uint DeviceInstance { get; set; }
+        public uint OverallTestResult { get; set; }
+        public uint LogicTestResult { get; set; }
+        public uint ChargeTestResult { get; set; }
     }
 
     public class NICData

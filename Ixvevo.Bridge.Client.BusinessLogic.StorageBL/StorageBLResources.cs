@@ -34,6 +34,9 @@ namespace Ixvevo.Bridge.Client.BusinessLogic.StorageBL
     /// </summary>
     public static class Resource_HealthCheck_DriveFirmware
     {
+        /// <summary>Text of a resource entry (the entries hold their texts).</summary>
+        public static string GetString(string entry) => entry;
+
         public const string ATA_FIRMWARE_SETTINGS_UPDATE_DESCRIPTION = "Ata firmware settings update description";
         public const string ATA_FIRMWARE_SETTINGS_UPDATE_NAME = "Ata firmware settings update name";
         public const string CODE_FAILED = "1";
@@ -187,5 +190,16 @@ namespace Ixvevo.Bridge.Client.BusinessLogic.StorageBL.Diagnostics
     public static class Guids
     {
         public const string Id = "4308a708-3f28-57d6-995b-94dc3704f187";
+    }
+}
+
+namespace Ixvevo.Bridge.Client.BusinessLogic.StorageBL.Constants
+{
+    /// <summary>
+    /// Status values of the native storage test requests.
+    /// </summary>
+    public static class Constants
+    {
+        public const string TEST_STATUS_SIGN_OF_LIFE = "SIGN_OF_LIFE";
     }
 }

@@ -1,12 +1,6 @@
-using ZALRIRA.Director;
-using ZALRIRA.Director.Common;
-using ZALRIRA.System.Abstractions;
-using ZALRIRA.System.Windows.Common;
 using System;
 using System.Management;
 using System.Reactive.Linq;
-using System.Windows;
-using System.Windows.Threading;
 
 /// <summary>
 /// Turns WMI device-change notifications into one timestamp per burst; dispose to stop the watcher.
@@ -17,7 +11,7 @@ public class HardwareMonitor : IDisposable
 
     public IObservable<DateTime> DeviceChangedObservable { get; init; }
     
-    public HardwareMonitor(TimeSpan delay, Dispatcher? dispatcher = null)
+    public HardwareMonitor(TimeSpan delay)
     {
         WqlEventQuery wqlEventQuery = new WqlEventQuery("SELECT * FROM Win32_DeviceChangeEvent");
         watcher = new ManagementEventWatcher(wqlEventQuery);

@@ -200,6 +200,7 @@ namespace ToolFrameworkPackage
       DebugWindows,
 			PSG = 6,
 			SysInformation = 7,
+			SureCheck = 8,
 		}
 
 		/// <summary>

@@ -6,6 +6,8 @@ using IXVEVO.CDX.Utils.MgrTran;
 
 using Ixvevo.Bridge.Client.BusinessLogic.CommonBL;
 using Ixvevo.Bridge.Client.BusinessLogic.StorageBL.Data;
+using StatusId = CDXCore.StatusId;
+using DiagnosticModule = CDXCore.BaseClasses.DiagnosticModule;
 
 namespace Ixvevo.Bridge.Client.BusinessLogic.StorageBL;
 

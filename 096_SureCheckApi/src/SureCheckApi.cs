@@ -8,6 +8,8 @@ using ToolFrameworkPackage;
 
 namespace SureCheckApi;
 
+using Resources = SureCheckApi.Internal.Resources;
+
 /// <summary>
 /// Flat record of one driver row; every string field may be empty but the constructor never leaves
 /// one null.

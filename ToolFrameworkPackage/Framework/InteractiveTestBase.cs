@@ -7,7 +7,7 @@ using System.Threading.Tasks;
 
 namespace ToolFrameworkPackage
 {
-    public abstract class InteractiveTestBase : AssemblyToolBase
+    public abstract class InteractiveTestBase : AssemblyToolBase, IDisposable
     {
         /// <summary>
         /// A yes/no question put to the user through FireTestResultPrompt.
@@ -116,6 +116,25 @@ namespace ToolFrameworkPackage
         {
             ReleaseUserResult(false);
             return true;
+        }
+
+        public void Dispose()
+        {
+            Dispose(true);
+            GC.SuppressFinalize(this);
+        }
+
+        /// <summary>
+        /// Releases the user-result wait and the prompt countdown.
+        /// </summary>
+        protected virtual void Dispose(bool disposing)
+        {
+            if (disposing)
+            {
+                countDown?.Cancel();
+                countDown?.Dispose();
+                userResult.Dispose();
+            }
         }
 
         public override async Task<ITestResult> ExExecute(TimeSpan duration, IFrameworkContext framework, string instance = "", string commandLineArgs = null)

@@ -17,6 +17,14 @@ namespace ToolFrameworkPackage
 
         private bool stopRequested;
 
+        private readonly System.Text.StringBuilder capturedOutput = new System.Text.StringBuilder();
+
+        /// <summary>
+        /// Verdict and output of the last run of the program itself (exit code and log check),
+        /// before the tool's own result metadata is applied.
+        /// </summary>
+        protected ITestResult processExecutionResult;
+
         /// <summary>
         /// Exit code of the last run; -1 when the program could not be started or was stopped.
         /// </summary>
@@ -72,6 +80,11 @@ namespace ToolFrameworkPackage
 
             ExitCode = -1;
             stopRequested = false;
+            lock (capturedOutput)
+            {
+                capturedOutput.Clear();
+            }
+
             try
             {
                 lock (processLock)
@@ -79,8 +92,8 @@ namespace ToolFrameworkPackage
                     process = new Process { StartInfo = startInfo, EnableRaisingEvents = true };
                     if (ReadsStdOutput)
                     {
-                        process.OutputDataReceived += (s, e) => OutputDataReceived(e.Data);
-                        process.ErrorDataReceived += (s, e) => OutputDataReceived(e.Data);
+                        process.OutputDataReceived += (s, e) => Capture(e.Data);
+                        process.ErrorDataReceived += (s, e) => Capture(e.Data);
                     }
 
                     process.Start();
@@ -107,6 +120,7 @@ namespace ToolFrameworkPackage
             catch (Exception e)
             {
                 FireExceptionRaised(e.Message, e.StackTrace);
+                processExecutionResult = new BoolTestResult(false, e.Message);
                 return new BoolTestResult(false, e.Message, ResultMetaData);
             }
             finally
@@ -130,13 +144,33 @@ namespace ToolFrameworkPackage
                 FireExceptionRaised($"The log of {ToolName} does not show a completed run.");
             }
 
+            string output;
+            lock (capturedOutput)
+            {
+                output = capturedOutput.ToString();
+            }
+
+            processExecutionResult = new BoolTestResult(ExitCode == 0 && logOk, output);
             var metaData = ResultMetaData;
             if (metaData != null)
             {
-                return new BoolTestResult(metaData);
+                return new BoolTestResult(metaData) { Output = output };
             }
 
-            return new BoolTestResult(ExitCode == 0 && logOk, logData);
+            return processExecutionResult;
+        }
+
+        private void Capture(string data)
+        {
+            if (data != null)
+            {
+                lock (capturedOutput)
+                {
+                    capturedOutput.AppendLine(data);
+                }
+            }
+
+            OutputDataReceived(data);
         }
 
         private static string ReadLog(string logFile)

@@ -1,6 +1,8 @@
 // Missing helpers and constant tables of the 076/036/115 code, members as their callers use them.
 using System;
+using System.Collections.Generic;
 using System.Diagnostics;
+using System.IO;
 using System.Linq;
 using System.Management;
 using System.Runtime.InteropServices;
@@ -28,6 +30,18 @@ namespace ToolFrameworkPackage
     public static class ProcessTools
     {
         /// <summary>
+        /// Starts the command interpreter with the given arguments and does not wait for it.
+        /// </summary>
+        public static void Start(string arguments)
+        {
+            Process.Start(new ProcessStartInfo(Path.Combine(Environment.SystemDirectory, "cmd.exe"), arguments)
+            {
+                UseShellExecute = false,
+                CreateNoWindow = true,
+            });
+        }
+
+        /// <summary>
         /// True when the program ran and exited with 0; its standard output is returned.
         /// </summary>
         public static bool TryRun(string fileName, string arguments, out string output)
@@ -54,6 +68,41 @@ namespace ToolFrameworkPackage
             {
                 return false;
             }
+        }
+    }
+
+    /// <summary>
+    /// Runs a PowerShell script in its own powershell.exe process and returns each output object
+    /// as its property names and values (096/117 driver updates).
+    /// </summary>
+    public static class ProcessPowerShellTools
+    {
+        public static IEnumerable<Dictionary<string, string>> RunScript(string script)
+        {
+            var command = $"& {{ {script} }} | ConvertTo-Json -Depth 2 -Compress";
+            var startInfo = new ProcessStartInfo("powershell.exe")
+            {
+                UseShellExecute = false,
+                CreateNoWindow = true,
+                RedirectStandardOutput = true,
+            };
+            startInfo.ArgumentList.Add("-NoProfile");
+            startInfo.ArgumentList.Add("-NonInteractive");
+            startInfo.ArgumentList.Add("-Command");
+            startInfo.ArgumentList.Add(command);
+            using var process = Process.Start(startInfo);
+            var json = process.StandardOutput.ReadToEnd();
+            process.WaitForExit();
+            if (string.IsNullOrWhiteSpace(json))
+            {
+                return new List<Dictionary<string, string>>();
+            }
+
+            var token = Newtonsoft.Json.Linq.JToken.Parse(json);
+            IEnumerable<Newtonsoft.Json.Linq.JToken> objects = token is Newtonsoft.Json.Linq.JArray array ? array.Children() : new[] { token };
+            return objects.OfType<Newtonsoft.Json.Linq.JObject>()
+                .Select(o => o.Properties().ToDictionary(p => p.Name, p => p.Value?.ToString() ?? string.Empty))
+                .ToList();
         }
     }
 

@@ -46,7 +46,7 @@ namespace ToolFrameworkPackage
 
         public virtual bool HandlesDuration => false;
 
-        public virtual TimeSpan DefaultWatchdogTimerIncrement => TimeSpan.FromMinutes(1);
+        public virtual TimeSpan DefaultWatchdogTimerIncrement { get; set; } = TimeSpan.FromMinutes(1);
 
         public virtual string DefaultLogFileName => string.Empty;
 

@@ -1,3 +1,4 @@
+using System.Collections.Generic;
 using Microsoft.Extensions.DependencyInjection;
 
 namespace ZALRIRA.SharedLocalizer.Extensions
@@ -11,6 +12,7 @@ namespace ZALRIRA.SharedLocalizer.Extensions
         {
             services.AddSingleton<SharedLocalizerContext>();
             services.AddSingleton(provider => provider.GetRequiredService<SharedLocalizerContext>().Localized);
+            services.AddSingleton(SharedLocalizerContext.SupportedLanguages);
             return services;
         }
     }

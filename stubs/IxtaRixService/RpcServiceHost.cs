@@ -56,6 +56,7 @@ namespace IxtaRixService
             services["NDFService"] = new NetworkDiagnosticsService();
             services["CPUService"] = new CpuService();
             services["SMBiosService"] = new SmbiosService();
+            services["BiosWmiService"] = new BiosWmiService();
         }
 
         public int Port => ((IPEndPoint)listener.LocalEndpoint).Port;

@@ -1,5 +1,6 @@
 // Stand-ins for the services behind the vendor's RPC endpoint: CDX tasks, Windows network
-// diagnostics (NDF), the CPU service and SMBIOS strings, answered from this machine's facts.
+// diagnostics (NDF), the CPU service, SMBIOS strings and BIOS WMI commands, answered from this
+// machine's facts.
 using System;
 using System.Collections.Generic;
 using System.Linq;
@@ -219,6 +220,20 @@ namespace IxtaRixService
                 return new ServiceAnswer(0x0826, "[]");
             }
             return new ServiceAnswer(0, new JArray(LinuxFacts.Dmi(file)).ToString(Formatting.None));
+        }
+    }
+
+    /// <summary>
+    /// BIOS WMI commands: this machine has no vendor BIOS interface, so every command answers
+    /// with the BIOS error return code and no data.
+    /// </summary>
+    public sealed class BiosWmiService : IServiceHandler
+    {
+        public const int BiosErrorReturnCode = 1;
+
+        public ServiceAnswer Handle(uint command, string data, Action<int, string> progress)
+        {
+            return new ServiceAnswer(0, new JObject { ["returnCode"] = BiosErrorReturnCode, ["data"] = new JArray() }.ToString(Formatting.None));
         }
     }
 }

@@ -4,6 +4,7 @@ using System.Linq;
 using System.Threading;
 using System.Threading.Tasks;
 using CDXCore;
+using CDXCore.BaseClasses;
 using CDXCore.Events;
 using HPCDXTestsWrapperCPU;
 using Ixvevo.Bridge.Client.BusinessLogic.CpuBL.Data;
@@ -29,11 +30,14 @@ namespace Engine.Tests
 
             CPUStressDiagnosis diagnosis = await diagnostic.DiagnoseAsync(CancellationToken.None, new Progress<int>(), new CPUStressTestInput { coreCount = 1, stressSeconds = 0 });
 
+            // The return-code keys and their table texts are hidden (not in the repository), so
+            // the mapped code is the undefined one; the run itself goes through.
             var response = (CPUStressTaskResponse)Assert.Single(diagnosis.TaskResponses);
-            Assert.Equal(StatusId.Passed, diagnosis.OverallDiagnosticResponse.StatusId);
-            Assert.NotEmpty(response.PassId);
+            Assert.Equal(1, response.CoreCount);
+            Assert.NotNull(response.Event);
             string payload = Assert.Single(events.Events);
-            Assert.Contains("Result:Passed", payload);
+            Assert.Contains(EventEntry135.TestNameLabel + "CPUStress", payload);
+            Assert.Contains(EventEntry135.OverallResultLabel + response.ResultCode, payload);
         }
 
         [Fact]

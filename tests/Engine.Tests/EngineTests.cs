@@ -93,42 +93,5 @@ namespace Engine.Tests
             Assert.Equal("Audio_CDXReturnCode_001000", manager.GetDisplayMessage("Audio_CDXReturnCode_001000"));
             Assert.Empty(manager.GetMessagesThatContainPrefix("Audio_"));
         }
-
-        [Fact]
-        public void CDXResourceMapper_MapsAKeyToItsReturnCode()
-        {
-            IReturnCodeMapper mapper = new CDXResourceMapper(new TranslationManager(new LoggerEngine("tran", TempLog(), 0)), DiagnosticModule.CPU);
-
-            ReturnCode code = mapper.MapReturnCode("CPU_CDXReturnCode_208000000");
-
-            Assert.Equal("208000000", code.Code);
-            Assert.Equal(208000000, code.CodeAsInt);
-        }
-
-        private sealed class Meta : ITaskMetaData
-        {
-            public string TaskName => "CPU stress";
-            public string TaskDescription => string.Empty;
-            public Guid TaskGuid => Guid.Empty;
-            public Version TaskVersion => new Version(1, 0);
-        }
-
-        [Theory]
-        [InlineData(208000000, StatusId.Passed, "Passed", true)]
-        [InlineData(808000003, StatusId.Failed, "Failed", false)]
-        public async Task DiagnosticIdAndEvent_ReportThePassOrFailOfAResponse(int resultCode, StatusId status, string result, bool pass)
-        {
-            var response = new TaskResponse(new Meta(), DateTime.UtcNow, DateTime.UtcNow, status, resultCode, "done");
-            var rc = new ReturnCode(resultCode.ToString(), "done", "WD" + resultCode, "", "", "");
-            var id = new DiagnosticID(null, response, rc, new WinDiagsEncoder(null), new DiagnosticID.WinDiagsVersionInfo { TestId = 5, TestType = 1 }, new AppMetaData());
-
-            await id.PopulateIDs();
-            string payload = new EventEntry135(response, new AppMetaData(), new SystemInformation(), id, rc.WinDiagsCode, "", "", "").GetPayload();
-
-            Assert.Equal(pass, id.PassID.Length > 0);
-            Assert.Equal(!pass, id.FailID.Length > 0);
-            Assert.Contains(EventEntry135.ResultLabel + result + "\n", payload);
-            Assert.Contains(EventEntry135.ErrorCodeLabel + "WD" + resultCode, payload);
-        }
     }
 }

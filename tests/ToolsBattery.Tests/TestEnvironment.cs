@@ -14,7 +14,15 @@ namespace ToolsBattery.Tests;
 /// </summary>
 internal sealed class TestEnvironment
 {
-    public TestEnvironment(params ITool[] tools)
+    public TestEnvironment(params ITool[] tools) : this(null, tools)
+    {
+    }
+
+    /// <summary>
+    /// The factory builds one tool per instance from the service provider, so each tool type and
+    /// what its constructor takes are registered.
+    /// </summary>
+    public TestEnvironment(Action<IServiceCollection> register, params ITool[] tools)
     {
         Trace = new Trace("tests");
         Platform = new Platform(Trace);
@@ -28,6 +36,8 @@ internal sealed class TestEnvironment
             services.AddTransient(tool.GetType());
             services.AddSingleton(typeof(ITool), tool);
         }
+
+        register?.Invoke(services);
 
         Framework = new ToolFramework(Platform, SystemInfo, new SystemLocalizer(Trace), Trace, new ToolFactory(services.BuildServiceProvider()));
     }

@@ -20,7 +20,7 @@ internal sealed class ToolRun
         Smbios = new Smbios(handler);
         var systemInfo = new SystemInfo(new SystemInformation(handler, Smbios), handler, Smbios, Trace);
         var services = new ServiceCollection();
-        services.AddSingleton<IToolGuids>(new Guids());
+        services.AddSingleton<IToolGuids>(new TestGuids());
         services.AddSingleton(Smbios);
         services.AddSingleton<IHpProductFamily>(new HpProductFamily(Smbios));
         register(services);
@@ -79,22 +79,6 @@ internal sealed class ToolRun
         return Data[count - 1];
     }
 
-    private sealed class Guids : IToolGuids
-    {
-        public Dictionary<string, Guid> Guids { get; } = new()
-        {
-            ["DragAndDropTest"] = new Guid("2D1B8E61-6C3A-4F7B-9E0D-5A4C3B2A1F10"),
-            ["LongKeyboardTest"] = new Guid("3E2C9F72-7D4B-4A8C-8F1E-6B5D4C3B2A21"),
-            ["BlazorPointerTest"] = new Guid("4F3DA083-8E5C-4B9D-9A2F-7C6E5D4C3B32"),
-            ["PointerTest"] = new Guid("5A4EB194-9F6D-4CAE-8B30-8D7F6E5D4C43"),
-            ["MouseWheelTest"] = new Guid("6B5FC2A5-A07E-4DBF-9C41-9E807F6E5D54"),
-        };
-
-        Dictionary<string, Guid> IToolGuids.Guids => Guids;
-
-        public Guid GetGuid(string name) => Guids[name];
-    }
-
     private sealed class Observer<T> : IObserver<T>
     {
         private readonly Action<T> next;
@@ -111,4 +95,20 @@ internal sealed class ToolRun
 
         public void OnNext(T value) => next(value);
     }
+}
+
+internal sealed class TestGuids : IToolGuids
+{
+    public Dictionary<string, Guid> Guids { get; } = new()
+    {
+        ["DragAndDropTest"] = new Guid("2D1B8E61-6C3A-4F7B-9E0D-5A4C3B2A1F10"),
+        ["LongKeyboardTest"] = new Guid("3E2C9F72-7D4B-4A8C-8F1E-6B5D4C3B2A21"),
+        ["BlazorPointerTest"] = new Guid("4F3DA083-8E5C-4B9D-9A2F-7C6E5D4C3B32"),
+        ["PointerTest"] = new Guid("5A4EB194-9F6D-4CAE-8B30-8D7F6E5D4C43"),
+        ["MouseWheelTest"] = new Guid("6B5FC2A5-A07E-4DBF-9C41-9E807F6E5D54"),
+    };
+
+    Dictionary<string, Guid> IToolGuids.Guids => Guids;
+
+    public Guid GetGuid(string name) => Guids[name];
 }

@@ -15,7 +15,7 @@ namespace ToolsStorageCpu.Tests;
 public class DiskReadVerifyTests
 {
     [Fact]
-    public async Task UnreadableDriveFailsWithDriveErrorCode()
+    public async Task UnreadableDriveFailsTheRun()
     {
         var hdds = new InstanceDictionary<IHdd>(new Dictionary<string, IHdd>
         {

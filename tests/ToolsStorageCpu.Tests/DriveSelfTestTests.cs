@@ -24,7 +24,7 @@ public class DriveSelfTestTests
             ["1: Stand-in Drive 0"] = new Hdd { DeviceId = 0, DstIndex = 0, SMARTSupport = true, Model = "Stand-in Drive 0", SerialNumber = "SN00000000" },
         });
 
-    private static async Task<ITestResult> RunAsync(Func<IInstanceDictionary<IHdd>, ITool> create, string result = "0x0", string smart = "0")
+    private static async Task<ITestResult> RunAsync(Func<IInstanceDictionary<IHdd>, ITool> create, string result = "0x0", string smart = "0", Action<ToolFramework> whileRunning = null)
     {
         Environment.SetEnvironmentVariable("DSTTOOL_RESULT", result);
         Environment.SetEnvironmentVariable("DSTTOOL_SMART", smart);
@@ -32,7 +32,7 @@ public class DriveSelfTestTests
         var tool = create(hdds);
         tool.DefaultProgramName = DstTool;
         var env = new TestEnvironment(s => s.AddSingleton<IInstanceDictionary<IHdd>>(hdds), tool);
-        return Assert.Single(await env.RunAsync(new[] { tool }, TimeSpan.FromMinutes(1)));
+        return Assert.Single(await env.RunAsync(new[] { tool }, TimeSpan.FromMinutes(1), whileRunning));
     }
 
     [Fact]
@@ -48,15 +48,27 @@ public class DriveSelfTestTests
         Assert.Equal("FW0", drive.Firmware);
     }
 
+    /// <summary>
+    /// The long test polls the drive every 10 minutes; cancelling it sends the tool's abort and
+    /// ends the run as cancelled.
+    /// </summary>
     [Fact]
-    public async Task ExtendedDstFailsOnReadElementFailure()
+    public async Task ExtendedDstCancelAbortsTheSelfTest()
     {
-        var result = await RunAsync(h => new ExtendedDSTWrapper(h), result: "0x7");
+        Environment.SetEnvironmentVariable("DSTTOOL_SECONDS", "600");
+        try
+        {
+            var result = await RunAsync(h => new ExtendedDSTWrapper(h), whileRunning: f => f.Cancel());
 
-        Assert.Equal(State.Failed, result.ExecutionState);
-        var meta = Assert.IsType<WinDSTMetaData>(result.MetaData);
-        Assert.Equal(0, meta.FailingDriveIndex);
-        Assert.Equal("0x7", meta.FailingHDDSMARTErrorCode);
+            Assert.Equal(State.Cancelled, result.ExecutionState);
+            var meta = Assert.IsType<WinDSTMetaData>(result.MetaData);
+            Assert.True(meta.IsCancelled);
+            Assert.Contains("--dst-abort", meta.DSTLogFile);
+        }
+        finally
+        {
+            Environment.SetEnvironmentVariable("DSTTOOL_SECONDS", null);
+        }
     }
 
     [Fact]

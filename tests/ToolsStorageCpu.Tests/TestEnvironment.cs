@@ -44,10 +44,10 @@ internal sealed class TestEnvironment
 
     public ToolFramework Framework { get; }
 
-    public async Task<List<ITestResult>> RunAsync(IEnumerable<ITool> tools, TimeSpan maxDuration, Action<ToolFramework> whileRunning = null)
+    public async Task<List<ITestResult>> RunAsync(IEnumerable<ITool> tools, TimeSpan maxDuration, Action<ToolFramework> whileRunning = null, string onlyInstance = null)
     {
         await Framework.ToolLoader.Load(tools);
-        foreach (var key in Framework.ToolLoader.ToolContextDictionary.Keys)
+        foreach (var key in Framework.ToolLoader.ToolContextDictionary.Keys.Where(k => onlyInstance == null || k.Instance == onlyInstance))
         {
             Framework.Stage(key.Id, key.Instance);
         }

@@ -2,62 +2,16 @@ using System.Collections.Concurrent;
 using System.Net.NetworkInformation;
 using System.Management;
 using ToolFrameworkPackage;
-using FrameworkImplementation;
-using WinformsTool;
 using Microsoft.Extensions.DependencyInjection;
 using Newtonsoft.Json;
 using System.Net.Http.Json;
-using WpfInformational;
 using System.Reflection;
 using Microsoft.Win32;
 using Interfaces;
-using EvdalixTests.General.UefiMemory;
 using System;
-using ZALRIRA.Wrappers.BatteryDischargeTest;
-using ZALRIRA.Wrappers.VideoPaletteTest;
-using ZALRIRA.Wrappers.BlazorUsbTest;
-using ZALRIRA.Wrappers.ShortDSTWrapper;
-using ZALRIRA.Wrappers.IRQTest;
-using ZALRIRA.Wrappers.ROMTest;
-using ZALRIRA.Wrappers.CPUStressComponentTestFast;
-using ZALRIRA.Wrappers.DiskReadVerify;
-using ZALRIRA.Wrappers.VideoShortMemoryTest;
-using ZALRIRA.Wrappers.ExtendedDSTWrapper;
-using ZALRIRA.Wrappers.VideoExtendedMemoryTest;
-using ZALRIRA.Wrappers.CPUStressComponentTest;
-using ZALRIRA.Wrappers.NPUStressTest;
-using ZALRIRA.Wrappers.BatteryLogicTest;
-using ZALRIRA.Wrappers.WifiIRQTest;
-using ZALRIRA.Wrappers.WifiROMTest;
-using ZALRIRA.Wrappers.DriverTest;
-using ZALRIRA.Wrappers.PingTest2;
-using ZALRIRA.Wrappers.SmartCheckWrapper;
-using ZALRIRA.Wrappers.BatteryStatusTest;
-using ZALRIRA.Wrappers.StorageDiscovery;
-using ZALRIRA.Wrappers.PSATest;
-using ZALRIRA.Wrappers.VelroTo;
-using ZALRIRA.Wrappers.AudioToneTest;
-using ZALRIRA.Wrappers.AudioInputOutputTest;
-using ZALRIRA.Wrappers.LongKeyboardTest;
-using ZALRIRA.Wrappers.DragAndDropTest;
-using ZALRIRA.Wrappers.PointerTest;
-using ZALRIRA.Wrappers.MouseWheelTest;
-using ZALRIRA.Wrappers.UefiMemoryTest;
-using ZALRIRA.Wrappers.WebcamTest;
-using ZALRIRA.Wrappers.UefiThermalTest;
-using ZALRIRA.Wrappers.ThermalProfileCheck;
-using ZALRIRA.Wrappers.PowerShellTool;
-using ZALRIRA.Wrappers.ACPowerCheckCentennial;
-using ZALRIRA.Wrappers.BlazorMediaStress;
 using System.IO;
 using System.Net.Http;
 using System.Reflection.PortableExecutable;
-using EvdalixTests.General.Sensor;
-using TestsAdminPassword;
-using ZALRIRA.Wrappers.DisplayTest;
-using PhoneticRetailToolHost;
-using EvdalixTests.General.Usb;
-using ZALRIRA.Wrappers.GPUStressTest;
 
 namespace WelroLia
 {
@@ -204,7 +158,7 @@ namespace WelroLia
                 {
                     // Polls for device changes every 3 seconds. Setting false drops the monitor
                     // without disposing it or its subscription.
-                    HardwareMonitor = new HardwareMonitor(TimeSpan.FromSeconds(3), null);
+                    HardwareMonitor = new HardwareMonitor(TimeSpan.FromSeconds(3));
                     // Each device change starts a full discovery; the lock in StartDiscovery runs
                     // overlapping triggers one at a time.
                     HardwareMonitor.DeviceChangedObservable.Subscribe(async ts => await StartDiscovery());

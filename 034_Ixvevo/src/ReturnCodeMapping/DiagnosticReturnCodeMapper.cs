@@ -12,14 +12,15 @@ namespace ReturnCodeMapping
     {
         /// <summary>
         /// Several internal codes map to the same external code; any local code not in this table
-        /// throws KeyNotFoundException.
+        /// throws KeyNotFoundException. Indexer form: while the table texts are hidden the keys
+        /// read alike, and a repeated key keeps its last entry instead of throwing.
         /// </summary>
         private Dictionary<string, string> IntExtCodeMapping = new Dictionary<string, string>
         {
-       { StringTable.GetString11(), StringTable.GetString25() },
-     { StringTable.GetString12(), StringTable.GetString25() },
-    { StringTable.GetString10(), StringTable.GetString25() },
-     { StringTable.GetString9(), StringTable.GetString5() }
+       [StringTable.GetString11()] = StringTable.GetString25(),
+     [StringTable.GetString12()] = StringTable.GetString25(),
+    [StringTable.GetString10()] = StringTable.GetString25(),
+     [StringTable.GetString9()] = StringTable.GetString5()
         };
         public DiagnosticReturnCodeMapper(string internalCode) : base(internalCode, DiagnosticModule.Cpu)
         {

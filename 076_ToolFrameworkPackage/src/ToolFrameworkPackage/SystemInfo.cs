@@ -127,8 +127,14 @@ namespace ToolFrameworkPackage
 
         public string FirmwareVersion { get; set; } = string.Empty;
 
+        /// <summary>
+        /// The system information the program built last (one per process in the host).
+        /// </summary>
+        public static SystemInfo Instance { get; private set; }
+
         public SystemInfo(ISystemInformation systemInformation, WmiHandler wmiHandler, Smbios smbios, ITrace trace)
         {
+            Instance = this;
             SystemInformation = systemInformation;
             Wmi = wmiHandler;
             SmbiosTable = smbios;

@@ -20,6 +20,7 @@ using System.Collections.Generic;
 using System.Linq;
 using System.Threading;
 using System.Threading.Tasks;
+using StorageDiagnosticResult = Ixvevo.Bridge.Client.BusinessLogic.StorageBL.DataTypes.StorageDiagnosticResult;
 
 #endregion [Additional References]
 

@@ -68,7 +68,7 @@ namespace Ixvevo.Bridge.Client.BusinessLogic.StorageBL.Diagnostics
             IList<ITaskResponse> responses = new List<ITaskResponse>();
             ITaskResponse overallResponse = new TaskResponse();
             ITranslationManager translationManager = new TranslationManager();
-            IReturnCodeMapper mapper = new CDXResourceMapper(translationManager, CDXCore.DiagnosticModule.Storage);
+            IReturnCodeMapper mapper = new CDXResourceMapper(translationManager, CDXCore.BaseClasses.DiagnosticModule.Storage);
             IWinDiagsEncoder encoder = new WinDiagsEncoder(_logger);
             DSTTaskResponse taskResponse = new DSTTaskResponse();
             Guid powerSchemeGuid = Guid.Empty;

@@ -9,6 +9,7 @@ using Ixvevo.Bridge.Client.SDKs.CDXConnectorSDK;
 using IXVEVO.Vision.HW.Devices;
 using IXVEVO.Vision.Utils.Logging;
 using StorageStatusCodes;
+using CommonConstants = CDXCore.CommonConstants;
 
 namespace Ixvevo.Bridge.Client.BusinessLogic.StorageBL.Diagnostics
 {

@@ -11,6 +11,7 @@ using Ixvevo.Bridge.Client.SDKs.CDXConnectorSDK;
 using Ixvevo.Bridge.Client.BusinessLogic.CommonBL.Utilities.ReturnCodes;
 using Ixvevo.Bridge.Client.BusinessLogic.CommonBL;
 using StorageStatusCodes;
+using DriveType = StorageStatusCodes.DriveType;
 
 namespace Ixvevo.Bridge.Client.BusinessLogic.StorageBL.Diagnostics
 {

@@ -15,6 +15,7 @@ using StorageStatusCodes;
 using System;
 using System.Collections.Generic;
 using System.Threading.Tasks;
+using StorageDiagnosticResult = Ixvevo.Bridge.Client.BusinessLogic.StorageBL.DataTypes.StorageDiagnosticResult;
 
 namespace Ixvevo.Bridge.Client.BusinessLogic.StorageBL.Diagnostics
 {

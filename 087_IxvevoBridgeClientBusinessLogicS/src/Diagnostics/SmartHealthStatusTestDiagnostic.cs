@@ -16,6 +16,7 @@ using Ixvevo.Bridge.Client.BusinessLogic.CommonBL.Interfaces;
 using IXVEVO.Vision.Utils.Logging;
 using Localization;
 using StorageStatusCodes;
+using StorageDiagnosticResult = Ixvevo.Bridge.Client.BusinessLogic.StorageBL.DataTypes.StorageDiagnosticResult;
 
 namespace Ixvevo.Bridge.Client.BusinessLogic.StorageBL.Diagnostics
 {

@@ -2,6 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.Management;
 using Ixvevo.Bridge.Client.BusinessLogic.BatteryBL.Business;
+using IXVEVO.Vision.HW.Cntrl.Battery;
 using Ixvevo.Bridge.Client.BusinessLogic.BatteryBL.Constants;
 using Ixvevo.Bridge.Client.BusinessLogic.BatteryBL.Diagnostics;
 using Ixvevo.Bridge.Client.BusinessLogic.BatteryBL.Interfaces;

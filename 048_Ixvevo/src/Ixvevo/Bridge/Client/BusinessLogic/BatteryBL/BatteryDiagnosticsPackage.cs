@@ -227,7 +227,7 @@ namespace BatteryAdapterHelpers
             }
             else
             {
-                displayMessage = translationManager.GetDisplayMessage($"{CDXCore.DiagnosticModule.Battery}{Resources.StringTable.GetString14()}{returnCode}");
+                displayMessage = translationManager.GetDisplayMessage($"{CDXCore.BaseClasses.DiagnosticModule.Battery}{Resources.StringTable.GetString14()}{returnCode}");
             }
 
 

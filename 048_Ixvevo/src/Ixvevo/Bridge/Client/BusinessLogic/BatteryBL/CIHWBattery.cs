@@ -679,7 +679,7 @@ namespace Ixvevo.Bridge.Client.BusinessLogic.BatteryBL
             bool b_Device_Found = false;
             // Copies the requested BatteryIndex before the loop, because a match replaces
             // CIContract's DeviceInfo. It is then put back on the new DeviceInfo.
-            var batteryData = new BatteryData(CIContract.CoreData.DeviceInfo.BatteryData);
+            var batteryData = new IXVEVO.Vision.Models.CDX.BatteryData(CIContract.CoreData.DeviceInfo.BatteryData);
 
             IDeviceItem device = new DeviceItem();
             int deviceCount = CDXCmnData.GetInstance().DeviceScanList.Count;
@@ -699,7 +699,7 @@ namespace Ixvevo.Bridge.Client.BusinessLogic.BatteryBL
                     {
                         tmpLogOut.Dbg2(55012, StringTable.GetString101());
                         CIContract.CoreData.DeviceInfo = new DeviceInfo(device.ConvertToCDXModel().CoreData.DeviceInfo);
-                        CIContract.CoreData.DeviceInfo.BatteryData = new BatteryData(batteryData);
+                        CIContract.CoreData.DeviceInfo.BatteryData = new IXVEVO.Vision.Models.CDX.BatteryData(batteryData);
                         b_Device_Found = true;
                         break;
                     }
@@ -732,7 +732,7 @@ namespace Ixvevo.Bridge.Client.BusinessLogic.BatteryBL
             bool b_Device_Found = false;
             // batteryData is read here but not used afterwards; the lookup does not depend on a
             // battery index.
-            var batteryData = new BatteryData(CIContract.CoreData.DeviceInfo.BatteryData);
+            var batteryData = new IXVEVO.Vision.Models.CDX.BatteryData(CIContract.CoreData.DeviceInfo.BatteryData);
 
             IDeviceItem device = new DeviceItem();
             // Unlike the battery lookup, this loop does not break, so the last matching adapter in

@@ -123,6 +123,9 @@ namespace Ixvevo.Bridge.Client.BusinessLogic.CommonBL
         #endregion Constructor
 
         #region Properties
+        /// <summary>Text of a true flag in a CDX data contract.</summary>
+        public const string BOOL_TRUE = "true";
+
 
         /// <summary>
         /// Get instance method of ConfigurationCollection

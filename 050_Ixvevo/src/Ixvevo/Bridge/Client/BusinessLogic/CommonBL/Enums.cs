@@ -30,7 +30,10 @@ namespace Ixvevo.Bridge.Client.BusinessLogic.CommonBL
         CPU_Module = 14,
         Cpu = 15,
         CDXBL = 16,
-        ConnectivityIncident = 17
+        ConnectivityIncident = 17,
+        CDX = 18,
+        StorageBL = 19,
+        YODA = 20
     };
 
     public enum DiagnosticResultCode
@@ -41,7 +44,8 @@ namespace Ixvevo.Bridge.Client.BusinessLogic.CommonBL
         /// </summary>
         Undefined = -1,
         FusionNotRunning = 1,
-        FusionTooOld = 6
+        FusionTooOld = 6,
+        FusionVision3rdPartyDefect = 7
     };
 
     public enum DiagnosticType

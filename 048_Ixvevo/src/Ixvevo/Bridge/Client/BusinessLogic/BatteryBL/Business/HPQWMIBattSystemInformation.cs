@@ -1,7 +1,9 @@
 using Ixvevo.Bridge.Client.BusinessLogic.BatteryBL.Diagnostics;
 using Ixvevo.Bridge.Client.BusinessLogic.BatteryBL.Interfaces;
 using Ixvevo.Bridge.Client.BusinessLogic.CommonBL;
-using IXVEVO.Vision.HW.Cntrl.ControllerEngine;
+using IXVEVO.Vision.HW.Cntrl.Battery;
+using IXVEVO.Vision.Utils.MiscLib;
+using IXVEVO.Vision.Utils.Lib;
 using Newtonsoft.Json.Linq;
 using System;
 using System.Collections.Generic;

@@ -18,7 +18,6 @@ using CDXCore;
 using CDXCore.BaseClasses;
 using Ixvevo.Bridge.Client.BusinessLogic.CommonBL.Utilities;
 using static Ixvevo.Bridge.Client.BusinessLogic.CommonBL.Utilities.UwpDectionHelper;
-using IXVEVO.Vision.Models.Battery.ACAdapter;
 using BatteryAdapterHelpers;
 
 namespace Ixvevo.Bridge.Client.BusinessLogic.BatteryBL.Diagnostics
