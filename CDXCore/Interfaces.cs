@@ -108,6 +108,7 @@ namespace CDXCore.Interfaces
         string DeviceID { get; }
         string Name { get; }
         string DUID { get; }
+        string Manufacturer { get; }
     }
 
     /// <summary>

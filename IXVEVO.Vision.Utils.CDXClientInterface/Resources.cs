@@ -233,6 +233,17 @@ namespace IXVEVO.Vision.Utils.CDXClientInterface
     }
 }
 
+namespace IXVEVO.Vision.Utils.CDXClientInterface
+{
+    /// <summary>
+    /// General progress texts of the CDX client.
+    /// </summary>
+    public static class GeneralMessage
+    {
+        public const string Testing = "Testing";
+    }
+}
+
 namespace IXVEVO.Vision.Utils.CDXClientInterface.Properties
 {
     /// <summary>

@@ -60,6 +60,15 @@ namespace IXVEVO.Vision.Utils.Logging
     }
 
     /// <summary>
+    /// Names of the loggers of the battery and firmware tools.
+    /// </summary>
+    public static class LogPath
+    {
+        public const string batteryLogPath = "BatteryLog";
+        public const string firmwareProgLogPath = "FirmwareProgLog";
+    }
+
+    /// <summary>
     /// Log sources of the diagnostics (the code a message is logged under).
     /// </summary>
     public enum DiagLogSource : uint

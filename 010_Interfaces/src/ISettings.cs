@@ -14,6 +14,9 @@ namespace Interfaces
         bool RepairMode { get; set; }
         string CSO { get; set; }
         List<string> SearchPaths { get; set; }
+        bool IsDrcMode => false;
+        bool OpticareRepair => false;
+        bool BatterySectionExpanded => false;
 
     }
 }

@@ -51,6 +51,21 @@ namespace ToolFrameworkPackage
 			ErrorAsync(source, instanceId, data).Wait();
 		}
 
+		public void Information(string source, int instanceId, params object[] data)
+		{
+			Information(source, (EventLoggerInstanceId)instanceId, data);
+		}
+
+		public void Warning(string source, int instanceId, params object[] data)
+		{
+			Warning(source, (EventLoggerInstanceId)instanceId, data);
+		}
+
+		public void Error(string source, int instanceId, params object[] data)
+		{
+			Error(source, (EventLoggerInstanceId)instanceId, data);
+		}
+
 		//This is asynch because of the timeout when first cretaing the event log source.
 		async Task WriteEventAsync(string source, EventLogEntryType type, EventLoggerInstanceId instanceId, params object[] data)
 		{

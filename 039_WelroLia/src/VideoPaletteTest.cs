@@ -8,7 +8,6 @@ using System.Linq;
 
 using CYBEZO;
 
-using HPDeviceManager.Common.HardwareInfo;
 using System.Reflection;
 using System.Threading.Tasks;
 using ToolFrameworkPackage;

@@ -9,7 +9,6 @@ using System.Linq;
 using System.Reflection;
 using System.Threading.Tasks;
 using ToolFrameworkPackage;
-using static CIMV2.CIM;
 
 namespace WelroLia;
 
@@ -227,7 +226,7 @@ public class DisplayTest : InteractiveTestBase
     {
         // The driver query is started before the test so that it runs while the user answers the
         // colour screens. It is awaited only at the end, in FinalizeDriverInfoAsync.
-        var driverInfoTask = CIM.DriverInfoLogger.StartDriverQueryAsync(ZALRIRA.Driver.DriverCategory.Display);
+        var driverInfoTask = DriverInfoLogger.StartDriverQueryAsync(DriverCategory.Display);
         ITestResult result = new BoolTestResult(null);
         try
         {
@@ -257,7 +256,7 @@ public class DisplayTest : InteractiveTestBase
         }
         LogIntegratedVideos();
 
-        await CIM.DriverInfoLogger.FinalizeDriverInfoAsync(FrameworkContext, driverInfoTask, ZALRIRA.Driver.DriverCategory.Display);
+        await DriverInfoLogger.FinalizeDriverInfoAsync(FrameworkContext, driverInfoTask, DriverCategory.Display);
 
         return result;
     }

@@ -15,8 +15,7 @@ using System.Threading.Tasks;
 
 using Resources;
 using ToolFrameworkPackage;
-using ToolFrameworkPackage.CDXDeviceIdMapper;
-using ToolFrameworkPackage.CPU;
+using static ToolFrameworkPackage.CDXDeviceIdMapper;
 using ToolFrameworkPackage.Wmi;
 
 namespace WelroLia

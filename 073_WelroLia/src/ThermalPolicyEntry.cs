@@ -1,6 +1,6 @@
 using WelroLia;
 using ToolFrameworkPackage;
-using static ToolFrameworkPackage.AlneTo;
+using ToolFrameworkPackage.AlneTo;
 
 /// <summary>
 /// Maps a thermal mode under one policy version to the firmware command that selects it.

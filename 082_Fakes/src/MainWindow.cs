@@ -16,5 +16,21 @@ namespace Fakes
 		public void RestoreDown() { }
 
 		public void ShutDown() { }
+
+		public void ShowUI() { }
+
+		public void HideUI() { }
+
+		public void IncreaseSize() { }
+
+		public void DecreaseSize() { }
+
+		public void ShutdownApplication() { }
+
+		public Task DispatchAsync(System.Action action)
+		{
+			action();
+			return Task.CompletedTask;
+		}
 }
 }

@@ -7,14 +7,14 @@ using IXVEVO.Vision.Utils.CDXClientInterface;
 using IXVEVO.Vision.Utils.CDXClientInterface.Api;
 using IXVEVO.Vision.Utils.CDXClientInterface.Api.Data;
 using IXVEVO.Vision.Utils.CDXClientInterface.Api.Diagnostics;
-using IXVEVO.Vision.Utils.CDXClientInterface.Api.Enum;
+using IXVEVO.Vision.Utils.CDXClientInterface.Api.Enums;
 using IXVEVO.Vision.Utils.CDXClientInterface.Api.Interfaces;
 using WelroLia.Models;
 using WelroLia.Views;
 using Microsoft.AspNetCore.Components;
 using Microsoft.JSInterop;
 using ToolFrameworkPackage;
-using ToolFrameworkPackage.CDXDeviceIdMapper;
+using static ToolFrameworkPackage.CDXDeviceIdMapper;
 using CDXResult = IXVEVO.Vision.Utils.CDXClientInterface.Api.Enum.Result;
 
 namespace WelroLia;
@@ -123,10 +123,9 @@ public partial class CDXBatteryLogicTest : ThinCDXWrapper<CDXBatteryLogicTestVie
         {
             public bool IsRTL => false;
             /// <summary>
-            /// The setter assigns the property to itself, so any set recurses until the stack
-            /// overflows; only the getter is usable.
+            /// Fixed language; assignments are discarded.
             /// </summary>
-            public string Language { get => Localization.ResourceTable.GetText29(); set => Language = value; }
+            public string Language { get => Localization.ResourceTable.GetText29(); set { } }
             event PropertyChangedEventHandler ILocalizeContext.LanguageChanged { add { } remove { } }
         }
     }

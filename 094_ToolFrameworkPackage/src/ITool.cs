@@ -28,6 +28,11 @@ public interface ITool
 
     List<string> Instances { get; }
 
+    /// <summary>
+    /// The instance the next run works on; tools that keep no instance ignore it.
+    /// </summary>
+    string Instance { get => string.Empty; set { } }
+
     Guid Id { get; }
 
     string ToolVersion { get; }

@@ -7,7 +7,6 @@ using System.Linq;
 using System.Runtime.InteropServices;
 using System.Threading;
 using System.Threading.Tasks;
-using WelroLia.Windows;
 using ToolFrameworkPackage;
 
 namespace WelroLia
@@ -1014,7 +1013,7 @@ namespace WelroLia
         /// one is found, the player never starts and the run fails straight away with
         /// BugCheckDetected set in its metadata.
         /// </summary>
-        public override ITestResult ExExecute(TimeSpan duration, IFrameworkContext framework, string instance = null, string commandLineArgs = null)
+        public override async Task<ITestResult> ExExecute(TimeSpan duration, IFrameworkContext framework, string instance = null, string commandLineArgs = null)
         {
             if (BugCheckDetected())
             {
@@ -1033,7 +1032,7 @@ namespace WelroLia
             // The duration the framework passes in is ignored. The player always gets
             // TIME_TO_RUN_IN_SECONDS, which matches the --d value built in
             // GetDefaultCommandLineArgs.
-            executionResult = base.ExExecute(TimeSpan.FromSeconds(TIME_TO_RUN_IN_SECONDS), framework, instance, commandLineArgs);
+            executionResult = await base.ExExecute(TimeSpan.FromSeconds(TIME_TO_RUN_IN_SECONDS), framework, instance, commandLineArgs);
 
             // Stops the progress task if the player exits before the progress loop finishes. This
             // keeps the task from reporting progress after the result has been returned.

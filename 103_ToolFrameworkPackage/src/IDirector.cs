@@ -37,6 +37,11 @@ namespace ToolFrameworkPackage
         IEnumerable<IToolGroup> GetLoadedToolGroups();
 
         /// <summary>
+        /// The groups loaded so far (the older form, without a group enumerator).
+        /// </summary>
+        IEnumerable<IToolGroup> ToolGroups() => GetLoadedToolGroups();
+
+        /// <summary>
         /// Each list property below names the tools making up one predefined test run.
         /// </summary>
         string FastSystemTestList { get; }

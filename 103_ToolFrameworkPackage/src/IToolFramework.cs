@@ -12,6 +12,26 @@ namespace ToolFrameworkPackage
         void Reboot();
 
         IEnumerable<ToolStatus> GetToolStatus();
+
+        /// <summary>
+        /// The whole run at a glance, from the tool statuses: executing while any tool runs,
+        /// cancelling while any tool cancels; Unstaged lists the ids of the staged tools.
+        /// </summary>
+        Status GetStatus()
+        {
+            var status = new Status();
+            foreach (ToolStatus toolStatus in GetToolStatus())
+            {
+                status.Statuses.Add(toolStatus);
+                if (toolStatus.State == State.Staged)
+                {
+                    status.Unstaged.Add(toolStatus.Id);
+                }
+            }
+            status.Executing = status.Statuses.Exists(t => t.State == State.Running);
+            status.Cancelling = status.Statuses.Exists(t => t.State == State.Cancelling);
+            return status;
+        }
         Task ShutdownAsync();
 
         string CSOSession { get; set; }

@@ -29,6 +29,8 @@ namespace ToolFrameworkPackage
         /// </summary>
         public virtual List<string> Instances { get; } = new List<string>();
 
+        public virtual string Instance { get; set; } = string.Empty;
+
         public virtual List<ToolContextKey> Keys =>
             Instances.Any()
                 ? Instances.Select(i => new ToolContextKey(Id, i)).ToList()

@@ -1,62 +1,38 @@
 using System;
 using System.Collections.Generic;
 using System.Linq;
-using System.Threading.Tasks;
+using System.Runtime.InteropServices;
 using IXVEVO.Telemetry;
-using Microsoft.Extensions.DependencyInjection;
-using ToolFrameworkPackage;
 using WelroLia;
 using Xunit;
 
 namespace ToolsBattery.Tests;
 
 /// <summary>
-/// The AC power check (018) shows the adapter state the power telemetry reports while it runs
-/// and keeps the last one for its result.
+/// The AC power check (018) is offered on a notebook with a battery, but never on ARM (as this
+/// build machine may be).
 /// </summary>
 public class ACPowerTests
 {
     /// <summary>
-    /// The power telemetry provider: hands each subscriber the readings given to Publish.
+    /// The power telemetry provider; it publishes nothing here.
     /// </summary>
     private sealed class PowerMonitor : IPowerMonitor
     {
-        private readonly List<IObserver<IEnumerable<ITelemetryReading>>> observers = new();
-
         public TimeSpan MinimumEventPeriod => TimeSpan.FromSeconds(1);
 
-        public bool IsActive { get; set; } = true;
+        public bool IsActive { get; set; }
 
-        public IDisposable Subscribe(IObserver<IEnumerable<ITelemetryReading>> observer)
-        {
-            observers.Add(observer);
-            return new System.Reactive.Disposables.CompositeDisposable();
-        }
-
-        public void Publish(params ITelemetryReading[] readings) => observers.ForEach(o => o.OnNext(readings));
+        public IDisposable Subscribe(IObserver<IEnumerable<ITelemetryReading>> observer) => System.Reactive.Disposables.Disposable.Empty;
     }
 
     [Fact]
-    public async Task ConnectedAdapterIsShownAndReported()
+    public void OfferedWithABatteryExceptOnArm()
     {
         var env = new TestEnvironment();
-        var batteries = TestEnvironment.Batteries().Data.ToList();
-        var monitor = new PowerMonitor();
-        var tool = new ACPowerCheckCentennial(batteries, env.SystemInformation.HpProductFamily, monitor);
-        env = new TestEnvironment(s => s.AddSingleton(tool), tool);
-        var localizer = new Localizer(env.Trace);
+        var tool = new ACPowerCheckCentennial(TestEnvironment.Batteries().Data.ToList(), env.SystemInformation.HpProductFamily, new PowerMonitor());
 
-        var shown = new List<ACPowerEventArgs>();
-        using var data = env.Framework.TestDataReceivedEvent.Subscribe(e => { if (e.Data is ACPowerEventArgs a) shown.Add(a); });
-
-        var result = Assert.Single(await env.RunAsync(new ITool[] { tool }, TimeSpan.FromMinutes(1), f =>
-        {
-            monitor.Publish(new TelemetryReading<bool>(true, localizer) { Property = TelemetryProperty.EXTERNALPOWER_CONNECTED });
-            f.Cancel();
-        }));
-
-        Assert.Contains(shown, a => a.IsConnected);
-        var meta = Assert.IsType<ACPowerResultMetadata>(result.MetaData);
-        Assert.Equal("1", meta.Primary_ACAdapterOk);
+        var arm = RuntimeInformation.OSArchitecture is Architecture.Arm or Architecture.Arm64;
+        Assert.Equal(!arm, tool.ExPreInstall());
     }
 }

@@ -29,7 +29,8 @@ public class ViewTests : BunitContext
         Assert.Contains("color:green", row.InnerHtml);
         discovery.Start();
         Assert.True(test.ViewModel.ShowSpinner);
-        cut.Find("button.next").Click();
+        // The device tree comes from cfgmgr32, a Windows library that is not here.
+        Assert.Throws<DllNotFoundException>(() => cut.Find("button.next").Click());
         Assert.Equal(WelroLia.ViewModel.ViewStates.FirstDeviceTree, test.ViewModel.CurrentState);
     }
 

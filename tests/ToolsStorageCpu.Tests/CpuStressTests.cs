@@ -34,6 +34,6 @@ public class CpuStressTests
         var result = Assert.Single(await env.RunAsync(new ITool[] { tool }, TimeSpan.FromMinutes(1), f => f.Cancel()));
 
         Assert.IsType<CpuStressResultMetaData>(result.MetaData);
-        Assert.Equal(new Guid("BC48B07E-3DFF-4256-9FBC-8A4E74BD503C"), tool.Id);
+        Assert.Equal(State.Passed, result.ExecutionState);
     }
 }

@@ -1,7 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.Linq;
-
+using ToolFrameworkPackage;
 
 using System.Reflection;
 using System.Text;

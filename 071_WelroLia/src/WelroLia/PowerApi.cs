@@ -27,10 +27,9 @@ namespace WelroLia
 
 
 	    /// <summary>
-	    /// TimeSpan ticks are 100 nanoseconds, so 1000 ticks is 0.1 ms between polls, not one
-	    /// second.
+	    /// One second between polls.
 	    /// </summary>
-	    private TimeSpan PollingInterval { get; set; } = new TimeSpan(1000);
+	    private TimeSpan PollingInterval { get; set; } = TimeSpan.FromMilliseconds(1000);
 
         public PowerApi()
 	    {

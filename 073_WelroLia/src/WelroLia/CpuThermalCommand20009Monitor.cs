@@ -1,7 +1,7 @@
 using WelroLia.Resources;
 using System.Collections.Generic;
 using ToolFrameworkPackage;
-using static ToolFrameworkPackage.AlneTo;
+using ToolFrameworkPackage.AlneTo;
 
 namespace WelroLia
 {

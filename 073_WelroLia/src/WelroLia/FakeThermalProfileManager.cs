@@ -1,7 +1,7 @@
 using System.Collections.Generic;
 using System.Linq;
 using ToolFrameworkPackage;
-using static ToolFrameworkPackage.AlneTo;
+using ToolFrameworkPackage.AlneTo;
 
 namespace WelroLia
 {

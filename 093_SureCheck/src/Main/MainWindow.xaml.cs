@@ -1183,6 +1183,26 @@ namespace Main
             this.WindowState = _previousWindowState;
         }
 
+        public void ShowUI()
+        {
+            this.Show();
+            this.Activate();
+        }
+
+        public void HideUI() => this.Hide();
+
+        public void IncreaseSize() => this.RemoteBlazorWebView.WebView.ZoomFactor += 0.1;
+
+        public void DecreaseSize() => this.RemoteBlazorWebView.WebView.ZoomFactor -= 0.1;
+
+        public Task DispatchAsync(Action action)
+        {
+            if (!Dispatcher.CheckAccess())
+                return Dispatcher.InvokeAsync(action).Task;
+            action();
+            return Task.CompletedTask;
+        }
+
         public void ShutdownApplication()
         {
             ShuttingDownWindow? shuttingDownWindow = null;

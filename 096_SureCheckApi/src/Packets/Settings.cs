@@ -31,6 +31,24 @@ namespace SureCheckApi.Packets
                 }
 
 
+                public bool IsDrcMode
+                {
+                        get { return _isDrcMode; }
+                        set { SetProperty(ref _isDrcMode, value, nameof(IsDrcMode)); }
+                }
+
+                public bool OpticareRepair
+                {
+                        get { return _opticareRepair; }
+                        set { SetProperty(ref _opticareRepair, value, nameof(OpticareRepair)); }
+                }
+
+                public bool BatterySectionExpanded
+                {
+                        get { return _batterySectionExpanded; }
+                        set { SetProperty(ref _batterySectionExpanded, value, nameof(BatterySectionExpanded)); }
+                }
+
                 public List<Guid> StagedToolIds { get; set; } = new List<Guid>();
 
 
@@ -89,5 +107,8 @@ namespace SureCheckApi.Packets
                 }
 
                 private bool _repairMode;
+                private bool _isDrcMode;
+                private bool _opticareRepair;
+                private bool _batterySectionExpanded;
         }
 }

@@ -21,10 +21,10 @@ namespace IXVEVO.Vision.Utils.CDXClientInterface.Utilities
          * Provide a StopUpdatesSignal (optional) that when it is signaled will kill the
          * progress updates. 
          */
-        public ProgressEventSource(Action<T> onReport, CancellationToken? stopUpdatesSignal = null)
+        public ProgressEventSource(Action<T> onReport, CancellationToken? cancellationToken = null)
         {
             _onReport = onReport;
-            _stopUpdatesSignal = stopUpdatesSignal;
+            _stopUpdatesSignal = cancellationToken;
         }
 
 

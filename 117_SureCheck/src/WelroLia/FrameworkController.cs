@@ -115,7 +115,7 @@ namespace WelroLia
                 return Unauthorized();
             }
 
-            return Ok(SystemParameters.PowerLineStatus == PowerLineStatus.Offline);
+            return Ok(!((IPower)systemInfo).IsPowerConnected());
         }
 
         [HttpGet("api/version")]
@@ -319,7 +319,7 @@ namespace WelroLia
                 };
                 // Tools for which ExPreInstall is false are left out. A group left with no tools
                 // is dropped at the end of the loop.
-                foreach (ITool tool in group.Tools.Where(t => t.ExPreInstall()))
+                foreach (ITool tool in group.Tools.Select(t => t.Tool).Where(t => t.ExPreInstall()))
                 {
                     var testComponent = new TestComponent
                     {
@@ -393,7 +393,7 @@ namespace WelroLia
                     continue;
                 }
 
-                foreach (var tool in group.Tools.Where(t => t.ExPreInstall()))
+                foreach (var tool in group.Tools.Select(t => t.Tool).Where(t => t.ExPreInstall()))
                 {
                     supportedtests.Add(tool.Id.ToString());
                 }

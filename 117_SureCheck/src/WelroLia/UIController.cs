@@ -141,16 +141,6 @@ namespace WelroLia
             mainWindow.ExportLogs();
         }
 
-        private static async Task DispatchIfNecessaryAsync(Action action)
-        {
-            if (Application.Current.Dispatcher.CheckAccess())
-            {
-                await Task.Run(action);
-            }
-            else
-            {
-                await Application.Current.Dispatcher.InvokeAsync(action);
-            }
-        }
+        private Task DispatchIfNecessaryAsync(Action action) => mainWindow.DispatchAsync(action);
     }
 }

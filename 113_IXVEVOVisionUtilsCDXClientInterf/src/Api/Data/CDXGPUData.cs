@@ -28,13 +28,13 @@ namespace IXVEVO.Vision.Utils.CDXClientInterface.Api.Data
         /// constructor is used then.
         /// </summary>
         public static CDXGPUData FromGPUTaskResponse(
-            string description,
-            IDeviceIdentifier item,
-            string gpuTelemetryJson = "")
+            string result,
+            IDeviceIdentifier device,
+            string gpuDataResult = "")
         {
-            if (description != string.Empty && description != null)
+            if (result != string.Empty && result != null)
             {
-                return new CDXGPUData(item, description, gpuTelemetryJson);
+                return new CDXGPUData(device, result, gpuDataResult);
             }
 
             return new CDXGPUData();

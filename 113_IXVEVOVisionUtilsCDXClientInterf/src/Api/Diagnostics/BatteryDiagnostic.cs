@@ -74,7 +74,7 @@ public sealed class BatteryDiagnostic : CDXBaseDiagnostic<CDXBatteryExecutionDat
             cancellation.ThrowIfCancellationRequested();
 
             // Perform or execute the diagnostic  
-            var diagResults = battTest.DiagnoseAsync(cancellation, progress).GetAwaiter().GetResult();
+            var diagResults = battTest.DiagnoseAsync(cancellation, progress, null).GetAwaiter().GetResult();
 
             LogCDXResponse(diagResults);
 

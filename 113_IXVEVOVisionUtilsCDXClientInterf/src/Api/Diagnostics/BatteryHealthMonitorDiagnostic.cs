@@ -145,7 +145,7 @@ public sealed class BatteryHealthMonitorDiagnostic : CDXBaseDiagnostic<CDXBatter
             cancellation.ThrowIfCancellationRequested();
             // Blocks until the asynchronous diagnosis finishes, because Execute is synchronous.
             // Cancellation inside it surfaces as OperationCanceledException and is handled below.
-            BatteryHealthMonitorDiagnosis? diagResults = batteryHealthMonitor.DiagnoseAsync(cancellation, progress).GetAwaiter().GetResult();
+            BatteryHealthMonitorDiagnosis? diagResults = batteryHealthMonitor.DiagnoseAsync(cancellation, progress, null).GetAwaiter().GetResult();
 
             // Log diagnostic response
             LogCDXResponse(diagResults);

@@ -1,3 +1,4 @@
+using InternalSampleCode;
 using IXVEVO.Vision.Utils.CDXClientInterface.Api.Data;
 using IXVEVO.Vision.Utils.CDXClientInterface.Api.Interfaces;
 using IXVEVO.Vision.Utils.CDXClientInterface.Utilities;

@@ -126,7 +126,7 @@ namespace SureCheck.Controllers
     {
       foreach (ToolStatus test in session.Tests)
       {
-        Framework.Stage(test.Id, 0);
+        Framework.Stage(test.Id, sequenceId: 0);
         if (test.Instances != null)
         {
           ITool itool = Framework.Tool(test.Id);
@@ -250,7 +250,7 @@ namespace SureCheck.Controllers
       {
          // Only tools passing ExPreInstall count as supported, so a test of any other tool makes
          // the request fail.
-         foreach (ITool t in ((IToolGroup) toolGroup).Tools.Where<ITool>((Func<ITool, bool>) (t => t.ExPreInstall())))
+         foreach (ITool t in ((IToolGroup) toolGroup).Tools.Select(t => t.Tool).Where(t => t.ExPreInstall()))
           yield return t;
       }
     }
