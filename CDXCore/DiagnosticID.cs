@@ -31,6 +31,11 @@ namespace CDXCore.BaseClasses
         private readonly WinDiagsVersionInfo versionInfo;
         private readonly IAppMetaData appMetaData;
 
+        public DiagnosticID(ILogger logger, ITaskResponse response, ReturnCode returnCode, IWinDiagsEncoder encoder)
+            : this(logger, response, returnCode, encoder, null, new AppMetaData())
+        {
+        }
+
         public DiagnosticID(ILogger logger, ITaskResponse response, ReturnCode returnCode, IWinDiagsEncoder encoder, WinDiagsVersionInfo versionInfo, IAppMetaData appMetaData)
         {
             this.logger = logger;

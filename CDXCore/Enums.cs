@@ -26,10 +26,34 @@ namespace CDXCore
     /// <summary>
     /// Result of an operation such as writing an event.
     /// </summary>
+    /// <summary>
+    /// Kind of device a diagnostic runs on; compared by name with IDevice.Type and the drive type.
+    /// </summary>
+    public enum DeviceType
+    {
+        Ethernet,
+        Wireless,
+        Wlan,
+        WiredLan,
+        Wired,
+        NVMe
+    }
+
     public enum OverallResult
     {
         Successful = 0,
         Failed = 1
     }
 
+
+    public static class OverallResultExtensions
+    {
+        extension(OverallResult result)
+        {
+            /// <summary>
+            /// True when the result is Successful.
+            /// </summary>
+            public bool IsSuccess => result == OverallResult.Successful;
+        }
+    }
 }

@@ -109,6 +109,18 @@ namespace CDXCore.Interfaces
         string Name { get; }
         string DUID { get; }
         string Manufacturer { get; }
+        string ClassName { get; }
+        string DeviceInstanceID { get; }
+        string DeviceName { get; }
+        uint DevInst { get; }
+        IntPtr DevHandle { get; }
+        string Type { get; }
+        string Status { get; }
+        string ClassGUID { get; }
+        string Model { get; }
+        string Description { get; }
+        string Service { get; }
+        string[] HardwareIDs { get; }
     }
 
     /// <summary>
@@ -139,5 +151,12 @@ namespace CDXCore.Interfaces
         IDictionary<string, string> GetDefaultMessagesThatContainPrefix(string partialMessage);
 
         string LocalizedResource { get; set; }
+    }
+
+    /// <summary>
+    /// Collects the devices a diagnostic runs on.
+    /// </summary>
+    public interface IDeviceCollector
+    {
     }
 }

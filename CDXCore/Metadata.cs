@@ -10,9 +10,31 @@ namespace CDXCore.BaseClasses
     /// </summary>
     public class AppMetaData : IAppMetaData
     {
+        public AppMetaData()
+        {
+        }
+
+        /// <summary>
+        /// Given names; a null one keeps the entry assembly's value.
+        /// </summary>
+        public AppMetaData(string appName, string appVersion, string appId, string publisher, string channel, string language)
+        {
+            AppName = appName ?? AppName;
+            AppVersion = appVersion ?? AppVersion;
+            AppId = appId ?? string.Empty;
+            Publisher = publisher ?? string.Empty;
+            Channel = channel ?? string.Empty;
+            Language = language ?? string.Empty;
+        }
+
         public string AppName { get; } = (Assembly.GetEntryAssembly() ?? typeof(AppMetaData).Assembly).GetName().Name;
 
         public string AppVersion { get; } = ((Assembly.GetEntryAssembly() ?? typeof(AppMetaData).Assembly).GetName().Version ?? new Version(1, 0)).ToString();
+
+        public string AppId { get; } = string.Empty;
+        public string Publisher { get; } = string.Empty;
+        public string Channel { get; } = string.Empty;
+        public string Language { get; } = string.Empty;
     }
 
     /// <summary>

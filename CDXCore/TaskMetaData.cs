@@ -8,11 +8,11 @@ namespace CDXCore.BaseClasses
     /// </summary>
     public class TaskMetaData : ITaskMetaData
     {
-        public TaskMetaData(string taskName, string taskDescription, Guid taskGuid, Version taskVersion)
+        public TaskMetaData(string taskName, string taskDescription, Guid taskId, Version taskVersion)
         {
             TaskName = taskName;
             TaskDescription = taskDescription;
-            TaskGuid = taskGuid;
+            TaskGuid = taskId;
             TaskVersion = taskVersion;
         }
 

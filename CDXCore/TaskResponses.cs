@@ -22,6 +22,22 @@ namespace CDXCore.BaseClasses
             ResultDescription = resultDescription;
         }
 
+        /// <summary>
+        /// Response built from the task's name, description and id; the solution type is the
+        /// caller's own enum and is kept as given.
+        /// </summary>
+        public TaskResponse(string taskName, string taskDescription, string resultDescription, DateTime startTime, DateTime endTime,
+            Guid taskGuid, Version taskVersion, StatusId statusId, int resultCode, Enum solutionType, string solution, int serviceCode)
+            : this(new TaskMetaData(taskName, taskDescription, taskGuid, taskVersion), startTime, endTime, statusId, resultCode, resultDescription)
+        {
+            SolutionType = solutionType;
+            Solution = solution ?? string.Empty;
+            ServiceCode = serviceCode;
+        }
+
+        public Enum SolutionType { get; set; }
+        public string Solution { get; set; } = string.Empty;
+        public int ServiceCode { get; set; }
         public ITaskMetaData TaskMetaData { get; set; }
         public DateTime StartTime { get; set; }
         public DateTime EndTime { get; set; }

@@ -58,6 +58,7 @@ namespace IXVEVO.Vision.HW.Devices
 
         public string DeviceID { get; set; } = string.Empty;
         public string DeviceInstanceID { get; set; } = string.Empty;
+        public uint DevInst { get; set; }
         public string DUID { get; set; } = string.Empty;
         public string Name { get; set; } = string.Empty;
         public string Type { get; set; } = string.Empty;
@@ -134,6 +135,7 @@ namespace IXVEVO.Vision.HW.Devices
             }
             DeviceID = inComing.DeviceID;
             DeviceInstanceID = inComing.DeviceInstanceID;
+            DevInst = inComing.DevInst;
             DUID = inComing.DUID;
             Name = inComing.Name;
             Type = inComing.Type;

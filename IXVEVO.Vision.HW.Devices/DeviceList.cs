@@ -22,5 +22,10 @@ namespace IXVEVO.Vision.HW.Devices
         {
             return Find(d => string.Equals(d.DeviceID, deviceID, StringComparison.OrdinalIgnoreCase));
         }
+
+        public int FindIndexByDUID(string duid)
+        {
+            return FindIndex(d => string.Equals(d.DUID, duid, StringComparison.OrdinalIgnoreCase));
+        }
     }
 }

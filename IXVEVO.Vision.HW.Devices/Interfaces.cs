@@ -16,6 +16,7 @@ namespace IXVEVO.Vision.HW.Devices
         string Type { get; set; }
         string Status { get; set; }
         string Service { get; set; }
+        uint DevInst { get; set; }
         string ErrorDescription { get; set; }
         ItemProperties DeviceProperties { get; set; }
         CDXDataContract DeviceDataContract { get; set; }
@@ -47,6 +48,11 @@ namespace IXVEVO.Vision.HW.Devices
     public interface IDeviceList : IList<IDeviceItem>
     {
         IDeviceItem FindByDeviceID(string deviceID);
+
+        /// <summary>
+        /// Position of the device with that DUID; -1 when it is not in the list.
+        /// </summary>
+        int FindIndexByDUID(string duid);
 
         /// <summary>
         /// The devices, by position.

@@ -33,6 +33,15 @@ namespace IXVEVO.Vision.Models.CDX
 
         public CoreData CoreData { get; set; } = new CoreData();
 
+        /// <summary>
+        /// Takes a deep copy of another contract; false (and this one unchanged) when there is
+        /// nothing to copy.
+        /// </summary>
+        public bool Copy(CDXDataContract inComing)
+        {
+            return inComing != null && Deserialize(inComing.Serialize());
+        }
+
         public string Serialize()
         {
             return JsonConvert.SerializeObject(this, Formatting.None, settings);
@@ -276,12 +285,36 @@ namespace IXVEVO.Vision.Models.CDX
         public string Request { get; set; } = string.Empty;
         public string Requestor { get; set; } = string.Empty;
         public string Recipient { get; set; } = string.Empty;
-        public Dictionary<string, string> Parameters { get; set; } = new Dictionary<string, string>();
+        public UIParameter[] Parameters { get; set; } = new UIParameter[0];
 
-        public void AddParameter(string name, string value)
+        /// <summary>
+        /// Appends a parameter (an action button, a drive, a sub-task ...).
+        /// </summary>
+        public void AddParameter(UIParameter parameter)
         {
-            Parameters[name] = value;
+            var parameters = new List<UIParameter>(Parameters ?? new UIParameter[0]) { parameter };
+            Parameters = parameters.ToArray();
         }
+    }
+
+    /// <summary>
+    /// One parameter of a UI request: an action the user can pick, or data shown under a label.
+    /// </summary>
+    public class UIParameter
+    {
+        public UIParameter()
+        {
+        }
+
+        public UIParameter(UIParameter inComing)
+        {
+            ModelCopy.Fill(inComing, this);
+        }
+
+        public string ActionName { get; set; } = string.Empty;
+        public string Label { get; set; } = string.Empty;
+        public string Type { get; set; } = string.Empty;
+        public CDXDataContract DataValues { get; set; }
     }
 
     public class EventModel
@@ -422,16 +455,30 @@ namespace IXVEVO.Vision.Models.CDX
     }
 
     /// <summary>
-    /// Storage data of a drive; di holds the drive information as name/value pairs.
+    /// Storage data of a drive; di holds the drive information (type, NVMe health log, wear and
+    /// further name/value pairs).
     /// </summary>
     public class StorageData
     {
-        public Dictionary<string, string> di { get; set; } = new Dictionary<string, string>();
+        public StorageData()
+        {
+        }
+
+        public StorageData(StorageData inComing)
+        {
+            ModelCopy.Fill(inComing, this);
+        }
+
+        /// <summary>
+        /// "true" when the NVMe drive supports the device self-test.
+        /// </summary>
+        public string IsNVMeDSTSupport { get; set; } = string.Empty;
+        public StorageDriveInfo di { get; set; } = new StorageDriveInfo();
         public string driveHandleStr { get; set; } = string.Empty;
         public int cylinderLowRegister { get; set; }
         public int cylinderHighRegister { get; set; }
         public int selfTestStatus { get; set; }
-        public List<Dictionary<string, string>> smartAttributes { get; set; } = new List<Dictionary<string, string>>();
+        public List<SMART_ATTR> smartAttributes { get; set; } = new List<SMART_ATTR>();
 
         public ItemProperties GetAsItemProperties() => GetAsItemProperties(string.Empty);
 
@@ -465,5 +512,59 @@ namespace IXVEVO.Vision.Models.CDX
         public int Bus { get; set; }
         public int Target { get; set; }
         public int Lun { get; set; }
+    }
+}
+
+namespace IXVEVO.Vision.Models.CDX
+{
+    /// <summary>
+    /// Drive information of the storage data: the drive type (8 = NVMe), the NVMe health log, the
+    /// SSD wear and the further properties by name.
+    /// </summary>
+    [JsonObject]
+    public class StorageDriveInfo : IEnumerable<KeyValuePair<string, string>>
+    {
+        public int DriveType { get; set; }
+        public int ssdWearPercent { get; set; }
+        public NVMeHealthLog nvmeHealthLog { get; set; }
+        public Dictionary<string, string> Properties { get; set; } = new Dictionary<string, string>();
+
+        public string this[string name]
+        {
+            get => Properties[name];
+            set => Properties[name] = value;
+        }
+
+        public IEnumerator<KeyValuePair<string, string>> GetEnumerator() => Properties.GetEnumerator();
+
+        System.Collections.IEnumerator System.Collections.IEnumerable.GetEnumerator() => GetEnumerator();
+    }
+
+    /// <summary>
+    /// NVMe SMART / health information log; multi-byte counters are kept as their little-endian
+    /// bytes.
+    /// </summary>
+    public class NVMeHealthLog
+    {
+        public byte CriticalWarning { get; set; }
+        public byte[] Temperature { get; set; } = new byte[2];
+        public byte AvailableSpare { get; set; }
+        public byte AvailableSpareThreshold { get; set; }
+        public byte PercentageUsed { get; set; }
+        public byte[] PowerCycle { get; set; } = new byte[16];
+        public byte[] PowerOnHours { get; set; } = new byte[16];
+        public byte[] UnsafeShutdowns { get; set; } = new byte[16];
+        public byte[] MediaErrors { get; set; } = new byte[16];
+    }
+}
+
+namespace IXVEVO.Vision.HW.Devices
+{
+    /// <summary>
+    /// One SMART attribute of a drive, with its raw value bytes.
+    /// </summary>
+    public class SMART_ATTR
+    {
+        public byte[] rawAttributeValue { get; set; } = new byte[0];
     }
 }

@@ -26,6 +26,7 @@ namespace IXVEVO.Vision.HW.Devices
                 Name = inComing.Name;
                 Value = inComing.Value;
                 Type = inComing.Type;
+                CIMType = inComing.CIMType;
                 IsArray = inComing.IsArray;
                 ValueArray = (string[])inComing.ValueArray.Clone();
             }
@@ -41,6 +42,8 @@ namespace IXVEVO.Vision.HW.Devices
         public string Value { get; set; } = string.Empty;
 
         public string Type { get; set; } = "string";
+
+        public string CIMType { get; set; } = string.Empty;
 
         public bool IsArray { get; set; }
 
@@ -106,6 +109,15 @@ namespace IXVEVO.Vision.HW.Devices
         /// <summary>
         /// "" when the property is not there.
         /// </summary>
+        /// <summary>
+        /// The property of that name; an empty item (empty name) when there is none.
+        /// </summary>
+        public PropertyItem GetItemByName(string name)
+        {
+            int index = GetIndexByName(name);
+            return index < 0 ? new PropertyItem() : PropertyList[index];
+        }
+
         public string GetValueByName(string name)
         {
             int index = GetIndexByName(name);

@@ -1,12 +1,9 @@
-using ZALRIRA.Provider;
-using WelroLia.CommRecoveryService;
 using System;
 using System.Collections.Generic;
 using System.Linq;
 using System.Threading.Tasks;
 using System.Windows;
 using System.ComponentModel;
-using System.Windows.Threading;
 using System.Net;
 using System.Net.NetworkInformation;
 using System.Net.Sockets;
@@ -14,22 +11,14 @@ using Windows.Devices.Geolocation;
 using static System.Net.Mime.MediaTypeNames;
 using System.Management;
 using System.Text;
-using Windows.Devices.WiFi;
 
-using System.Windows.Controls;
-using ZALRIRA.Kernel;
-using Windows.Networking.Connectivity;
 using System.Security.Principal;
-using System.Windows.Shell;
-using static System.Windows.Forms.VisualStyles.VisualStyleElement;
 using System.Security.Cryptography;
 using ToolFrameworkPackage;
-using ToolFrameworkPackage.NativeWifi.WlanClient;
-using ToolFrameworkPackage.NativeWifi.Wlan;
+using static ToolFrameworkPackage.NativeWifi.WlanClient;
+using static ToolFrameworkPackage.NativeWifi.Wlan;
 using ToolFrameworkPackage.NativeWifi;
-using ZALRIRA.Hardware;
 using System.Runtime.CompilerServices;
-using Windows.Media.Capture;
 using System.ServiceProcess;
 
 namespace WelroLia

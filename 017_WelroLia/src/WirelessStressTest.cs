@@ -10,8 +10,7 @@ using Newtonsoft.Json;
 using System.Xml.Linq;
 using ToolFrameworkPackage;
 using ToolFrameworkPackage.NativeWifi;
-using ToolFrameworkPackage.NativeWifi.Wlan;
-using PowerTools2;
+using static ToolFrameworkPackage.NativeWifi.Wlan;
 
 namespace WelroLia
 {
@@ -144,8 +143,8 @@ namespace WelroLia
 
         public override List<string> Instances => wlaninterfaces.Keys.ToList();
         /// <summary>
-        /// Returns true when the stored consent value is anything other than "Allow", and also when
-        /// the value or the key is missing. ExExecute runs the test only when this returns true.
+        /// Returns true only when the stored consent value is "Allow"; a missing key or value gives
+        /// false. ExExecute runs the test only when this returns true.
         /// </summary>
         private async Task<bool> IsLocationCapabilityEnabled()
         {
@@ -158,7 +157,7 @@ namespace WelroLia
                 consentValue = value is null ? 1 : (string?)value?.ToString() == "Allow" ? 0 : 1;
             }
             await Task.CompletedTask;
-            return consentValue == 1;
+            return consentValue == 0;
         }
 
         /// <summary>
@@ -215,10 +214,10 @@ namespace WelroLia
         }
 
         /// <summary>
-        /// This is async void, so exceptions are only caught by the try below. Any failure there
+        /// Exceptions are only caught by the try below. Any failure there
         /// becomes a Cancel carrying the exception message.
         /// </summary>
-        public override async void GuiEventReceived(string data)
+        public override async Task GuiEventReceived(string data)
         {
             try
             {

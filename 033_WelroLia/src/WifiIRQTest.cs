@@ -1,8 +1,5 @@
 using System.Collections.Generic;
 using System.Linq;
-using DiagConfiguration;
-using Diagnostics.Tools.BaseClasses;
-using Diagnostics.Tools.Core.Localization;
 using ToolFrameworkPackage;
 
 namespace WelroLia;

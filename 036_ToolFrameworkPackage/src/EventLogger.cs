@@ -66,6 +66,21 @@ namespace ToolFrameworkPackage
 			Error(source, (EventLoggerInstanceId)instanceId, data);
 		}
 
+		public void Information(string source, long instanceId, params object[] data)
+		{
+			Information(source, (EventLoggerInstanceId)instanceId, data);
+		}
+
+		public void Warning(string source, long instanceId, params object[] data)
+		{
+			Warning(source, (EventLoggerInstanceId)instanceId, data);
+		}
+
+		public void Error(string source, long instanceId, params object[] data)
+		{
+			Error(source, (EventLoggerInstanceId)instanceId, data);
+		}
+
 		//This is asynch because of the timeout when first cretaing the event log source.
 		async Task WriteEventAsync(string source, EventLogEntryType type, EventLoggerInstanceId instanceId, params object[] data)
 		{

@@ -4,7 +4,7 @@ using System.Threading.Tasks;
 using ToolFrameworkPackage;
 using System.Xml.Serialization;
 using System.Linq.Expressions;
-using ZALRIRA.Tool.Abstractions;
+using ToolFrameworkPackage;
 
 namespace WelroLia
 {

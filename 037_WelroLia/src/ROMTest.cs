@@ -54,7 +54,7 @@ namespace WelroLia
             {
                 public bool IsRTL => false;
 
-                public string Language { get => "English"; set => Language = value; }
+                public string Language { get => "English"; set { } }
 
                 event System.ComponentModel.PropertyChangedEventHandler ILocalizeContext.LanguageChanged
                 {

@@ -2,13 +2,13 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using System.Threading.Tasks;
-using ToolFrameworkPackage.NativeWifi.WlanClient;
+using static ToolFrameworkPackage.NativeWifi.WlanClient;
 using ToolFrameworkPackage;
 using System.Xml.Linq;
 using System.Xml.XPath;
 using Windows.Devices.Geolocation;
 using ToolFrameworkPackage.NativeWifi;
-using ToolFrameworkPackage.NativeWifi.Wlan;
+using static ToolFrameworkPackage.NativeWifi.Wlan;
 using System.Runtime.Versioning;
 
 namespace WelroLia

@@ -6,8 +6,8 @@ using System.Net.NetworkInformation;
 using System.Threading.Tasks;
 
 using ToolFrameworkPackage;
-using ToolFrameworkPackage.NativeWifi.Wlan;
-using ToolFrameworkPackage.NativeWifi.WlanClient;
+using static ToolFrameworkPackage.NativeWifi.Wlan;
+using static ToolFrameworkPackage.NativeWifi.WlanClient;
 
 namespace WelroLia
 {
@@ -822,10 +822,9 @@ namespace WelroLia
     
 
         /// <summary>
-        /// This is async void, so the caller cannot observe failures. Every exception is caught
-        /// here, logged and turned into a tool cancel.
+        /// Every exception is caught here, logged and turned into a tool cancel.
         /// </summary>
-        public override async void GuiEventReceived(string data)
+        public override async Task GuiEventReceived(string data)
         {
             try
             {

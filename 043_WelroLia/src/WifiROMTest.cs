@@ -2,8 +2,6 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using ToolFrameworkPackage;
-using ToolFrameworkPackage.ExceptionHandling;
-using WelroLia.Diags;
 using System.Reflection;
 using System.Globalization;
 

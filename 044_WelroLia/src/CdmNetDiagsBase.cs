@@ -182,7 +182,7 @@ namespace WelroLia
             return new Tuple<string,int>(instance,adapter_index);
         }
 
-        public override ToolFrameworkPackage.ITestResult ExExecute(TimeSpan duration, ToolFrameworkPackage.IFrameworkContext framework, string instance = null, string commandLineArgs = null)
+        public override async System.Threading.Tasks.Task<ToolFrameworkPackage.ITestResult> ExExecute(TimeSpan duration, ToolFrameworkPackage.IFrameworkContext framework, string instance = null, string commandLineArgs = null)
         {
             ToolFrameworkPackage.ITestResult result = null;
             // With several instances and none chosen, the test runs once per instance and stops at
@@ -192,12 +192,12 @@ namespace WelroLia
                 foreach(var ins in this.Instances)
                 {
                     commandLineArgs = GetDefaultCommandLineArgs(duration, logfile, ins);
-                    result = base.ExExecute(duration, framework, instance, commandLineArgs);
+                    result = await base.ExExecute(duration, framework, instance, commandLineArgs);
                     if (!result.Evaluate()) break;
                 }
             }
             else
-                result = base.ExExecute(duration, framework, instance, commandLineArgs);
+                result = await base.ExExecute(duration, framework, instance, commandLineArgs);
             return result;
         }
 

@@ -405,7 +405,7 @@ namespace WelroLia
         /// <summary>
         /// Ethernet adapters found before the test runs.
         /// </summary>
-        public override IEnumerable<string> Instances
+        public override List<string> Instances
         {
            get
            {

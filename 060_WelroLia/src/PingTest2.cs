@@ -263,7 +263,7 @@ namespace WelroLia
         /// <summary>
         /// GuiEventReceived
         /// </summary>
-        public override async void GuiEventReceived(string data)
+        public override async Task GuiEventReceived(string data)
         {
             await Task.Run(async () =>
             {

@@ -47,7 +47,7 @@ namespace WelroLia
 		/// Ties this diagnostic to the NetworkTest tool, whose value also feeds the result code
 		/// built in CdmNetDiagMetadata.
 		/// </summary>
-		protected override ToolName	Subtest => ToolName.NetworkTest;
+		protected override CdmNetDiagMetadata.ToolName	Subtest => CdmNetDiagMetadata.ToolName.NetworkTest;
 
         public IRQTest(IInstanceDictionary<NetworkDevice> networkDevices) : base(networkDevices)
 		{

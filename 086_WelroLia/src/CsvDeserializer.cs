@@ -24,8 +24,7 @@ namespace WelroLia
                     // The reader is created once and reused, so a second GetInfo call continues
                     // from where the first stopped.
                     StreamReader r = File.OpenText(CsvFilePath!);
-                    csv = new CsvReader(r);
-                    csv.Configuration.HasHeaderRecord = true;
+                    csv = new CsvReader(r, new CsvHelper.Configuration.CsvConfiguration(CultureInfo.InvariantCulture) { HasHeaderRecord = true });
                 }
                 return csv!;
             }

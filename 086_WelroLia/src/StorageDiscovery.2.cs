@@ -222,7 +222,7 @@ namespace WelroLia
         /// </summary>
         protected override bool ReadsStdOutput => false;
 
-        protected override IResultMetaData ResultMetaData { get; }
+        protected override IResultMetaData ResultMetaData { get; set; }
         /// <summary>
         /// The utility writes its log here and ReadDiskInfoFromDst reads from the same path, so
         /// both must keep resolving to one file under the working directory.

@@ -155,7 +155,7 @@ namespace WelroLia
         /// and reads the same CSV file in the working directory. The external tool is given a
         /// one-minute duration.
         /// </summary>
-        public Task<bool> TryRunDiscovery() { return Task.Factory.StartNew(() => { lock (syncLock) { return ExExecute(new TimeSpan(0, 1, 0), base.FrameworkContext).Evaluate(); } }); }
+        public Task<bool> TryRunDiscovery() { return Task.Factory.StartNew(() => { lock (syncLock) { return ExExecute(new TimeSpan(0, 1, 0), base.FrameworkContext).Result.Evaluate(); } }); }
 
         /// <summary>
         /// This is never null. It is false until a discovery run has parsed at least one row.
@@ -207,12 +207,12 @@ namespace WelroLia
         /// </summary>
         public override string GetDefaultCommandLineArgs(TimeSpan duration, string logFile = null, string instance = null) { return "--dst-discovery"; }
 
-        public override ITestResult ExExecute(TimeSpan duration, IFrameworkContext framework, string instance = null, string commandLineArgs = null)
+        public override async Task<ITestResult> ExExecute(TimeSpan duration, IFrameworkContext framework, string instance = null, string commandLineArgs = null)
         {
             // The tool is run only when it is not bypassed. Its own result is ignored, and success
             // depends only on whether the CSV report could be parsed. When the tool is bypassed,
             // an existing report file is still read.
-            if (!BypassTool) { base.ExExecute(duration, framework, instance, commandLineArgs); }
+            if (!BypassTool) { await base.ExExecute(duration, framework, instance, commandLineArgs); }
             return new BoolTestResult(TryParseCsv());
         }
 

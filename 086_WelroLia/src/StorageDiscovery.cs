@@ -30,7 +30,7 @@ namespace WelroLia
         }
         public override Guid Id => id;
         protected override bool ReadsStdOutput => false;
-        protected override IResultMetaData ResultMetaData { get; }
+        protected override IResultMetaData ResultMetaData { get; set; }
         public override string DefaultLogFileName
         {
             get { return Path.Combine(FrameworkContext.WorkingDirectory, StringTable.GetString1()); }

@@ -44,6 +44,16 @@ public interface ITool
     string Description { get; }
 
     /// <summary>
+    /// What the user is to do during the test, shown with the test; tools without any give null.
+    /// </summary>
+    string Instructions => null;
+
+    /// <summary>
+    /// Further text shown with the test when not empty.
+    /// </summary>
+    string AdditionalInfo => null;
+
+    /// <summary>
     /// HandlesUpdateProgress and HandlesDuration report whether the tool handles these itself.
     /// </summary>
     bool HandlesUpdateProgress { get; }

@@ -156,6 +156,35 @@ namespace ToolFrameworkPackage
         void FireTestEvent(Guid id, string instance, string data);
 
         /// <summary>
+        /// A GUI event for the tool's default (empty) instance.
+        /// </summary>
+        void FireTestEvent(Guid id, string data) => FireTestEvent(id, string.Empty, data);
+
+        /// <summary>
+        /// Passes a trace from outside (the web UI) on to the framework's trace.
+        /// </summary>
+        void FireTraceEvent(ITraceData trace) => Trace.FireTraceEvent(trace);
+
+        /// <summary>
+        /// Starts the staged tests in the background and returns at once; GetStatus follows the run.
+        /// </summary>
+        void Execute() => Execute(default(TimeSpan));
+
+        void Execute(TimeSpan maxDuration) => Execute(maxDuration, null);
+
+        void Execute(SessionData session) => Execute(default, session);
+
+        private void Execute(TimeSpan maxDuration, ISessionContext session)
+        {
+            Task.Run(async () =>
+            {
+                await foreach (ITestResult _ in ExecuteAsync(maxDuration, true, session))
+                {
+                }
+            });
+        }
+
+        /// <summary>
         /// Executes implementations of the ITool 'PreExecute' function.
         /// </summary>
         Task FirePreExecute(ITool tool, State state, int sequence, string instance);

@@ -6,6 +6,7 @@ using System.Threading;
 using System.Threading.Tasks;
 using App.Strings;
 using Ixvevo.Bridge.Client.BusinessLogic.NetworkBL.Data;
+using CDXCore;
 using CDXCore.BaseClasses;
 using CDXCore.Interfaces;
 using IXVEVO.CDX.Utils.MgrTran;

@@ -1,4 +1,4 @@
-using WelroLia.AudioTools;
+using AudioTools;
 
 namespace WelroLia
 {

@@ -1,6 +1,6 @@
 using System;
 
-using WelroLia.AudioTools;
+using AudioTools;
 
 using Text;
 

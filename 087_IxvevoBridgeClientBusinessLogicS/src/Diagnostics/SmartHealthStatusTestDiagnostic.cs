@@ -173,7 +173,7 @@ namespace Ixvevo.Bridge.Client.BusinessLogic.StorageBL.Diagnostics
                 // the status registers.
                 if (contractSendForDetect.CoreData.DeviceInfo.StorageData.di.DriveType == DRIVE_TYPE_NVME)
                 {
-                    SmartHealthStatus.m_NvmeCriticalWarning = Convert.ToInt32(contractSendForDetect.CoreData.DeviceInfo.StorageData.di.nvmeHealthLog.CriticalWarning);
+                    SmartHealthStatus.m_NvmeCriticalWarning = Convert.ToByte(contractSendForDetect.CoreData.DeviceInfo.StorageData.di.nvmeHealthLog.CriticalWarning);
                     // Composite temperature is a little-endian 16-bit Kelvin value: high byte
                     // Temperature[1] shifted left 8, OR'd with low byte Temperature[0], then 273
                     // subtracted to give Celsius. Example: bytes [0x3A, 0x01] give 0x013A = 314 K,
