@@ -21,7 +21,8 @@ public enum RaidTypeEnumerator
     /// position.
     /// </summary>
     CSMI_SAS_RAID_TYPE_OTHER = 0xFF,
-    CSMI_SAS_RAID_TYPE_END = 0xFE
+    CSMI_SAS_RAID_TYPE_END = 0xFE,
+    None = CSMI_SAS_RAID_TYPE_NONE
 }
 
 public enum NPUManufacturer

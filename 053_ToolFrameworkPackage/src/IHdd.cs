@@ -30,6 +30,7 @@ namespace ToolFrameworkPackage
         BusTypeFileBackedVirtual = 15,
         BusTypeSpaces = 16,
         BusTypeNvme = 17,
+        Nvme = BusTypeNvme,
         BusTypeSCM = 18,
         BusTypeUfs = 19,
         /// <summary>

@@ -11,7 +11,9 @@ namespace ToolFrameworkPackage
         Perseus,
         Other,
         Consumer,
-        Workstation
+        Workstation,
+        notebook,
+        slateDetachable
     }
     public interface IWmiManager
     {

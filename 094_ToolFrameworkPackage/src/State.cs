@@ -34,6 +34,7 @@ public enum State
     Error,
     COMPLETE = ExecutionComplete,
     SUCCESS = Passed,
+    Pass = Passed,
     SKIPPED = Skipped,
     FAILURE = Failed,
     USER_CANCELED = Cancelled,

@@ -108,5 +108,10 @@ namespace ToolFrameworkPackage
         Keyboard = 1024,
         Mouse = 2048,
         Touchpad = 4096,
+        DisplayController = Video,
+        AudioCapture = AudioEndpoint,
+        DISPLAY_TOUCHPAD = Touchpad,
+        POINTING_DEVICE = Mouse,
+        InputDevice = Mouse,
     }
 }
