@@ -145,7 +145,8 @@ namespace ToolFrameworkPackage
             CleanupTest();
 
             FrameworkContext.LogData += ResultMetaData?.ToString();
-            return new BoolTestResult(testPassed, string.Empty, ResultMetaData);
+            // A tool that ends through Pass/Cancel leaves its verdict in its metadata's error code.
+            return new BoolTestResult(testPassed && (ResultMetaData == null || ResultMetaData.ToolError == 0), string.Empty, ResultMetaData);
         }
     }
 }
