@@ -75,12 +75,17 @@ namespace ToolFrameworkPackage
         /// <summary>
         /// After DefaultPromptDelay the user is asked whether the test may end.
         /// </summary>
-        protected virtual void InitiateCountDownForUserPromptToExit()
+        protected virtual void InitiateCountDownForUserPromptToExit() => ResetCountDownForUserPromptToExit(DefaultPromptDelay);
+
+        /// <summary>
+        /// Starts the countdown again: after delay the user is asked whether the test may end.
+        /// </summary>
+        protected void ResetCountDownForUserPromptToExit(TimeSpan delay)
         {
             countDown?.Cancel();
             countDown = new CancellationTokenSource();
             var token = countDown.Token;
-            _ = Task.Delay(DefaultPromptDelay, token).ContinueWith(
+            _ = Task.Delay(delay, token).ContinueWith(
                 t =>
                 {
                     if (!t.IsCanceled)
