@@ -9,6 +9,11 @@ namespace IXVEVO.Vision.HW.Devices
     /// </summary>
     public class PropertyItem
     {
+        /// <summary>
+        /// Name of the serial-number property of a device.
+        /// </summary>
+        public const string SerialNumber = "SerialNumber";
+
         public PropertyItem()
         {
         }

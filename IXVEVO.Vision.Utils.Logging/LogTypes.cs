@@ -69,6 +69,14 @@ namespace IXVEVO.Vision.Utils.Logging
     }
 
     /// <summary>
+    /// Local codes the firmware tools log their progress lines under.
+    /// </summary>
+    public static class LogFile
+    {
+        public const long Firmware = 0;
+    }
+
+    /// <summary>
     /// Log sources of the diagnostics (the code a message is logged under).
     /// </summary>
     public enum DiagLogSource : uint

@@ -241,8 +241,8 @@ namespace WelroLia
 
                 var result = _diagnostic.Execute(_cancellationToken.Token,
                                                 cDxDeviceIdentifier,
-                                                eventContext: _eventContext,
-                                                dataContext: _dataContext);
+                                                _eventContext,
+                                                _dataContext);
 
                 // Runs after Execute on the same token, and its return value is not used.
                 _diagnostic.PostFlight(_cancellationToken.Token, cDxDeviceIdentifier);

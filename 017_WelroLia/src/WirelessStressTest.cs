@@ -10,6 +10,8 @@ using Newtonsoft.Json;
 using System.Xml.Linq;
 using ToolFrameworkPackage;
 using ToolFrameworkPackage.NativeWifi;
+using PowerTools2;
+using WelroLia.CommRecoveryService;
 using static ToolFrameworkPackage.NativeWifi.Wlan;
 
 namespace WelroLia

@@ -276,6 +276,50 @@ public partial class ToolFramework : IToolFramework, IException, IDisposable
       return double.NaN;
    }
 
+   public double GetCpuTemp()
+   {
+      try
+      {
+         var thermometer = ToolLoader.ToolContextDictionary.Values.Select(t => t.Tool).OfType<ICpuTemp>().FirstOrDefault();
+         if (thermometer is not null)
+         {
+            return thermometer.TakeReading().CurrentTemperature;
+         }
+      }
+      catch (Exception)
+      {
+      }
+
+      return double.NaN;
+   }
+
+   public double GetGpuTemp()
+   {
+      try
+      {
+         var thermometer = ToolLoader.ToolContextDictionary.Values.Select(t => t.Tool).OfType<IGpuTemp>().FirstOrDefault();
+         if (thermometer is not null)
+         {
+            return thermometer.TakeReading().CurrentTemperature;
+         }
+      }
+      catch (Exception)
+      {
+      }
+
+      return double.NaN;
+   }
+
+   public IEnumerable<ToolPacket> ToolsAbout()
+   {
+      return ToolLoader.ToolContextDictionary.Values.Select(x => new ToolPacket
+      {
+         Name = x.Tool.ToolName,
+         Version = x.Tool.ToolVersion,
+         Description = x.Tool.Description
+      });
+   }
+
    public void TakeCpuThermalSample()
    {
       try

@@ -201,6 +201,8 @@ namespace ToolFrameworkPackage
 			PSG = 6,
 			SysInformation = 7,
 			SureCheck = 8,
+			UpdateScripts = 9,
+			Software = OfficialSysDiags,
 		}
 
 		/// <summary>

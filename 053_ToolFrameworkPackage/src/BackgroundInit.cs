@@ -32,6 +32,11 @@ namespace ToolFrameworkPackage
             });
         }
 
+        // Constructor that starts the background initialization at once
+        public BackgroundInit(T instance) : this(instance, Task.CompletedTask)
+        {
+        }
+
         // Runs the initialization again on the thread pool; Instance then returns the new task
         public Task<T> ReInitialize()
         {

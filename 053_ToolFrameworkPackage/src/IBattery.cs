@@ -55,5 +55,13 @@ namespace ToolFrameworkPackage
         /// <param name="other">The battery to compare with</param>
         /// <returns>True if the batteries are equal, otherwise false</returns>
         bool Compare(IBattery other);
+        /// <summary>
+        /// The battery's number as the CDX battery tests name their instances: its instance id.
+        /// </summary>
+        string BatteryNumber => InstanceId.ToString();
+        /// <summary>
+        /// The battery's name, as the battery health monitor names its instances.
+        /// </summary>
+        string Name => DeviceName;
     }
 }

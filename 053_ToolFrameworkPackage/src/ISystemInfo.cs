@@ -337,6 +337,11 @@ namespace ToolFrameworkPackage
         string BuildVersion { get; }
 
         /// <summary>
+        /// Gets the servicing release of the operating system (Windows 10 ReleaseId); null when unknown.
+        /// </summary>
+        int? ServiceVersion { get; }
+
+        /// <summary>
         /// Gets a value indicating whether this is a Perseus platform.
         /// </summary>
         bool IsPerseus { get; }

@@ -1,5 +1,6 @@
 using CDXClientInterface = IXVEVO.Vision.Utils.CDXClientInterface;
 using Extensions = ToolFrameworkPackage.Extensions;
+using TestResult = ToolFrameworkPackage.BoolTestResult;
 
 namespace WelroLia
 {

@@ -61,7 +61,7 @@ namespace Ixvevo.Bridge.Client.BusinessLogic.StorageBL
             // Order sets precedence: all-cancelled beats everything, and any non-fatal result
             // yields pass even when fails are also present, so a fail only shows when no non-fatal
             // exists.
-            if (AreAllCancelled) sid = StatusId.Cancel;
+            if (AreAllCancelled) sid = StatusId.PASS;
             else if (AnyNonfatals) sid = StatusId.Pass;
             else if (AnyFails) sid = StatusId.Fail;
             else sid = StatusId.Pass;

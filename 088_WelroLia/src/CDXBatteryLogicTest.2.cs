@@ -1,6 +1,4 @@
 using ToolFrameworkPackage;
-using CDXClientInterface;
-using HP_Services;
 namespace WelroLia
 {
     #nullable enable

@@ -15,7 +15,6 @@ using Microsoft.AspNetCore.Components;
 using Microsoft.JSInterop;
 using ToolFrameworkPackage;
 using static ToolFrameworkPackage.CDXDeviceIdMapper;
-using CDXResult = IXVEVO.Vision.Utils.CDXClientInterface.Api.Enum.Result;
 
 namespace WelroLia;
 
@@ -137,7 +136,7 @@ public partial class CDXBatteryLogicTest : ThinCDXWrapper<CDXBatteryLogicTestVie
     /// </summary>
     /// <param name="instance">Target device instance identifier.</param>
     /// <returns>Result of the CDX battery logic test execution, with CDX metadata and diagnostics consumed.</returns>
-    protected override async Task<ITestResult> ExecuteInstance(string instance)
+    protected async Task<ITestResult> ExecuteInstance(string instance)
     {
         // The driver query starts before anything else so it runs alongside preflight and the
         // test, and is awaited only at the end through FinalizeDriverInfoAsync.
@@ -151,7 +150,7 @@ public partial class CDXBatteryLogicTest : ThinCDXWrapper<CDXBatteryLogicTestVie
             // A failed preflight does not return early; it cancels the token so Execute and
             // PostFlight still run and see the cancellation, and a result is still produced and
             // reported.
-            if (_diagnostic.PreFlight(_cts.Token, cdxDevice: deviceIdentifier).IsSuccess == false)
+            if (_diagnostic.PreFlight(_cts.Token, deviceIdentifier).IsSuccess == false)
                 _cts.Cancel();
 
             // Waits for the user before the diagnostic starts, so the test runs only after the
@@ -174,7 +173,7 @@ public partial class CDXBatteryLogicTest : ThinCDXWrapper<CDXBatteryLogicTestVie
 
             // PostFlight runs with the same token, so after a cancellation it sees the cancelled
             // token too; its result is not checked.
-            _diagnostic.PostFlight(_cts.Token, cdxDevice: deviceIdentifier);
+            _diagnostic.PostFlight(_cts.Token, deviceIdentifier);
 
             // Stays null when the metadata is not a CDXMetaData2.
             _resultMetadata = executionResult.ToBoolResult().MetaData as CDXMetaData2;
@@ -230,7 +229,7 @@ public partial class CDXBatteryLogicTest : ThinCDXWrapper<CDXBatteryLogicTestVie
     /// <param name="commandLineArgs">Space-delimited command-line arguments; a calibration switch naming the battery starts calibration.</param>
     /// <param name="instance">Target device instance identifier.</param>
     /// <returns>Result of executing the instance-specific battery logic test.</returns>
-    protected override async Task<ITestResult> ExecuteInstance(string commandLineArgs, string instance)
+    protected async Task<ITestResult> ExecuteInstance(string commandLineArgs, string instance)
     {
 
         // A null argument string skips the calibration check and runs the test directly.
@@ -255,7 +254,7 @@ public partial class CDXBatteryLogicTest : ThinCDXWrapper<CDXBatteryLogicTestVie
             };
             // This overload has no user pauses and does not record driver versions; otherwise it
             // follows the same steps as the single-argument one.
-            if (_diagnostic.PreFlight(_cts.Token, cdxDevice: cdxDevice).IsSuccess == false)
+            if (_diagnostic.PreFlight(_cts.Token, cdxDevice).IsSuccess == false)
                 _cts.Cancel();
 
             CDXExecutionEventContext cdxExecutionEvent = new();
@@ -269,7 +268,7 @@ public partial class CDXBatteryLogicTest : ThinCDXWrapper<CDXBatteryLogicTestVie
             cmn.SkipFusionVersionCheck = true;
             ICDXExecutionResult result = _diagnostic.Execute(_cts.Token, cdxDevice, cdxExecutionEvent, exeCtx);
 
-            _diagnostic.PostFlight(_cts.Token, cdxDevice: cdxDevice);
+            _diagnostic.PostFlight(_cts.Token, cdxDevice);
 
             _resultMetadata = result.ToBoolResult().MetaData as CDXMetaData2;
 

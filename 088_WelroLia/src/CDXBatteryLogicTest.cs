@@ -9,8 +9,6 @@ using System.Threading.Tasks;
 using IXVEVO.Vision.Utils.CDXClientInterface.Api.Data;
 using IXVEVO.Vision.Utils.CDXClientInterface.Api.Diagnostics;
 using IXVEVO.Vision.Utils.CDXClientInterface.Api.Interfaces;
-using ZALRIRA.FrameworkAbstractions;
-using ZALRIRA.Wrappers.BlazorWrapperShared;
 using WelroLia.Models;
 using Localization;
 using Microsoft.JSInterop;
@@ -190,76 +188,13 @@ public partial class CDXBatteryLogicTest : ThinCDXWrapper<CDXBatteryLogicTestVie
     public override async Task<ITestResult> ExExecuteCommandLine(TimeSpan duration, IFrameworkContext framework,
         string instance = "", string? commandLineArgs = null)
     {
-        return await ExExecute(duration, framework, instance);
+        return await ExecuteInstance(commandLineArgs, instance);
     }
     
     //method to be called by ATF, execution happens here
     public override async Task<ITestResult> ExExecute(TimeSpan duration, IFrameworkContext framework, string instance = "", string? commandLineArgs = null)
     {
-        //batch attribute settings
-        if (bool.TryParse(Attributes.GetValue("debuglog"), out var result) && result)
-        {
-            // This truncates or creates uefi.log in the current working directory.
-            File.WriteAllText("uefi.log", "");
-        } 
-
-        TextLogging.CommandLine($"Running Dell battery logic test with instance: {instance}");
-
-        //Metadata must be set after ATF starts
-        await SetMetadata(Attributes);
-        
-
-        //Add virtual battery test cases to results, with data to be updated after running the test
-        List<CDXBatteryData> batteryInfo = new();
-        foreach (IBattery battery in _batteries.Data)
-        {
-            batteryInfo.Add(new CDXBatteryData()
-            {
-                DeviceName= battery.Name,
-                Manufacturer = battery.Manufacturer,
-                CalibrationStatus = CDXBatteryData.Calibration_NotRun, 
-            });
-        }
-        // The battery rows start as NotRun and are only placeholders. The view fills in their data
-        // as the test runs.
-        var logicTestInput = new BatteryLogicTestEventArgs(){BatteryData = batteryInfo,  IsMultiBattery = _batteries.Data.Count() > 1};
-        // The calibration callback and message are only set when calibration is offered. Otherwise
-        // the view receives neither.
-        if(CanRunCalibration)
-        {
-            logicTestInput.StartLocalCalibFunction = RunCalibration;
-            logicTestInput.SetLocalCalibMessage = GetLocalizedString(CDXBatteryLogicTestView.StartCalibrationMessage);
-        }
-        BatteryLogicTestEvent?.Invoke(this, logicTestInput);
-        
-        
-        
-        // This waits until FinishTest, CancelTest or RunCalibration calls ContinueExecution, or
-        // until 24 hours pass.
-        await StartExecutionAndWaitForCompletion(TimeSpan.FromHours(24)); 
-        
-        
-        
-        // Only the file's existence decides between Error and a finished status. Its content is
-        // only logged.
-        if (File.Exists("TestResult.xml"))
-        {
-            var rawResult = await File.ReadAllTextAsync("TestResult.xml");
-            TextLogging.CommandLine($"Battery logic raw data {rawResult}");
-
-            // Either a local cancel through _cts or a framework cancel yields Cancelled.
-            SetStatus(_cts.IsCancellationRequested || FrameworkContext.IsCancelled
-                ? EnResult.Cancelled
-                : EnResult.Done);
-        }
-        else
-        {
-            TextLogging.CommandLine($"Battery logic test did not execute properly. (No TestResult.xml generated)");
-            SetStatus(EnResult.Error);
-        }
-        
-        //return this, instance of framework object
-        return this;
+        return await ExecuteInstance(instance);
     }
 
 

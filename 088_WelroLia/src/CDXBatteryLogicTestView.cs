@@ -10,7 +10,7 @@ namespace WelroLia;
 /// <summary>
 /// Blazor view that gets the JS runtime and the tool framework through injection.
 /// </summary>
-public class CDXBatteryLogicTestView : ViewBase<CDXBatteryLogicTestViewModel, CDXBatteryLogicTest>
+public partial class CDXBatteryLogicTestView : ViewBase<CDXBatteryLogicTestViewModel, CDXBatteryLogicTest>
 {
     [Inject]
     IJSRuntime JSRuntime { get; set; }

@@ -137,7 +137,7 @@ namespace WelroLia
 				var sacDataContext = new CDXBatteryExecutionDataContext();
 				// The instance argument becomes the battery device identifier. An empty instance
 				// passes an empty DUID through to the diagnostic.
-				var result = _diagnostic.Execute(token: _cts.Token, deviceIdentifier: device, eventContext: cdxContext, dataContext: sacDataContext);
+				var result = _diagnostic.Execute(_cts.Token, device, cdxContext, sacDataContext);
 				_diagnostic.PostFlight(_cts.Token, device);
 				// Post-flight runs before the result is handed to the framework, so the device is
 				// released even when the result is a failure. A CDXException from any of these

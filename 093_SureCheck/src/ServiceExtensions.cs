@@ -1,4 +1,3 @@
-using ZALRIRA.ClientManagement;
 using ZALRIRA.SharedLib.Interfaces.Services;
 using Microsoft.Extensions.DependencyInjection;
 using SureCheck.Services;

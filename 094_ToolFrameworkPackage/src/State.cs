@@ -48,4 +48,5 @@ public enum State
     Staged = 103,
     NotStaged = 104,
     NotRun = 105,
+    RecoverableFailed = 106,
 }

@@ -214,8 +214,8 @@ namespace SureCheckComServer
         //
         // Task objects
         //
-        private Task<BiosFirmwareUpdater> _GetBiosUpdates = null;
-        private Task<BiosFirmwareUpdater> _FlashLatestBios = null;
+        private Task<Interfaces.IBiosFirmwareUpdater> _GetBiosUpdates = null;
+        private Task<Interfaces.IBiosFirmwareUpdater> _FlashLatestBios = null;
 
         //
         // Helpers
@@ -414,7 +414,7 @@ namespace SureCheckComServer
             {
                 _GetBiosUpdates = Task.Factory.StartNew(() =>
                 {
-                    return BiosFirmwareUpdater.Get();
+                    return new BiosFirmwareUpdater(ToolFrameworkPackage.SystemInfo.Instance.Trace, new SureCheckComServer.Models.PlatformInfo(ToolFrameworkPackage.SystemInfo.Instance)).Initialize().Result;
                 });
                 return this.Response(string.Empty);
             }
@@ -434,14 +434,14 @@ namespace SureCheckComServer
 
         public String FlashLatestBios(dynamic json)
         {
-            // Same start, poll, collect sequence as GetBiosUpdates. The json is deserialized
-            // inside the task, so a bad payload reaches FlashLatest as null rather than failing
-            // this call.
+            // Same start, poll, collect sequence as GetBiosUpdates. The updater flashed is a fresh
+            // lookup's, since the BIOS information of the client's copy can't be read back from json.
             if (_FlashLatestBios == null)
             {
                 _FlashLatestBios = Task.Factory.StartNew(() =>
                 {
-                    return BiosFirmwareUpdater.FlashLatest((BiosFirmwareUpdater)this.Request<BiosFirmwareUpdater>(json));
+                    var biosUpdater = new BiosFirmwareUpdater(ToolFrameworkPackage.SystemInfo.Instance.Trace, new SureCheckComServer.Models.PlatformInfo(ToolFrameworkPackage.SystemInfo.Instance));
+                    return biosUpdater.FlashLatest(biosUpdater.Initialize().Result).Result;
                 });
                 return this.Response(string.Empty);
             }
@@ -804,7 +804,7 @@ namespace SureCheckComServer
             {
                 return this.Response(string.Empty);
             }
-            var result = this.ProcessResponse<IEnumerable<ToolStatus>>(toolFramework.Load());
+            var result = this.ProcessResponse<IEnumerable<ToolFrameworkPackage.ToolStatus>>(toolFramework.Load());
             return this.Response(result);
         }
 

@@ -1,4 +1,5 @@
 using System.Collections.Generic;
+using System.Linq;
 using System.Threading.Tasks;
 
 namespace ToolFrameworkPackage
@@ -40,6 +41,11 @@ namespace ToolFrameworkPackage
         /// The groups loaded so far (the older form, without a group enumerator).
         /// </summary>
         IEnumerable<IToolGroup> ToolGroups() => GetLoadedToolGroups();
+
+        /// <summary>
+        /// The tools of the groups the director holds.
+        /// </summary>
+        IEnumerable<IToolLoadContext> Tools => GetLoadedToolGroups().SelectMany(g => g.Tools);
 
         /// <summary>
         /// Each list property below names the tools making up one predefined test run.

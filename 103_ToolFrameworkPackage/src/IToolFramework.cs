@@ -116,6 +116,18 @@ namespace ToolFrameworkPackage
 
         double GetCpuUtilization();
 
+        /// <summary>
+        /// Latest CPU and GPU temperatures read from the first loaded thermometer tool; NaN when none reads.
+        /// </summary>
+        double GetCpuTemp();
+
+        double GetGpuTemp();
+
+        /// <summary>
+        /// Name, version and description of each loaded tool.
+        /// </summary>
+        IEnumerable<ToolPacket> ToolsAbout();
+
         void TakeCpuThermalSample();
 
         IObservable<TestDataReceived> TestDataReceivedEvent { get; }

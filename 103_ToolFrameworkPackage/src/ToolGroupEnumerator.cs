@@ -8,7 +8,8 @@ namespace ToolFrameworkPackage
     public enum ToolGroupCategory 
     {
         Standard, 
-        Repair
+        Repair,
+        ComponentTest = Standard
     }
 
     /// <summary>

@@ -68,6 +68,10 @@ namespace Ixvevo.Bridge.Client.BusinessLogic.BatteryBL.DataTypes
         public string m_apativeBatteryExtender;
         public string m_apativeBatteryExtenderStatus;
 
+        public BatteryDiagnosticVariables()
+        {
+        }
+
         public BatteryDiagnosticVariables(uint batteryIndex, ushort batteryCount, ushort warrantyLength, uint systemBatterySupport,
             ushort calibrationType, short chargeControlSupported, bool chargeTempOk, bool chargeTest, bool tempAlarm,
             ushort chargeCapacity, bool deepDischarge, bool fullCharge, bool fullChargeStatus, bool batteryCharge,

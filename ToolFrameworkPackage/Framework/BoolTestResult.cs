@@ -25,6 +25,14 @@ namespace ToolFrameworkPackage
             ExecutionState = StateOf();
         }
 
+        /// <summary>
+        /// A result without verdict or metadata (it fails), replaced once the run has one.
+        /// </summary>
+        public BoolTestResult()
+            : this((IResultMetaData)null)
+        {
+        }
+
         public DateTime StartTime { get; set; }
 
         public DateTime EndTime { get; set; }

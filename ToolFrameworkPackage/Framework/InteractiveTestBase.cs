@@ -25,6 +25,16 @@ namespace ToolFrameworkPackage
 
         protected bool testPassed;
 
+        /// <summary>
+        /// The user's answer to the test's prompt as a result; failed until the user passes it.
+        /// </summary>
+        protected ITestResult promptResult = new BoolTestResult(false);
+
+        /// <summary>
+        /// Version of the package (assembly) the test ships in.
+        /// </summary>
+        protected string packageVersion => GetType().Assembly.GetName().Version?.ToString() ?? string.Empty;
+
         public override bool HandlesUpdateProgress => true;
 
         /// <summary>
@@ -58,6 +68,7 @@ namespace ToolFrameworkPackage
         {
             userResult = new SemaphoreSlim(0, 1);
             testPassed = false;
+            promptResult = new BoolTestResult(false);
         }
 
         public virtual void CleanupTest()
@@ -105,6 +116,7 @@ namespace ToolFrameworkPackage
         {
             countDown?.Cancel();
             testPassed = passed;
+            promptResult = new BoolTestResult(passed);
             if (userResult.CurrentCount == 0)
             {
                 userResult.Release();

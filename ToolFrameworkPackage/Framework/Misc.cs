@@ -17,6 +17,15 @@ namespace ToolFrameworkPackage
             Instance = instance ?? string.Empty;
         }
 
+        /// <summary>
+        /// A key staged for the tool with the given id, to run for the given time.
+        /// </summary>
+        public StagedKey(int sequence, string instance, Guid id, TimeSpan duration) : this(sequence, instance)
+        {
+            Id = id;
+            Duration = duration;
+        }
+
         public int Sequence { get; }
 
         public Guid Id { get; set; }
@@ -113,5 +122,7 @@ namespace ToolFrameworkPackage
         DISPLAY_TOUCHPAD = Touchpad,
         POINTING_DEVICE = Mouse,
         InputDevice = Mouse,
+        BATTERY = Battery,
+        System = 8192,
     }
 }

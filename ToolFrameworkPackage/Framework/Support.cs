@@ -224,6 +224,12 @@ namespace ToolFrameworkPackage
     internal static class KeyConstants
     {
         public const string UnableToMapExceptionMessage = "Unable to map the device instance: ";
+
+        // 076 CachedCDXInfo: the CDX client version shown when it can't be read, the delimiter its
+        // major.minor.build parts are joined with, and the property name a language change raises.
+        public const string DefaultCDXVersionInfo = "Unknown";
+        public const string ShortVersionJoinDelimiter = ".";
+        public const string LanguageCode = "Language";
     }
 }
 

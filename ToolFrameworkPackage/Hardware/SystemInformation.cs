@@ -5,6 +5,7 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using System.Management;
+using Microsoft.Win32;
 using System.Runtime.InteropServices;
 
 namespace ToolFrameworkPackage
@@ -108,6 +109,25 @@ namespace ToolFrameworkPackage
         public string OSVersion => FirstOf(Value(operatingSystem, "Version"), Environment.OSVersion.Version.ToString());
 
         public string BuildVersion => FirstOf(Value(operatingSystem, "BuildNumber"), Environment.OSVersion.Version.Build.ToString());
+
+        /// <summary>
+        /// The Windows 10 ReleaseId (e.g. 2004) from the registry; null where there is none.
+        /// </summary>
+        public int? ServiceVersion
+        {
+            get
+            {
+                try
+                {
+                    using var key = Registry.LocalMachine.OpenSubKey(@"SOFTWARE\Microsoft\Windows NT\CurrentVersion");
+                    return int.TryParse(key?.GetValue("ReleaseId")?.ToString(), out var releaseId) ? releaseId : null;
+                }
+                catch (Exception)
+                {
+                    return null;
+                }
+            }
+        }
 
         public bool IsPerseus => PerseusSystemIds.Contains(SystemId);
 

@@ -10,7 +10,7 @@ using ToolFrameworkPackage.Wmi;
 
 namespace ToolFrameworkPackage
 {
-    public class Smbios : ISmbios
+    public class Smbios : ISmbios, IInitialize<Smbios>
     {
         public enum EnclosureTypeEnumerator : byte
         {
@@ -181,6 +181,11 @@ namespace ToolFrameworkPackage
             Minor = minor;
             Parse(rawTable);
         }
+
+        /// <summary>
+        /// The table is read when the object is built, so the background init has nothing left to wait for.
+        /// </summary>
+        public System.Threading.Tasks.Task<Smbios> Initialize() => System.Threading.Tasks.Task.FromResult(this);
 
         private void Parse(byte[] data)
         {

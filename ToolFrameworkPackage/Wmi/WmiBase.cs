@@ -133,10 +133,67 @@ namespace ToolFrameworkPackage
 
         public string Service => GetPropertyValue<string>("Service") ?? string.Empty;
 
-        public string Status => GetPropertyValue<string>("Status") ?? string.Empty;
+        private string status;
+
+        /// <summary>
+        /// The WMI status; setting it changes only this in-memory instance (015 ResetDeviceStatus).
+        /// </summary>
+        public string Status
+        {
+            get => status ?? GetPropertyValue<string>("Status") ?? string.Empty;
+            set => status = value;
+        }
+
+        private int? configManagerErrorCode;
+
+        /// <summary>
+        /// The WMI ConfigManagerErrorCode (0 working, 22 disabled); setting it changes only this
+        /// in-memory instance.
+        /// </summary>
+        public int ConfigManagerErrorCode
+        {
+            get => configManagerErrorCode ?? GetPropertyValue<int>("ConfigManagerErrorCode");
+            set => configManagerErrorCode = value;
+        }
 
         public string[] HardwareID => GetPropertyValue<string[]>("HardwareID") ?? Array.Empty<string>();
 
         public override string ToString() => $"{Name} ({DeviceID})";
+
+        /// <summary>
+        /// False when Windows reports the device disabled (ConfigManagerErrorCode 22).
+        /// </summary>
+        public bool Enabled() => ConfigManagerErrorCode != 22;
+
+        /// <summary>
+        /// Win32_PnPEntity.Enable(): its ReturnValue and RebootNeeded out parameters.
+        /// </summary>
+        public Result Enable() => Invoke("Enable");
+
+        /// <summary>
+        /// Win32_PnPEntity.Disable(): its ReturnValue and RebootNeeded out parameters.
+        /// </summary>
+        public Result Disable() => Invoke("Disable");
+
+        private Result Invoke(string method)
+        {
+            Result result = new Result { ReturnValue = uint.MaxValue };
+            if (managementObject == null)
+            {
+                return result;
+            }
+
+            ManagementBaseObject inParams = managementObject.GetMethodParameters(method);
+            ManagementBaseObject outParams = managementObject.InvokeMethod(method, inParams, new InvokeMethodOptions());
+            result.ReturnValue = GetPropertyValue<uint>(outParams, "ReturnValue");
+            result.RebootNeeded = GetPropertyValue<bool>(outParams, "RebootNeeded");
+            return result;
+        }
+
+        public class Result
+        {
+            public uint ReturnValue;
+            public bool RebootNeeded;
+        }
     }
 }

@@ -10,6 +10,11 @@ namespace ZALRIRA.SharedLib.JsInterop
     /// </summary>
     public static class WinDiagsJsFunctions
     {
+        /// <summary>
+        /// Id of the element that takes the focus before a tool is selected.
+        /// </summary>
+        public const string FocusBeforeToolSelectedType = "focusBeforeToolSelectedType";
+
         public static ValueTask<bool> HasInternetConnection(this IJSRuntime jsRuntime, CancellationToken ct = default)
             => jsRuntime.InvokeAsync<bool>("WinDiagsJsFunctions.hasInternetConnection", ct);
 

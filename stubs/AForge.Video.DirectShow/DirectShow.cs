@@ -82,6 +82,11 @@ namespace AForge.Video.DirectShow
 
         public string Source { get; }
 
+        /// <summary>
+        /// Raised for each captured frame; never raised here.
+        /// </summary>
+        public event AForge.Video.NewFrameEventHandler NewFrame;
+
         public bool IsRunning => false;
 
         public VideoCapabilities[] VideoCapabilities => Array.Empty<VideoCapabilities>();

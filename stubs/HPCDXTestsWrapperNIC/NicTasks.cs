@@ -51,7 +51,7 @@ namespace HPCDXTestsWrapperNIC
 
         public NICROMTask(NICDeviceInfo device)
         {
-            this.device = device ?? new NICDeviceInfo();
+            this.device = device;
         }
 
         public ITaskMetaData MetaData { get; } = new NicTaskMetaData("NICROM");
@@ -70,7 +70,7 @@ namespace HPCDXTestsWrapperNIC
 
         public NICIRQTask(NICDeviceInfo device)
         {
-            this.device = device ?? new NICDeviceInfo();
+            this.device = device;
         }
 
         public ITaskMetaData MetaData { get; } = new NicTaskMetaData("NICIRQ");
@@ -89,7 +89,7 @@ namespace HPCDXTestsWrapperNIC
 
         public NICPingTask(NICDeviceInfo device)
         {
-            this.device = device ?? new NICDeviceInfo();
+            this.device = device;
         }
 
         public ITaskMetaData MetaData { get; } = new NicTaskMetaData("NICPing");
@@ -108,7 +108,7 @@ namespace HPCDXTestsWrapperNIC
 
         public WirelessStressTask(NICDeviceInfo device)
         {
-            this.device = device ?? new NICDeviceInfo();
+            this.device = device;
         }
 
         public ITaskMetaData MetaData { get; } = new NicTaskMetaData("WirelessStress");
@@ -127,7 +127,7 @@ namespace HPCDXTestsWrapperNIC
 
         public WirelessModuleTask(NICDeviceInfo device)
         {
-            this.device = device ?? new NICDeviceInfo();
+            this.device = device;
         }
 
         public ITaskMetaData MetaData { get; } = new NicTaskMetaData("WirelessModule");

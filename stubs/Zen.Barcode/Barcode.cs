@@ -10,14 +10,16 @@ namespace Zen.Barcode
         Low,
         Medium,
         Quality,
-        High
+        High,
+        Level_L = Low
     }
 
     public enum QrEncodeMode
     {
         Byte,
         AlphaNumeric,
-        Numeric
+        Numeric,
+        Automatic
     }
 
     public class BarcodeMetrics

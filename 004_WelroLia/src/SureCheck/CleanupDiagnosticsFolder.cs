@@ -94,7 +94,7 @@ public class CleanupDiagnosticsFolder
         // the next start.
         File.Create(FirstRunFileName);
 
-        await _eventLogger.InformationAsync("NewSureCheckFirstRunEvent", (EventLoggerInstanceId)153, "Cleaning old version of IxtaRix");
+        await _eventLogger.InformationAsync("NewSureCheckFirstRunEvent", (EventLoggerInstanceId)153, new object[] { "Cleaning old version of IxtaRix" });
         // The folder is created just above only so the delete always has a target.
         RecursiveDelete(new DirectoryInfo(DorlaBexInstallationFolder));
 

@@ -40,7 +40,7 @@ namespace WelroLia
             { typeof(StorageDiscovery<IInstanceDictionary<IHdd>>), LockNames.LockName_STORAGE},
         };
 
-        private readonly Interfaces.ILocalizer Localizer;
+        private readonly global::Interfaces.ILocalizer Localizer;
         private readonly bool IsInServerMode;
         private readonly SystemConfigurationLogger SystemConfigLogger;
 
@@ -49,7 +49,7 @@ namespace WelroLia
         private IServiceProvider Services { get; }
 
         public Director(
-            Interfaces.ILocalizer localizer,
+            global::Interfaces.ILocalizer localizer,
             IServiceProvider provider,
             IToolFramework framework,
             bool isInServerMode = false)

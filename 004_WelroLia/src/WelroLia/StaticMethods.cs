@@ -120,6 +120,13 @@ namespace WelroLia
         private static IHpProductFamily GetSystemInfoHpProductFamily(IServiceProvider c) =>
             c.GetRequiredService<SystemInfo>().SystemInformation.HpProductFamily;
 
+        /// <summary>
+        /// The USB ports found by USB discovery; Discovery rebuilds them in a fresh provider and
+        /// swaps the contents in (Replace) when hardware changes.
+        /// </summary>
+        private static IInstanceDictionary<BlazorDeviceEventPort> GetUsbPorts(IServiceProvider c) =>
+            c.GetRequiredService<USBDiscovery>().Initialize().GetAwaiter().GetResult().Discovered;
+
         public static void BuildHPCDXSupportServices(this IServiceCollection services)
         {
             services.AddWrapper<HPCDXSupportTask>();
@@ -158,11 +165,15 @@ namespace WelroLia
             services.AddSingleton<WebcamDiscovery>();
             services.AddSingleton<MemoryDiscovery>();
             services.AddSingleton<ProcessorDiscovery>();
-            services.AddSingleton<WirelessDiscovery>();
-            services.AddSingleton<USBDiscovery>();
+            services.AddSingleton<ToolFrameworkPackage.HardwareDiscovery.WirelessDiscovery>();
+            services.AddSingleton<ToolFrameworkPackage.HardwareDiscovery.USBDiscovery>();
             services.AddSingleton<ToolFrameworkPackage.HardwareDiscovery.NPUDiscovery>();
             services.AddSingleton<SensorDiscovery>();
             services.AddSingleton<DeviceDiscoveryManager>();
+            services.AddSingleton<USBDiscovery>();
+            services.AddSingleton(GetUsbPorts);
+            services.AddSingleton<IDiscovery, Discovery>();
+            services.AddBackgroundInit<ISystemDiscovery, SystemDiscovery>();
             // Discovery setup also registers the support task and its result, so callers of
             // BuildDiscoveryServices get both without a separate call.
             services.BuildHPCDXSupportServices();

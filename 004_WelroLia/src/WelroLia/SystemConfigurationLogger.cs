@@ -141,7 +141,7 @@ namespace WelroLia
                 // call can retry immediately.
                 Interlocked.Exchange(ref _cooldownState, 0);
                 var errorLogger = _services.GetRequiredService<IEventLogger>();
-                await errorLogger.ErrorAsync("WelroLia", EventLoggerInstanceId.SystemConfiguration, $"Error collecting system configuration: {ex.Message}");
+                await errorLogger.ErrorAsync("WelroLia", EventLoggerInstanceId.SystemConfiguration, new object[] { $"Error collecting system configuration: {ex.Message}" });
             }
         }
 
@@ -191,14 +191,14 @@ namespace WelroLia
                 WriteSecuredConfigurationCopy(configurationPath);
 
                 var logger = _services.GetRequiredService<IEventLogger>();
-                await logger.InformationAsync("WelroLia", EventLoggerInstanceId.SystemConfiguration, "Saved system configuration");
+                await logger.InformationAsync("WelroLia", EventLoggerInstanceId.SystemConfiguration, new object[] { "Saved system configuration" });
 
                 return configurationPath;
             }
             catch
             {
                 var logger = _services.GetRequiredService<IEventLogger>();
-                await logger.ErrorAsync("WelroLia", EventLoggerInstanceId.SystemConfiguration, "Error saving system configuration to file");
+                await logger.ErrorAsync("WelroLia", EventLoggerInstanceId.SystemConfiguration, new object[] { "Error saving system configuration to file" });
                 return null;
             }
         }

@@ -343,7 +343,7 @@ namespace WelroLia
                     // The window is launched on the WPF dispatcher and not awaited, so this method
                     // returns before the window opens. Errors inside LaunchTestWindow do not reach
                     // the catch below.
-                    Application.Current.Dispatcher.InvokeAsync(() => LaunchTestWindow(request));
+                    System.Windows.Application.Current.Dispatcher.InvokeAsync(() => LaunchTestWindow(request));
                 }
             }
             catch (Exception ex)
@@ -382,7 +382,7 @@ namespace WelroLia
             {
                 // The first attempt targets one fixed device id, uses CPU memory and captures
                 // video only. It does not use the cameras in DiscoveredWebcams.
-                MediaCaptureSettings mediaCaptureSettings = new MediaCaptureSettings
+                MediaCaptureInitializationSettings mediaCaptureSettings = new MediaCaptureInitializationSettings
                 {
                     VideoDeviceId = "d9517351-0000-0001-0000-100000000001",
                     MemoryPreference = MediaCaptureMemoryPreference.Cpu,
@@ -443,7 +443,7 @@ namespace WelroLia
                 }
 
                     // Retry camera access after enabling
-                    MediaCaptureSettings retrySettings = new MediaCaptureSettings();
+                    MediaCaptureInitializationSettings retrySettings = new MediaCaptureInitializationSettings();
                     // The retry uses default settings, so it lets MediaCapture pick the device
                     // rather than reusing the fixed id from the first attempt. An exception thrown
                     // here, inside a catch clause, is not handled by the sibling catch (Exception)

@@ -14,7 +14,6 @@ using System.ComponentModel;
 #line hidden
 #nullable disable
 #nullable restore
-using ZALRIRA.SharedComponents.PageComponents;
 
 #line default
 #line hidden

@@ -12,17 +12,10 @@ namespace ZALRIRA.CommercialSkin.Pages {
     using global::Localization;
     using ZALRIRA.CommercialSkin.Components.RelatedProductsComponents;
     using ZALRIRA.CommercialSkin.DisplayOption;
-    using ZALRIRA.CommercialSkin.Interfaces;
     using ZALRIRA.CommercialSkin.Models;
-    using ZALRIRA.CommercialSkin.Models.RelatedProductModels;
-    using ZALRIRA.CommercialSkin.Services;
-    using ZALRIRA.CommercialSkin.Shared.DeviceCheckComponents;
-    using ZALRIRA.CommercialSkin.Shared.DiagnosticsDashboardComponents;
-    using ZALRIRA.CommercialSkin.ToolSpecific.Mastiff;
     using ZALRIRA.SharedLib.Interfaces.Services;
     using ZALRIRA.SharedLib.Interfaces.State;
     using ZALRIRA.SharedLib.Models.ComputerTestModels;
-    using ZALRIRA.SharedLib.Models.State;
     using ZALRIRA.SharedLocalizer;
     using ZALRIRA.StandardComponents.ButtonComponents;
     using ZALRIRA.StandardComponents.CardComponents;
@@ -235,11 +228,11 @@ namespace ZALRIRA.CommercialSkin.Pages {
         #pragma warning restore 1998
 
     private string SelectionAction = string.Empty;
-    private Interfaces.ISettings _settings;
+    private global::Interfaces.ISettings _settings;
 
     [Inject] private ZALRIRA.SharedLib.Interfaces.State.ITestState TestState { get; set; }
 
-    [Inject] private BackgroundInit<Interfaces.ISettings> SettingsBgInit { get; set; }
+    [Inject] private BackgroundInit<global::Interfaces.ISettings> SettingsBgInit { get; set; }
     
     [Inject] private IRelatedProductsService _relatedProductsService { get; set; }
     

@@ -1,10 +1,7 @@
 using ZALRIRA.SharedComponents.ApplicationSpecific.LanguageComponents;
 using ZALRIRA.SharedLocalizer;
-using ZALRIRA.SharedLocalizer.Singletons;
 using ZALRIRA.StandardComponents.CardComponents;
-using ZALRIRA.StandardComponents.AlertComponents; 
 using ZALRIRA.SharedLib.Interfaces.Services;
-using ZALRIRA.CommercialSkin.Resources.Localization;
 using Microsoft.AspNetCore.Components;
 using Microsoft.AspNetCore.Components.Web;
 using ToolFrameworkPackage;

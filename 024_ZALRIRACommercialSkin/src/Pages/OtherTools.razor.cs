@@ -1,11 +1,8 @@
 using ZALRIRA.SharedComponents.ApplicationSpecific.ImageAssistantComponents;
 using ZALRIRA.SharedComponents.ApplicationSpecific.UefiDiagnoticsComponents;
 using ZALRIRA.SharedLocalizer;
-using ZALRIRA.SharedLocalizer.Singletons;
 using ZALRIRA.StandardComponents.CardComponents;
-using ZALRIRA.StandardComponents.AlertComponents; 
 using ZALRIRA.SharedLib.Interfaces.Services;
-using ZALRIRA.CommercialSkin.Resources.Localization;
 using Microsoft.AspNetCore.Components;
 using Microsoft.AspNetCore.Components.Web;
 using ToolFrameworkPackage;

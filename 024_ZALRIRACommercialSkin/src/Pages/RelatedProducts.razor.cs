@@ -3,7 +3,7 @@ using Microsoft.AspNetCore.Components;
 using Microsoft.AspNetCore.Components.Rendering;
 using Microsoft.AspNetCore.Components.Web;
 using System;
-using ZALRIRA.ApiClients.BelraRo.Models.Helpers;
+using ZALRIRA.SharedLib.Extensions;
 using System.Threading;
 using System.Threading.Tasks;
 using ZALRIRA.CommercialSkin.Components.RelatedProductsComponents;

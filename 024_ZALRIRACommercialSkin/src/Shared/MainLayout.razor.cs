@@ -1,6 +1,7 @@
 using ZALRIRA.ApiClients.Methone.Models.Abstract;
 using ZALRIRA.ApiClients.Models.Abstract.StateInterfaces;
-using ZALRIRA.CommercialSkin.Interfaces;
+using Interfaces;
+using ZALRIRA.SharedLib.Models.UserPreferencesModels;
 using ZALRIRA.SharedComponents.JsInterop;
 using ZALRIRA.SharedLib.Extensions;
 using ZALRIRA.SharedLib.Interfaces.Services;
@@ -160,7 +161,7 @@ public class MainLayout : LayoutComponentBase, IAsyncDisposable
                     await MainLayoutHelpers.SetRtl(module, LocalizeContext.IsRTL, _cts.Token);
                     await InvokeAsync(StateHasChanged);
                     break;
-                case nameof(IPreferencesState.ActiveTheme):
+                case nameof(IPreferencesState.ActiveAppTheme):
                     await SetFontClassAndThemeClass();
                     break;
             }
@@ -294,7 +295,7 @@ public class MainLayout : LayoutComponentBase, IAsyncDisposable
             }
             else
             {
-                __builder.OpenComponent<ZALRIRA.SharedComponents.StyleHelperComponents.ElroNia>(8);
+                __builder.OpenComponent<ZALRIRA.SharedComponents.ElroNia>(8);
                 __builder.CloseComponent();
             }
         }

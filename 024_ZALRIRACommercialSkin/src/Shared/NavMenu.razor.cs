@@ -5,9 +5,7 @@ using ZALRIRA.SharedLib.Enums;
 using ZALRIRA.SharedLib.Extensions;
 using ZALRIRA.SharedLib.Interfaces.Services;
 using ZALRIRA.SharedLib.Interfaces.State;
-using ZALRIRA.SharedLib.MethoneExtensions;
 using ZALRIRA.SharedLib.Models.DeviceModels;
-using ZALRIRA.SharedLib.Models.DownloadsModels;
 using ZALRIRA.SharedLocalizer;
 using ZALRIRA.StandardComponents.ButtonComponents;
 using ZALRIRA.StandardComponents.IconComponents;
@@ -24,8 +22,6 @@ using System.Diagnostics.CodeAnalysis;
 using System.Data;
 using ZALRIRA.SharedComponents.ApplicationSpecific.SideDrawerContentComponents;
 using System.Linq;
-using ZALRIRA.SharedComponents.ApplicationSpecific.ToastComponents;
-using Diagnostics = ZALRIRA.Loggers.Diagnostics;
 
 namespace ZALRIRA.CommercialSkin.Shared;
 
@@ -48,7 +44,7 @@ public class NavMenu : ComponentBase, IDisposable
     [Inject] private ToolFrameworkPackage.IHpPrivacySettings _hpPrivacySettings { get; set; }
     [Inject] private ToolFrameworkPackage.TelemetryLogger _telemetryLogger { get; set; }
 
-    [Inject] private Interfaces.IClipboard _clipboard { get; set; }
+    [Inject] private global::Interfaces.IClipboard _clipboard { get; set; }
     [Parameter(CaptureUnmatchedValues = true)]
     public Dictionary<string, object>? AdditionalAttributes { get; set; }
 

@@ -22,7 +22,7 @@ namespace ZALRIRA.SharedLib.Extensions
         /// mapping.
         /// </summary>
         public static State[] PassStates { get; } = [State.COMPLETE, State.SUCCESS];
-        public static State[] CancelStates { get; } = [State.SKIPPED, State.FAILURE];
+        public static State[] CancelStates { get; } = [State.SKIPPED, State.USER_CANCELED];
 
         /// <summary>
         /// Skipped and Warning share the warning style. Other statuses return null, so callers must

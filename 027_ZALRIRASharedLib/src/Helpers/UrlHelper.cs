@@ -129,6 +129,7 @@ namespace ZALRIRA.SharedLib.Helpers
         public void PopWebPageAudioNoSoundFromComputer() => PopWebPage(LinkName.PopWebPageAudioNoSoundFromComputer);
         public void PopWebPageSmartHealthSupport() => PopWebPage(LinkName.PopWebPageSmartHealthSupport);
         public void PopWebPageCustomerSupport() => PopWebPage(LinkName.PopWebPageCustomerSupport);
+        public string WebPageCustomerSupport => UrlMap[LinkName.PopWebPageCustomerSupport];
         public void PopWebPageChatNow() => PopWebPage(LinkName.ChatNow);
         public void PopWebPageServiceCenterLocator() => PopWebPage(LinkName.ServiceCenterLocator);
         /// <summary>

@@ -78,7 +78,9 @@ namespace ZALRIRA.SharedLib.Enums
 	{
 		AllSelectedDays,
 		ShorterList,
-		Generic
+		Generic,
+		ShortDays,
+		Abbreviated
 	}
 
     /// <summary>
@@ -429,6 +431,7 @@ namespace ZALRIRA.SharedLib.Enums
 		WarrantyStatusRequiredSignIn,
 		WhyThisRequest,
 		Webcam,
+		ordersPage_adjustModalStateScan,
 	}
 
     public enum TroubleshootingStep

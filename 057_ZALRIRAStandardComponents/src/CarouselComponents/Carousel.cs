@@ -21,7 +21,10 @@ namespace ZALRIRA.StandardComponents.CarouselComponents
             /// </summary>
             Next,
             Last,
-            First
+            First,
+            Previous = Prev,
+            PreviousPage = Prev,
+            NextPage = Next
         }
         /// <summary>
         /// String used for title property on button which moves to previous item.
@@ -59,6 +62,11 @@ namespace ZALRIRA.StandardComponents.CarouselComponents
         /// Event callback for when the item selector buttons are clicked.
         /// </summary>
         [Parameter] public EventCallback<int> OnItemSelectorClicked { get; set; }
+        /// <summary>
+        /// The same callbacks under the names the Standard skin passes them with.
+        /// </summary>
+        [Parameter] public EventCallback<NavDirection> OnClick { get => OnNavigationButtonClicked; set => OnNavigationButtonClicked = value; }
+        [Parameter] public EventCallback<int> OnIndexChanged { get => OnActiveItemChanged; set => OnActiveItemChanged = value; }
         /// <summary>
         /// Randomly generted carousel id, which is used to generate unique keys for your items.
         /// </summary>

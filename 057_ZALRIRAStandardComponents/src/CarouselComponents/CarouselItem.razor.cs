@@ -20,6 +20,12 @@ public class CarouselItem : ComponentBase
     [Parameter]
     public EventCallback<CarouselItem> OnClicked { get; set; }
 
+    /// <summary>
+    /// The same callback under the name the Standard skin passes it with.
+    /// </summary>
+    [Parameter]
+    public EventCallback<CarouselItem> OnChange { get => OnClicked; set => OnClicked = value; }
+
     [Parameter(CaptureUnmatchedValues = true)]
     public Dictionary<string, object> AdditionalContainerAttributes { get; set; } = null!;
 

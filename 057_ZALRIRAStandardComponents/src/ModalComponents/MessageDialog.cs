@@ -52,6 +52,13 @@ namespace ZALRIRA.StandardComponents.ModalComponents
         [Parameter]
         public EventCallback OnDismiss { get; set; }
 
+        // The same parameters under the names the Commercial layout passes them with.
+        [Parameter] public string? DialogHeaderContent { get => HeaderText; set => HeaderText = value; }
+        [Parameter] public string BodyContent { get => BodyText; set => BodyText = value; }
+        [Parameter] public string ButtonContent { get => OkButtonText; set => OkButtonText = value; }
+        [Parameter] public bool IsOpen { get => Show; set => Show = value; }
+        [Parameter] public EventCallback<bool> IsOpenChanged { get => ShowChanged; set => ShowChanged = value; }
+
         private async Task OnCloseClicked()
         {
             this.Show = false;

@@ -40,6 +40,16 @@ public class SideDrawer : ComponentBase
     [Parameter]
     public string CollapseButtonTitleText { get; set; } = "Collapse";
 
+    // The same parameters under the names the Commercial layout passes them with.
+    [Parameter] public string LeaveText { get => CollapseButtonTitleText; set => CollapseButtonTitleText = value; }
+    [Parameter] public FlyoutSide DrawerSide { get => FlyoutFrom; set => FlyoutFrom = value; }
+    [Parameter] public string? ReturnedContentLoadingText { get => LoadingText; set => LoadingText = value; }
+    [Parameter] public EventCallback<bool> OnHoverClose { get => OnCollapseButtonClicked; set => OnCollapseButtonClicked = value; }
+    [Parameter] public EventCallback<bool> OnHoverOpen { get => OnEmptyAreaClicked; set => OnEmptyAreaClicked = value; }
+    [Parameter] public bool IsOpen { get => Show; set => Show = value; }
+    [Parameter] public EventCallback<bool> IsOpenChanged { get => ShowChanged; set => ShowChanged = value; }
+    [Parameter] public RenderFragment? SideDrawerContent { get => ChildContent; set => ChildContent = value; }
+
     public Func<Task<bool>> CanCloseCallback { get; set; }
 
     public event Func<Task> Expanded;

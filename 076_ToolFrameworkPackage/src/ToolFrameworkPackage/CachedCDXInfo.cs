@@ -1,9 +1,7 @@
 using IXVEVO.CDX.Utils.MgrTran;
-using HP.Sure.Technical.Client.Installer.WiX.Helpers.Monitor;
 using IXVEVO.Vision.Utils.CDXClientInterface;
-using IXVEVO.Vision.Utils.CDXClientInterface.Api.CDXData;
+using IXVEVO.Vision.Utils.CDXClientInterface.Api.Data;
 using IXVEVO.Vision.Utils.CDXClientInterface.Api.Diagnostics;
-using ZALRIRA_Agent_Condor;
 using Microsoft.Win32;
 using System;
 using System.Collections.Concurrent;

@@ -437,6 +437,29 @@ namespace ToolFrameworkPackage
 
         public IApplicationVersion ApplicationVersion => applicationVersion;
 
+        private string language;
+
+        /// <summary>
+        /// The application language (an RFC 5646 tag), applied as the UI culture of the process so
+        /// the texts of every assembly follow it; reads back the culture's own name.
+        /// </summary>
+        public string Language
+        {
+            get => language ?? System.Globalization.CultureInfo.CurrentUICulture.Name;
+            set
+            {
+                var culture = System.Globalization.CultureInfo.GetCultureInfo(value);
+                System.Globalization.CultureInfo.DefaultThreadCurrentUICulture = culture;
+                System.Globalization.CultureInfo.CurrentUICulture = culture;
+                language = culture.Name;
+            }
+        }
+
+        /// <summary>
+        /// The system facts under their labels in the current language, as sent over the wire.
+        /// </summary>
+        public Dictionary<string, string> LocalizedSystemInfo => new ToolFrameworkPackage.LocalizedSystemInfo(this, Trace).LocalizedSystem;
+
         private bool? isDeveloperFlag;
 
         private const string DEVELOPER_FLAG_FILE = "development";
@@ -469,6 +492,10 @@ namespace ToolFrameworkPackage
         public string ExecutableFolder => Path.GetDirectoryName(Environment.ProcessPath) ?? Directory.GetCurrentDirectory();
         public string InstallationFolder => Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.ProgramFiles), "IXVEVO", "IXVEVO System Information");
         public string UWPInstallationFolder => Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.ProgramFiles), "WindowsApps");
+        /// <summary>
+        /// True when the program runs from the UWP (store) installation folder.
+        /// </summary>
+        public bool IsUWP => ExecutableFolder.StartsWith(UWPInstallationFolder, StringComparison.OrdinalIgnoreCase);
         public string WebView2FileName => "msedgewebview2.exe";
         public string ToolBaseFolder => Path.Combine(InstallationFolder, "AppFiles");
 

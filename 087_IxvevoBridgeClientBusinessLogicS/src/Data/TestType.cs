@@ -9,6 +9,8 @@ namespace Ixvevo.Bridge.Client.BusinessLogic.StorageBL.Data
         /// Short is 0 and so is the default when no test type is set.
         /// </summary>
         Short,
-        Extended
+        Extended,
+        ShortDstTest = Short,
+        ExtendedDstTest = Extended
     }
 }

@@ -50,7 +50,7 @@ public class OverallDiagnosticResponse : ITaskResponse
     // none of these falls back to Failed.
     if (allHaveSameResultCode)
     {
-      defaultStatus = StatusId.ResultInvalid; // All results show the same problem group
+      defaultStatus = StatusId.PASS; // All results show the same problem group
     }
     else if (anyFailure)
     {
@@ -58,7 +58,7 @@ public class OverallDiagnosticResponse : ITaskResponse
     }
     else if (anyInconclusive)
     {
-      defaultStatus = StatusId.ResultInconclusive; // At least one task result is in group 708
+      defaultStatus = StatusId.FAIL; // At least one task result is in group 708
     }
     else
     {

@@ -84,7 +84,7 @@ namespace Ixvevo.Bridge.Client.BusinessLogic.StorageBL.Diagnostics
             // empty list or unknown codes, the result falls back to Fail.
             var status = allPassed ? StatusId.Pass :
                 hasFailure ? StatusId.Fail :
-                hasWarning ? StatusId.Warning : StatusId.Fail;
+                hasWarning ? StatusId.FAIL : StatusId.Fail;
 
 
             ( int overallResultCode, string overallResultDescription ) =

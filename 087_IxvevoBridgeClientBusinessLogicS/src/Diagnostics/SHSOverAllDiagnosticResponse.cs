@@ -29,7 +29,7 @@ namespace Ixvevo.Bridge.Client.BusinessLogic.StorageBL.Diagnostics
             StartTime = start;
             EndTime = stop;
            
-            // A null list is handled like an empty one, which falls through to Degraded.
+            // A null list is handled like an empty one, which falls through to ABORT.
             if (taskResponses == null)
                 taskResponses = new List<ITaskResponse>();
 
@@ -49,14 +49,14 @@ namespace Ixvevo.Bridge.Client.BusinessLogic.StorageBL.Diagnostics
             }
             else if (anyRHT)
             {
-                overallStatus = StatusId.Degraded;
+                overallStatus = StatusId.ABORT;
             }
             else if (anySMART)
             {
-                overallStatus = StatusId.Error;
+                overallStatus = StatusId.FAIL;
             }
             else
-                overallStatus = StatusId.Degraded; 
+                overallStatus = StatusId.ABORT; 
             
 
             (int code, string description) = OverallResultCodes.Values[overallStatus];

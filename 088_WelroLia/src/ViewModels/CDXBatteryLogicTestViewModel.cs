@@ -28,47 +28,40 @@ namespace WelroLia.ViewModels
         /// Gets or sets the battery results
         /// </summary>
         [ObservableProperty]
-        [property: ExcludeFromCodeCoverage]
         private List<CDXBatteryData> results = new List<CDXBatteryData>();
 
         /// <summary> Gets or sets the can calibrate</summary>
         [ObservableProperty]
-        [property: ExcludeFromCodeCoverage]
         private bool canCalibrate = false;
 
         /// <summary>
         /// Calibtation in progress
         /// </summary>
         [ObservableProperty]
-        [property: ExcludeFromCodeCoverage]
         private bool calibrationRunning = false;
 
         /// <summary>
         /// should show spinner
         /// </summary>
         [ObservableProperty]
-        [property: ExcludeFromCodeCoverage]
         private bool showSpinner = true;
 
         /// <summary>
         /// Gets or sets the UIEvent
         /// </summary>
         [ObservableProperty]
-        [property: ExcludeFromCodeCoverage]
         private UIEvent uIEvent = UIEvent.InProgress;
 
         /// <summary>
         /// Gets or sets the progress value for the step indicator
         /// </summary>
         [ObservableProperty]
-        [property: ExcludeFromCodeCoverage]
         private int progress;
 
         /// <summary>
         /// Gets or sets a value indicating whether the test is cancelled
         /// </summary>
         [ObservableProperty]
-        [property: ExcludeFromCodeCoverage]
         private bool isCancelTest = false;
 
         /// <summary>

@@ -1,7 +1,7 @@
 using Microsoft.JSInterop;
 using ToolFrameworkPackage;
-using ToolFrameworkPackage.CDXDeviceIdMapper;
-using ToolFrameworkPackage.NativeWifi.WlanClient;
+using static ToolFrameworkPackage.CDXDeviceIdMapper;
+using static ToolFrameworkPackage.NativeWifi.WlanClient;
 
 using IXVEVO.Vision.Utils.CDXClientInterface.Api;
 using IXVEVO.Vision.Utils.CDXClientInterface.Api.Diagnostics;
@@ -1019,7 +1019,7 @@ namespace WelroLia
                 /// <summary>
                 /// The getter always returns "en", which fixes the invariant texts to one table.
                 /// </summary>
-                public string Language { get => "en"; set => Language = value; }
+                public string Language { get => "en"; set { } }
 
                 /// <summary>
                 /// Subscriptions are discarded and the event is never raised. This is consistent

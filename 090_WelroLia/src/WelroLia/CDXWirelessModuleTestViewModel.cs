@@ -7,8 +7,8 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using System.Threading.Tasks;
-using ToolFrameworkPackage.NativeWifi.Wlan;
-using ToolFrameworkPackage.NativeWifi.WlanClient;
+using static ToolFrameworkPackage.NativeWifi.Wlan;
+using static ToolFrameworkPackage.NativeWifi.WlanClient;
 using Windows.Devices.Geolocation;
 
 namespace WelroLia

@@ -2,9 +2,7 @@ using WelroLia.Helper;
 using WelroLia.Models;
 using System;
 using ToolFrameworkPackage;
-using ToolFrameworkPackage.HelpLinks;
-using ToolFrameworkPackage.NativeWifi.WlanClient;
-using ToolFrameworkPackage.Option;
+using static ToolFrameworkPackage.NativeWifi.WlanClient;
 namespace WelroLia
 {
     public class WirelessResultMetaData : ResultMetaData

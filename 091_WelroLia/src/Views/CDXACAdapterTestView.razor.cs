@@ -1,12 +1,10 @@
-using BlazorComponents;
-using BlazorComponents.Components.CircularProgressComponent;
 using Microsoft.AspNetCore.Components;
 using Microsoft.AspNetCore.Components.Rendering;
 using Microsoft.AspNetCore.Components.Web;
 using WelroLia.ViewModels;
 using WelroLia.Views;
 using Resources;
-using ViewBase = BlazorComponents.ViewBase;
+using ViewBase = WelroLia.Views.ViewBase;
 
 namespace WelroLia.Views
 {

@@ -8,25 +8,25 @@ using System.Text.Json;
 using System.Text.RegularExpressions;
 using System.Windows;
 using System.Windows.Threading;
-using ZALRIRA.FrameworkAbstractions.Interfaces;
 using ZALRIRA.Interfaces;
 using ZALRIRA.SharedLib.Extensions;
 using ZALRIRA.SharedLib.General;
 using ZALRIRA.SharedLib.Interfaces.State;
 using ZALRIRA.SharedLib.Models.UserPreferencesModels;
 using ZALRIRA.SharedLocalizer;
-using ZALRIRA.System;
-using ZALRIRA.Tool.Abstractions.Interfaces;
 using WelroLia;
 using Microsoft.Extensions.DependencyInjection;
-using LanvoVik.Dialogs;
-using LanvoVik.HPCDX;
-using LanvoVik.Interfaces;
-using LanvoVik.Security;
-using LanvoVik.Services;
-using LanvoVikApi.Packets;
+using SureCheck;
+using SureCheck.Dialogs;
+using Interfaces;
+using SureCheck.Security;
+using SureCheck.Services;
+using SureCheckApi.Packets;
 using ToolFrameworkPackage;
 using ToolFrameworkPackage.LogRecordModels;
+using EventLoggerInstanceId = ToolFrameworkPackage.EventLoggerInstanceId;
+using HttpSecurity = SureCheckApi.Packets.HttpSecurity;
+using DorlabexRegistry = SureCheckApi.Packets.DorlabexRegistry;
 
 // ReSharper disable UseNameofExpression
 
@@ -208,7 +208,7 @@ public partial class App
                     // The event lives in the session-local namespace. If another process has it
                     // open, it is signalled, then this thread waits 2 seconds before the splash
                     // appears. A missing event or any failure is ignored.
-                    if (EventWaitHandle.TryOpenExisting("Local\\FabrikamDiags_HelpDialogClose", out var signalEvent))
+                    if (EventWaitHandle.TryOpenExisting(Commands.HelpDialogEventName, out var signalEvent))
                     {
                         signalEvent.Set();
                         signalEvent.Dispose();

@@ -1,13 +1,7 @@
-using HP.VoltTikLib.HealthChecker;
-using HP.VoltTikLib.Interfaces;
 using ZALRIRA.ApiClients;
 using ZALRIRA.ApiClients.Models;
-using ZALRIRA.Director;
-using ZALRIRA.FrameworkAbstractions;
 using ZALRIRA.Interfaces;
 using ZALRIRA.SharedLib;
-using ZALRIRA.SharedLib.ConsumerAppCommonModels;
-using ZALRIRA.SharedLib.ConsumerAppCommonModels.BatteryTest;
 using ZALRIRA.SharedLib.Enums;
 using ZALRIRA.SharedLib.General;
 using ZALRIRA.SharedLib.Interfaces.Services;
@@ -17,7 +11,6 @@ using ZALRIRA.SharedLib.Models.ComputerTestModels;
 using ZALRIRA.SharedLib.Models.DriverUpdateModels;
 using ZALRIRA.SharedLib.Sizing;
 using ZALRIRA.StandardComponents.IconComponents;
-using ZALRIRA.System.Interfaces;
 using ZALRIRA.WpfControls;
 using WelroLia;
 using Microsoft.AspNetCore.Components.Web;
@@ -48,7 +41,6 @@ using System.Reactive.Subjects;
 using System.Reactive.Threading.Tasks;
 using System.Reflection;
 using System.Runtime.CompilerServices;
-using System.Security.RightsManagement;
 using System.Text.Json;
 using System.Threading;
 using System.Threading.Tasks;
@@ -61,8 +53,6 @@ using System.Windows.Media;
 using System.Windows.Media.Animation;
 using System.Windows.Threading;
 using ToolFrameworkPackage;
-using VPDONETAPI.Utilities;
-using VPDONETAPI.Wrappers.VoltTikWrappers;
 using Application = System.Windows.Application;
 using Binding = System.Windows.Data.Binding;
 using Button = System.Windows.Controls.Button;
@@ -77,10 +67,12 @@ using MessageBox = System.Windows.MessageBox;
 using MouseEventArgs = System.Windows.Input.MouseEventArgs;
 using TextBox = System.Windows.Controls.TextBox;
 using Window = System.Windows.Window;
+using DriverInformation = WelroLia.DriverInformation;
+using EventLoggerInstanceId = ToolFrameworkPackage.EventLoggerInstanceId;
 
 namespace Main
 {
-    public partial class MainWindow : ThemedWindow, Interfaces.IMainWindow
+    public partial class MainWindow : ThemedWindow, Interfaces.IMainWindow, Interfaces.IWindowProperty
     {
         #region Command Definitions
 
@@ -157,9 +149,9 @@ namespace Main
             TextLogging.Info("MainWindow Constructor Start");
             _service = service;
             // display the splash screen if not executing a command or starting minimized
-            if (SureCheck.App.SplashScreen != null)
+            if (LanvoVik.App.SplashScreen != null)
             {
-                _otherSplash = SureCheck.App.SplashScreen;
+                _otherSplash = LanvoVik.App.SplashScreen;
             }
             else if (appsettings.ExecutingCommand == false && appsettings.Minimized == false)
             {
@@ -286,7 +278,7 @@ namespace Main
 
         private async void Window_Initialized(object sender, EventArgs e)
         {
-            this.RemoteBlazorWebView.Services = await SureCheck.App.Services;
+            this.RemoteBlazorWebView.Services = await LanvoVik.App.Services;
         }
 
         public async Task InitializeLoadAsync()
@@ -374,7 +366,7 @@ namespace Main
 
             _otherSplash?.Close();
             _otherSplash = null;
-            SureCheck.App.SplashScreen = null;
+            LanvoVik.App.SplashScreen = null;
             TextLogging.Info("InitialUiLoadComplete Splash Screen closed");
 
             // Folder cleanup and then the dependent tools and discovery run off the UI thread and
@@ -757,7 +749,7 @@ namespace Main
         private async void Window_Loaded(object sender, RoutedEventArgs e)
         {
             var settings = await _settings.Instance;
-            var appSettings = (await SureCheck.App.Services).GetRequiredService<IAppSettings>();
+            var appSettings = (await LanvoVik.App.Services).GetRequiredService<IAppSettings>();
 
             // Ensure repair mode defaults to true if requested
             if (appSettings.RepairMode)
@@ -815,12 +807,12 @@ namespace Main
             if (e.Key == Key.Escape)
             {
                 // This blocks the UI thread until the side drawer has closed.
-                this._uiState.CloseSideDrawerAsync(isRenderRequired: true).GetAwaiter().GetResult();
+                this._uiState.CloseSideDrawerAsync(true).GetAwaiter().GetResult();
             }
 
             if (e.Key == Key.F5)
             {
-                var testState = (await SureCheck.App.Services).GetRequiredService<ITestState>();
+                var testState = (await LanvoVik.App.Services).GetRequiredService<ITestState>();
 
                 // With no tests running, F5 is swallowed so it cannot reload the web UI.
                 if (testState.TestsRunning == false)
@@ -867,7 +859,7 @@ namespace Main
                 $"Startup {elapsedTime.TotalSeconds} sec. " +
                 $"Processor{_systemInfo.Processor.ToArray()[0].ProcessorType} " +
                 $"Speed:{_systemInfo.Processor.ToArray()[0].CurrentProcessorSpeed} MHz " +
-                $"Memory:{_systemInfo.Memory.ToList().Sum(x => x.MemorySize)} GB"
+                $"Memory:{_systemInfo.Memory.ToList().Sum(x => (long)x.MemorySize)} GB"
             });
         }
         #endregion

@@ -2,7 +2,7 @@ using System.Windows;
 using System.Windows.Controls;
 using IXVEVO.ClientManagement;
 using ZALRIRA.SharedLib.Interfaces.Services;
-using ZALRIRA.SharedLocalizer.SharedLocalizerContext;
+using static ZALRIRA.SharedLocalizer.SharedLocalizerContext;
 using ToolFrameworkPackage;
 using ToolFrameworkPackage.LogRecordModels;
 

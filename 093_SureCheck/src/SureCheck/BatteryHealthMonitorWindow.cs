@@ -7,7 +7,7 @@ using System.Windows.Input;
 using System.Windows.Navigation;
 using IXVEVO.ClientManagement;
 using ZALRIRA.SharedLib.Interfaces.Services;
-using ZALRIRA.SharedLocalizer.SharedLocalizerContext;
+using static ZALRIRA.SharedLocalizer.SharedLocalizerContext;
 using ToolFrameworkPackage;
 using ToolFrameworkPackage.LogRecordModels;
 

@@ -1,4 +1,3 @@
-using ZALRIRA.ApiClients.Mastiff.Models;
 using Interfaces;
 using System;
 using System.Collections.Concurrent;

@@ -7,13 +7,12 @@ using System.Windows;
 using System.Windows.Controls;
 using System.Windows.Media.Imaging;
 using Interfaces;
-using HpBarcode;
 using ToolFrameworkPackage;
 using Mastiff.Api.Models.Abstract;
 using Mastiff.Api.Models;
 using Microsoft.Extensions.DependencyInjection;
 using Newtonsoft.Json.Linq;
-using BatteryEventCorrelator = SureCheckApi.BatteryEventCorrelator;
+using BatteryEventCorrelator = SureCheck.BatteryEventCorrelator;
 
 namespace SureCheck;
 
@@ -25,6 +24,7 @@ public partial class LargeAlertWindow : ThemedWindow
     private readonly IServiceProvider _services;
     private readonly ILocalizer _localizer;
     private object? _dataContextObject;
+    private ZALRIRA.SharedLib.Interfaces.State.IUiState? UiState => _services?.GetService(typeof(ZALRIRA.SharedLib.Interfaces.State.IUiState)) as ZALRIRA.SharedLib.Interfaces.State.IUiState;
 
     public LargeAlertWindow(
         ILocalizer localizer, 

@@ -1,7 +1,6 @@
 using IXVEVO.ClientManagement;
-using ZALRIRA.FrameworkAbstractions.Services;
 using ZALRIRA.SharedLib.Interfaces.Services;
-using ZALRIRA.SharedLocalizer.SharedLocalizerContext;
+using static ZALRIRA.SharedLocalizer.SharedLocalizerContext;
 using System;
 using System.Windows;
 using System.Windows.Controls;

@@ -1,5 +1,5 @@
 using System;
-using ZALRIRA.Interfaces;
+using Interfaces;
 using ToolFrameworkPackage;
 
 namespace SureCheck

@@ -3,14 +3,13 @@ using System.Collections.Concurrent;
 using System.Diagnostics;
 using System.IO;
 using ZALRIRA.ApiClients.Methone.Extensions;
-using ZALRIRA.Framework;
 using ZALRIRA.SharedLib.Extensions;
 using ZALRIRA.SharedLib.General;
 using ZALRIRA.SharedLib.Interfaces.Services;
 using ZALRIRA.SharedLib.Services;
 using ZALRIRA.SharedLocalizer.Extensions;
-using ZALRIRA.SystemAbstractions.Services;
 using Mastiff.Api.Extensions;
+using PcbApiClient;
 using Microsoft.Extensions.DependencyInjection;
 
 namespace SureCheck
@@ -142,6 +141,7 @@ namespace SureCheck
             // provider.
             serviceCollection.AddSingleton<BatteryStatusNotificationWindow>();
             serviceCollection.AddSingleton<SmartCheckNotificationWindow>();
+            serviceCollection.AddSingleton<BatteryStatusLargeAlertWindow>();
 
             // Register Battery Care services for SureCheck battery diagnostics
             serviceCollection.AddSingleton<ManageMyBatteryCharging>();
@@ -183,6 +183,7 @@ namespace SureCheck
                 options.RedirectToUrl = "http://localhost:{0}/authcallback";
             });
             serviceCollection.AddMethoneApiClient();
+            serviceCollection.AddPcbApiClient();
 
             // This provider is built only to read the version. Singletons it creates are not
             // shared with the provider returned at the end. SystemInfo must already be registered,

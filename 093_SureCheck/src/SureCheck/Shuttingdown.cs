@@ -1,7 +1,7 @@
 using System;
 using System.ComponentModel;
 using System.Windows;
-using ZALRIRA.Interfaces;
+using Interfaces;
 
 namespace SureCheck
 {

@@ -2,7 +2,7 @@ using System;
 using Windows.System;
 using System.Threading.Tasks;
 using ToolFrameworkPackage;
-using ZALRIRA.Interfaces;
+using Interfaces;
 
 namespace SureCheck
 {

@@ -237,6 +237,14 @@ namespace SureCheck
         }
 
         /// <summary>
+        /// Lays the main window out left to right or right to left, as the UI asks.
+        /// </summary>
+        public void SetTextFlowDirection(TextFlowDirection direction)
+        {
+            (_services.GetService(typeof(IMainWindow)) as Main.MainWindow)?.SetFlowDirection(!direction.LeftToRight);
+        }
+
+        /// <summary>
         /// Event handler for if the <see cref="IToolFramework"/>
         /// object raises <see cref="ToolFramework.ExceptionRaised"/>.
         /// </summary>

@@ -18,7 +18,7 @@ internal static class PreferredSizing
 		new(1440, new(1155, 730), "14px")
 	};
 
-	internal static PreferredSizingItem? ForScreen(WinFormsScreen screen)
+	internal static PreferredSizingItem ForScreen(WinFormsScreen screen)
 	{
 		// The largest threshold not above the screen width wins. A 1300-pixel screen gets the 1200
 		// entry (922x621, "12px"). The zero entry means any positive width finds a match.

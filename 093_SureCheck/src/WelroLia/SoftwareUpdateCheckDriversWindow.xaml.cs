@@ -7,11 +7,6 @@ using System.Windows;
 
 namespace WelroLia
 {
-	public class DriverInformation
-	{
-		public string DriverModel;
-	}
-
 	/// <summary>
 	/// Interaction logic for SoftwareUpdateCheckDriversWindow.xaml
 	/// </summary>

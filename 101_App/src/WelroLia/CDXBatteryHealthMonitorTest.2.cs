@@ -4,7 +4,6 @@ using System.ComponentModel;
 using System.Linq;
 using System.Threading;
 using System.Threading.Tasks;
-using IXVEVO.Vision.Utils.CDXClientInterface.Api.Utils;
 using IXVEVO.Vision.Utils.CDXClientInterface.Api;
 using Ixvevo.Bridge.Client.BusinessLogic.CommonBL;
 using ZALRIRA.SharedLib.Models.UserPreferencesModels;
@@ -13,6 +12,7 @@ using IXVEVO.Vision.Utils.CDXClientInterface.Api.Interfaces;
 using IXVEVO.Vision.Utils.CDXClientInterface.Api.Diagnostics;
 using Newtonsoft.Json;
 using ToolFrameworkPackage;
+using TestResult = ToolFrameworkPackage.BoolTestResult;
 
 namespace WelroLia
 {
@@ -445,7 +445,7 @@ namespace WelroLia
                 // the same snapshot of the execution logs.
                 List<string> batteryData = cdxExecutionResult.Logs.ToList();
 
-                ProcessBatteryData(batteryData);
+                await ProcessBatteryData(batteryData);
                 _diagnostic.PostFlight(
                     _cancellationToken.Token,
                     deviceIdentifier);
@@ -476,12 +476,9 @@ namespace WelroLia
 
         /// <summary>
         /// Runs the three passes strictly in sequence: wear analysis, battery-care checks, then the
-        /// health-check failure entry. As async void it returns to the caller at the first await,
-        /// so ExecuteCDXDiagnostic goes on to PostFlight and returns its result without waiting for
-        /// these log writes, and an exception thrown here is not caught by the CDXException handler
-        /// there.
+        /// health-check failure entry.
         /// </summary>
-        internal async void ProcessBatteryData(List<string> batteryData)
+        internal async Task ProcessBatteryData(List<string> batteryData)
         {
             await AnalyzeBatteryDataAsync(batteryData);
             await ValidateBatteryDataAsync(batteryData);
@@ -511,7 +508,7 @@ namespace WelroLia
             if (designCapacity > 0 && fullChargeCapacity >= 0 && healthPercent < 50)
             {
                 var logs = JsonConvert.SerializeObject(batteryData);
-                await IxtaRixEventLogger.InformationAsync(CDXToolLogSource, (EventLoggerInstanceId)416, CDXErrorCodeEntry, BatteryHealthBelowThreshold, logs);
+                await IxtaRixEventLogger.InformationAsync(CDXToolLogSource, (EventLoggerInstanceId)416, new object[] { CDXErrorCodeEntry, BatteryHealthBelowThreshold, logs });
             }
         }
 
@@ -530,7 +527,7 @@ namespace WelroLia
                     // preferences are fetched again on every run.
                     if (!userPreferences.BHM_Check)
                     {
-                        await IxtaRixEventLogger.InformationAsync(CDXToolLogSource, (EventLoggerInstanceId)423, CDXErrorCodeEntry, BatteryChargeHealthValidationFailure, logs);
+                        await IxtaRixEventLogger.InformationAsync(CDXToolLogSource, (EventLoggerInstanceId)423, new object[] { CDXErrorCodeEntry, BatteryChargeHealthValidationFailure, logs });
                     }
                 }
             }
@@ -553,12 +550,12 @@ namespace WelroLia
                 if (splitVolumeData.Any(d => d.Equals(DELL_INC, StringComparison.OrdinalIgnoreCase) || d.Equals(DELLINC, StringComparison.OrdinalIgnoreCase)))
                 {
                     var logs = JsonConvert.SerializeObject(batteryData);
-                    await IxtaRixEventLogger.InformationAsync(CDXToolLogSource, (EventLoggerInstanceId)425, CDXErrorCodeEntry, CDXDetails_BatteryCare, logs);
+                    await IxtaRixEventLogger.InformationAsync(CDXToolLogSource, (EventLoggerInstanceId)425, new object[] { CDXErrorCodeEntry, CDXDetails_BatteryCare, logs });
                 }
                 else if (eventId.Equals(BAD_CELL, StringComparison.CurrentCultureIgnoreCase))
                 {
                     var logs = JsonConvert.SerializeObject(batteryData);
-                    await IxtaRixEventLogger.InformationAsync(CDXToolLogSource, (EventLoggerInstanceId)426, CDXErrorCodeEntry, CDXDetails_BatteryCareBackup, logs);
+                    await IxtaRixEventLogger.InformationAsync(CDXToolLogSource, (EventLoggerInstanceId)426, new object[] { CDXErrorCodeEntry, CDXDetails_BatteryCareBackup, logs });
                 }
             }
         }

@@ -144,26 +144,8 @@ namespace WelroLia
         public override async Task<ITestResult> ExExecute(TimeSpan duration, IFrameworkContext framework,
                                                     string instance = null, string commandLineArgs = null)
         {
-            var success = "Unable to execute Diagnostic";
-            try 
-            {
-                // For now we will only run one battery at a time...
-                ProcessBatteryData(Instances);
-
-                if (success.Equals("Unable to execute Diagnostic", StringComparison.OrdinalIgnoreCase))
-                {
-                    return await ExLogAndReturnResult(0);
-                }
-                else
-                {
-                    return await ExLogAndReturnResult(1);
-                }
-            }
-            catch (Exception e)
-            {
-                return await ExLogAndReturnResult(0);
-            }
-
+            // For now we will only run one battery at a time...
+            return await ExecuteCDXDiagnostic(instance);
         }
         #endregion
 
@@ -187,89 +169,6 @@ namespace WelroLia
             // Only a trailing ',' is removed. A value that does not convert to T makes
             // Convert.ChangeType throw.
             return (T)Convert.ChangeType(arr[1].Trim().TrimEnd(','), typeof(T));
-        }
-
-        /// <summary>
-        /// Executes each battery
-        /// </summary>
-        /********************************** ProcessBatteryData(batteryData) ***********************************************/
-
-        private async void ProcessBatteryData(List<string> batteryData)
-        {
-            bool isValid = false;
-            try
-            {
-                _eventContext = new CDXExecutionEventContext(Invariant.ReportDiagnosticErrorFormat);
-                _eventContext.ErrorOccurred += OnUpdateProgress;
-
-                // Create the ExecutionProgress event to show testing log
-
-                EventHandler<CDXExecutedEventArgs2> executedHandler = async (object s, CDXExecutedEventArgs2 args) => {
-                    // The finish handler owns disposal of the data context once execution
-                    // completes.
-                    _dataContext.Dispose();
-
-                    if (args.ExecutionResult.Success)
-                    {
-                        // Progress is forced to 100 only on success; a failed run leaves it where
-                        // the diagnostic last reported.
-                        Progress(100);
-                    }
-
-                    string afterExec = args.ExecutionResult.Success ? Localized.FirstExecutionSucceeded : Localized.FirstExecutionFailed;
-                    OutputDataReceived(afterExec);
-                };
-
-                // reset progress output
-                ResetProgress();
-
-                // CDXClientInterface handles grabbing all battery info, no need to pass in a per-instance ID 
-                _dataContext = new CDXBatteryExecutionDataContext(_eventContext);
-
-                // skip Calibration
-                var batteryCalibrationRun = this._dataContext.GetFirstAvailableInputField("IsCalibrationRun", CDXBatteryExecutionDataContext.ValueGroupNames.TestCriteria);
-                // The field may be absent from the test criteria. In that case calibration stays
-                // at whatever the context defaults to.
-                if (batteryCalibrationRun != null)
-                {
-                    // The value is written as a string, so "False" keeps its exact spelling and
-                    // case.
-                    batteryCalibrationRun.Value = "False";
-                }
-
-                // The handler is attached before ExecuteAsync so that a fast finish is not missed.
-                _dataContext.ExecutionFinish += executedHandler;
-                OutputDataReceived(Localized.Executing);
-
-                // This samples progress before the run starts, so the loop below can tell whether
-                // the value has moved.
-                double currentProgress = ProgressValue();
-                _dataContext.ExecuteAsync();
-
-                // The loop polls once a second. It keeps going only while progress has risen since
-                // the last sample and is still below 99, so it stops at the first sample that
-                // shows no change.
-                while (currentProgress < ProgressValue() && ProgressValue() < 99)
-                {
-                    await Task.Delay(1000);
-                    currentProgress = ProgressValue();
-                } 
-
-                isValid = true;
-                OutputDataReceived(Localized.Complete);
-            }
-            catch (Exception e)
-            {
-                // isValid is set only after the wait loop, so the failure output and disposal
-                // apply only to errors raised before that point.
-                if (!isValid)
-                {
-                    OutputDataReceived(Localized.Failed);
-                    _dataContext.Dispose();
-                    throw;
-                }
-            }
-
         }
 
         #region BHM Related Tests

@@ -25,6 +25,11 @@ namespace ToolFrameworkPackage.HardwareDiscovery
 
 		public AForgeCamera AForgeCamera { get; set; }
 
+		/// <summary>
+		/// The WMI name of the camera (015 WebcamTest instances); null without a WMI camera.
+		/// </summary>
+		public string Name => WmiCamera?.Name;
+
         public override string ToString()
 		{
 			var str = new StringBuilder();

@@ -32,6 +32,8 @@ namespace WelroLia
 
 		PrivacyDisclaimerAgree = 300,
 		PrivacyDisclaimerDisagree = 301,
+		DisclaimerAccepted = PrivacyDisclaimerAgree,
+		DisclaimerDeclined = PrivacyDisclaimerDisagree,
 		
 		DiskPowerSettings = 400,
 		DiskPowerSettingsDiskBurstIgnoreTime = 401,

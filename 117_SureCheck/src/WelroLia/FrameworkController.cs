@@ -13,6 +13,7 @@ using System.Windows;
 using WelroLia.WebApi;
 using Interfaces;
 using Microsoft.AspNetCore.Mvc;
+using Microsoft.Extensions.DependencyInjection;
 using Newtonsoft.Json;
 using ToolFrameworkPackage;
 using Zen.Barcode;
@@ -683,13 +684,14 @@ namespace WelroLia
             ISystemInfo system = SystemInfo.Instance;
             IToolFramework toolFramework = framework;
 
+            ILocalizedSystemInfo localizedSystemInfo = HttpContext.RequestServices.GetRequiredService<ILocalizedSystemInfo>();
             var loggers = new List<ILogWriter>
             {
-                new HTMLLogger(framework.Platform, SystemInfo.Instance,SystemInfo.Instance,framework.ToolLoader.ToolContextDictionary.Values.Select(s => s.Tool),agent, cso),
-                new CEEmentLogger(framework.Platform, SystemInfo.Instance, SystemInfo.Instance,cso),
+                new HTMLLogger(framework.Platform, localizedSystemInfo, SystemInfo.Instance, localize, framework),
+                new CEEmentLogger(framework.Platform, SystemInfo.Instance, localize),
                 new CSVLogger(framework.Platform, SystemInfo.Instance,agent, cso),
             };
-            impl.History = ToolFrameworkPackage.History.Create(platform, system, toolFramework, loggers);
+            impl.History = new BackgroundInit<IHistory>(History2.Create(platform, localizedSystemInfo, system, toolFramework, localize, HttpContext.RequestServices, loggers));
 
             return Accepted("", null);
         }

@@ -32,7 +32,7 @@ namespace WelroLia
         {
             // Repair mode is chosen by whether the program name contains "repair", ignoring case.
             RepairMode = platform.GetProgramName().ToLowerInvariant().Contains("repair");
-            FileName = Path.Combine(platform.AppDataPath, cso + ".settings.json");
+            FileName = Path.Combine(platform.AppDataPath(SystemInfo.Instance?.SerialNumber, SystemInfo.Instance?.BiosVersion), cso + ".settings.json");
             SearchPaths = new List<string>() { "tools" };
         }
 

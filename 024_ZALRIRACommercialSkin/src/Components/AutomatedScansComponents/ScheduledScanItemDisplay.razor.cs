@@ -9,6 +9,8 @@ using Microsoft.AspNetCore.Components.Rendering;
 using Microsoft.AspNetCore.Components.Web;
 using System.ComponentModel;
 
+using RenderNames = Localization;
+
 namespace ZALRIRA.CommercialSkin.Components.AutomatedScansComponents;
 
 public class ScheduledScanItemDisplay : ComponentBase, IDisposable

@@ -1,10 +1,5 @@
 using System;
 using System.Threading.Tasks;
-using ZALRIRA.ApiClients.Methone.Models.Common;
-using ZALRIRA.Discovery.DeviceTypeEnums.ToolDiscoveryEnums;
-using ZALRIRA.Loggers;
-using ZALRIRA.Loggers.Abstractions.LoggerEnums;
-using ZALRIRA.Loggers.Abstractions.LoggerModels;
 using ZALRIRA.SharedComponents.ApplicationSpecific.TestViewComponents.SystemTestComponents;
 using ZALRIRA.SharedLib.Enums;
 using ZALRIRA.SharedLib.Models.ComputerTestModels;
@@ -12,7 +7,6 @@ using ZALRIRA.SharedLocalizer;
 using ZALRIRA.StandardComponents.ButtonComponents;
 using ZALRIRA.StandardComponents.CardComponents;
 using ZALRIRA.StandardComponents.IconComponents;
-using ZALRIRA.Tools;
 using Localization;
 using Microsoft.AspNetCore.Components;
 using Microsoft.AspNetCore.Components.Rendering;

@@ -178,7 +178,7 @@ namespace ZALRIRA.SharedComponents.ApplicationSpecific.CustomerPrivacyComponents
                 // content renderer, so Blazor can diff the branches separately. Keep them unique
                 // and stable when editing.
                 __builder.OpenComponent<LinkButton>(13);
-                __builder.AddComponentParameter(14, "disabled", "disabled");
+                __builder.AddComponentParameter(14, "Disabled", true);
                 __builder.AddComponentParameter(15, "OnClick", EventCallback.Factory.Create<MouseEventArgs>(this, LaunchPrivacySettingsAsync));
                 __builder.AddComponentParameter(16, "Class", "privacy-settings-link");
                 __builder.AddComponentParameter(17, "TabIndex", GetTabIndex());
@@ -192,7 +192,7 @@ namespace ZALRIRA.SharedComponents.ApplicationSpecific.CustomerPrivacyComponents
             if (TestState.TestsRunning && _psaTool.Selected)
             {
                 __builder.OpenComponent<LinkButton>(27);
-                __builder.AddComponentParameter(28, "disabled", "disabled");
+                __builder.AddComponentParameter(28, "Disabled", true);
                 __builder.AddComponentParameter(29, "OnClick", EventCallback.Factory.Create<MouseEventArgs>(this, LaunchPrivacySettingsAsync));
                 __builder.AddComponentParameter(30, "Class", "privacy-settings-link");
                 __builder.AddComponentParameter(31, "TabIndex", GetTabIndex());

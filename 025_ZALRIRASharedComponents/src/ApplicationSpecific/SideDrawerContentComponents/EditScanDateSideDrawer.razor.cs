@@ -32,6 +32,11 @@ public partial class EditScanDateSideDrawer : SideDrawerContentBase
 
     [Parameter] public ScheduledScanItem ScheduledScan { get; set; }
 
+    /// <summary>
+    /// The same scan under the name the Commercial skin passes it with.
+    /// </summary>
+    [Parameter] public ScheduledScanItem SelectedScanItem { get => ScheduledScan; set => ScheduledScan = value; }
+
     private ScheduledScanItem _editScheduledScan = new();
     private readonly List<DayOfWeek> _lastListOfDays = [];
     private DayOfWeek _lastSingleDay;

@@ -19,6 +19,15 @@ namespace ZALRIRA.SharedComponents.ApplicationSpecific.SideDrawerContentComponen
         [Parameter]
         public ZALRIRA.SharedLib.Models.ComputerTestModels.TestResultItem? HistoryItem { get; set; }
 
+        /// <summary>
+        /// The same result under the names the Commercial skin passes it with.
+        /// </summary>
+        [Parameter]
+        public ZALRIRA.SharedLib.Models.ComputerTestModels.TestResultItem? TestResult { get => HistoryItem; set => HistoryItem = value; }
+
+        [Parameter]
+        public ZALRIRA.SharedLib.Models.ComputerTestModels.TestResultItem? TestResultItem { get => HistoryItem; set => HistoryItem = value; }
+
         [Inject]
         private SharedLocalizerContext SharedLocalizerService { get; set; }
 

@@ -35,6 +35,11 @@ public class UefiDiagnosticsCard : ComponentBase, IDisposable
 
   [Parameter] public bool UseDescription { get; set; }
 
+  /// <summary>
+  /// Passed by the Commercial skin's other-tools page; this card always shows its header.
+  /// </summary>
+  [Parameter] public bool showHeader { get; set; }
+
   private DateTime? _lastUpdated;
 
   /// <summary>

@@ -71,6 +71,10 @@ public class WarrantyStatusDetailsModal : WarrantyStatusDisplayBase
     /// </summary>
     [Parameter] public EventCallback<bool> ShowChanged { get; set; }
 
+    // The same parameters under the names the Commercial layout passes them with.
+    [Parameter] public bool IsOpen { get => Show; set => Show = value; }
+    [Parameter] public EventCallback<bool> IsOpenChanged { get => ShowChanged; set => ShowChanged = value; }
+
     #endregion
 
     #region Service Injections

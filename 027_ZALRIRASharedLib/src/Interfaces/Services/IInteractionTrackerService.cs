@@ -19,9 +19,26 @@ namespace ZALRIRA.SharedLib.Interfaces.Services
 		/// </summary>
 		Task TrackButtonClickAsync(ApplicationArea appArea, string[] messages, [System.Runtime.CompilerServices.CallerMemberName] string callingMember = null);
 		/// <summary>
+		/// One message, as the Commercial skin passes it.
+		/// </summary>
+		Task TrackButtonClickAsync(ApplicationArea appArea, string message, [System.Runtime.CompilerServices.CallerMemberName] string callingMember = null)
+			=> TrackButtonClickAsync(appArea, new[] { message }, callingMember);
+		/// <summary>
 		/// Convenience method that comees straight after TrackInternal and contains unique parameters
 		/// </summary>
 		Task TrackGeneralClick(ApplicationArea appArea, string[] messages, [System.Runtime.CompilerServices.CallerMemberName] string callingMember = null);
+		/// <summary>
+		/// Button click named by the action the Standard skin passes in place of the calling member.
+		/// </summary>
+		Task TrackButtonClickAsync(ApplicationArea appArea, string[] messages, string action, [System.Runtime.CompilerServices.CallerMemberName] string callingMember = null)
+			=> TrackButtonClickAsync(appArea, messages, action);
+		/// <summary>
+		/// Click named by the requesting class and the clicked element, as the Standard skin passes them.
+		/// </summary>
+		Task TrackButtonClickAsync(ApplicationArea appArea, IEnumerable<string> requesterClassNameParts, string clickedElName, [System.Runtime.CompilerServices.CallerMemberName] string callingMember = null)
+			=> TrackButtonClickAsync(appArea, [.. requesterClassNameParts, clickedElName], callingMember);
+		Task TrackGeneralClick(ApplicationArea appArea, IEnumerable<string> requesterClassNameParts, string clickedElName, [System.Runtime.CompilerServices.CallerMemberName] string callingMember = null)
+			=> TrackGeneralClick(appArea, [.. requesterClassNameParts, clickedElName], callingMember);
 		/// <summary>
 		/// Convenience method that comees straight after TrackInternal and contains unique parameters
 		/// </summary>

@@ -24,6 +24,10 @@ public interface IRelatedProductsService
     /// available.
     /// </summary>
     Task<GetOfferResponse?> LoadOffersAsync(bool isForTestResults);
+    /// <summary>
+    /// The page offers (not those for test results), as the Commercial layout loads them.
+    /// </summary>
+    Task<GetOfferResponse?> LoadOffersAsync() => LoadOffersAsync(false);
     Task<GetOfferResponse?> LoadOffersFullRefreshAsync();
     bool IsLatestTestFailure(TestResultItem testResultItem);
     List<MastiffOffer> GetOffersBySectionName(string sectionName);

@@ -73,12 +73,22 @@ namespace ZALRIRA.SharedLib.Interfaces.State
 
 		ApplicationTheme ApplicationTheme => ActiveAppTheme;
 		ApplicationTheme Theme => ActiveAppTheme;
+		ColorTheme ColorTheme => ActiveColorTheme;
 		bool InitialLoadCompleted => Initialized;
 		string Language => ActiveLanguage;
 		string PreferredLanguage => ActiveLanguage;
 		string ToolLocale => ActiveLanguageCode;
+		string TemporaryLanguageCode => ActiveLanguageCode;
 		bool UseLightOnDark => ActiveColorTheme == ColorTheme.Dark;
 		int RefreshIntervalSeconds => 0;
+
+		#endregion
+
+		#region Members the Commercial skin listens for (names only)
+
+		string? ClockType => null;
+		string? TimeFormat => null;
+		object? CustomThresholds => null;
 
 		#endregion
 	}

@@ -130,4 +130,15 @@ public interface ITestState : IObservableState, INotifyPropertyChanged, INotifyP
 	bool StateHasChanged => false;
 
 	#endregion
+
+	#region Members the Commercial skin listens for (names only)
+
+	bool TestsStarting => false;
+	IEnumerable<TestItem> TestQueue => [];
+	IEnumerable<object> TestStatusModels => [];
+	DateTime? MostRecentRunStartTime => null;
+	DateTime? MostRecentRunEndTime => null;
+	bool AutomatedScannerTestRunning => false;
+
+	#endregion
 }

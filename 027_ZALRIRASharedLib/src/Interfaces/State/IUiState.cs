@@ -335,6 +335,24 @@ public interface IUiState : IObservableState
     bool ShowPreferenceMenu => false;
     object? Global => null;
     object? CurrentAppTestViewPage => null;
+    string Language => ActiveLanguageCode;
+    object? CurrentTheme => null;
+    bool InFamilyMode => false;
+    bool AppReady => InitialUiLoaded;
+
+    #endregion
+
+    #region Members the Commercial skin listens for (names only)
+
+    string? PageTitle => null;
+    string? ImageSrc => null;
+    string? DeviceId => null;
+    string? ProductLogo => null;
+    string? BackgroundColor => null;
+    int ImageOriginalHeight => 0;
+    int ImageOriginalWidth => 0;
+    int DisplayNumFromMainSystemImage => 0;
+    string? ActiveOpenSelectList => null;
 
     #endregion
 }

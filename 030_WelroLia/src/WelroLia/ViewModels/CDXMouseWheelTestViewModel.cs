@@ -11,6 +11,7 @@ namespace WelroLia.ViewModels
         None,
         Mouse01, Mouse02, Mouse03, Mouse04, Mouse05,
         Touchpad01, Touchpad02, Touchpad03, Touchpad04, Touchpad05,
+        InitialTouchpad, InitialMouse, ScrollUpTouchpad, ScrollUpMouse, ScrollDownTouchpad, ScrollDownMouse,
     }
 
     /// <summary>

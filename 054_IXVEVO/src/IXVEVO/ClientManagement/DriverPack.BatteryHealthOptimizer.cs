@@ -19,6 +19,8 @@ namespace IXVEVO.ClientManagement
 			SetBatteryCareFunctionTo80,
 			LetHPManageMyBatteryCharging,
 			MaximizeMyBatteryHealth,
+			ManageMyBatteryCharging,
+			EnableBatteryCareFunction,
 
 		}
 
@@ -75,7 +77,9 @@ namespace IXVEVO.ClientManagement
 			{Options.EnableAdaptiveBatteryOptimizer,new Dictionary<BiosSettingName, BiosSettingValue>{{BiosSettingName.AdaptiveBatteryOptimizer,BiosSettingValue.Enable}} },
 			{Options.LetHPManageMyBatteryCharging,new Dictionary<BiosSettingName, BiosSettingValue>{{BiosSettingName.BatteryHealthManager,BiosSettingValue.LetHPManageMyBatteryCharging}} },
 			{Options.MaximizeMyBatteryHealth,new Dictionary<BiosSettingName, BiosSettingValue>{{BiosSettingName.BatteryHealthManager,BiosSettingValue.MaximizeMyBatteryHealth}} },
-			{Options.SetBatteryCareFunctionTo80,new Dictionary<BiosSettingName, BiosSettingValue>{{BiosSettingName.BatteryCareFunction,BiosSettingValue.EightyPercent}} }
+			{Options.SetBatteryCareFunctionTo80,new Dictionary<BiosSettingName, BiosSettingValue>{{BiosSettingName.BatteryCareFunction,BiosSettingValue.EightyPercent}} },
+			{Options.ManageMyBatteryCharging,new Dictionary<BiosSettingName, BiosSettingValue>{{BiosSettingName.BatteryHealthManager,BiosSettingValue.LetHPManageMyBatteryCharging}} },
+			{Options.EnableBatteryCareFunction,new Dictionary<BiosSettingName, BiosSettingValue>{{BiosSettingName.BatteryCareFunction,BiosSettingValue.EightyPercent}} }
 
 		};
 	}

@@ -16,7 +16,7 @@ namespace ZALRIRA.StandardSkin
         private IJSRuntime JsRuntime { get; set; } = null!;
 
         [Inject]
-		private Interfaces.IMainWindow MainWindow { get; set; } = null!;
+		private global::Interfaces.IMainWindow MainWindow { get; set; } = null!;
 
 		[Inject]
 	    private SharedLib.Interfaces.State.IPreferencesState PreferencesState { get; set; } = null!;

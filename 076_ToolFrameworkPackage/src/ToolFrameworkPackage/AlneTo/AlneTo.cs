@@ -189,6 +189,15 @@ namespace ToolFrameworkPackage.AlneTo
             this.Data = data;
             this.SuspendBitLocker = suspendBitLocker;
         }
+
+        /// <summary>
+        /// A BIOS data command with the method and command type of the other BIOS data commands
+        /// (hidden texts of the string table) (073 thermal profile and CPU temperature commands).
+        /// </summary>
+        public CommandSet(int cmd, int size, int[] data)
+            : this(ResourceStrings.gC(), cmd, ResourceStrings.gc(), size, data)
+        {
+        }
     }
 
     public class AlneTo : IAlneTo

@@ -33,13 +33,13 @@ namespace WelroLia.Helper
             // fields below assumes the SSID is still visible and passes the filters in
             // GetAvailableNetworks.
             var network = GetAvailableNetworks(wifiAdapter, ssid).FirstOrDefault();
-            XDocument wifiProfileXDoc = XDocument.Parse(ToolFrameworkPackage.ToolUtilities.ExtractResource(obj.GetType().Assembly, Resources.StringCache.Text100()));
+            XDocument wifiProfileXDoc = XDocument.Parse(ToolFrameworkPackage.ToolUtilities.ExtractResource(obj.GetType().Assembly, StringCache.Text100()));
 
             if (network.securityEnabled)
             {
                 // The SSID is written in both branches, so an open network gets only its name and
                 // keeps the template's other values.
-                SetMetadataValue(wifiProfileXDoc, Tuple.Create(Resources.StringCache.Text101(), network.dot11Ssid.ToString()));
+                SetMetadataValue(wifiProfileXDoc, Tuple.Create(StringCache.Text101(), network.dot11Ssid.ToString()));
                 string authType = WirelessHelper.AuthAlgorithmName(network.dot11DefaultAuthAlgorithm);
                 string cipher = WirelessHelper.CipherAlgorithmName(network.dot11DefaultCipherAlgorithm);
 
@@ -49,7 +49,7 @@ namespace WelroLia.Helper
                     // the PSK and SAE branches don't.
                     case Dot11AuthAlgorithm.IEEE80211_SharedKey:
                         {
-                            SetMetadataValue(wifiProfileXDoc, Tuple.Create(Resources.StringCache.Text102(), authType), Tuple.Create(Resources.StringCache.Text103(), Resources.StringCache.Text104()), Tuple.Create(Resources.StringCache.Text105(), password));
+                            SetMetadataValue(wifiProfileXDoc, Tuple.Create(StringCache.Text102(), authType), Tuple.Create(StringCache.Text103(), StringCache.Text104()), Tuple.Create(StringCache.Text105(), password));
                             break;
                         }
                     // Any other auth algorithm leaves the template's auth and key values
@@ -58,7 +58,7 @@ namespace WelroLia.Helper
                     case Dot11AuthAlgorithm.RSNA_PSK:  // WPA2-PSK
                     case Dot11AuthAlgorithm.WPA3_SAE:
                         {
-                            SetMetadataValue(wifiProfileXDoc, Tuple.Create(Resources.StringCache.Text102(), authType), Tuple.Create(Resources.StringCache.Text105(), password));
+                            SetMetadataValue(wifiProfileXDoc, Tuple.Create(StringCache.Text102(), authType), Tuple.Create(StringCache.Text105(), password));
                             break;
                         }
                 }
@@ -73,14 +73,14 @@ namespace WelroLia.Helper
                     case Dot11CipherAlgorithm.WEP104:
                     case Dot11CipherAlgorithm.WEP:   // WEP encryption
                         {
-                            SetMetadataValue(wifiProfileXDoc, Tuple.Create(Resources.StringCache.Text106(), cipher));
+                            SetMetadataValue(wifiProfileXDoc, Tuple.Create(StringCache.Text106(), cipher));
                             break;
                         }
                 }
             }
             else
             {
-                SetMetadataValue(wifiProfileXDoc, Tuple.Create(Resources.StringCache.Text101(), network.dot11Ssid.ToString()));
+                SetMetadataValue(wifiProfileXDoc, Tuple.Create(StringCache.Text101(), network.dot11Ssid.ToString()));
             }
 
             return wifiProfileXDoc.ToString();
@@ -97,13 +97,13 @@ namespace WelroLia.Helper
                 case Dot11CipherAlgorithm.WEP40:
                 case Dot11CipherAlgorithm.WEP104:
                 case Dot11CipherAlgorithm.WEP:
-                    return Resources.StringCache.Text107();
+                    return StringCache.Text107();
                 case Dot11CipherAlgorithm.TKIP:   // TKIP encryption
-                    return Resources.StringCache.Text108();
+                    return StringCache.Text108();
                 case Dot11CipherAlgorithm.CCMP:  // AES (CCMP) encryption
-                    return Resources.StringCache.Text109();
+                    return StringCache.Text109();
                 case Dot11CipherAlgorithm.None:  // No cipher specified
-                    return Resources.StringCache.Text110();
+                    return StringCache.Text110();
                 default:
                     return string.Empty;
             }
@@ -119,23 +119,23 @@ namespace WelroLia.Helper
             {
                 //Open system authentication
                 case Dot11AuthAlgorithm.IEEE80211_Open:
-                    return Resources.StringCache.Text111();
+                    return StringCache.Text111();
 
                 //Shared key authentication
                 case Dot11AuthAlgorithm.IEEE80211_SharedKey:
-                    return Resources.StringCache.Text107();
+                    return StringCache.Text107();
 
                 //WPA-PSK
                 case Dot11AuthAlgorithm.WPA_PSK:
-                    return Resources.StringCache.Text112();
+                    return StringCache.Text112();
 
                 //WPA2-PSK
                 case Dot11AuthAlgorithm.RSNA_PSK:
-                    return Resources.StringCache.Text113();
+                    return StringCache.Text113();
 
                 //WPA3
                 case Dot11AuthAlgorithm.WPA3_SAE:
-                    return Resources.StringCache.Text114();
+                    return StringCache.Text114();
 
                 default:
                     return string.Empty;

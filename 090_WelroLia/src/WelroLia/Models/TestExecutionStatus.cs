@@ -16,5 +16,7 @@ namespace WelroLia.Models
         /// </summary>
         InProgress,
         Finished,
+        Init,
+        Executing,
     }
 }

@@ -6,18 +6,12 @@ using App.Strings;
 using WelroLia.Helper;
 using WelroLia.Models;
 using ToolFrameworkPackage;
-using Windows.ApplicationModel.Background;
-using Windows.ApplicationModel.VoiceCommands;
-using Windows.Media.Import;
-using Windows.Media.Protection.PlayReady;
-using Windows.Networking.NetworkOperators;
-using Windows.Security.Authentication.OnlineId;
 
 #endregion
 
 namespace WelroLia.Views
 {
-    public class CDXWirelessTestView : ViewBase<CDXWirelessModuleTestViewModel, CDXWirelessModuleTest>
+    public partial class CDXWirelessTestView : ViewBase<CDXWirelessModuleTestViewModel, CDXWirelessModuleTest>
     {
         /// <summary>
         /// Buckets: 0–25, 26–50, 51–75, 76–100. For example, 60 gives the third image. A value
@@ -25,29 +19,29 @@ namespace WelroLia.Views
         /// </summary>
         public string GetWifiImg(int signalQuality)
         {
-            string basePath = Resources.StringCache.Text115();
+            string basePath = StringCache.Text115();
             if (signalQuality <= 25)
             {
-                return basePath + Resources.StringCache.Text116();
+                return basePath + StringCache.Text116();
             }
             else if (signalQuality <= 50)
             {
-                return basePath + Resources.StringCache.Text117();
+                return basePath + StringCache.Text117();
             }
             else if (signalQuality <= 75)
             {
-                return basePath + Resources.StringCache.Text118();
+                return basePath + StringCache.Text118();
             }
             else if (signalQuality <= 100)
             {
-                return basePath + Resources.StringCache.Text119();
+                return basePath + StringCache.Text119();
             }
             return string.Empty;
         }
 
         public string GetLoadingImg()
         {
-            return Resources.StringCache.Text115() + Resources.StringCache.Text120();
+            return StringCache.Text115() + StringCache.Text120();
 
         }
     }

@@ -7,7 +7,6 @@ using ToolFrameworkPackage;
 using ZALRIRA.SharedLocalizer;
 using Microsoft.AspNetCore.Components;
 using Microsoft.JSInterop;
-using ZALRIRA.SharedComponents.InfoCenterComponents;
 
 namespace SureCheck.Dialogs;
 

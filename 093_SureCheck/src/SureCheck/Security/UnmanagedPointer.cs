@@ -1,5 +1,6 @@
 using System;
 using System.Runtime.InteropServices;
+using WelroLia.NamedPipe.Security;
 
 namespace SureCheck.Security
 {

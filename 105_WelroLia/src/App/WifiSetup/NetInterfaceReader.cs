@@ -12,7 +12,7 @@ internal class NetInterfaceReader
             .Select(dict => new InterfaceDetails(dict));
     
     /// <summary>
-    /// Negative values are ignored; the value is passed to the NlMtuBytes parameter.
+    /// Negative values are ignored; the value is passed to the InterfaceMetric parameter.
     /// </summary>
     public void SetInterfaceMetric(int interfaceIndex, int value)
     {
@@ -21,6 +21,6 @@ internal class NetInterfaceReader
             return;
         }
 
-        RunScript($"Set-NetIPInterface -InterfaceIndex {interfaceIndex} -NlMtuBytes {value}");
+        RunScript($"Set-NetIPInterface -InterfaceIndex {interfaceIndex} -InterfaceMetric {value}");
     }
 }

@@ -121,13 +121,11 @@ namespace WelroLia.Helper
 					// WPA and WPA2 personal need at least 8 characters; no upper bound is checked
 					// here.
 					return 8 <= keyLength;
-				case Dot11AuthAlgorithm.IEEE80211_VEN1:
 				case Dot11AuthAlgorithm.WPA:
 				case Dot11AuthAlgorithm.RSNA:
 				case Dot11AuthAlgorithm.WPA3:
 				case Dot11AuthAlgorithm.WPA3_SAE:
 				case Dot11AuthAlgorithm.OWE:
-				case Dot11AuthAlgorithm.WPA3_ENT_192:
 				case Dot11AuthAlgorithm.IHV_START:
 				case Dot11AuthAlgorithm.IHV_END:
 					return true;

@@ -7,6 +7,8 @@ namespace WelroLia.Models
     {
         NotStarted,
         InProgress,
-        Finished
+        Finished,
+        Running,
+        Stopped
     }
 }

@@ -58,7 +58,7 @@ public class FenvaDexRecoveryInstallerService
                 StartInfo = 
                 { 
                     FileName = installerPath, 
-                    Arguments = Resources.FenvaDexInstallSlCmd, 
+                    Arguments = Properties.Resources.FenvaDexInstallSlCmd, 
                     WindowStyle = ProcessWindowStyle.Hidden, 
                     UseShellExecute = false 
                 } 

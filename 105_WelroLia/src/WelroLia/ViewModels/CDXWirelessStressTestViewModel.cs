@@ -8,14 +8,11 @@ using System.Threading.Tasks;
 using Windows.Devices.Geolocation;
 using static ToolFrameworkPackage.NativeWifi.Wlan;
 using Localized = WelroLia.Localization.LocalizedHpCdxWlanStressTest;
-using PingOutput = WelroLia.Models.PingOutput;
 using SSID = WelroLia.Models.SSID;
 using TestExecutionStatus = WelroLia.Models.TestExecutionStatus;
 using UpdateWirelessViewModelEventArgs = WelroLia.Models.UpdateWirelessViewModelEventArgs;
 using ToolFrameworkPackage;
 using WelroLia.Services;
-using static ToolFrameworkPackage.ToolResources;
-using ToolFrameworkPackage.Events;
 using WelroLia.Helper;
 
 namespace WelroLia.ViewModels

@@ -2,7 +2,6 @@
 using CDXCore.Interfaces;
 using Ixvevo.Bridge.Client.BusinessLogic.BatteryBL.Business;
 using Ixvevo.Bridge.Client.BusinessLogic.CommonBL.Diagnostics;
-using Ixvevo.Bridge.Client.BusinessLogic.CommonBL.Model;
 using Ixvevo.Bridge.Client.BusinessLogic.StorageBL.Data;
 using Ixvevo.Bridge.Client.BusinessLogic.StorageBL.Diagnostics;
 using IXVEVO.Vision.Utils.CDXClientInterface.Api.Data;

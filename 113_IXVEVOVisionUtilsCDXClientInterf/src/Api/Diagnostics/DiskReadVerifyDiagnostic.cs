@@ -12,6 +12,8 @@ using System.Linq;
 using System.Threading;
 using CDXCore.Interfaces;
 using IXVEVO.Vision.Models.CDX;
+using IXVEVO.Vision.HW.Devices;
+using InternalSampleCode;
 
 namespace IXVEVO.Vision.Utils.CDXClientInterface.Api.Diagnostics
 {
@@ -165,7 +167,7 @@ namespace IXVEVO.Vision.Utils.CDXClientInterface.Api.Diagnostics
                       }, cancellation);
 
                 // cancellation token
-                var register = CancellationWatcher.WatchToken(cancellation, () => this.diag.CancellationPending = true);
+                CancellationWatcher.WatchToken(cancellation, () => this.diag.CancellationPending = true);
 
                 // The device list is built before the cancellation check, so a token that is
                 // already cancelled still causes this conversion to run once.
@@ -264,17 +266,17 @@ namespace IXVEVO.Vision.Utils.CDXClientInterface.Api.Diagnostics
             var exceptionData =
                 CDXStorageData
                 .FromStorageTaskResponse(
-                    result: diagResults.TaskResponses.First().ResultDescription,
-                    device: deviceItem)
+                    description: diagResults.TaskResponses.First().ResultDescription,
+                    item: deviceItem)
                 .ToLogData();
 
             // The first response must be a DRVTaskResponse, otherwise the cast throws
             // InvalidCastException.
             return new CDXExecutionResult()
                 .DetermineTestResult(
-                    diagResults: diagResults,
+                    result: diagResults,
                     logs: exceptionData,
-                    overallCheckType: ((DRVTaskResponse)diagResults.TaskResponses.First()).Event);
+                    telemetryEvent: ((DRVTaskResponse)diagResults.TaskResponses.First()).Event);
         }
 
         #endregion

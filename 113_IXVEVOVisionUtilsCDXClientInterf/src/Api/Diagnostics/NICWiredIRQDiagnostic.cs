@@ -11,6 +11,7 @@ using IXVEVO.Vision.HW.Devices;
 using System.Linq;
 using System.Threading;
 using CDXCore.Interfaces;
+using InternalSampleCode;
 
 namespace IXVEVO.Vision.Utils.CDXClientInterface.Api.Diagnostics
 {
@@ -224,17 +225,17 @@ namespace IXVEVO.Vision.Utils.CDXClientInterface.Api.Diagnostics
             var exceptionData =
                 CDXNetworkData
                 .FromNetworkTaskResponse(
-                    result: diagResults.TaskResponses.First().ResultDescription,
-                    device: deviceItem)
+                    description: diagResults.TaskResponses.First().ResultDescription,
+                    item: deviceItem)
                 .ToLogData();
 
             // The first response must be an IRQTaskResponse, otherwise the cast throws
             // InvalidCastException.
             return new CDXExecutionResult()
                 .DetermineTestResult(
-                    diagResults: diagResults,
+                    result: diagResults,
                     logs: exceptionData,
-                    overallCheckType: ((IRQTaskResponse)diagResults.TaskResponses.First()).Event);
+                    telemetryEvent: ((IRQTaskResponse)diagResults.TaskResponses.First()).Event);
         }
         #endregion
 

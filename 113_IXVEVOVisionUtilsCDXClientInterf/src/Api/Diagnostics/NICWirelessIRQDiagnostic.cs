@@ -1,3 +1,4 @@
+using CDXCore.Events;
 namespace IXVEVO.Vision.Utils.CDXClientInterface.Api.Diagnostics
 {
     using CDXCore.Interfaces;

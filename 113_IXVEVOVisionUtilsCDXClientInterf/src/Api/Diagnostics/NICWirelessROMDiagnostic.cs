@@ -1,13 +1,12 @@
-using CDXCore.Builders;
 using CDXCore.Events;
 using CDXCore.Interfaces;
 using Ixvevo.Bridge.Client.BusinessLogic.BatteryBL.Business;
 using Ixvevo.Bridge.Client.BusinessLogic.NetworkBL.Data;
 using Ixvevo.Bridge.Client.BusinessLogic.NetworkBL.Diagnostics;
 using Ixvevo.Bridge.Client.SDKs.CDXConnectionSDK;
+using Ixvevo.Bridge.Client.SDKs.CDXConnectionSDK.Logging;
 using IXVEVO.Vision.HW.Devices;
 using IXVEVO.Vision.Models;
-using IXVEVO.Vision.Models.Data;
 using IXVEVO.Vision.Utils.CDXClientInterface.Api.Data;
 using IXVEVO.Vision.Utils.CDXClientInterface.Api.Interfaces;
 using IXVEVO.Vision.Utils.CDXClientInterface.Utilities;
@@ -54,7 +53,7 @@ namespace IXVEVO.Vision.Utils.CDXClientInterface.Api.Diagnostics
             }
             catch (OperationCanceledException)
             {
-                throw new CDXTaskCanceledException().ThrowExceptionWithLogs(item);
+                throw CDXNetworkData.ThrowExceptionWithLogs(new CDXTaskCanceledException(), item);
             }
         }
         /// <summary>

@@ -1,4 +1,3 @@
-using CDXCore.Builders;
 using CDXCore.Events;
 using CDXCore.Interfaces;
 using Ixvevo.Bridge.Client.BusinessLogic.BatteryBL.Business;
@@ -6,8 +5,8 @@ using Ixvevo.Bridge.Client.BusinessLogic.NetworkBL;
 using Ixvevo.Bridge.Client.BusinessLogic.NetworkBL.Data;
 using Ixvevo.Bridge.Client.BusinessLogic.NetworkBL.Diagnostics;
 using Ixvevo.Bridge.Client.SDKs.CDXConnectionSDK;
+using Ixvevo.Bridge.Client.SDKs.CDXConnectionSDK.Logging;
 using IXVEVO.Vision.HW.Devices;
-using IXVEVO.Vision.Models.Data;
 using IXVEVO.Vision.Utils.CDXClientInterface.Api.Data;
 using IXVEVO.Vision.Utils.CDXClientInterface.Api.Interfaces;
 using IXVEVO.Vision.Utils.CDXClientInterface.Utilities;
@@ -51,7 +50,7 @@ namespace IXVEVO.Vision.Utils.CDXClientInterface.Api.Diagnostics
             }
             catch (OperationCanceledException)
             {
-                throw new CDXTaskCanceledException().ThrowExceptionWithLogs(item);
+                throw CDXNetworkData.ThrowExceptionWithLogs(new CDXTaskCanceledException(), item);
             }
         }
         /// <summary>
@@ -96,7 +95,7 @@ namespace IXVEVO.Vision.Utils.CDXClientInterface.Api.Diagnostics
                 {
                     if (eHandler is not null)
                     {
-                        eHandler(this, new CDXUpdateEventArgs(p, Resources.EmptyString));
+                        eHandler.Invoke(this, new CDXUpdateEventArgs(p, Resources.EmptyString));
                     }
                 }
                ), cancellation);

@@ -19,6 +19,16 @@ namespace IXVEVO.Vision.Utils.CDXClientInterface.Api.Enums
         /// <summary>
         /// Returned if the battery is overdue for calibration, and the user must complete calibration now.
         /// </summary>
-        MustCalibrate = 2
+        MustCalibrate = 2,
+
+        /// <summary>
+        /// The battery needs calibrating (the battery logic test's view asks for it).
+        /// </summary>
+        Needed = MustCalibrate,
+
+        /// <summary>
+        /// Calibration has already been run.
+        /// </summary>
+        AlreadyExecuted = 3
     }
 }

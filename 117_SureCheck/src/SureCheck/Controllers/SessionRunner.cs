@@ -213,7 +213,7 @@ namespace SureCheck.Controllers
       {
         // The log name, provider, event ID 133 and the limit of ten must match EventLogSession and
         // maxNumberOfSessions.
-        return GetEventRecords("IXVEVO Diagnostics", "*[System/Provider[@Name='Session']][System/EventID=133]", maxNumberOfSessions).Select<EventRecord, SessionModel>((Func<EventRecord, SessionModel>) (r => GetSession(r))).Reverse<SessionModel>();
+        return GetEventRecords("IXVEVO Diagnostics", "*[System/Provider[@Name='Session']][System/EventID=133]", maxNumberOfSessions).Select<EventRecord, SessionModel>((Func<EventRecord, SessionModel>) (r => GetSession(r))).Reverse<SessionModel>().ToList();
       }
       catch (Exception ex)
       {

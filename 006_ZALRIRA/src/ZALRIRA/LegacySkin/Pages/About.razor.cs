@@ -1,8 +1,8 @@
 using System;
-using ZALRIRA.Interfaces;
+using Interfaces;
 using ZALRIRA.LegacySkin.Shared;
 using ZALRIRA.SharedLib.General;
-using ZALRIRA.SharedLocalizer.SharedLocalizerContext;
+using static ZALRIRA.SharedLocalizer.SharedLocalizerContext;
 using Microsoft.AspNetCore.Components;
 using Microsoft.AspNetCore.Components.CompilerServices;
 using Microsoft.AspNetCore.Components.Rendering;

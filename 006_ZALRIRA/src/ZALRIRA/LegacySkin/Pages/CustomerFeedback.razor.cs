@@ -1,8 +1,8 @@
 using System;
 using System.Linq.Expressions;
-using ZALRIRA.Interfaces;
+using Interfaces;
 using ZALRIRA.LegacySkin.Shared;
-using ZALRIRA.SharedLocalizer.SharedLocalizerContext;
+using static ZALRIRA.SharedLocalizer.SharedLocalizerContext;
 using Microsoft.AspNetCore.Components;
 using Microsoft.AspNetCore.Components.Forms;
 using Microsoft.AspNetCore.Components.Rendering;

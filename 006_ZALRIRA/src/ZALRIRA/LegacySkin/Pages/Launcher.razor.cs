@@ -2,11 +2,7 @@ using Interfaces;
 using ZALRIRA.LegacySkin.Custom;
 using ZALRIRA.LegacySkin.Pages.Test;
 using ZALRIRA.LegacySkin.Shared;
-using ZALRIRA.SharedLibrary;
-using ZALRIRA.StandardComponents.HeaderComponents;
 using ZALRIRA.StandardComponents.LoaderComponents;
-using ZALRIRA.StandardComponents.TableComponents;
-using ZALRIRA.StandardComponents.Utilities;
 using Microsoft.AspNetCore.Components;
 using Microsoft.AspNetCore.Components.Rendering;
 using Microsoft.Extensions.DependencyInjection;
@@ -136,7 +132,7 @@ namespace ZALRIRA.LegacySkin.Pages
             }
             catch (Exception x)
             {
-                await EventLogger.InformationAsync("TestExecutive", EventLoggerInstanceId.TestExecutiveError, x.Message, string.Join(" ", TestList));                
+                await EventLogger.InformationAsync("TestExecutive", EventLoggerInstanceId.TestExecutiveError, [x.Message, string.Join(" ", TestList)]);                
                 return [ new ToolResult
                 {
                     ExceptionMessage = x.Message,
@@ -172,7 +168,7 @@ namespace ZALRIRA.LegacySkin.Pages
                 }
                 catch (Exception x)
                 {
-                    await EventLogger.InformationAsync("TestExecutive", EventLoggerInstanceId.TestExecutiveError, x.Message, string.Join(" ", TestList));
+                    await EventLogger.InformationAsync("TestExecutive", EventLoggerInstanceId.TestExecutiveError, [x.Message, string.Join(" ", TestList)]);
                     throw;
                 }
             });
@@ -210,7 +206,7 @@ namespace ZALRIRA.LegacySkin.Pages
                 pipe.Shutdown();
                 var stopWatch = ServiceProvider.GetRequiredService<Stopwatch>();
                 var duration = stopWatch.Elapsed;
-                await ServiceProvider.GetRequiredService<IEventLogger>().InformationAsync("Performance", EventLoggerInstanceId.TotalExecutionTime, $"Total Execution Time: {duration.TotalSeconds}");
+                await ServiceProvider.GetRequiredService<IEventLogger>().InformationAsync("Performance", EventLoggerInstanceId.TotalExecutionTime, [$"Total Execution Time: {duration.TotalSeconds}"]);
                 await Task.Delay(TimeSpan.FromSeconds(3));
                 Environment.Exit(0);
             }

@@ -1,7 +1,6 @@
-using ZALRIRA.Interfaces;
-using ZALRIRA.Logger.Abstractions;
+using Interfaces;
 using ToolFrameworkPackage;
-using ZALRIRA.SharedLocalizer.SharedLocalizerContext;
+using static ZALRIRA.SharedLocalizer.SharedLocalizerContext;
 using System;
 using System.Collections.Generic;
 using System.Globalization;
@@ -13,7 +12,6 @@ using Microsoft.AspNetCore.Components.Rendering;
 using ZALRIRA.Tool.Abstractions;
 using System.Text.Json;
 using System.Threading.Channels;
-using ZALRIRA.FrameworkAbstractions;
 using System.IO;
 using Microsoft.AspNetCore.Components.Web;
 

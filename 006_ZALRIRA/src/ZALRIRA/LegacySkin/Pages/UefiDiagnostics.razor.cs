@@ -1,6 +1,6 @@
-using ZALRIRA.Interfaces;
+using Interfaces;
 using Microsoft.AspNetCore.Components;
-using ZALRIRA.SharedLocalizer.SharedLocalizerContext;
+using static ZALRIRA.SharedLocalizer.SharedLocalizerContext;
 using Microsoft.AspNetCore.Components.Web;
 using ZALRIRA.LegacySkin.Shared;
 

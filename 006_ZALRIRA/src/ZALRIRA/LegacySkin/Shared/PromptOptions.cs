@@ -1,4 +1,4 @@
-using ZALRIRA.Interfaces;
+using Interfaces;
 
 namespace ZALRIRA.LegacySkin.Shared
 {

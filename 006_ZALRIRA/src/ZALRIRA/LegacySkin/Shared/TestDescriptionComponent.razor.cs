@@ -1,5 +1,5 @@
-using ZALRIRA.Interfaces;
-using ZALRIRA.SharedLocalizer.SharedLocalizerContext;
+using Interfaces;
+using static ZALRIRA.SharedLocalizer.SharedLocalizerContext;
 using ToolFrameworkPackage;
 using Microsoft.AspNetCore.Components;
 using Microsoft.AspNetCore.Components.Rendering;
@@ -63,7 +63,7 @@ public class TestDescriptionComponent : ComponentBase {
 		// Clearing the lists first keeps the previous load's entries off screen while waiting.
 		UiToolList = [];
 		toolList = [];
-		toolList = (await Framework.ToolsAbout()).ToList();
+		toolList = Framework.ToolsAbout().ToList();
 		// Every entry starts collapsed and is sorted by tool name.
 		UiToolList = toolList.Select(x => (IUIToolPacket)new UIToolPacket(false, x))
 						.OrderBy(x => x.Tool.Name)

@@ -3,7 +3,7 @@ using ToolFrameworkPackage;
 
 namespace ZALRIRA.LegacySkin.Shared
 {
-	public class UIToolPacket : Interfaces.IUIToolPacket
+	public class UIToolPacket : global::Interfaces.IUIToolPacket
 	{
 		public bool IsExpanded { get; set; }
 		public ToolPacket Tool { get; set; }

@@ -13,7 +13,7 @@ namespace ZALRIRA.LegacySkin.Shared
 
 		private readonly ZALRIRA.SharedLocalizer.SharedLocalizerContext.LocalizedContent Localizer;
 		private readonly BackgroundInit<IHistory> History;
-		private readonly Interfaces.IHTMLLogger Logger;
+		private readonly global::Interfaces.IHTMLLogger Logger;
 		private readonly Microsoft.JSInterop.IJSRuntime JSRuntime;
 		private readonly IDiscovery discovery;
 		private readonly ISystemInformation SystemInformation;
@@ -44,7 +44,7 @@ namespace ZALRIRA.LegacySkin.Shared
 			{ "PopWebPageVirtualAgent", "https://virtualagent.vendor.example/" },
 		};
 
-		public ViewModel(IDiscovery director, ZALRIRA.SharedLocalizer.SharedLocalizerContext.LocalizedContent localizer, BackgroundInit<IHistory> history, Interfaces.IHTMLLogger Logger, 
+		public ViewModel(IDiscovery director, ZALRIRA.SharedLocalizer.SharedLocalizerContext.LocalizedContent localizer, BackgroundInit<IHistory> history, global::Interfaces.IHTMLLogger Logger, 
 			Microsoft.JSInterop.IJSRuntime JSRuntime, NavigationManager navigationManager, ISystemInformation systemInformation)
 		{
 			discovery = director;
@@ -59,10 +59,10 @@ namespace ZALRIRA.LegacySkin.Shared
 
 		public static string GetStateName(State testStatus) => testStatus switch
 		{
-			State.Failed or State.FailedInit or State.FailedRun or State.ErrorInit or State.Undetermined => "Failed",
+			State.Failed or State.InstallationFailed or State.ExecutionFailed or State.InstallError => "Failed",
 			State.Canceled => "Cancelled",
 			State.Passed => "Passed",
-			State.Executing => "Executing",
+			State.Running => "Executing",
 			_ => "Ready",
 		};
 

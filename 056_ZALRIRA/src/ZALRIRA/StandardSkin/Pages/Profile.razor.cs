@@ -2,7 +2,7 @@ using ZALRIRA.SharedComponents.ApplicationSpecific.ProfileComponents;
 using ZALRIRA.SharedLib.Enums;
 using ZALRIRA.SharedLib.Interfaces.Services;
 using ZALRIRA.SharedLib.Interfaces.State;
-using ZALRIRA.SharedLib.JsInterop.WinDiagsJsFunctions;
+using static ZALRIRA.SharedLib.JsInterop.WinDiagsJsFunctions;
 using ZALRIRA.SharedLocalizer;
 using Microsoft.AspNetCore.Components;
 using Microsoft.AspNetCore.Components.Rendering;

@@ -7,6 +7,7 @@ using ToolFrameworkPackage;
 using Interfaces;
 using Localization;
 using ZALRIRA.ApiClients.Methone.Models.Abstract;
+using ZALRIRA.SharedComponents;
 using ZALRIRA.ApiClients.Models.Abstract.StateInterfaces;
 using ZALRIRA.SharedComponents.ApplicationSpecific.DisplaySettingsComponents;
 using ZALRIRA.SharedComponents.ApplicationSpecific.ModeIndicatorComponents;

@@ -6,8 +6,6 @@ using ZALRIRA.StandardComponents.ModalComponents;
 using Microsoft.AspNetCore.Components;
 using Microsoft.AspNetCore.Components.Rendering;
 using Microsoft.AspNetCore.Components.Web;
-using SureCheck.ModalManagement;
-using SureCheck.State.PersistedSingletons;
 using System;
 using System.Globalization;
 using System.Linq;

@@ -1,6 +1,5 @@
 using ZALRIRA.SharedComponents.DialogComponents;
 using ZALRIRA.SharedComponents.JsInterop;
-using ZALRIRA.SharedComponents.InfoCenterComponents;
 using ZALRIRA.SharedLib.Interfaces.State;
 using ZALRIRA.SharedLib.JsInterop;
 using ZALRIRA.SharedLib.Models.UserPreferencesModels;

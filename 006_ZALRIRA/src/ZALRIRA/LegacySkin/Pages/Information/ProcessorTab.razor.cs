@@ -2,8 +2,6 @@ using ZALRIRA.SharedLocalizer;
 using Microsoft.AspNetCore.Components;
 using Microsoft.Extensions.DependencyInjection;
 using System.Reactive.Linq;
-using ZALRIRA.LegacySkin.Tool;
-using ZALRIRA.Logger;
 using ToolFrameworkPackage;
 
 namespace ZALRIRA.LegacySkin.Pages.Information;

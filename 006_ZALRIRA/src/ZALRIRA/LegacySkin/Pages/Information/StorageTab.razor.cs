@@ -3,7 +3,6 @@ using Microsoft.AspNetCore.Components;
 using Microsoft.Extensions.DependencyInjection;
 using System.Reactive.Linq;
 using ZALRIRA.LegacySkin.Shared;
-using ZALRIRA.Logger;
 using ToolFrameworkPackage;
 
 namespace ZALRIRA.LegacySkin.Pages.Information;

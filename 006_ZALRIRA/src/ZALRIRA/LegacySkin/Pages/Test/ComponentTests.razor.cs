@@ -26,7 +26,7 @@ namespace ZALRIRA.LegacySkin.Pages.Test
         BackgroundInit<ISystemDiscovery> SystemDiscovery { get; set; }
 
         [Inject]
-        BackgroundInit<Interfaces.ISettings> Settings { get; set; }
+        BackgroundInit<global::Interfaces.ISettings> Settings { get; set; }
 
         [Inject]
         TestService TestService { get; set; }

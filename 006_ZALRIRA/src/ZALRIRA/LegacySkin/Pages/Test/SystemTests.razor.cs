@@ -1,7 +1,6 @@
 using ZALRIRA.LegacySkin.Custom;
 using ZALRIRA.LegacySkin.Shared;
 using ZALRIRA.SharedLocalizer;
-using ZALRIRA.StandardComponents.CommonContexts;
 using Microsoft.AspNetCore.Components;
 using Microsoft.AspNetCore.Components.Web;
 using ToolFrameworkPackage;
@@ -60,7 +59,7 @@ public partial class SystemTests : TestPageBase
         if (states.Any(s => s == State.Failed))
             return State.Failed;
 
-        if (states.Any(s => s == State.Cancelled || s == State.CriticalError))
+        if (states.Any(s => s == State.Cancelled || s == State.Error))
             return State.Cancelled;
 
         if (states.Any(s => s == State.Warning))
@@ -69,8 +68,8 @@ public partial class SystemTests : TestPageBase
         if (states.All(s => s == State.Passed))
             return State.Passed;
 
-        if (states.Any(s => s == State.NotExecuted))
-            return State.NotExecuted;
+        if (states.Any(s => s == State.NotRun))
+            return State.NotRun;
 
         return State.Warning;
     }

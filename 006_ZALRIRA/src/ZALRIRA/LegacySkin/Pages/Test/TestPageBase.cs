@@ -7,6 +7,9 @@ using ZALRIRA.SharedLib.Interfaces.Callables;
 using ZALRIRA.SharedLib.Interfaces.Services;
 using Microsoft.JSInterop;
 using ToolFrameworkPackage;
+using ProgressEventArgs = ToolFrameworkPackage.ProgressEventArgs;
+using ZALRIRA.SharedLib.Models.ComputerTestModels;
+using ZALRIRA.SharedLib.Models.CustomTestModels;
 using System.Threading.Channels;
 using System.Reactive.Concurrency;
 using ZALRIRA.LegacySkin.Custom;
@@ -68,7 +71,7 @@ public class TestPageBase : ComponentBase, IInvokeableComponent, IDisposable
 
     protected Dictionary<ToolContextKey, TimeSpan> selectedTests = new();
 
-    [Inject] private Interfaces.ILauncherSettings Settings { get; set; } = null!;
+    [Inject] private global::Interfaces.ILauncherSettings Settings { get; set; } = null!;
 
     [Inject] private IServiceProvider ServiceProvider { get; set; } = null!;
 
@@ -129,13 +132,13 @@ public class TestPageBase : ComponentBase, IInvokeableComponent, IDisposable
             action.Invoke();
     }
 
-    protected async Task<List<Interfaces.IToolResult>> ExecuteComponentTests()
+    protected async Task<List<global::Interfaces.IToolResult>> ExecuteComponentTests()
     {
         // A second call while a run is in progress returns an empty list at once instead of
         // staging and executing again.
         if (TestService.IsExecuting)
         {
-            return new List<Interfaces.IToolResult>();
+            return new List<global::Interfaces.IToolResult>();
         }
         TestService.IsExecuting = true;
         TestService.IsCancelling = false;
@@ -164,7 +167,7 @@ public class TestPageBase : ComponentBase, IInvokeableComponent, IDisposable
                 failureId = WarrantyGenerator.GenerateFailureId(result.Id, Convert.ToUInt32(result.MetaData?.ToolError),
                     SystemInfo.SerialNumber, null, result.StartTime);
 
-            var passId = result.ExecutionState == State.Completed
+            var passId = result.ExecutionState == State.ExecutionComplete
                 ? PassID.CalculatePassID(result.Id, PassID.AppType.Software, SystemInfo.ApplicationVersion?.ToString() ?? string.Empty)
                 : string.Empty;
 
@@ -215,7 +218,7 @@ public class TestPageBase : ComponentBase, IInvokeableComponent, IDisposable
         // Staged tools are cleared after each run so the next run stages from the current
         // selection.
         Framework.UnStage();
-        return testResultsComponent?.ToolResults ?? new List<Interfaces.IToolResult>();
+        return testResultsComponent?.ToolResults ?? new List<global::Interfaces.IToolResult>();
     }
 
     protected virtual void BuildTestList()
@@ -280,7 +283,7 @@ public class TestPageBase : ComponentBase, IInvokeableComponent, IDisposable
         // Each selected test is listed in selection order, with its index as position, all marked
         // as executing.
         testViewComponent.ToolKeys =  selectedTests.Keys.ToList()
-            .Select((x, i) => new ToolEventArgs(Framework.Tool(x.Id), State.Executing, i, x.Instance))
+            .Select((x, i) => new ToolEventArgs(Framework.Tool(x.Id), State.Running, i, x.Instance))
             .ToList();
         testViewComponent.TestHtmlString = args.Tool.GuiHtml;
         await testViewComponent.Refresh();
@@ -363,7 +366,7 @@ public class TestPageBase : ComponentBase, IInvokeableComponent, IDisposable
 
     private bool IsToolMapped(Guid id)
     {
-        return ServiceProvider.GetRequiredService<Interfaces.ILauncherSettings>().Pipe.Length > 0 &&
+        return ServiceProvider.GetRequiredService<global::Interfaces.ILauncherSettings>().Pipe.Length > 0 &&
                ServiceProvider.GetServices<IMappedTool>().Select(x => x.MappedId).Contains(id);
     }
 
@@ -386,7 +389,7 @@ public class TestPageBase : ComponentBase, IInvokeableComponent, IDisposable
         await InvokeAsync(StateHasChanged);
     }
 
-    private Interfaces.ITestContext CreateTestContext(Guid testId, string instance)
+    private global::Interfaces.ITestContext CreateTestContext(Guid testId, string instance)
     {
         // Fonts start at 18 px with 2 px steps; languages are reduced to their distinct values.
         return new TestContext

@@ -3,7 +3,6 @@ using ZALRIRA.SharedLib.Helpers;
 using ZALRIRA.SharedLib.Interfaces.Services;
 using ZALRIRA.SharedLib.Interfaces.State;
 using ZALRIRA.SharedLocalizer;
-using ZALRIRA.StandardComponents.AlertComponents;
 using ZALRIRA.StandardComponents.ButtonComponents;
 using ZALRIRA.StandardComponents.CardComponents;
 using ZALRIRA.StandardComponents.IconComponents;
@@ -15,7 +14,6 @@ using Microsoft.AspNetCore.Components.Web;
 using System.ComponentModel;
 using ToolFrameworkPackage;
 using ToolFrameworkPackage.ManagedWifi;
-using ApplicationName = ZALRIRA.SharedLib.Enums.ApplicationName;
 
 namespace ZALRIRA.StandardSkin.Components.CustomerSupportComponents;
 

@@ -5,7 +5,6 @@ using ZALRIRA.SharedLib.Enums;
 using ZALRIRA.SharedLib.Interfaces.Services;
 using ZALRIRA.SharedLib.Interfaces.State;
 using ZALRIRA.SharedLib.Models.DeviceModels;
-using ZALRIRA.SharedLib.Models.RestApiModels;
 using ZALRIRA.SharedLocalizer;
 using ZALRIRA.StandardComponents.CarouselComponents;
 using ZALRIRA.StandardComponents.NetworkComponents;

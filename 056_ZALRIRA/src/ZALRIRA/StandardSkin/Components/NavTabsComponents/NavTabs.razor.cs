@@ -3,7 +3,6 @@ using CascadingRendering;
 using ZALRIRA.SharedLib.Helpers;
 using ZALRIRA.SharedLib.Interfaces.Services;
 using ZALRIRA.SharedLib.Interfaces.State;
-using ZALRIRA.SharedLib.Logging.Enums;
 using ZALRIRA.SharedLocalizer;
 using ZALRIRA.StandardComponents.IconComponents;
 using Localization;
@@ -43,6 +42,13 @@ public class NavTabs : ComponentBase, IDisposable
     [Parameter] public string HelpUrl { get; set; } = "billforward.net/zalrira/knowledge-base";
     [Parameter] public EventCallback<DiagnosticsTab> OnActiveTabChanged { get; set; }
     [Parameter] public string? AdditionalCssClasses { get; set; }
+    /// <summary>
+    /// Set by the Main page when unimplemented elements are shown; the tabs hide themselves through IsHidden.
+    /// </summary>
+    [Parameter] public bool ShowAllComponents { get; set; }
+    // The same parameters under the names the related products page passes them with.
+    [Parameter] public bool ShowUnimplementedElements { get => ShowAllComponents; set => ShowAllComponents = value; }
+    [Parameter] public EventCallback<DiagnosticsTab> OnTabChanged { get => OnActiveTabChanged; set => OnActiveTabChanged = value; }
     [Inject] private UrlHelper UrlHelper { get; set; } = default!;
 
     /// <summary>

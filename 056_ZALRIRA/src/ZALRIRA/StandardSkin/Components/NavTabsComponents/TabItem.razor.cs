@@ -1,7 +1,6 @@
 using System.ComponentModel;
 using ZALRIRA.SharedLib.Interfaces.Services;
 using ZALRIRA.SharedLib.Interfaces.State;
-using ZALRIRA.SharedLib.Logging.Enums;
 using ZALRIRA.SharedLocalizer;
 using Localization;
 using Microsoft.AspNetCore.Components;
@@ -39,6 +38,34 @@ public class TabItem : ComponentBase, IDisposable
     [Parameter] public string? AddCssClass { get; set; }
     [Parameter] public bool Hide { get; set; }
     [Parameter] public EventCallback<bool> HideChanged { get; set; }
+
+    // The same parameters under the names the Main page passes them with.
+    [Parameter] public DiagnosticsTab TabLocation { get => ForTab; set => ForTab = value; }
+    [Parameter] public string? TabName { get => Title; set => Title = value; }
+    [Parameter] public bool IsHidden { get => Hide; set => Hide = value; }
+    [Parameter] public RenderFragment? TabNameContent { get => TitleContent; set => TitleContent = value; }
+    // ... and the names the related products page passes them with.
+    [Parameter] public DiagnosticsTab Id { get => ForTab; set => ForTab = value; }
+    [Parameter] public string? Caption { get => Title; set => Title = value; }
+    [Parameter] public RenderFragment? TabIcon { get => IconContent; set => IconContent = value; }
+    /// <summary>
+    /// An icon by name, shown in place of IconContent.
+    /// </summary>
+    [Parameter] public ZALRIRA.StandardComponents.IconComponents.IconName IconName
+    {
+        get => _iconName;
+        set
+        {
+            _iconName = value;
+            IconContent = icon =>
+            {
+                icon.OpenComponent<ZALRIRA.StandardComponents.IconComponents.Icon>(0);
+                icon.AddComponentParameter(1, nameof(ZALRIRA.StandardComponents.IconComponents.Icon.IconName), value);
+                icon.CloseComponent();
+            };
+        }
+    }
+    private ZALRIRA.StandardComponents.IconComponents.IconName _iconName;
 
     protected override void OnInitialized()
     {

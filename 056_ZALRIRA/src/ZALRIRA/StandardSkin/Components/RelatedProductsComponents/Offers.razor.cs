@@ -78,6 +78,12 @@ namespace ZALRIRA.StandardSkin.Components.RelatedProductsComponents
 
         [Parameter]
         public DiagnosticsTab Page { get; set; } = DiagnosticsTab.None;
+
+        /// <summary>
+        /// The same tab under the name the related products page passes it with.
+        /// </summary>
+        [Parameter]
+        public DiagnosticsTab Tab { get => Page; set => Page = value; }
         public void SetOffers()
         {
             // Reset first so the list is empty, never stale, when the service has no offers.

@@ -62,7 +62,7 @@ public class EditScanDateCard: ComponentBase, IDisposable
     {
         // Tracking only happens when a scan is selected; the drawer still opens below either way.
         if(SelectedScanItem is not null)  await EventTrackerService.TrackButtonClickAsync(ZALRIRA.SharedLib.Enums.ApplicationArea.EditScanDateCard, [  "EditScanDate at " + (SelectedScanItem?.Name ?? "") + StringTable.StringEntry49()], StringTable.StringEntry562());
-        await UiState.OpenSideDrawerAsync(Builder: builder =>
+        await UiState.OpenSideDrawerAsync(builder =>
         {
             // Sequence numbers restart per fragment; i++ gives 0 for the component and 1 for its
             // parameter.

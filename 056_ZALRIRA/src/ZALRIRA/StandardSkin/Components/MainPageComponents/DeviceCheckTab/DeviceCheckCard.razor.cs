@@ -1,4 +1,4 @@
-using ZALRIRA.Interfaces;
+using Interfaces;
 using ZALRIRA.SharedComponents.ApplicationSpecific.TestViewComponents.DeviceCheckComponents;
 using ZALRIRA.SharedLib.Enums;
 using ZALRIRA.SharedLib.Interfaces.Services;

@@ -15,7 +15,6 @@ using Microsoft.AspNetCore.Components.Web;
 using Microsoft.JSInterop;
 using ZALRIRA.SharedComponents.ApplicationSpecific.TestViewComponents.DeviceCheckComponents;
 using ZALRIRA.SharedLocalizer;
-using ZALRIRA.StandardComponents.ProgressComponents;
 using ToolFrameworkPackage;
 
 namespace ZALRIRA.StandardSkin.Components.MainPageComponents.DeviceCheckTab;
@@ -29,7 +28,7 @@ public class DeviceCheckTestSelectionCard : ComponentBase, IDisposable
     private IUiState UiState { get; set; } = null!;
 
     [Inject]
-    private Interfaces.ILocalizer ToolLocalizerService { get; set; } = null!;
+    private global::Interfaces.ILocalizer ToolLocalizerService { get; set; } = null!;
 
     [Inject]
     private ILocalizeContext LocalizeContext { get; set; } = null!;
@@ -121,7 +120,7 @@ public class DeviceCheckTestSelectionCard : ComponentBase, IDisposable
         {
             // Tracking is awaited after the run, so the click is logged only once
             // RunComponentTestsAsync returns, and not at all if it throws.
-            await TestState.RunComponentTestsAsync(JsRuntime, SummaryDisplayOptions.IsDeviceGroupSummary, useProgressBar: true);
+            await TestState.RunComponentTestsAsync(JsRuntime, SummaryDisplayOptions.IsDeviceGroupSummary, useRunningTestsModal: true);
 
             //Track event
             await EventTrackerService.TrackButtonClickAsync(ApplicationArea.Testing, [$"Ran Device Check Tests for group: {ActiveDeviceGroup?.ToolGroup.GroupEnum}"], ToolbarButton.StartTest);

@@ -8,7 +8,6 @@ using ZALRIRA.StandardComponents.ButtonComponents;
 using ZALRIRA.StandardComponents.CardComponents;
 using ZALRIRA.StandardComponents.IconComponents;
 using ZALRIRA.StandardComponents.LoaderComponents;
-using ZALRIRA.StandardComponents.TextComponents;
 using Localization;
 using Microsoft.AspNetCore.Components;
 using Microsoft.AspNetCore.Components.Rendering;

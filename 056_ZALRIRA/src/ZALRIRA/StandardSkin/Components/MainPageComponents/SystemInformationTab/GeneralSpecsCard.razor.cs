@@ -18,7 +18,6 @@ using ZALRIRA.StandardComponents.CardComponents;
 using ZALRIRA.StandardComponents.CarouselComponents;
 using ZALRIRA.StandardComponents.IconComponents;
 using static ZALRIRA.StandardComponents.CarouselComponents.Carousel;
-using ZALRIRA.SharedLib.Contexts;
 using StringTable = Localization.StringTable;
 
 namespace ZALRIRA.StandardSkin.Components.MainPageComponents.SystemInformationTab;
@@ -30,7 +29,7 @@ public class GeneralSpecsCard : ComponentBase, IDisposable
     [Inject] private ILocalizeContext LocalizeContext { get; set; } = null!;
     [Inject] private IPreferencesState PreferencesState { get; set; } = null!;
     [Inject] private IInteractionTrackerService EventTrackerService { get; set; } = null!;
-    [Inject] private Interfaces.IClipboard _clipboard { get; set; } = null!;
+    [Inject] private global::Interfaces.IClipboard _clipboard { get; set; } = null!;
     [Inject] private IHpPrivacySettings _hpPrivacySettings { get; set; } = null!;
 
     [Parameter] public ApplicationArea ParentArea { get; set; } = ApplicationArea.Computer;

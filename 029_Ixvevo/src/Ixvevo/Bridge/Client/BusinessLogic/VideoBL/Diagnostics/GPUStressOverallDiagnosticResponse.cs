@@ -56,7 +56,7 @@ public class GPUStressOverallDiagnosticResponse : ITaskResponse
         EndTime = stop;
 
         // A null list is treated as empty. An empty list sets no flag, so the status falls through
-        // to Info.
+        // to Canceled.
         taskResponses ??= new List<ITaskResponse>();
 
         // The Any() guard is needed because All() is true on an empty sequence. A single null
@@ -76,22 +76,23 @@ public class GPUStressOverallDiagnosticResponse : ITaskResponse
         StatusId status;
         if (isAllError)
         {
-            status = StatusId.Error;
+            status = StatusId.DiagFail;
         }
         else if (isAnyFail)
         {
-            status = StatusId.Info;
+            status = StatusId.Canceled;
         }
         else if (isAnyMissing)
         {
-            status = StatusId.CriticalError;
+            status = StatusId.NotExecuted;
         }
         else
         {
-            status = StatusId.Info;
+            status = StatusId.Canceled;
         }
 
         
+        // The statuses are the ones OverallVideoResultCodes lists for these codes.
         (int resultCode, string resultDescription) =
             OverallVideoResultCodes.Values[status];
 

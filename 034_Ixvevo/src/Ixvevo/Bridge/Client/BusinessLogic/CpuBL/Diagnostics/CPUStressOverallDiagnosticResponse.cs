@@ -56,7 +56,7 @@ namespace Ixvevo.Bridge.Client.BusinessLogic.CpuBL.Diagnostics
             else if (hasThermalResult)
                 overallResultType = StatusId.Failed;
             else if (hasTestResult)
-                overallResultType = StatusId.Warning;
+                overallResultType = StatusId.Aborted;
             else
                 overallResultType = StatusId.Failed;
 

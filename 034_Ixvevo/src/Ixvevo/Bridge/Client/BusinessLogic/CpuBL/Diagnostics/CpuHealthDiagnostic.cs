@@ -122,15 +122,15 @@ namespace Ixvevo.Bridge.Client.BusinessLogic.CpuBL.Diagnostics
         }
 
 
-		/// <summary>
-		/// For CPU, we've gone with individual "Tests" so that we can package individual info up
-		/// in the DataContract.
-		/// </summary>
 		public Task<BaseDiagnosticResult> RunDiagnosticAsync(IDeviceItem device, IProgress<int> progress, string instance)
 		{
 			return RunDiagnosticAsync(device);
 		}
 
+		/// <summary>
+		/// For CPU, we've gone with individual "Tests" so that we can package individual info up
+		/// in the DataContract.
+		/// </summary>
 		private void InitTaskList()
 		{
             //Initialize Task List with all the tests to be run

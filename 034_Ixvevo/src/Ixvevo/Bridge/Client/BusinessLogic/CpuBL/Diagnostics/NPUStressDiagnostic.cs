@@ -91,11 +91,11 @@ namespace Ixvevo.Bridge.Client.BusinessLogic.CpuBL.Diagnostics;
             /*** Final code to return ***/
             var code = qat ? StatusId.Pass
                 : qatFail ? StatusId.Fail
-                : qatPartial ? StatusId.Cancelled
+                : qatPartial ? StatusId.Aborted
                 : StatusId.Fail;
 
             (ResultCode, ResultDescription) = OverallResultCodes.Values[code];
-            // Order of precedence is Pass, then Fail, then partial mapped to Cancelled, then Fail
+            // Order of precedence is Pass, then Fail, then partial mapped to Aborted, then Fail
             // for anything else, including an empty or null list; the code must be a key in
             // OverallResultCodes.Values or the lookup throws.
             StatusId = code;

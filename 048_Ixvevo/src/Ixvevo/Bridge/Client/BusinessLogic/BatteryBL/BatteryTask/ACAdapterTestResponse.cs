@@ -30,8 +30,6 @@ namespace Ixvevo.Bridge.Client.BusinessLogic.BatteryBL.BatteryTask
             StatusId = status;
             ResultCode = resultCode;
             ResultDescription = resultDescription;
-            // Stored as object, so callers must cast back to BatteryAcAdapterResult to read the
-            // adapter fields.
             this.BatteryAcAdapterResult = batteryAcAdapterResult;
             TaskMetaData = metaData;
             Event = eventData;
@@ -71,7 +69,7 @@ namespace Ixvevo.Bridge.Client.BusinessLogic.BatteryBL.BatteryTask
         /// <summary>
         /// Readonly property to hold the Result of the AC Adapter Task execution.
         /// </summary>
-        public object BatteryAcAdapterResult
+        public DataTypes.BatteryAcAdapterResult BatteryAcAdapterResult
         { get; }
 
         /// <summary>

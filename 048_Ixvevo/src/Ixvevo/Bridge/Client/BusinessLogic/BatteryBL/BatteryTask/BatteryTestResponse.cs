@@ -32,7 +32,7 @@ namespace Ixvevo.Bridge.Client.BusinessLogic.BatteryBL.BatteryTask
             StatusId = status;
             ResultCode = resultCode;
             ResultDescription = resultDescription;
-            // The struct is boxed into an object property, so the response holds its own copy and
+            // The struct is copied into the property, so the response holds its own copy and
             // later changes to the caller's struct do not show here.
             this.TotalBatteryInfo = totalBatteryInfo;
             this.BatteryData = batteryData;
@@ -78,7 +78,7 @@ namespace Ixvevo.Bridge.Client.BusinessLogic.BatteryBL.BatteryTask
         /// Properties:TestDescription,Version,Category,Type of the Battery Diagnostic Task be executed.
         /// Result:CalculatedBatteryHealthPercentage,Current,DesignCapacity,FullChargeCapacity,CheckedFRC,Voltage,CycleCount,
         /// </summary>
-        public object TotalBatteryInfo
+        public TotalBatteryInfo TotalBatteryInfo
         { get; }
 
         /// <summary>

@@ -1,0 +1,88 @@
+using System;
+using System.Collections.Generic;
+using System.IO;
+using CDXCore;
+using CDXCore.BaseClasses;
+using CDXCore.Interfaces;
+using Ixvevo.Bridge.Client.BusinessLogic.StorageBL;
+using Ixvevo.Bridge.Client.BusinessLogic.StorageBL.Data;
+using Ixvevo.Bridge.Client.BusinessLogic.StorageBL.Diagnostics;
+using Xunit;
+
+namespace EngineBL.Tests
+{
+    public class StorageBLTests
+    {
+        private sealed class Disk : IDevice
+        {
+            public string DeviceID => @"\\.\PHYSICALDRIVE0";
+            public string Name => "Disk A";
+            public string DUID => "disk-1";
+            public string Manufacturer => string.Empty;
+            public string ClassName => string.Empty;
+            public string DeviceInstanceID => string.Empty;
+            public string DeviceName => string.Empty;
+            public uint DevInst => 0;
+            public IntPtr DevHandle => IntPtr.Zero;
+            public string Type => string.Empty;
+            public string Status => string.Empty;
+            public string ClassGUID => string.Empty;
+            public string Model => "Disk A";
+            public string Description => string.Empty;
+            public string Service => string.Empty;
+            public string[] HardwareIDs => new string[0];
+        }
+
+        private sealed class Meta : ITaskMetaData
+        {
+            public string TaskName => "SHS";
+            public string TaskDescription => string.Empty;
+            public Guid TaskGuid => Guid.Empty;
+            public Version TaskVersion => new Version(1, 0);
+        }
+
+        /// <summary>
+        /// An internal disk WMI lists as "Fixed hard disk media" takes its type from the storage
+        /// namespace's MSFT_PhysicalDisk.MediaType (3 HDD, 4 SSD).
+        /// </summary>
+        [Theory]
+        [InlineData(4, DriveTypes.DriveTypeSSD)]
+        [InlineData(3, DriveTypes.DriveTypeNonSSD)]
+        public void FixedDiskTakesItsTypeFromThePhysicalDiskMediaType(int mediaType, string expected)
+        {
+            string file = Path.Combine(Path.GetTempPath(), "enginebl-machine-" + Guid.NewGuid().ToString("N") + ".json");
+            File.WriteAllText(file, "{ \"root\\\\cimv2\": { \"CIM_StorageExtent\": { \"instances\": [ "
+                + "{ \"DeviceID\": \"disk-1\", \"Name\": \"\\\\\\\\.\\\\PHYSICALDRIVE0\", \"MediaType\": \"Fixed hard disk media\", \"Model\": \"Disk A\", \"SerialNumber\": \"S1\" } ] } },"
+                + " \"root\\\\Microsoft\\\\Windows\\\\Storage\": { \"MSFT_PhysicalDisk\": { \"types\": { \"MediaType\": \"UInt16\" }, \"instances\": [ "
+                + "{ \"FriendlyName\": \"Disk A\", \"SerialNumber\": \"S1\", \"MediaType\": " + mediaType + " } ] } } }");
+            Environment.SetEnvironmentVariable("WMI_MACHINE_DESCRIPTION", file);
+            try
+            {
+                StorageDeviceInfo info = InformationCollector.FindDriveType(new StorageDeviceInfo(new Disk()));
+
+                Assert.Equal(expected, info.DriveType);
+            }
+            finally
+            {
+                Environment.SetEnvironmentVariable("WMI_MACHINE_DESCRIPTION", null);
+                File.Delete(file);
+            }
+        }
+
+        /// <summary>
+        /// The SMART health summary gives each result group the overall code of its group.
+        /// </summary>
+        [Theory]
+        [InlineData(208000123, 208000000)]
+        [InlineData(708000003, 708000000)]
+        [InlineData(808000003, 808000000)]
+        public void HealthSummaryTakesTheCodeOfItsResultGroup(int taskCode, int expected)
+        {
+            var response = new TaskResponse(new Meta(), DateTime.UtcNow, DateTime.UtcNow, StatusId.Completed, taskCode, string.Empty);
+
+            var overall = new SHSOverAllDiagnosticResponse(DateTime.UtcNow, DateTime.UtcNow, new List<ITaskResponse> { response });
+
+            Assert.Equal(expected, overall.ResultCode);
+        }
+    }
+}

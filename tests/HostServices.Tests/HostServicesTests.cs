@@ -1,0 +1,70 @@
+using System;
+using System.Collections.Generic;
+using System.Security.Cryptography;
+using System.Text;
+using System.Linq;
+using System.Threading.Tasks;
+using Microsoft.Extensions.DependencyInjection;
+using ToolFrameworkPackage;
+using WelroLia;
+using Xunit;
+using ZALRIRA.SharedLib.General;
+using ZALRIRA.SharedLocalizer;
+using ZALRIRA.SharedLocalizer.Extensions;
+
+namespace HostServices.Tests;
+
+/// <summary>
+/// The host's services as 093 ServiceBuilder.Build composes them (the part that is not WPF):
+/// settings, event logger, the 004 StaticMethods registrations and the shared texts.
+/// </summary>
+public class HostServicesTests
+{
+    private static ServiceProvider BuildServices()
+    {
+        var services = new ServiceCollection();
+        AppSettings.BuildAppSettings(services, () => { });
+        services.AddSingleton<IEventLogger, EventLogger>();
+        services.AddSingleton<IServiceProvider>(s => s);
+        StaticMethods.BuildDiscoveryServices(services);
+        StaticMethods.BuildTestServices(services);
+        StaticMethods.BuildSurecheckServices(services);
+        services.AddSharedLocalizerContext();
+        // The Director takes the shared texts as Interfaces.ILocalizer, which nothing registers yet.
+        services.AddSingleton<Interfaces.ILocalizer>(s => s.GetRequiredService<SharedLocalizerContext>());
+        // The tool Ids come from an encoded table whose data is not here (ToolGuids cannot be
+        // built); each tool gets an Id made from its name instead.
+        services.AddSingleton<IToolGuids, NameGuids>();
+        return services.BuildServiceProvider();
+    }
+
+    private class NameGuids : IToolGuids
+    {
+        public Dictionary<string, Guid> Guids { get; } = new();
+
+        public Guid GetGuid(string name) => new(MD5.HashData(Encoding.UTF8.GetBytes(name)));
+    }
+
+    [Fact]
+    public void TheDirectorLocksTheRegisteredStressAndStorageTools()
+    {
+        using var services = BuildServices();
+
+        var director = services.GetRequiredService<IDirector>();
+
+        Assert.IsType<Director>(director);
+        Assert.Equal(LockNames.LockName_STRESS_AND_TEMPERATURE, director.ToolLockName(services.GetRequiredService<CDXFastCPUStressTest>()));
+        Assert.Equal(LockNames.LockName_STORAGE, director.ToolLockName(services.GetRequiredService<CDXStorageHealthMonitorTest>()));
+        Assert.Equal(LockNames.LockName_NONE, director.ToolLockName(services.GetRequiredService<CDXDiskReadVerifyTest>()));
+    }
+
+    [Fact]
+    public async Task SystemDiscoveryLoadsTheDirectorsToolsAtStart()
+    {
+        using var services = BuildServices();
+
+        var systemDiscovery = await services.GetRequiredService<BackgroundInit<ISystemDiscovery>>().Instance.WaitAsync(TimeSpan.FromSeconds(30));
+
+        Assert.IsType<SystemDiscovery>(systemDiscovery);
+    }
+}

@@ -1,0 +1,53 @@
+using System;
+using System.IO;
+using AudioTools;
+using NAudio.Wave;
+using WelroLia;
+using Xunit;
+
+namespace ToolsMedia.Tests;
+
+/// <summary>
+/// 083 AudioInputOutputTest: offered only where winmm lists wave-in and wave-out devices; each
+/// microphone's recording is judged by WaveEvaluation (low under 0.02, silent within one 16-bit
+/// step of zero).
+/// </summary>
+public class AudioInputOutputTests
+{
+    [Fact]
+    public void IsNotOfferedWithoutWaveDevices()
+    {
+        var tool = new AudioInputOutputTest(new TestGuids());
+
+        Assert.Equal(new Guid("1C0A7D50-5B29-4E6A-8DFC-4B3A2A190E01"), tool.Id);
+        Assert.False(tool.ExPreInstall());
+    }
+
+    [Theory]
+    [InlineData(0.5f, false, false)]
+    [InlineData(0.01f, true, false)]
+    [InlineData(0f, true, true)]
+    public void RecordingIsJudgedByItsLoudestSample(float amplitude, bool low, bool silent)
+    {
+        string file = Path.Combine(Path.GetTempPath(), "h8-wave-" + Guid.NewGuid().ToString("N") + ".wav");
+        try
+        {
+            using (var writer = new WaveFileWriter(file, new WaveFormat(44100, 16, 1)))
+            {
+                for (int i = 0; i < 4410; i++)
+                {
+                    writer.WriteSample(amplitude * (float)Math.Sin(2 * Math.PI * 1000 * i / 44100));
+                }
+            }
+
+            var evaluation = new WaveEvaluation(file);
+
+            Assert.Equal(low, evaluation.LowSound);
+            Assert.Equal(silent, evaluation.NoSound);
+        }
+        finally
+        {
+            File.Delete(file);
+        }
+    }
+}

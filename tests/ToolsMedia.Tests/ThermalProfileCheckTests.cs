@@ -1,0 +1,84 @@
+using System;
+using System.Collections.Generic;
+using System.Linq;
+using System.Runtime.InteropServices;
+using System.Threading.Tasks;
+using ToolFrameworkPackage;
+using WelroLia;
+using Xunit;
+
+namespace ToolsMedia.Tests;
+
+/// <summary>
+/// 073 ThermalProfileCheckOCC: the BIOS reports its thermal policy version, the page picks a mode,
+/// the tool sends that mode's BIOS command and reports the outcome; a mode the BIOS refuses fails.
+/// Not offered on ARM (this machine may be one), so the run goes through the tool's Ex* lifecycle.
+/// </summary>
+public class ThermalProfileCheckTests
+{
+    [Fact]
+    public async Task AppliesThePickedModeAndPasses()
+    {
+        var bios = new Bios(accept: true);
+        var tool = new ThermalProfileCheckOCC(new TestGuids(), bios);
+        var host = new ToolHost(tool);
+
+        var result = await host.RunAsync(async () =>
+        {
+            await host.WaitForDataAsync();
+            await tool.GuiEventReceived("{\"ThermalMode\":1}");
+            host.Cancel();
+        });
+
+        var arch = RuntimeInformation.OSArchitecture;
+        Assert.Equal(arch != Architecture.Arm64 && arch != Architecture.Arm, tool.ExPreInstall());
+        Assert.Equal(0, result.MetaData.ToolError);
+        Assert.False(result.MetaData.IsCancelled);
+        Assert.Contains(bios.Commands, c => c.Command == 131080 && c.Data.SequenceEqual(new[] { 0xFF, 0x20, 0x00, 0x00 }));
+    }
+
+    [Fact]
+    public async Task AModeTheBiosRefusesFails()
+    {
+        var tool = new ThermalProfileCheckOCC(new TestGuids(), new Bios(accept: false, policyVersion: 0));
+        var host = new ToolHost(tool);
+
+        var result = await host.RunAsync(async () =>
+        {
+            await host.WaitForDataAsync();
+            await tool.GuiEventReceived("{\"ThermalMode\":2}");
+            host.Cancel();
+        });
+
+        Assert.Equal(1, result.MetaData.ToolError);
+        Assert.NotEqual(State.Passed, result.ExecutionState);
+    }
+
+    /// <summary>
+    /// The BIOS WMI interface as the tool's IAlneTo reaches it: the policy query (no payload)
+    /// answers with the version in byte 3; mode commands succeed or are refused.
+    /// </summary>
+    private sealed class Bios(bool accept, int policyVersion = 1) : IAlneTo
+    {
+        public List<ICybeZoCommandSet> Commands { get; } = new();
+
+        public ICynotroBDataOut RunHpWmiCmd(ICybeZoCommandSet cmd)
+        {
+            Commands.Add(cmd);
+            return new Output(cmd.Size == 0 || accept, new byte[] { 0, 0, 0, (byte)policyVersion });
+        }
+    }
+
+    private sealed class Output(bool success, byte[] data) : ICynotroBDataOut
+    {
+        public string ReturnCodeCaption => success ? string.Empty : "refused";
+
+        public bool IsSuccess => success;
+
+        public byte[] Data => data;
+
+        public int? ReadInt(int offset, int length) => null;
+
+        public string ReadString(int offset, int length) => null;
+    }
+}
