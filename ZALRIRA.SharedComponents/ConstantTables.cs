@@ -1,30 +1,31 @@
 // Constant tables of the shared components: names of commands, pages, CSS classes, tracker ids and
 // keys. Their values are not in the repo, so each entry is empty (ids that are parsed as Guids are
-// the empty Guid). Members are the ones the components read.
+// the empty Guid). Members are the ones the components read. The test-controller command names of
+// the Help dialog are their own names (they are its dictionary keys and its shown texts).
 namespace ZALRIRA.SharedComponents
 {
     internal static class TestControllerCommands
     {
-        public static readonly string BlueScreen = string.Empty;
-        public static readonly string ComponentBsod = string.Empty;
-        public static readonly string ComponentError = string.Empty;
-        public static readonly string ComponentTest = string.Empty;
-        public static readonly string DialogBsod = string.Empty;
-        public static readonly string DialogError = string.Empty;
-        public static readonly string ModuleBsod = string.Empty;
-        public static readonly string ModuleError = string.Empty;
-        public static readonly string StepErrors = string.Empty;
-        public static readonly string StressBsod = string.Empty;
-        public static readonly string StressError = string.Empty;
-        public static readonly string TestBarcode = string.Empty;
-        public static readonly string TestInput = string.Empty;
-        public static readonly string TestLog = string.Empty;
-        public static readonly string TestMessage = string.Empty;
-        public static readonly string TestModule = string.Empty;
-        public static readonly string TestRun = string.Empty;
-        public static readonly string TestStep = string.Empty;
-        public static readonly string TestStress = string.Empty;
-        public static readonly string TestTooltip = string.Empty;
+        public static readonly string BlueScreen = "BlueScreen";
+        public static readonly string ComponentBsod = "ComponentBsod";
+        public static readonly string ComponentError = "ComponentError";
+        public static readonly string ComponentTest = "ComponentTest";
+        public static readonly string DialogBsod = "DialogBsod";
+        public static readonly string DialogError = "DialogError";
+        public static readonly string ModuleBsod = "ModuleBsod";
+        public static readonly string ModuleError = "ModuleError";
+        public static readonly string StepErrors = "StepErrors";
+        public static readonly string StressBsod = "StressBsod";
+        public static readonly string StressError = "StressError";
+        public static readonly string TestBarcode = "TestBarcode";
+        public static readonly string TestInput = "TestInput";
+        public static readonly string TestLog = "TestLog";
+        public static readonly string TestMessage = "TestMessage";
+        public static readonly string TestModule = "TestModule";
+        public static readonly string TestRun = "TestRun";
+        public static readonly string TestStep = "TestStep";
+        public static readonly string TestStress = "TestStress";
+        public static readonly string TestTooltip = "TestTooltip";
     }
     internal static class PublicConstants
     {
@@ -36,16 +37,16 @@ namespace ZALRIRA.SharedComponents
     }
     internal static class Constance
     {
-        public static readonly string DoubleDash = string.Empty;
-        public static readonly string DoubleHyphen = string.Empty;
+        public static readonly string DoubleDash = "\u2014";
+        public static readonly string DoubleHyphen = "--";
         internal static class GeneralOptions
         {
-            public static readonly string AddProduct = string.Empty;
-            public static readonly string AddProductCommand = string.Empty;
-            public static readonly string DialogHelp = string.Empty;
-            public static readonly string General = string.Empty;
-            public static readonly string Help = string.Empty;
-            public static readonly string TestCommand = string.Empty;
+            public static readonly string AddProduct = "AddProduct";
+            public static readonly string AddProductCommand = "--AddProduct";
+            public static readonly string DialogHelp = "DialogHelp";
+            public static readonly string General = "General";
+            public static readonly string Help = "--Help";
+            public static readonly string TestCommand = "TestCommand";
         }
     }
     internal static class UbiConstants
@@ -121,7 +122,7 @@ namespace ZALRIRA.SharedComponents
     internal static class ToolFrameworkCli
     {
         public static readonly string ROption = string.Empty;
-        public static readonly string SingleHyphen = string.Empty;
+        public static readonly string SingleHyphen = "-";
     }
     internal static class SharedTrackerIds
     {

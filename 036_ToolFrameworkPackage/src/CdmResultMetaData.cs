@@ -50,9 +50,8 @@ namespace ToolFrameworkPackage
             int parsedErrorCode = 0;
             try
             {
-                // Token after the first space; "990302 - x" splits to "-" and the parse throws,
-                // leaving 0, while "Error Code:'5'" yields "Code:'5'" and also fails.
-                parsedErrorCode = System.Convert.ToInt32(errorCode.Value.ToString().Split(' ')[1]);
+                // The first number in the matched text: "990302 - x" gives 990302, "Error Code:'5'" gives 5.
+                parsedErrorCode = System.Convert.ToInt32(Regex.Match(errorCode.Value, @"\d+").Value);
             }
             catch { }
             return parsedErrorCode;

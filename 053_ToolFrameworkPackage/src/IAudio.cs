@@ -29,7 +29,14 @@ namespace ToolFrameworkPackage
         /// <summary>Line level audio end point.</summary>
         LineLevel,
         /// <summary>Other or unknown audio end point.</summary>
-        Other
+        Other,
+        eInternalSpeaker,
+        eHeadphone,
+        eHeadphones,
+        eDigitalAudioDisplayDevice,
+        eRemoteNetworkDevice,
+        eLineConnector,
+        Unknown,
     }
 
     /// <summary>

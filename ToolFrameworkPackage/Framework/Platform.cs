@@ -15,9 +15,11 @@ using Microsoft.Win32;
 
 namespace ToolFrameworkPackage
 {
-    public class Platform : IPlatform
+    public class Platform : IPlatform, IHardwareManager<AudioEventArgs>
     {
         private readonly ITrace trace;
+
+        private AudioWrapper audio;
 
         public Platform(ITrace trace)
         {
@@ -154,6 +156,23 @@ namespace ToolFrameworkPackage
                 UseShellExecute = false,
                 CreateNoWindow = true,
             });
+        }
+
+        /// <summary>
+        /// The audio playback device the audio tests take (036 EventTest.AddHardware, 055
+        /// AudioToneTest); null when the machine's audio endpoints can't be opened.
+        /// </summary>
+        public IHardware<AudioEventArgs> GetDefault()
+        {
+            try
+            {
+                return audio ??= new AudioWrapper();
+            }
+            catch (Exception e)
+            {
+                trace?.Error(e.Message, e.StackTrace);
+                return null;
+            }
         }
     }
 }

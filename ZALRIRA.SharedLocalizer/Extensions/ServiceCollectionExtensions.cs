@@ -11,6 +11,7 @@ namespace ZALRIRA.SharedLocalizer.Extensions
         public static IServiceCollection AddSharedLocalizerContext(this IServiceCollection services)
         {
             services.AddSingleton<SharedLocalizerContext>();
+            services.AddSingleton<global::Interfaces.ILocalizer>(provider => provider.GetRequiredService<SharedLocalizerContext>());
             services.AddSingleton(provider => provider.GetRequiredService<SharedLocalizerContext>().Localized);
             services.AddSingleton(SharedLocalizerContext.SupportedLanguages);
             return services;

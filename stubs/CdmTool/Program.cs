@@ -60,5 +60,5 @@ if (!string.IsNullOrEmpty(error))
     Console.WriteLine($"Error Code:'{error}'");
 }
 
-Console.WriteLine($"990000 - Execution complete: {subtest}");
+Console.WriteLine($"000000 - Execution complete: {subtest}");
 return string.IsNullOrEmpty(error) ? 0 : 1;

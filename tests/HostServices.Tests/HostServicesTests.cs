@@ -6,6 +6,7 @@ using System.Linq;
 using System.Threading.Tasks;
 using Microsoft.Extensions.DependencyInjection;
 using ToolFrameworkPackage;
+using HPCDXSupportWrapper;
 using WelroLia;
 using Xunit;
 using ZALRIRA.SharedLib.General;
@@ -29,9 +30,8 @@ public class HostServicesTests
         StaticMethods.BuildDiscoveryServices(services);
         StaticMethods.BuildTestServices(services);
         StaticMethods.BuildSurecheckServices(services);
+        StaticMethods.BuildViewModelServices(services);
         services.AddSharedLocalizerContext();
-        // The Director takes the shared texts as Interfaces.ILocalizer, which nothing registers yet.
-        services.AddSingleton<Interfaces.ILocalizer>(s => s.GetRequiredService<SharedLocalizerContext>());
         // The tool Ids come from an encoded table whose data is not here (ToolGuids cannot be
         // built); each tool gets an Id made from its name instead.
         services.AddSingleton<IToolGuids, NameGuids>();
@@ -43,6 +43,23 @@ public class HostServicesTests
         public Dictionary<string, Guid> Guids { get; } = new();
 
         public Guid GetGuid(string name) => new(MD5.HashData(Encoding.UTF8.GetBytes(name)));
+    }
+
+    [Fact]
+    public void TheToolFactoryRebuildsTheWiredGroupsTools()
+    {
+        using var services = BuildServices();
+
+        Assert.NotNull(services.GetRequiredService<IToolFramework>());
+        var factory = services.GetRequiredService<IToolFactory>();
+        ITool[] wired =
+        {
+            services.GetRequiredService<NetworkingDriverUpdate>(),
+            services.GetRequiredService<CDXWiredPingTest>(),
+            services.GetRequiredService<CDXWiredROMTest>()
+        };
+
+        Assert.All(wired, tool => Assert.IsType(tool.GetType(), factory.Create(tool)));
     }
 
     [Fact]
@@ -66,5 +83,16 @@ public class HostServicesTests
         var systemDiscovery = await services.GetRequiredService<BackgroundInit<ISystemDiscovery>>().Instance.WaitAsync(TimeSpan.FromSeconds(30));
 
         Assert.IsType<SystemDiscovery>(systemDiscovery);
+    }
+
+    [Fact]
+    public async Task TheStartsCDXSupportCheckRunsThroughTheToolFramework()
+    {
+        using var services = BuildServices();
+
+        var result = await services.GetRequiredService<Task<HPCDXSupportTaskResult>>().WaitAsync(TimeSpan.FromSeconds(30));
+
+        Assert.NotNull(result);
+        Assert.False(result.IsCDXSupported);
     }
 }

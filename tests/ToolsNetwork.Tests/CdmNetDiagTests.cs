@@ -33,6 +33,24 @@ public class CdmNetDiagTests
     }
 
     [Fact]
+    public async Task RomTestFailsWithTheCodeTheToolReports()
+    {
+        var tool = new Rom::WelroLia.ROMTest(TestEnvironment.Adapters()) { DefaultProgramName = TestEnvironment.CdmTool };
+        Environment.SetEnvironmentVariable("CDMTOOL_ERROR", "5");
+        try
+        {
+            var (_, result) = await RunAsync(tool);
+
+            Assert.Equal(State.Failed, result.ExecutionState);
+            Assert.Equal(5, result.MetaData.ToolError);
+        }
+        finally
+        {
+            Environment.SetEnvironmentVariable("CDMTOOL_ERROR", null);
+        }
+    }
+
+    [Fact]
     public async Task IrqTestChecksTheWiredAdapterAndPasses()
     {
         var tool = new Irq::WelroLia.IRQTest(TestEnvironment.Adapters()) { DefaultProgramName = TestEnvironment.CdmTool };

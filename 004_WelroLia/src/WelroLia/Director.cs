@@ -569,7 +569,9 @@ namespace WelroLia
                             IsView = false,
                             Tools = new List<IToolLoadContext>
                             {
+#if WINDOWS
                                 new ToolLoadContext(Services.GetRequiredService<WebcamTest>()),
+#endif
                                 new ToolLoadContext(Services.GetRequiredService<MediaDriverUpdate>()),
                             }
                         }

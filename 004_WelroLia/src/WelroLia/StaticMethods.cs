@@ -259,7 +259,9 @@ namespace WelroLia
             services.AddWrapper<AudioInputOutputTest>();
             services.AddWrapper<AudioDriverUpdate>();
             services.AddWrapper<AllDriverUpdate>();
+#if WINDOWS
             services.AddWrapper<WebcamTest>();
+#endif
             services.AddWrapper<WebcamDriverUpdate>();
             services.AddWrapper<MediaDriverUpdate>();
             services.AddWrapper<DisplayTest>();

@@ -127,7 +127,7 @@ public partial class Help : ComponentBase
             ThemeClass = ToolFrameworkCssClasses.LightPopup;
         }
 
-        var commands = Settings.GetCommands();
+        List<(string category, string Name, string Command)> commands = Settings.GetCommands();
 
         if (ProductFamily.ComputerType != HPComputerType.Windows)
         {

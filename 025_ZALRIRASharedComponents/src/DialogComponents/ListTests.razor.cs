@@ -15,6 +15,7 @@ public partial class ListTests : ComponentBase
 {
 	[Inject] private IJSRuntime JSRuntime { get; set; }
 	[Inject] private IEventLogger EventLogger { get; set; }
+	[Inject] private AppSettings Settings { get; set; }
 
 	private List<ToolInfo> tests = new();
 
@@ -32,7 +33,7 @@ public partial class ListTests : ComponentBase
 		this.StateHasChanged();
 		var msg = JsonConvert.SerializeObject(this.tests);
 		// The whole list is serialized to JSON and logged under event id 153.
-		this.EventLogger.InformationAsync("Tests List:{@msg}", (EventLoggerInstanceId)153, msg).GetAwaiter().GetResult();
+		this.EventLogger.InformationAsync("Tests List:{@msg}", (EventLoggerInstanceId)153, new object[] { msg }).GetAwaiter().GetResult();
 	}
 
 	protected override Task OnAfterRenderAsync(bool firstRender)

@@ -93,6 +93,13 @@ public class ExpandableCard : ComponentBase
     [Parameter(CaptureUnmatchedValues = true)]
     public Dictionary<string, object> AdditionalWrapperAttributes { get; set; } = null!;
 
+    // Names the system-profile tabs (025 SoftwareTab, HardwareTab) pass for the same parameters.
+    [Parameter] public bool IsExpanded { get => Expanded; set => Expanded = value; }
+    [Parameter] public EventCallback<bool> IsExpandedChanged { get => ExpandedChanged; set => ExpandedChanged = value; }
+    [Parameter] public string Class { get => AdditionalCardCssClass; set => AdditionalCardCssClass = value; }
+    /// <summary>Accepted; this version of the card has no highlighted look.</summary>
+    [Parameter] public bool IsHighlighted { get; set; }
+
     /// <summary>
     /// When toggling is prevented, -1 removes the expander from tab order regardless of TabIndex.
     /// </summary>

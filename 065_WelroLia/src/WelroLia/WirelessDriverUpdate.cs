@@ -6,7 +6,6 @@ using Diagnostics;
 using ToolFrameworkPackage;
 using static ToolFrameworkPackage.NativeWifi.WlanClient;
 using Windows.Devices.Geolocation;
-using WindowsApp = global::Windows.ApplicationModel;
 
 namespace WelroLia
 {

@@ -1,6 +1,7 @@
 using AudioDeviceNotifications;
 using AudioDevices;
 using WelroLia.Audio.Interop;
+using NAudio.Wave;
 using System;
 using System.Collections.Generic;
 using System.IO;

@@ -18,6 +18,7 @@ using WelroLia;
 using Microsoft.Extensions.DependencyInjection;
 using SureCheck;
 using SureCheck.Dialogs;
+using HPCDXSupportWrapper;
 using Interfaces;
 using SureCheck.Security;
 using SureCheck.Services;

@@ -2145,7 +2145,7 @@ namespace ZALRIRA.SharedComponents.ApplicationSpecific.SideDrawerContentComponen
                     // numbers 17 to 20 and the body starts at 22. Sequence numbers must stay fixed
                     // per call site so Blazor can diff renders.
                     builder.AddAttribute(16, "HeaderContent", (RenderFragment)(header => BuildSectionHeader(header, sectionKey, sectionChanged)));
-                    builder.AddAttribute(21, "ChildContent", (RenderFragment)(body => BuildSectionBody(body, sectionKey, sectionChanged, rows)));
+                    builder.AddAttribute(21, "BodyContent", (RenderFragment)(body => BuildSectionBody(body, sectionKey, sectionChanged, rows)));
                     builder.CloseComponent();
                     builder.CloseElement();
                 }

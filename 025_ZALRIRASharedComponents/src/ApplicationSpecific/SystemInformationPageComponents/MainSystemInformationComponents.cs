@@ -1,3 +1,4 @@
+extern alias zsys;
 using System;
 using System.Collections.Generic;
 using System.ComponentModel;
@@ -10,7 +11,7 @@ using System.Threading.Tasks;
 using ZALRIRA.SharedComponents.ApplicationSpecific.SideDrawerContentComponents;
 using ZALRIRA.SharedLocalizer;
 using Microsoft.AspNetCore.Components;
-using SystemProfileService = ZALRIRA.System.Services.SystemProfileService;
+using SystemProfileService = zsys::ZALRIRA.System.Services.SystemProfileService;
 
 namespace ZALRIRA.SharedComponents.ApplicationSpecific.SystemInformationPageComponents;
 
@@ -178,17 +179,17 @@ public partial class MainSystemInformationComponents : ComponentBase, IDisposabl
         UiState.PropertyChanged += HandleUiStateChanged;
         LocalizeContext.LanguageChanged += HandleUiStateChanged;
         if (!ShowSystemProfileButton) return;
-        ZALRIRA.System.Services.SystemProfileService.ServiceReady += OnSystemProfileReady;
-        ZALRIRA.System.Services.SystemProfileService.ServiceFailed += OnSystemProfileFailed;
-        ZALRIRA.System.Services.SystemProfileService.StartInBackground();
+        SystemProfileService.ServiceReady += OnSystemProfileReady;
+        SystemProfileService.ServiceFailed += OnSystemProfileFailed;
+        SystemProfileService.StartInBackground();
         // Reads the service's current state because a failure event may have fired before this
         // subscription.
-        s_hasFailed = ZALRIRA.System.Services.SystemProfileService.HasFailed;
+        s_hasFailed = SystemProfileService.HasFailed;
         _prevShowSideDrawer = UiState.ShowSideDrawer;
         // If the service became ready before this instance subscribed, ServiceReady will not fire
         // again, so change detection is started here instead. The latch keeps OnSystemProfileReady
         // from repeating it.
-        if (ZALRIRA.System.Services.SystemProfileService.IsReady && !s_baselineGenerated)
+        if (SystemProfileService.IsReady && !s_baselineGenerated)
         {
             s_baselineGenerated = true;
             _ = ComputeChangesAsync();
@@ -234,7 +235,7 @@ public partial class MainSystemInformationComponents : ComponentBase, IDisposabl
         s_changesDetected = changes;
         // A ready service with no baseline file means seeding failed, for example because
         // ConfigDir held no scan, so this is shown as a failure.
-        s_hasFailed = ZALRIRA.System.Services.SystemProfileService.IsReady && !File.Exists(BaselinePath);
+        s_hasFailed = SystemProfileService.IsReady && !File.Exists(BaselinePath);
         try { await InvokeAsync(StateHasChanged); }
         catch (ObjectDisposedException) { }
     }
@@ -245,7 +246,7 @@ public partial class MainSystemInformationComponents : ComponentBase, IDisposabl
     /// </summary>
     private async Task RefreshChangesAsync()
     {
-        if (!ZALRIRA.System.Services.SystemProfileService.IsReady) return;
+        if (!SystemProfileService.IsReady) return;
         bool changes = await ComputeChangesDetectedAsync();
         s_changesDetected = changes;
         try { await InvokeAsync(StateHasChanged); }
@@ -633,8 +634,8 @@ public partial class MainSystemInformationComponents : ComponentBase, IDisposabl
     {
         UiState.PropertyChanged -= HandleUiStateChanged;
         LocalizeContext.LanguageChanged -= HandleUiStateChanged;
-        ZALRIRA.System.Services.SystemProfileService.ServiceReady -= OnSystemProfileReady;
-        ZALRIRA.System.Services.SystemProfileService.ServiceFailed -= OnSystemProfileFailed;
+        SystemProfileService.ServiceReady -= OnSystemProfileReady;
+        SystemProfileService.ServiceFailed -= OnSystemProfileFailed;
     }
 
     private enum CardEnum

@@ -1,3 +1,4 @@
+extern alias zsys;
 using System;
 using System.ComponentModel;
 using System.Drawing;
@@ -12,7 +13,7 @@ using ZALRIRA.StandardComponents.IconComponents;
 using Microsoft.AspNetCore.Components;
 using Microsoft.AspNetCore.Components.Rendering;
 using Microsoft.AspNetCore.Components.Web;
-using SystemProfileService = ZALRIRA.System.Services.SystemProfileService;
+using SystemProfileService = zsys::ZALRIRA.System.Services.SystemProfileService;
 
 namespace ZALRIRA.SharedComponents.ApplicationSpecific.SystemInformationPageComponents;
 
@@ -101,7 +102,7 @@ public partial class MainSystemInformationComponents
         s_hasFailed = false;
         s_baselineGenerated = false;
         s_changesDetected = null;
-        ZALRIRA.System.Services.SystemProfileService.Invalidate();
+        SystemProfileService.Invalidate();
         await InvokeAsync(StateHasChanged);
     }
 
