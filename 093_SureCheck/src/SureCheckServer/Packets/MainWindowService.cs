@@ -3,7 +3,6 @@ using System.Threading.Tasks;
 using System.Windows.Threading;
 using Interfaces;
 using SureCheck.WcfService;
-using SureCheckComApi;
 using Application = System.Windows.Application;
 
 namespace SureCheckServer.Packets
