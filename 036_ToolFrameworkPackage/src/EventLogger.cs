@@ -51,21 +51,6 @@ namespace ToolFrameworkPackage
 			ErrorAsync(source, instanceId, data).Wait();
 		}
 
-		public void Information(string source, int instanceId, params object[] data)
-		{
-			Information(source, (EventLoggerInstanceId)instanceId, data);
-		}
-
-		public void Warning(string source, int instanceId, params object[] data)
-		{
-			Warning(source, (EventLoggerInstanceId)instanceId, data);
-		}
-
-		public void Error(string source, int instanceId, params object[] data)
-		{
-			Error(source, (EventLoggerInstanceId)instanceId, data);
-		}
-
 		public void Information(string source, long instanceId, params object[] data)
 		{
 			Information(source, (EventLoggerInstanceId)instanceId, data);
