@@ -4,6 +4,7 @@
 using System;
 using System.Collections.Generic;
 using System.Linq;
+using System.Net.NetworkInformation;
 using Newtonsoft.Json;
 using Newtonsoft.Json.Linq;
 
@@ -112,23 +113,28 @@ namespace IxtaRixService
     }
 
     /// <summary>
-    /// Network diagnostics: one incident with one root cause (id 0) and one repair (id 0); a repair
-    /// is applied when the user answers Yes.
+    /// Network diagnostics from this machine's network state: an interface that is up, not
+    /// loopback, with a unicast address (not IPv6 link-local) means no root cause; without one
+    /// the incident has one root cause, NoNetworkConnection (id 0), with one repair (id 0); a
+    /// repair is applied when the user answers Yes.
     /// </summary>
     public sealed class NetworkDiagnosticsService : IServiceHandler
     {
         public ServiceAnswer Handle(uint command, string data, Action<int, string> progress)
         {
             JObject request = JObject.Parse(string.IsNullOrEmpty(data) || data.TrimStart()[0] != '{' ? "{}" : data);
+            int rootCauseCount = HasNetworkConnection() ? 0 : 1;
+            int rootCauseId = (int?)request["rootCauseId"] ?? -1;
+            bool knownRootCause = rootCauseId >= 0 && rootCauseId < rootCauseCount;
             switch (command)
             {
                 case 2:
                     progress(50, "diagnosing");
-                    return new ServiceAnswer(0, new JObject { ["rootCauseCount"] = 1 }.ToString(Formatting.None));
+                    return new ServiceAnswer(0, new JObject { ["rootCauseCount"] = rootCauseCount }.ToString(Formatting.None));
                 case 4:
-                    return Indexed(request, "rootCauseId", () => new JObject { ["pwszClassName"] = "NoNetworkConnection", ["repairCount"] = 1 });
+                    return Indexed(knownRootCause, request, "rootCauseId", () => new JObject { ["pwszClassName"] = "NoNetworkConnection", ["repairCount"] = 1 });
                 case 8:
-                    return Indexed(request, "repairId", () => new JObject
+                    return Indexed(knownRootCause, request, "repairId", () => new JObject
                     {
                         ["repair"] = new JObject
                         {
@@ -156,6 +162,10 @@ namespace IxtaRixService
                         ["repairRank"] = 1
                     });
                 case 16:
+                    if (!knownRootCause)
+                    {
+                        return new ServiceAnswer(0x0826, "{}");
+                    }
                     // userInput 1 (Yes) applies the repair, 2 (No) leaves it.
                     bool approved = (string)request["userInput"] == "1" || string.Equals((string)request["userInput"], "Yes", StringComparison.OrdinalIgnoreCase);
                     return new ServiceAnswer(0, new JObject { ["result"] = approved }.ToString(Formatting.None));
@@ -166,10 +176,18 @@ namespace IxtaRixService
             }
         }
 
-        private static ServiceAnswer Indexed(JObject request, string key, Func<JObject> answer)
+        private static ServiceAnswer Indexed(bool knownRootCause, JObject request, string key, Func<JObject> answer)
         {
             int index = (int?)request[key] ?? -1;
-            return index == 0 ? new ServiceAnswer(0, answer().ToString(Formatting.None)) : new ServiceAnswer(0x0826, "{}");
+            return knownRootCause && index == 0 ? new ServiceAnswer(0, answer().ToString(Formatting.None)) : new ServiceAnswer(0x0826, "{}");
+        }
+
+        private static bool HasNetworkConnection()
+        {
+            return NetworkInterface.GetAllNetworkInterfaces().Any(nic =>
+                nic.OperationalStatus == OperationalStatus.Up
+                && nic.NetworkInterfaceType != NetworkInterfaceType.Loopback
+                && nic.GetIPProperties().UnicastAddresses.Any(a => !a.Address.IsIPv6LinkLocal));
         }
     }
 

@@ -1,3 +1,5 @@
+using System.Linq;
+using System.Net.NetworkInformation;
 using System.Threading.Tasks;
 using Ixvevo.Bridge.Client.Error;
 using Ixvevo.Bridge.Client.SDKs.CpuSDK;
@@ -15,8 +17,14 @@ namespace Engine.Tests
         }
 
         [Fact]
-        public async Task NetworkHelper_DiagnosesAndRepairsAnIncident()
+        public async Task NetworkHelper_DiagnosesAnIncidentFromThisMachinesNetwork()
         {
+            // What this machine itself says: an interface up, not loopback, with a routable address.
+            bool connected = NetworkInterface.GetAllNetworkInterfaces().Any(nic =>
+                nic.OperationalStatus == OperationalStatus.Up
+                && nic.NetworkInterfaceType != NetworkInterfaceType.Loopback
+                && nic.GetIPProperties().UnicastAddresses.Any(a => !a.Address.IsIPv6LinkLocal));
+
             DiagnoseIncidentResponse diagnosis = await NetworkHelper.DiagnoseIncidentAsync(new DiagnoseIncidentRequest
             {
                 incidentType = (int)IncidentType.InternetDiagnostic,
@@ -25,14 +33,22 @@ namespace Engine.Tests
             });
             Assert.Equal(0, diagnosis.CommandResponse.ResultCode);
             Assert.Equal(ApiInterfaceStrings.Success, diagnosis.CommandResponse.ResultMessage);
-            Assert.Equal(1, diagnosis.RootCauseCount);
+            Assert.Equal(connected ? 0 : 1, diagnosis.RootCauseCount);
 
             RootCauseInfoGetResponse rootCause = await NetworkHelper.GetRootCauseInfoAsync(new RootCauseInfoGetRequest { rootCauseId = 0 });
-            Assert.Equal("NoNetworkConnection", rootCause.ClassName);
-            Assert.Equal(1, rootCause.RepairCount);
-
             RepairIncidentResponse repair = await NetworkHelper.RepairIncidentAsync(new RepairIncidentRequest { rootCauseId = 0, repairId = 0, userInput = UserInputResponse.Yes });
-            Assert.True(repair.Repaired);
+            if (connected)
+            {
+                Assert.NotEqual(0, rootCause.CommandResponse.ResultCode);
+                Assert.Null(rootCause.ClassName);
+                Assert.False(repair.Repaired);
+            }
+            else
+            {
+                Assert.Equal("NoNetworkConnection", rootCause.ClassName);
+                Assert.Equal(1, rootCause.RepairCount);
+                Assert.True(repair.Repaired);
+            }
 
             CloseAndCleanupIncidentResponse closed = await NetworkHelper.CloseAndCleanupIncidentAsync();
             Assert.True(closed.CleanedAndClosed);

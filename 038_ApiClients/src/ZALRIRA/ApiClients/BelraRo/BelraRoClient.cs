@@ -163,6 +163,7 @@ public class BelraRoClient
 					switch (this._belraRoSettings.CurrentSignInSettings!.SignInType)
 					{
 						case SignInType.OCPortalRightClick:
+						case SignInType.MicrosoftAuthenticationClient:
 							// The code is exchanged only when the returned state equals the one
 							// sent in the auth URL and a code is present. Otherwise the request is
 							// ignored without an error.
@@ -515,7 +516,7 @@ public class BelraRoClient
 
 		// Only these sign-in types append the PKCE challenge. Other types leave _codeVerifier as
 		// it was.
-		if (this._belraRoSettings.CurrentSignInSettings!.SignInType == SignInType.OCPortalRightClick || this._belraRoSettings.CurrentSignInSettings!.SignInType == SignInType.PKCEFlow)
+		if (this._belraRoSettings.CurrentSignInSettings!.SignInType == SignInType.OCPortalRightClick || this._belraRoSettings.CurrentSignInSettings!.SignInType == SignInType.PKCEFlow || this._belraRoSettings.CurrentSignInSettings!.SignInType == SignInType.MicrosoftAuthenticationClient)
 		{
 			// A new verifier is made on every call and replaces the last one. The token exchange
 			// sends whichever verifier is current, so building a second auth URL before the
@@ -534,6 +535,7 @@ public class BelraRoClient
 			case SignInType.OCPortalRightClick:
 			case SignInType.ApiKey:
 			case SignInType.PKCEFlow:
+			case SignInType.MicrosoftAuthenticationClient:
 				return _authCodeResponseType;
 			case SignInType.ImplicitFlow:
 				return _implicitResponseType;
@@ -572,7 +574,7 @@ public class BelraRoClient
 	{
 		return this._belraRoSettings.CurrentSignInSettings!.SignInType switch
 		{
-			SignInType.OCPortalRightClick or SignInType.ApiKey or SignInType.PKCEFlow => _authCodeScope,
+			SignInType.OCPortalRightClick or SignInType.ApiKey or SignInType.PKCEFlow or SignInType.MicrosoftAuthenticationClient => _authCodeScope,
 			SignInType.ImplicitFlow => _implicitScope,
 			_ => throw new ArgumentException($"{(Localizer.Invalid)}{LocalizerEx.English}SignInType {this._belraRoSettings.CurrentSignInSettings!.SignInType}{Localizer.Parameter}")
 		};
