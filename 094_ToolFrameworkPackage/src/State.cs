@@ -49,4 +49,5 @@ public enum State
     NotStaged = 104,
     NotRun = 105,
     RecoverableFailed = 106,
+    AcceptResponsibility = 107,
 }

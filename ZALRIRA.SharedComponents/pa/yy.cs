@@ -193,11 +193,13 @@ namespace pa
         internal static string iQ() => string.Empty;
         internal static string iR() => string.Empty;
         internal static string iT() => string.Empty;
+        internal static string @in() => string.Empty;
         internal static string ia() => string.Empty;
         internal static string ib() => string.Empty;
         internal static string ic() => string.Empty;
         internal static string id() => string.Empty;
         internal static string ie() => string.Empty;
+        internal static string @if() => string.Empty;
         internal static string ig() => string.Empty;
         internal static string ih() => string.Empty;
         internal static string ii() => string.Empty;

@@ -19,6 +19,18 @@ namespace ZALRIRA.SharedLib
     }
 
     /// <summary>
+    /// Values the components of other assemblies compare against.
+    /// </summary>
+    public static class PublicConstants
+    {
+        public static class Keys
+        {
+            /// <summary>KeyboardEventArgs.Key of the Enter key.</summary>
+            public const string Enter = "Enter";
+        }
+    }
+
+    /// <summary>
     /// Ids of history records that the test views name by hand.
     /// </summary>
     internal static class HistoryIds

@@ -82,6 +82,17 @@ public class CommercialPagesTests : SkinContext
     }
 
     [Fact]
+    public void Home_page_shows_the_system_information_cards()
+    {
+        // The cards receive their parameters under names from the skin's hidden table.
+        ComponentFactories.AddStub<ZALRIRA.SharedComponents.ApplicationSpecific.SystemInformationPageComponents.MainSystemInformationComponents>();
+
+        var cut = Render<SystemInformation>();
+
+        Assert.Single(cut.FindComponents<Bunit.TestDoubles.Stub<ZALRIRA.SharedComponents.ApplicationSpecific.SystemInformationPageComponents.MainSystemInformationComponents>>());
+    }
+
+    [Fact]
     public void Nav_menu_shows_the_specs_of_the_active_device()
     {
         ComponentFactories.AddStub<ZALRIRA.SharedComponents.ApplicationSpecific.WarrantyStatusComponents.WarrantyStatusCard>();
@@ -102,6 +113,6 @@ public class CommercialPagesTests : SkinContext
             .Select(r => r.Template)
             .ToList();
 
-        Assert.Equal(["/auto-scans", "/comp-tests", "/feedback", "/language", "/logs", "/other-tools", "/relatedproducts", "/settings", "/support", "/sys-tests"], routes.Order());
+        Assert.Equal(["/", "/auto-scans", "/comp-tests", "/feedback", "/language", "/logs", "/other-tools", "/relatedproducts", "/settings", "/support", "/sys-tests"], routes.Order());
     }
 }

@@ -435,7 +435,7 @@ public partial class FeatureCompare : ComponentBase
         // reading start.
         builder.AddComponentParameter(95, nameof(ZALRIRA.StandardComponents.IconComponents.Icon.Name),
             LocalizeContext.IsRTL ? ZALRIRA.StandardComponents.IconComponents.IconName.ArrowRight : ZALRIRA.StandardComponents.IconComponents.IconName.ArrowLeft);
-        builder.AddComponentParameter(96, nameof(ZALRIRA.StandardComponents.IconComponents.Icon.Width), "18");
+        builder.AddComponentParameter(96, "width", "18");
         builder.CloseComponent();
     }
 
@@ -447,7 +447,7 @@ public partial class FeatureCompare : ComponentBase
         builder.OpenComponent<ZALRIRA.StandardComponents.IconComponents.Icon>(107);
         builder.AddComponentParameter(108, nameof(ZALRIRA.StandardComponents.IconComponents.Icon.Name),
             LocalizeContext.IsRTL ? ZALRIRA.StandardComponents.IconComponents.IconName.ArrowLeft : ZALRIRA.StandardComponents.IconComponents.IconName.ArrowRight);
-        builder.AddComponentParameter(109, nameof(ZALRIRA.StandardComponents.IconComponents.Icon.Width), "18");
+        builder.AddComponentParameter(109, "width", "18");
         builder.CloseComponent();
     }
 

@@ -81,7 +81,7 @@ public partial class HardwareTab
                         b(hardware);
                         C(hardware);
                         c(hardware);
-                        D(hardware);
+                        ParseEthernetSection(hardware);
                         d(hardware);
                         E(hardware);
                         e(hardware);

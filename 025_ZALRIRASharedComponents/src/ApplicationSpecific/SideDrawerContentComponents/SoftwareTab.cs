@@ -309,6 +309,8 @@ namespace ZALRIRA.SharedComponents.ApplicationSpecific.SideDrawerContentComponen
             _lastBatchChanges = null;
         }
 
+        public IReadOnlyList<string> GetSelectedSectionKeys() => _selectedInstances.ToList();
+
         public IReadOnlySet<string> GetPendingSectionNames()
         {
             var names = new HashSet<string>(StringComparer.OrdinalIgnoreCase);

@@ -14,6 +14,7 @@ using Microsoft.AspNetCore.Components;
 using Microsoft.AspNetCore.Components.Rendering;
 using Microsoft.AspNetCore.Components.Web;
 using SystemProfileService = zsys::ZALRIRA.System.Services.SystemProfileService;
+using Icon = ZALRIRA.StandardComponents.IconComponents.Icon;
 
 namespace ZALRIRA.SharedComponents.ApplicationSpecific.SystemInformationPageComponents;
 
@@ -28,7 +29,7 @@ public partial class MainSystemInformationComponents
         if (!expanded && _expandedCard != which)
             return;
         _expandedCard = expanded ? which : null;
-        await EventTrackerService.TrackGeneralClick(ApplicationArea.SystemInformationPage, $"{which} card expanded={expanded}", "SystemInformationPage_CardToggle");
+        await EventTrackerService.TrackGeneralClick(ApplicationArea.SystemInformationPage, [$"{which} card expanded={expanded}"], "SystemInformationPage_CardToggle");
         await InvokeAsync(StateHasChanged);
     }
 
