@@ -402,7 +402,7 @@ public class SystemProfileSideDrawer : SideDrawerContentBase
         builder.AddAttribute(16, "class", "system-profile-drawer-content");
         builder.OpenComponent<FeatureCompare>(18);
         // FeatureCompare receives Show directly, so it can react to open and close itself.
-        builder.AddComponentParameter(19, "Show", SideDrawer.Show);
+        builder.AddComponentParameter(19, "IsVisible", SideDrawer.Show);
         builder.AddComponentParameter(20, "Mode", CompareMode.Standard);
         builder.AddComponentParameter(21, "IsRepairMode", _isRepairMode);
         builder.AddComponentParameter(22, "HasAnySelectionsChanged", EventCallback.Factory.Create<bool>(this, OnHasAnySelectionsChanged));
