@@ -1,8 +1,10 @@
+extern alias VideoIOTest;
 using System;
 using System.Collections.Generic;
 using System.Linq;
 using System.Runtime.InteropServices;
 using System.Text;
+using Win32 = VideoIOTest::DeviceTree.Win32;
 
 namespace DeviceTree
 {
