@@ -390,6 +390,14 @@ namespace BatteryTest
                             // The loop ends at or below ChargeTest_UpperParkValue.
                             while (CurrentValue > ChargeTest_UpperParkValue)
                             {
+                                //make sure the forced discharge is still enabled.
+                                Return = SetBatteryChargeState((byte)ChargeIndex, ChargeControl.ForcedDischarge);
+                                if (Return != enReturnCode.Success)
+                                {
+                                    HandleTestError("Failed Setting Battery to Forced Discharge.", BatteryTestErrorCodes.ERROR_CHARGETEST_FORCED_DISCHARGE_FAILURE);
+                                    return false;
+                                }
+
                                 //check for a stop file
                                 VisionControlFileCheck(false, ChargeTestCycles);
                                 //Check Battery Alarms
