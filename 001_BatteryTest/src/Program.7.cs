@@ -45,8 +45,9 @@ namespace BatteryTest
                     bBatteryPackSupplierIndex[BatteryIndex] == PACK_SUPPLIER.PACK_SUPPLIER_CELXPERT)
                 {
                     // Only logging happens for these suppliers; the common limits further down
-                    // still apply.
+                    // are skipped.
                     WriteDebugLogs("Do not check for Deep Discharge or Low Voltage. Battery Pack Supplier Index is " + bBatteryPackSupplierIndex[BatteryIndex]);
+                    return;
 
                         //Do not check for Deep Discharge or Low Voltage.
                 }
@@ -58,6 +59,7 @@ namespace BatteryTest
                     if (year < 2018)
                     {
                         WriteDebugLogs("Do not check for Deep Discharge or Low Voltage. Battery Pack Supplier is " + bBatteryPackSupplierIndex[BatteryIndex] + "Date : " + month + "/" + day + "/" + year);
+                        return;
                     }
                     //Do not check for Deep Discharge or Low Voltage.
                 }
@@ -154,8 +156,8 @@ namespace BatteryTest
                         }
                 }
 
-                // This common check runs for every supplier that got past the two early returns,
-                // including the ones logged as skipped above. A reading below 1500 sets
+                // This common check runs for every supplier that got past the early returns,
+                // but not for the ones logged as skipped above. A reading below 1500 sets
                 // LowVoltageDisable, and 1500 to 2999 sets DeepDischarge. For a pre-2018 Dynapack
                 // cell at 1800, the branch above sets LowVoltageDisable and this block sets
                 // DeepDischarge, so both flags end up true.
