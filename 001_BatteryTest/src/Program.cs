@@ -515,7 +515,7 @@ namespace BatteryTest
                 {
                     if( arg.Substring(14, 1) == "\"" )  // Check for quotation 
                     {
-                        User_Select_BatteryIndex = Convert.ToByte( arg.Substring(15));
+                        User_Select_BatteryIndex = Convert.ToByte( arg.Substring(15).TrimEnd('"'));
                     }
                     else
                     {
@@ -609,7 +609,7 @@ namespace BatteryTest
                 {
                     if (arg.Substring(8, 1) == "\"")  // Check for quotation 
                     {
-                        ChargeTest_CycleCount = Convert.ToUInt32(arg.Substring(9));
+                        ChargeTest_CycleCount = Convert.ToUInt32(arg.Substring(9).TrimEnd('"'));
                     }
                     else
                     {
@@ -621,7 +621,7 @@ namespace BatteryTest
                 {
                     if (arg.Substring(15, 1) == "\"")  // Check for quotation 
                     {
-                        ChargeTest_ChargeTimeout = Convert.ToUInt32(arg.Substring(16));
+                        ChargeTest_ChargeTimeout = Convert.ToUInt32(arg.Substring(16).TrimEnd('"'));
                     }
                     else
                     {
@@ -633,7 +633,7 @@ namespace BatteryTest
                 {
                     if (arg.Substring(18, 1) == "\"")  // Check for quotation 
                     {
-                        ChargeTest_UpperChargeLevel = Convert.ToUInt32(arg.Substring(19));
+                        ChargeTest_UpperChargeLevel = Convert.ToUInt32(arg.Substring(19).TrimEnd('"'));
                     }
                     else
                     {
@@ -645,7 +645,7 @@ namespace BatteryTest
                 {
                     if (arg.Substring(18, 1) == "\"")  // Check for quotation 
                     {
-                        ChargeTest_LowerChargeLevel = Convert.ToUInt32(arg.Substring(19));
+                        ChargeTest_LowerChargeLevel = Convert.ToUInt32(arg.Substring(19).TrimEnd('"'));
                     }
                     else
                     {
@@ -657,7 +657,7 @@ namespace BatteryTest
                 {
                     if (arg.Substring(16, 1) == "\"")  // Check for quotation 
                     {
-                        ChargeTest_UpperParkValue = Convert.ToUInt32(arg.Substring(17));
+                        ChargeTest_UpperParkValue = Convert.ToUInt32(arg.Substring(17).TrimEnd('"'));
                     }
                     else
                     {
@@ -669,7 +669,7 @@ namespace BatteryTest
                 {
                     if (arg.Substring(16, 1) == "\"")  // Check for quotation 
                     {
-                        ChargeTest_LowerParkValue = Convert.ToUInt32(arg.Substring(17));
+                        ChargeTest_LowerParkValue = Convert.ToUInt32(arg.Substring(17).TrimEnd('"'));
                     }
                     else
                     {
@@ -681,7 +681,7 @@ namespace BatteryTest
                 {
                     if (arg.Substring(17, 1) == "\"")  // Check for quotation 
                     {
-                        ChargeTest_FullChargeReset = Convert.ToUInt32(arg.Substring(18));
+                        ChargeTest_FullChargeReset = Convert.ToUInt32(arg.Substring(18).TrimEnd('"'));
                     }
                     else
                     {
@@ -693,7 +693,7 @@ namespace BatteryTest
                 {
                     if (arg.Substring(14, 1) == "\"")  // Check for quotation 
                     {
-                        ChargeTest_LogFrequency = Convert.ToUInt32(arg.Substring(15));
+                        ChargeTest_LogFrequency = Convert.ToUInt32(arg.Substring(15).TrimEnd('"'));
                     }
                     else
                     {
@@ -705,7 +705,7 @@ namespace BatteryTest
                 {
                     if (arg.Substring(24, 1) == "\"")  // Check for quotation 
                     {
-                        ChargeTest_FailFullChargeCapacity = Convert.ToUInt32(arg.Substring(25));
+                        ChargeTest_FailFullChargeCapacity = Convert.ToUInt32(arg.Substring(25).TrimEnd('"'));
                     }
                     else
                     {
@@ -717,7 +717,7 @@ namespace BatteryTest
                 {
                     if (arg.Substring(16, 1) == "\"")  // Check for quotation 
                     {
-                        ChargeTest_FailCycleCount= Convert.ToUInt32(arg.Substring(17));
+                        ChargeTest_FailCycleCount= Convert.ToUInt32(arg.Substring(17).TrimEnd('"'));
                     }
                     else
                     {
@@ -910,9 +910,9 @@ namespace BatteryTest
         }
 
         /// <summary>
-        /// Takes the signer certificate from the file and compares the 7 characters after the first
-        /// "CN=" in its Subject with the expected name. Any exception returns false, including a
-        /// missing certificate or a CN shorter than 7 characters.
+        /// Takes the signer certificate from the file and compares the whole common name after the
+        /// first "CN=" in its Subject with the expected name. Any exception returns false, including
+        /// a missing certificate.
         /// </summary>
         private Boolean ValidateFileIsSignedByHP(string SignedFile)
         {
@@ -925,7 +925,11 @@ namespace BatteryTest
                 string strPat = "CN=";
                 string issuer = certInfo.Subject.ToString();
                 int issuerInd = issuer.IndexOf(strPat);
-                if (-1 != issuerInd) azwSubject = issuer.Substring(issuerInd + 3, 7);
+                if (-1 != issuerInd)
+                {
+                    int issuerEnd = issuer.IndexOf(',', issuerInd);
+                    azwSubject = (issuerEnd == -1) ? issuer.Substring(issuerInd + 3) : issuer.Substring(issuerInd + 3, issuerEnd - issuerInd - 3);
+                }
 
 
                 if (certInfo != null)
