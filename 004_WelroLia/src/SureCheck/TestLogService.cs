@@ -45,8 +45,7 @@ namespace SureCheck
         {
             if (history == null) { throw new ArgumentNullException(); }
             var records = await history.Instance;
-            // Retries until the projection succeeds. Any exception is swallowed, so a failure that
-            // keeps recurring never returns.
+            // Projects the stored records. Any exception from the projection is passed to the caller.
             while (true)
             {
                 try
@@ -55,6 +54,7 @@ namespace SureCheck
                 }
                 catch (Exception)
                 {
+                    throw;
                 }
             }
         }
