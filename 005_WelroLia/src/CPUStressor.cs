@@ -16,7 +16,7 @@ namespace WelroLia
             ThreadLocal<TimeOnly> start = new ThreadLocal<TimeOnly>(() => TimeOnly.FromDateTime(DateTime.Now));
             ThreadLocal<SecureRandom.NetCore.SecureRandom> r = new ThreadLocal<SecureRandom.NetCore.SecureRandom>(() => new SecureRandom.NetCore.SecureRandom(10, true));
 
-            Parallel.For(0, NumThreads, new ParallelOptions() { TaskScheduler = scheduler, CancellationToken = token }, async p =>
+            Parallel.For(0, NumThreads, new ParallelOptions() { TaskScheduler = scheduler, CancellationToken = token }, p =>
             {
                 // Each worker spins until the token is cancelled. There is no other exit.
                 while (!token.IsCancellationRequested)
@@ -28,7 +28,7 @@ namespace WelroLia
                     if ((TimeOnly.FromDateTime(DateTime.Now) - start.Value).TotalSeconds > 1)
                     {
                         start.Value = TimeOnly.FromDateTime(DateTime.Now);
-                        await Task.Delay(10).ConfigureAwait(false);
+                        Thread.Sleep(10);
                     }
                 }
             });
