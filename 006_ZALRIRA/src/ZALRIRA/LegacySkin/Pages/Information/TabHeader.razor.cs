@@ -33,7 +33,7 @@ namespace ZALRIRA.LegacySkin.Pages.Information
             // A true value renders the attribute as a bare name with no value. A false value would
             // leave it out.
             builder.AddAttribute(2, "b-qy3n9sfrql", true);
-            builder.AddContent(3, Header);
+            builder.AddContent(3, string.IsNullOrEmpty(Instance) ? Header : $"{Header} {Instance}");
             builder.CloseElement();
         }
     }
