@@ -55,6 +55,7 @@ namespace ZALRIRA.LegacySkin.Pages
             if (!_isSemaphoreReleased)
             {
                 await _semaphore.WaitAsync();
+                _semaphore.Release();
             }
             return currentApp!.JSRuntime;
         }
