@@ -434,8 +434,8 @@ namespace ZALRIRA.LegacySkin.Pages.Test
             builder.AddAttribute(107, CssScope, true);
 
             builder.OpenElement(109, "div");
-            // A click anywhere on the row toggles the whole test; the expand controls inside it
-            // also receive the click, so clicking the name both expands and toggles selection.
+            // A click anywhere on the row toggles the whole test; clicks on the expand controls
+            // inside it stay with them and only expand or collapse the test.
             builder.AddAttribute(110, "onclick", EventCallback.Factory.Create<MouseEventArgs>(this, () => ToggleTestSelection(lc.Tool, lc.Duration)));
             builder.AddAttribute(111, "class", "list-group-item " + (hasInstances ? "" : "no-children"));
             builder.AddAttribute(112, CssScope, true);
@@ -447,6 +447,7 @@ namespace ZALRIRA.LegacySkin.Pages.Test
                 builder.AddAttribute(117, "onclick", EventCallback.Factory.Create<MouseEventArgs>(this, toggleExpanded));
                 builder.AddAttribute(118, "class", "no-select expand-collapse-container pointer");
                 builder.AddAttribute(119, CssScope, true);
+                builder.AddEventStopPropagationAttribute(120, "onclick", true);
                 builder.OpenElement(121, "i");
                 builder.AddAttribute(122, "id", lc.Tool.ToolName + "tt1");
                 builder.AddAttribute(123, "tabindex", "0");
@@ -479,6 +480,7 @@ namespace ZALRIRA.LegacySkin.Pages.Test
             builder.AddAttribute(147, "style", "font-size: 1.1em;");
             builder.AddAttribute(148, "class", "center test-list-label test " + (UIDict[lc.Tool.Id].IsSelected ? "selected-test" : "select-text") + " " + (hasInstances ? "expandable" : string.Empty));
             builder.AddAttribute(149, CssScope, true);
+            builder.AddEventStopPropagationAttribute(150, "onclick", hasInstances);
             builder.AddContent(151, lc.Tool.ToolName);
             builder.AddContent(152, " ");
             // Example: a test with three instances is labelled "Name (3)"; tests without instances
