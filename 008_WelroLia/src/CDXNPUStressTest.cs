@@ -195,7 +195,8 @@ namespace WelroLia
             => Instances.Any();
 
         /// <summary>
-        /// Runs the diagnostic against the first NPU only. It returns the bool-converted CDX
+        /// Runs the diagnostic against the NPU whose DeviceId matches instance, or the first NPU
+        /// when none matches. It returns the bool-converted CDX
         /// result, or the converted CDXException. Other exception types propagate after the finally
         /// block.
         /// </summary>
@@ -221,10 +222,11 @@ namespace WelroLia
                 // Relies on at least one NPU being present, which ExPreInstall checks;
                 // FirstOrDefault on an empty list would make these dereferences throw. A null
                 // DeviceId is replaced by GetString2.
+                var npu = Npus.Data.FirstOrDefault(n => n.DeviceId == instance) ?? Npus.Data.FirstOrDefault()!;
                 var cDxDeviceIdentifier = new ToolFrameworkPackage.CDXDeviceIdMapper.CDXNPUDeviceIdentifier()
                 {
-                    DeviceID = Npus.Data.FirstOrDefault()!.DeviceId ?? GetString2(),
-                    Manufacturer = Npus.Data.FirstOrDefault()!.Manufacturer.ToString()
+                    DeviceID = npu.DeviceId ?? GetString2(),
+                    Manufacturer = npu.Manufacturer.ToString()
                 };
 
                 // A failed preflight cancels the token instead of returning. Execute and
