@@ -60,8 +60,8 @@ namespace DeviceTree
         private readonly IntPtr _machineHandle;
         private readonly IDictionary<int, string> _deviceProperties;
         /// <summary>
-        /// Deferred: GetChildren is an iterator, so each enumeration of Children builds the child
-        /// nodes again.
+        /// Built once at construction: the GetChildren iterator is copied into a list, so every
+        /// child node exists before the machine handle is released.
         /// </summary>
         private readonly IEnumerable<DeviceNode> _children;
 
@@ -84,7 +84,7 @@ namespace DeviceTree
             this._machineHandle = machineHandle;
             this._parentDevice = parentDevice;
             this._deviceProperties = GetDeviceProperties();
-            this._children = GetChildren();
+            this._children = GetChildren().ToList();
         }
 
 
@@ -506,7 +506,7 @@ namespace DeviceTree
             }
 
             // The full tree is built inside the constructor, so it is complete before the machine
-            // handle is disconnected in finally. Children enumerated later still use that handle.
+            // handle is disconnected in finally. Children enumerated later read the nodes already built.
             try
             {
                 // Get Root Node
