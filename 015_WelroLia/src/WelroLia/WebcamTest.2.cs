@@ -32,8 +32,8 @@ namespace WelroLia
                 StreamingCaptureMode = StreamingCaptureMode.Video
             };
 
-            // The capture object is not disposed here, so the camera may stay held until it is
-            // collected.
+            // The capture object is disposed once the check completes, so the camera is not held
+            // afterwards.
             MediaCapture mediaCapture = new MediaCapture();
             // Only UnauthorizedAccessException is turned into false; any other failure from
             // InitializeAsync propagates to the caller.
@@ -51,6 +51,10 @@ namespace WelroLia
                 // Denied access is reported as false instead of throwing, so the caller can show
                 // the enable-camera suggestion.
                 return false; // Camera access is denied
+            }
+            finally
+            {
+                mediaCapture.Dispose();
             }
         }
 
