@@ -391,7 +391,8 @@ namespace WelroLia
 
                 SystemOutput($"Created MediaCaptureSettings,  StreamingCapture: {mediaCaptureSettings.StreamingCaptureMode})");
 
-                MediaCapture mediaCapture= new MediaCapture();
+                using (MediaCapture mediaCapture = new MediaCapture())
+                {
 
 
                 // Initialize MediaCapture
@@ -417,6 +418,7 @@ namespace WelroLia
                     SystemOutput("Access to the camera is denied.");
 
                     return false;
+                }
                 }
             }
             catch (UnauthorizedAccessException ex)
@@ -448,7 +450,7 @@ namespace WelroLia
                     // rather than reusing the fixed id from the first attempt. An exception thrown
                     // here, inside a catch clause, is not handled by the sibling catch (Exception)
                     // and reaches the caller.
-                    MediaCapture mediaCaptureCheck = new MediaCapture();
+                    using MediaCapture mediaCaptureCheck = new MediaCapture();
                 SystemOutput($"about to initialize retry mediacapture");
                 await mediaCaptureCheck.InitializeAsync(retrySettings);
 
@@ -529,9 +531,8 @@ namespace WelroLia
         /// </summary>
         private void ResetDeviceStatus(string deviceID)
         {
-            // The predicate dereferences WmiCamera, so every discovered entry must have WmiCamera
-            // set or this throws. Only the first entry with the id is reset.
-            WebcamEventArgs webcam = DiscoveredWebcams.Data.FirstOrDefault((wd) => wd.WmiCamera.DeviceID == deviceID);
+            // Entries without WmiCamera are skipped. Only the first entry with the id is reset.
+            WebcamEventArgs webcam = DiscoveredWebcams.Data.FirstOrDefault((wd) => wd.WmiCamera != null && wd.WmiCamera.DeviceID == deviceID);
             if (webcam != null)
             {
                 // This changes only the in-memory entry. Nothing is written back to the device.
