@@ -96,7 +96,13 @@ namespace WelroLia
         private void VideoSource_NewFrame(object sender, NewFrameEventArgs eventArgs)
         {
             // The frame belongs to the video source, so a copy is shown.
-            pic.Image = (Bitmap)eventArgs.Frame.Clone();
+            Bitmap frame = (Bitmap)eventArgs.Frame.Clone();
+            BeginInvoke(new Action(() =>
+            {
+                Image previous = pic.Image;
+                pic.Image = frame;
+                previous?.Dispose();
+            }));
         }
 
         private void OnWindowClosing(object sender, FormClosingEventArgs e)
