@@ -39,6 +39,7 @@ public partial class WebcamTestWindow {
         private DispatcherTimer? aforgeWatchdogTimer;
         private string windowTitle = ""; // cached title; needed by the late MF fallback to re-resolve the device
         private int frameCount = 0;       // counts delivered frames; 0 triggers MF fallback
+        private bool captureReleased = false; // set once Cleanup has run; late MF setup must not keep the device
     public bool TestPassed { get; private set; }
     public bool FlipImage { get; private set; } = false;
 
@@ -167,7 +168,7 @@ public partial class WebcamTestWindow {
         {
             string? cameraId = await ResolveCameraIdAsync(cameraTitle);
             // If no device can be resolved, nothing is captured and the picture stays empty.
-            if (cameraId == null) return;
+            if (cameraId == null || captureReleased) return;
 
             // This flag is set before initialising and cleared on every failure path, so it is
             // true only once the reader has started.
@@ -220,6 +221,10 @@ public partial class WebcamTestWindow {
         catch
         {
             useMediaFoundation = false;
+        }
+        finally
+        {
+            if (captureReleased) ReleaseMediaFoundationCapture();
         }
     }
 
@@ -382,6 +387,7 @@ public partial class WebcamTestWindow {
 
     private void Cleanup()
     {
+        captureReleased = true;
         // Stop the watchdog so it can't fire on a closed window.
         if (aforgeWatchdogTimer != null)
         {
