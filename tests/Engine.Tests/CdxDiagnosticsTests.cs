@@ -51,7 +51,9 @@ namespace Engine.Tests
             + "{ \"DeviceID\": \"disk-sda\", \"Name\": \"\\\\\\\\.\\\\PHYSICALDRIVE0\", \"Index\": 0, \"MediaType\": \"Unspecified\", \"Model\": \"Disk A\", \"SerialNumber\": \"S1\" } ] } } }";
 
         private const string DescribedAdapter = "{ \"root\\\\cimv2\": { \"MSNdis_PhysicalMediumType\": { \"types\": { \"PhysicalAdapterIndex\": \"UInt32\" }, \"instances\": [ "
-            + "{ \"INSTANCE\": \"Wireless Adapter\", \"PhysicalAdapterIndex\": 1, \"PermanentAddress\": \"00:11:22:33:44:55\" } ] } } }";
+            + "{ \"INSTANCE\": \"Wireless Adapter\", \"PhysicalAdapterIndex\": 1 } ] }, "
+            + "\"MSNdis_EthernetPermanentAddress\": { \"types\": { \"Address\": \"UInt8[]\" }, \"instances\": [ "
+            + "{ \"INSTANCE\": \"Wireless Adapter\", \"NdisPermanentAddress\": { \"Address\": [ 0, 17, 34, 51, 68, 85 ] } } ] } } }";
 
         /// <summary>
         /// Runs a diagnostic on a machine whose WMI holds the given description.

@@ -126,17 +126,18 @@ public class InformationCollector
         // The escaping must match FindDeviceIndex exactly so that both methods query the same
         // instance.
         strgTPDUID = strgTPDUID.Replace(@"\", @"\\").Replace("\"", "\\\"");
-        string strgQuery = @"SELECT * FROM MSNdis_PhysicalMediumType WHERE INSTANCE=""" + strgTPDUID + @"""";
+        string strgQuery = @"SELECT * FROM MSNdis_EthernetPermanentAddress WHERE INSTANCE=""" + strgTPDUID + @"""";
 
         try
         {
             using ManagementObjectSearcher searcher = new(strgQuery);
             foreach (ManagementObject o in searcher.Get())
             {
-                if (o["PermanentAddress"] != null)
+                if (o["NdisPermanentAddress"] is ManagementBaseObject address
+                    && address["Address"] is byte[] bytes)
                 {
-                    // PermanentAddress is stored exactly as the management service formats it.
-                    strgNativeTestInput.MACAddress = o["PermanentAddress"].ToString();
+                    // The permanent address bytes are stored as colon-separated hexadecimal pairs.
+                    strgNativeTestInput.MACAddress = BitConverter.ToString(bytes).Replace('-', ':');
                     break;
                 }
             }
