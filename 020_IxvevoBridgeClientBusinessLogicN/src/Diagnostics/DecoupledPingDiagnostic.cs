@@ -158,14 +158,15 @@ namespace Ixvevo.Bridge.Client.BusinessLogic.NetworkBL.Diagnostics
                 if (!cancellationToken.IsCancellationRequested && tasks.Count > 0)
                 {
                     int progVal = 0;
+                    bool pingDhcp = PingInput.IPAddress == string.Empty && PingInput.Timeout == -1;
 
                     foreach (var task in tasks)
                     {
                         // An empty address together with a timeout of -1 means "ping the adapter's
                         // DHCP server". This branch writes the address and timeout back into
-                        // PingInput. As a result, every later device fails this test and instead
-                        // reuses the first adapter's DHCP address with a 30 timeout.
-                        if(PingInput.IPAddress==string.Empty && PingInput.Timeout == -1)
+                        // PingInput. The mode is decided once before the loop, so every device
+                        // looks up its own adapter's DHCP address with a 30 timeout.
+                        if(pingDhcp)
                         {
                             // Returns an empty string if no adapter is up or none has a DHCP
                             // server. The task then runs with an empty address.
@@ -181,12 +182,13 @@ namespace Ixvevo.Bridge.Client.BusinessLogic.NetworkBL.Diagnostics
                         else
                         {
                             // An invalid address or a missing timeout produces a failed response
-                            // without any ping. The same response object is reused and changed in
-                            // place, and then added to the list again.
+                            // without any ping. A new response object is built for this device
+                            // and added to the list.
                             var data = new CDXDataContract();
+                            response = new PingTaskResponse();
                             response.TaskMetaData = new PingDiagnosticMetaData();
                             // The address check takes priority. If the address is valid and the
-                            // timeout is not -1, neither code is set and the previous values
+                            // timeout is not -1, neither code is set and the default values
                             // remain.
                             if (!NetworkDiagnosticPackage.IsMatchingPattern(PingInput.IPAddress))
                             {
