@@ -200,11 +200,11 @@ namespace Ixvevo.Bridge.Client.BusinessLogic.NetworkBL.Diagnostics
             if (sdkResult.Deserialize(cdxRunResultJson))
             {
                 // The null-conditional checks treat a missing StateInfo as not yet finished, so
-                // polling continues. Progress reporting at the next step reads StateInfo directly.
+                // polling continues. Progress is reported only when StateInfo is present.
                 while ((sdkResult.CoreData.StateInfo?.State != CommonConstants.COMPLETED) && (sdkResult.CoreData.StateInfo?.State != CommonConstants.ABORTED))
                 {
                     Thread.Sleep(100);
-                    if (progress != null)
+                    if (progress != null && sdkResult.CoreData.StateInfo != null)
                     {
                         progress.Report(sdkResult.CoreData.StateInfo.Progress);
                     }
@@ -219,6 +219,8 @@ namespace Ixvevo.Bridge.Client.BusinessLogic.NetworkBL.Diagnostics
                     sdkResult.Deserialize(requeryTask.Result);
                 }
             }
+            // Cancellation is reset after the task ends, so the next run starts clean.
+            CancellationPending = false;
 
             responseMessage = sdkResult;
 
