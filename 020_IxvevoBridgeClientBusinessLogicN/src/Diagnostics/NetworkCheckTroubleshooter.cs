@@ -120,6 +120,7 @@ namespace Ixvevo.Bridge.Client.BusinessLogic.NetworkBL.Diagnostics
                 if (EvaluateTestResults(responses))
                 {
                     var tier2responses = await HandleNoErrorFound(responses);
+                    _taskResponses.AddRange(tier2responses);
                     cancellationToken.ThrowIfCancellationRequested();
                     // Re-run results replace responses but are not added to _taskResponses, so the
                     // returned list and the telemetry hold only the first run of each tier.
@@ -129,8 +130,8 @@ namespace Ixvevo.Bridge.Client.BusinessLogic.NetworkBL.Diagnostics
                     {
                         progress?.Report(100);
                         return new NetworkCheckDiagnosis(MetaData,
-                         _taskResponses, new TaskResponse(MetaData.TaskName, MetaData.TaskDescription, CommonResources.VisualExperienceDiagnosticNetworkError,
-                         DateTime.UtcNow, DateTime.UtcNow, MetaData.TaskGuid, MetaData.TaskVersion, StatusId.FailedGeneric, -1, SolutionType.NONE, "No Solution", 0));
+                         _taskResponses, new TaskResponse(MetaData.TaskName, MetaData.TaskDescription, CommonResources.Empty,
+                         DateTime.UtcNow, DateTime.UtcNow, MetaData.TaskGuid, MetaData.TaskVersion, StatusId.Success, -1, SolutionType.NONE, "No Solution", 0));
                     }
                 }
                 // Moves progress to the end of tier 1, whether or not fixes ran.
@@ -142,14 +143,15 @@ namespace Ixvevo.Bridge.Client.BusinessLogic.NetworkBL.Diagnostics
                 if (EvaluateTestResults(responses))
                 {
                     var tier2responses = await HandleNoErrorFound(responses);
+                    _taskResponses.AddRange(tier2responses);
                     cancellationToken.ThrowIfCancellationRequested();
                     responses = await RunTestsForTierAsync(tier2testsList);
                     if (!EvaluateTestResults(responses))
                     {
                         progress?.Report(100);
                         return new NetworkCheckDiagnosis(MetaData,
-                         _taskResponses, new TaskResponse(MetaData.TaskName, MetaData.TaskDescription, CommonResources.VisualExperienceDiagnosticNetworkError,
-                         DateTime.UtcNow, DateTime.UtcNow, MetaData.TaskGuid, MetaData.TaskVersion, StatusId.FailedGeneric, -1, SolutionType.NONE, "No Solution", 0));
+                         _taskResponses, new TaskResponse(MetaData.TaskName, MetaData.TaskDescription, CommonResources.Empty,
+                         DateTime.UtcNow, DateTime.UtcNow, MetaData.TaskGuid, MetaData.TaskVersion, StatusId.Success, -1, SolutionType.NONE, "No Solution", 0));
                     }
                 }
                 progress?.Report((tier1testsList.Count + tier2testsList.Count) * 100 / totalTestCount);
@@ -162,14 +164,15 @@ namespace Ixvevo.Bridge.Client.BusinessLogic.NetworkBL.Diagnostics
                 if (EvaluateTestResults(responses))
                 {
                     var tier2responses = await HandleNoErrorFound(responses);
+                    _taskResponses.AddRange(tier2responses);
                     cancellationToken.ThrowIfCancellationRequested();
                     responses = await RunTestsForTierAsync(tier3testsList);
                     if (!EvaluateTestResults(responses))
                     {
                         progress?.Report(100);
                         return new NetworkCheckDiagnosis(MetaData,
-                         _taskResponses, new TaskResponse(MetaData.TaskName, MetaData.TaskDescription, CommonResources.VisualExperienceDiagnosticNetworkError,
-                         DateTime.UtcNow, DateTime.UtcNow, MetaData.TaskGuid, MetaData.TaskVersion, StatusId.FailedGeneric, -1, SolutionType.NONE, "No Solution", 0));
+                         _taskResponses, new TaskResponse(MetaData.TaskName, MetaData.TaskDescription, CommonResources.Empty,
+                         DateTime.UtcNow, DateTime.UtcNow, MetaData.TaskGuid, MetaData.TaskVersion, StatusId.Success, -1, SolutionType.NONE, "No Solution", 0));
                     }
                 }
             }
