@@ -235,7 +235,15 @@ namespace Ixvevo.Bridge.Client.BusinessLogic.NetworkBL.Diagnostics
                     IPAddress = testIPAddress;
                     // Set through the property, so 30 passes the 0 to 30 range check.
                     Timeout = 30;
-                    inputContract = PopulatedDataContract(device).Serialize();
+                    try
+                    {
+                        inputContract = PopulatedDataContract(device).Serialize();
+                    }
+                    finally
+                    {
+                        _IPAddress = string.Empty;
+                        _Timeout = -1;
+                    }
                     outputJson = RunTaskAsync(inputContract);
                 }
                 else
