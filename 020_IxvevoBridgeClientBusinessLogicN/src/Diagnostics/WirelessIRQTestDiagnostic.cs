@@ -198,7 +198,7 @@ namespace Ixvevo.Bridge.Client.BusinessLogic.NetworkBL.Diagnostics
                 while (sdkResult.CoreData.StateInfo?.State != CDXMessageState.Completed && sdkResult.CoreData.StateInfo?.State != CDXMessageState.Error)
                 {
                     Thread.Sleep(100);
-                    if (progress != null)
+                    if (progress != null && sdkResult.CoreData.StateInfo != null)
                     {
                         progress.Report(sdkResult.CoreData.StateInfo.Progress);
                     }
@@ -225,6 +225,8 @@ namespace Ixvevo.Bridge.Client.BusinessLogic.NetworkBL.Diagnostics
                     sdkResult.Deserialize(jsonResult);
                 }
             }
+            // Cancellation is reset after the task ends, so the next run starts clean.
+            this.CancellationPending = false;
 
             // ConvertCode is deserialized again from the final reply, because the copy read before
             // polling holds only the first reply's return code.

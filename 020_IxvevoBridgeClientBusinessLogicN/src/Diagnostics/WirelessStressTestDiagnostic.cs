@@ -209,7 +209,7 @@ namespace Ixvevo.Bridge.Client.BusinessLogic.NetworkBL.Diagnostics
                     customerDataContract.Deserialize(response);
                     taskResult.Deserialize(response);
 
-                    if (progress != null)
+                    if (progress != null && taskResult.CoreData?.StateInfo != null)
                     {
                         progress.Report(taskResult.CoreData.StateInfo.Progress);
                     }
