@@ -50,8 +50,8 @@ namespace Ixvevo.Bridge.Client.BusinessLogic.NetworkBL
         #endregion
 
         /// <summary>
-        /// Shared by every test worker. Each DoWork replaces it and each RunWorkerCompleted reads
-        /// it, so two tests finishing close together read whichever snapshot was stored last.
+        /// Not written by the test workers. Each DoWork hands its own snapshot to its
+        /// RunWorkerCompleted through e.Result.
         /// </summary>
         private CDXDataContract holderContract = new CDXDataContract();
 
@@ -381,7 +381,8 @@ namespace Ixvevo.Bridge.Client.BusinessLogic.NetworkBL
             // completion time. Each response key then overwrites ReturnCode and ReturnMessage, so
             // the last key enumerated wins. With no results or no keys, ReturnCode keeps the value
             // copied from CIContract.
-            holderContract = new CDXDataContract(CIContract);
+            var holderContract = new CDXDataContract(CIContract);
+            e.Result = holderContract;
 
             foreach (Ixvevo.Bridge.Client.BusinessLogic.CommonBL.DataTypes.BaseDiagnosticResult res in results)
             {
@@ -408,7 +409,8 @@ namespace Ixvevo.Bridge.Client.BusinessLogic.NetworkBL
             logger.Dbg2(ERR_LOG_ID.LOG_ERR_STRING_FIX_CODE + 1, "Diagnostic Task Details Test Result" + this.CIContract.Serialize(), 0);
             // The copy from the holder happens only while the run is still marked in progress. The
             // flag is cleared at the end of this handler.
-            if (_WiredIRQTestInProgress)
+            var holderContract = e.Error == null ? (CDXDataContract)e.Result : null;
+            if (_WiredIRQTestInProgress && holderContract != null)
             {
                 // DeviceInfo is deep-copied from the snapshot, so later changes to the holder do
                 // not reach CIContract.
@@ -426,7 +428,8 @@ namespace Ixvevo.Bridge.Client.BusinessLogic.NetworkBL
             // Takes the leading decimal digit of the return code. For example, 8123 gives Log10 of
             // about 3.91, which floors to 3, and 8123 / 10^3 = 8.123 truncates to 8.
             // EvaluateResultCode then maps that digit to a task result.
-            int result =(int)(this.holderContract.CoreData.ReturnCode / Math.Pow(10, (int)Math.Floor(Math.Log10(this.holderContract.CoreData.ReturnCode))));
+            int result = holderContract == null ? 0 : (int)(holderContract.CoreData.ReturnCode / Math.Pow(10, (int)Math.Floor(Math.Log10(holderContract.CoreData.ReturnCode))));
+            if (e.Error != null) this.CIContract.CoreData.ReturnMessage = e.Error.Message;
             // EvaluateResultCode writes Result, replacing the value copied from the holder above.
             EvaluateResultCode(result);
             // The completed flag is set before the in-progress flag is cleared. A request arriving
@@ -470,7 +473,8 @@ namespace Ixvevo.Bridge.Client.BusinessLogic.NetworkBL
                 results = await package.RunDiagnosticAsync(irqTestDiagnostics, devList);
             }).GetAwaiter().GetResult();
 
-            holderContract = new CDXDataContract(CIContract);
+            var holderContract = new CDXDataContract(CIContract);
+            e.Result = holderContract;
 
             foreach (Ixvevo.Bridge.Client.BusinessLogic.CommonBL.DataTypes.BaseDiagnosticResult res in results)
             {
@@ -493,7 +497,8 @@ namespace Ixvevo.Bridge.Client.BusinessLogic.NetworkBL
 
             currentPercentHolder = 100;
             logger.Dbg2(ERR_LOG_ID.LOG_ERR_STRING_FIX_CODE + 1, "Diagnostic Task Details Test Result" + this.CIContract.Serialize(), 0);
-            if (_WirelessIRQTestInProgress)
+            var holderContract = e.Error == null ? (CDXDataContract)e.Result : null;
+            if (_WirelessIRQTestInProgress && holderContract != null)
             {
                 this.CIContract.CoreData.DeviceInfo = new DeviceInfo(holderContract.CoreData.DeviceInfo);
 
@@ -506,7 +511,8 @@ namespace Ixvevo.Bridge.Client.BusinessLogic.NetworkBL
 
             this.CIContract.CoreData.StateInfo.Progress = (int)currentPercentHolder;
             this.CIContract.CoreData.StateInfo.State = TaskStatusLibData.StateCompleted;
-            int result = (int)(this.holderContract.CoreData.ReturnCode / Math.Pow(10, (int)Math.Floor(Math.Log10(this.holderContract.CoreData.ReturnCode))));
+            int result = holderContract == null ? 0 : (int)(holderContract.CoreData.ReturnCode / Math.Pow(10, (int)Math.Floor(Math.Log10(holderContract.CoreData.ReturnCode))));
+            if (e.Error != null) this.CIContract.CoreData.ReturnMessage = e.Error.Message;
             EvaluateResultCode(result);
             _WirelessIRQTestCompleted = true;
             _WirelessIRQTestInProgress = false;
@@ -551,7 +557,8 @@ namespace Ixvevo.Bridge.Client.BusinessLogic.NetworkBL
                 results = await package.RunDiagnosticAsync(romTestDiagnostics, devList);
             }).GetAwaiter().GetResult();
 
-            holderContract = new CDXDataContract(CIContract);
+            var holderContract = new CDXDataContract(CIContract);
+            e.Result = holderContract;
  
             foreach (Ixvevo.Bridge.Client.BusinessLogic.CommonBL.DataTypes.BaseDiagnosticResult res in results)
             {
@@ -574,7 +581,8 @@ namespace Ixvevo.Bridge.Client.BusinessLogic.NetworkBL
 
             currentPercentHolder = 100;
             logger.Dbg2(ERR_LOG_ID.LOG_ERR_STRING_FIX_CODE + 1, "Diagnostic Task Details Test Result" + this.CIContract.Serialize(), 0);
-            if (_WiredROMTestInProgress)
+            var holderContract = e.Error == null ? (CDXDataContract)e.Result : null;
+            if (_WiredROMTestInProgress && holderContract != null)
             {
                 this.CIContract.CoreData.DeviceInfo = new DeviceInfo(holderContract.CoreData.DeviceInfo);
                 
@@ -587,7 +595,8 @@ namespace Ixvevo.Bridge.Client.BusinessLogic.NetworkBL
 
             this.CIContract.CoreData.StateInfo.Progress = (int)currentPercentHolder;
             this.CIContract.CoreData.StateInfo.State = TaskStatusLibData.StateCompleted;
-            int result = (int)(this.holderContract.CoreData.ReturnCode / Math.Pow(10, (int)Math.Floor(Math.Log10(this.holderContract.CoreData.ReturnCode))));
+            int result = holderContract == null ? 0 : (int)(holderContract.CoreData.ReturnCode / Math.Pow(10, (int)Math.Floor(Math.Log10(holderContract.CoreData.ReturnCode))));
+            if (e.Error != null) this.CIContract.CoreData.ReturnMessage = e.Error.Message;
             EvaluateResultCode(result);
             _WiredROMTestCompleted = true;
             _WiredROMTestInProgress = false;
@@ -630,7 +639,8 @@ namespace Ixvevo.Bridge.Client.BusinessLogic.NetworkBL
                 results = await package.RunDiagnosticAsync(romTestDiagnostics, devList);
             }).GetAwaiter().GetResult();
 
-            holderContract = new CDXDataContract(CIContract);
+            var holderContract = new CDXDataContract(CIContract);
+            e.Result = holderContract;
 
             foreach (Ixvevo.Bridge.Client.BusinessLogic.CommonBL.DataTypes.BaseDiagnosticResult res in results)
             {
@@ -653,7 +663,8 @@ namespace Ixvevo.Bridge.Client.BusinessLogic.NetworkBL
 
             currentPercentHolder = 100;
             logger.Dbg2(ERR_LOG_ID.LOG_ERR_STRING_FIX_CODE + 1, "Diagnostic Task Details Test Result" + this.CIContract.Serialize(), 0);
-            if (_WirelessROMTestInProgress)
+            var holderContract = e.Error == null ? (CDXDataContract)e.Result : null;
+            if (_WirelessROMTestInProgress && holderContract != null)
             {
                 this.CIContract.CoreData.DeviceInfo = new DeviceInfo(holderContract.CoreData.DeviceInfo);
 
@@ -666,7 +677,8 @@ namespace Ixvevo.Bridge.Client.BusinessLogic.NetworkBL
 
             this.CIContract.CoreData.StateInfo.Progress = (int)currentPercentHolder;
             this.CIContract.CoreData.StateInfo.State = TaskStatusLibData.StateCompleted;
-            int result = (int)(this.holderContract.CoreData.ReturnCode / Math.Pow(10, (int)Math.Floor(Math.Log10(this.holderContract.CoreData.ReturnCode))));
+            int result = holderContract == null ? 0 : (int)(holderContract.CoreData.ReturnCode / Math.Pow(10, (int)Math.Floor(Math.Log10(holderContract.CoreData.ReturnCode))));
+            if (e.Error != null) this.CIContract.CoreData.ReturnMessage = e.Error.Message;
             EvaluateResultCode(result);
             _WirelessROMTestCompleted = true;
             _WirelessROMTestInProgress = false;
@@ -711,7 +723,8 @@ namespace Ixvevo.Bridge.Client.BusinessLogic.NetworkBL
                 results = await package.RunDiagnosticAsync(pingTestDiagnostics, devList);
             }).GetAwaiter().GetResult();
 
-            holderContract = new CDXDataContract(CIContract);
+            var holderContract = new CDXDataContract(CIContract);
+            e.Result = holderContract;
 
             foreach (Ixvevo.Bridge.Client.BusinessLogic.CommonBL.DataTypes.BaseDiagnosticResult res in results)
             {
@@ -734,7 +747,8 @@ namespace Ixvevo.Bridge.Client.BusinessLogic.NetworkBL
 
             currentPercentHolder = 100;
             logger.Dbg2(ERR_LOG_ID.LOG_ERR_STRING_FIX_CODE + 1, "Diagnostic Task Details Test Result" + this.CIContract.Serialize(), 0);
-            if (_PingTestInProgress)
+            var holderContract = e.Error == null ? (CDXDataContract)e.Result : null;
+            if (_PingTestInProgress && holderContract != null)
             {
                 this.CIContract.CoreData.DeviceInfo = new DeviceInfo(holderContract.CoreData.DeviceInfo);
 
@@ -747,7 +761,8 @@ namespace Ixvevo.Bridge.Client.BusinessLogic.NetworkBL
 
             this.CIContract.CoreData.StateInfo.Progress = (int)currentPercentHolder;
             this.CIContract.CoreData.StateInfo.State = TaskStatusLibData.StateCompleted;
-            int result = (int)(this.holderContract.CoreData.ReturnCode / Math.Pow(10, (int)Math.Floor(Math.Log10(this.holderContract.CoreData.ReturnCode))));
+            int result = holderContract == null ? 0 : (int)(holderContract.CoreData.ReturnCode / Math.Pow(10, (int)Math.Floor(Math.Log10(holderContract.CoreData.ReturnCode))));
+            if (e.Error != null) this.CIContract.CoreData.ReturnMessage = e.Error.Message;
             EvaluateResultCode(result);
             _PingTestCompleted = true;
             _PingTestInProgress = false;
@@ -790,7 +805,8 @@ namespace Ixvevo.Bridge.Client.BusinessLogic.NetworkBL
                 results = await package.RunDiagnosticAsync(wirelessModuleTestDiagnostics, devList);
             }).GetAwaiter().GetResult();
 
-            holderContract = new CDXDataContract(CIContract);
+            var holderContract = new CDXDataContract(CIContract);
+            e.Result = holderContract;
 
             foreach (Ixvevo.Bridge.Client.BusinessLogic.CommonBL.DataTypes.BaseDiagnosticResult res in results)
             {
@@ -813,7 +829,8 @@ namespace Ixvevo.Bridge.Client.BusinessLogic.NetworkBL
 
             currentPercentHolder = 100;
             logger.Dbg2(ERR_LOG_ID.LOG_ERR_STRING_FIX_CODE + 1, "Diagnostic Task Details Test Result" + this.CIContract.Serialize(), 0);
-            if (_WirelessModuleTestInProgress)
+            var holderContract = e.Error == null ? (CDXDataContract)e.Result : null;
+            if (_WirelessModuleTestInProgress && holderContract != null)
             {
                 this.CIContract.CoreData.DeviceInfo = new DeviceInfo(holderContract.CoreData.DeviceInfo);
 
@@ -826,7 +843,8 @@ namespace Ixvevo.Bridge.Client.BusinessLogic.NetworkBL
 
             this.CIContract.CoreData.StateInfo.Progress = (int)currentPercentHolder;
             this.CIContract.CoreData.StateInfo.State = TaskStatusLibData.StateCompleted;
-            int result = (int)(this.holderContract.CoreData.ReturnCode / Math.Pow(10, (int)Math.Floor(Math.Log10(this.holderContract.CoreData.ReturnCode))));
+            int result = holderContract == null ? 0 : (int)(holderContract.CoreData.ReturnCode / Math.Pow(10, (int)Math.Floor(Math.Log10(holderContract.CoreData.ReturnCode))));
+            if (e.Error != null) this.CIContract.CoreData.ReturnMessage = e.Error.Message;
             EvaluateResultCode(result);
             _WirelessModuleTestCompleted = true;
             _WirelessModuleTestInProgress = false;
@@ -878,7 +896,8 @@ namespace Ixvevo.Bridge.Client.BusinessLogic.NetworkBL
                 results = await package.RunDiagnosticAsync(wirelessModuleTestDiagnostics, devList);
             }).GetAwaiter().GetResult();
 
-            holderContract = new CDXDataContract(CIContract);
+            var holderContract = new CDXDataContract(CIContract);
+            e.Result = holderContract;
 
             foreach (Ixvevo.Bridge.Client.BusinessLogic.CommonBL.DataTypes.BaseDiagnosticResult res in results)
             {
@@ -901,7 +920,8 @@ namespace Ixvevo.Bridge.Client.BusinessLogic.NetworkBL
 
             currentPercentHolder = 100;
             logger.Dbg2(ERR_LOG_ID.LOG_ERR_STRING_FIX_CODE + 1, "Diagnostic Task Details Test Result" + this.CIContract.Serialize(), 0);
-            if (_WirelessStressTestInProgress)
+            var holderContract = e.Error == null ? (CDXDataContract)e.Result : null;
+            if (_WirelessStressTestInProgress && holderContract != null)
             {
                 this.CIContract.CoreData.DeviceInfo = new DeviceInfo(holderContract.CoreData.DeviceInfo);
 
@@ -914,7 +934,8 @@ namespace Ixvevo.Bridge.Client.BusinessLogic.NetworkBL
 
             this.CIContract.CoreData.StateInfo.Progress = (int)currentPercentHolder;
             this.CIContract.CoreData.StateInfo.State = TaskStatusLibData.StateCompleted;
-            int result = (int)(this.holderContract.CoreData.ReturnCode / Math.Pow(10, (int)Math.Floor(Math.Log10(this.holderContract.CoreData.ReturnCode))));
+            int result = holderContract == null ? 0 : (int)(holderContract.CoreData.ReturnCode / Math.Pow(10, (int)Math.Floor(Math.Log10(holderContract.CoreData.ReturnCode))));
+            if (e.Error != null) this.CIContract.CoreData.ReturnMessage = e.Error.Message;
             EvaluateResultCode(result);
             _WirelessStressTestCompleted = true;
             _WirelessStressTestInProgress = false;
