@@ -70,7 +70,7 @@ namespace Ixvevo.Bridge.Client.BusinessLogic.NetworkBL.Utilities
         }
 
         /// <summary>
-        /// The computer may turn the device off unless PnPCapabilities is 0, the value the disabler
+        /// The computer may turn the device off unless PnPCapabilities is 24, the value the disabler
         /// writes; power saving is on unless *PMNSSupport is "0".
         /// </summary>
         internal static NetworkAdapterPowerSettings ReadSettings(string adapterName, object pnpCapabilities, object pmnsSupport, object wakeOnMagicPacket)
@@ -79,7 +79,7 @@ namespace Ixvevo.Bridge.Client.BusinessLogic.NetworkBL.Utilities
             {
                 AdapterName = adapterName,
                 AdapterDescription = adapterName,
-                AllowComputerToTurnOffDevice = pnpCapabilities == null || Convert.ToInt32(pnpCapabilities) != 0,
+                AllowComputerToTurnOffDevice = pnpCapabilities == null || Convert.ToInt32(pnpCapabilities) != 24,
                 PowerSavingModeEnabled = pmnsSupport != null && pmnsSupport.ToString() != "0",
                 AllowDeviceToWakeComputer = wakeOnMagicPacket != null && wakeOnMagicPacket.ToString() != "0"
             };

@@ -132,11 +132,11 @@ namespace Ixvevo.Bridge.Client.BusinessLogic.NetworkBL.Utilities
         {
             try
             {
-                // The name is put directly into the WQL string: "(" becomes "[" and backslashes
-                // and single quotes are escaped, to match the instance-name form and keep the
-                // quoted literal intact.
+                // The name is put directly into the WQL string: "(" becomes "[", ")" becomes "]"
+                // and backslashes and single quotes are escaped, to match the instance-name form
+                // and keep the quoted literal intact.
                 using (var searcher = new ManagementObjectSearcher(
-                    $"SELECT * FROM Win32_PerfRawData_Tcpip_NetworkInterface WHERE Name='{adapterName.Replace("(", "[").Replace("\\", "\\\\").Replace("'", "\\'")}'"))
+                    $"SELECT * FROM Win32_PerfRawData_Tcpip_NetworkInterface WHERE Name='{adapterName.Replace("(", "[").Replace(")", "]").Replace("\\", "\\\\").Replace("'", "\\'")}'"))
                 {
                     // The first matching instance whose registry update succeeds ends the search;
                     // when no instance matches, false is returned.
@@ -193,18 +193,19 @@ namespace Ixvevo.Bridge.Client.BusinessLogic.NetworkBL.Utilities
                                 if (subKey != null)
                                 {
                                     // Matching is case-insensitive and checks that the WMI
-                                    // instance name contains DriverDesc. Only the first match is
+                                    // instance name contains DriverDesc, with round brackets
+                                    // read as square ones. Only the first match is
                                     // changed, so if adapters share a description, only one subkey
                                     // is written.
                                     var driverDesc = subKey.GetValue("DriverDesc")?.ToString();
                                     
                                     // Match by driver description
                                     if (!string.IsNullOrEmpty(driverDesc) && 
-                                        instanceName.Contains(driverDesc, StringComparison.OrdinalIgnoreCase))
+                                        instanceName.Contains(driverDesc.Replace("(", "[").Replace(")", "]"), StringComparison.OrdinalIgnoreCase))
                                     {
-                                        // PnPCapabilities is written as DWORD 0 whether or not the
+                                        // PnPCapabilities is written as DWORD 24 whether or not the
                                         // value already exists.
-                                        subKey.SetValue("PnPCapabilities", 0, RegistryValueKind.DWord);
+                                        subKey.SetValue("PnPCapabilities", 24, RegistryValueKind.DWord);
                                         
                                         // *PMNSSupport is only changed when it already exists, and
                                         // it is written as the string "0".
