@@ -101,8 +101,8 @@ namespace Ixvevo.Bridge.Client.BusinessLogic.NetworkBL.Utilities
                 using (var searcher = new ManagementObjectSearcher(
                     "SELECT * FROM Win32_NetworkAdapter WHERE PhysicalAdapter=False"))
                 {
-                    // Substring match in either direction: the filter string contains the WMI name
-                    // or description, or it equals the full "Name (Description)" form.
+                    // Exact, case-insensitive match: the filter string equals the WMI name, the
+                    // description, or the full "Name (Description)" form.
                     foreach (ManagementObject adapter in searcher.Get())
                     {
                         var name = adapter["Name"]?.ToString() ?? string.Empty;
@@ -110,8 +110,8 @@ namespace Ixvevo.Bridge.Client.BusinessLogic.NetworkBL.Utilities
                         var fullName = $"{name} ({description})";
 
                         // Check if this matches our VPN filter
-                        if (vpnFilterName.Contains(name) || 
-                            vpnFilterName.Contains(description) ||
+                        if (vpnFilterName.Equals(name, StringComparison.OrdinalIgnoreCase) || 
+                            vpnFilterName.Equals(description, StringComparison.OrdinalIgnoreCase) ||
                             fullName.Equals(vpnFilterName, StringComparison.OrdinalIgnoreCase))
                         {
                             // Try to disable the adapter
@@ -148,12 +148,13 @@ namespace Ixvevo.Bridge.Client.BusinessLogic.NetworkBL.Utilities
             {
                 // First, try to determine the interface name from the adapter description
                 var networkInterfaces = NetworkInterface.GetAllNetworkInterfaces();
-                // The first interface whose name or description appears in the filter string is
-                // the one disabled.
+                // The first interface whose name or description equals the filter string, or whose
+                // description ends its "Name (Description)" form, is the one disabled.
                 foreach (var netInterface in networkInterfaces)
                 {
-                    // An empty Name or Description would satisfy Contains for any filter string.
-                    if (adapterName.Contains(netInterface.Name) || adapterName.Contains(netInterface.Description))
+                    if (adapterName.Equals(netInterface.Name, StringComparison.OrdinalIgnoreCase) ||
+                        adapterName.Equals(netInterface.Description, StringComparison.OrdinalIgnoreCase) ||
+                        adapterName.EndsWith($" ({netInterface.Description})", StringComparison.OrdinalIgnoreCase))
                     {
                         // Use netsh to disable the adapter
                         var processInfo = new ProcessStartInfo
