@@ -172,6 +172,10 @@ using ZALRIRA.CommercialSkin.Components.RelatedProductsComponents;
     private async Task LoadDataSources()
     {
         await this.ScheduledScanState.RefreshScheduledScansAsync();
+        if (this._disposed)
+        {
+            return;
+        }
         ((INotifyPropertyChanged)this.ScheduledScanState).PropertyChanged += this.OnScheduledScanStatePropertyChanged;
         ((INotifyPropertyChanged)this.UiState).PropertyChanged += this.OnUIStatePropertyChanged;
 
@@ -184,9 +188,14 @@ using ZALRIRA.CommercialSkin.Components.RelatedProductsComponents;
     {
         await InvokeAsync(StateHasChanged);
 
-        while(!this.deviceDiscoveryManager.InitialDiscoveryComplete)
+        while(!this.deviceDiscoveryManager.InitialDiscoveryComplete && !this._disposed)
         {
             await Task.Delay(500);
+        }
+
+        if (this._disposed)
+        {
+            return;
         }
 
         await LoadDataSources();
@@ -194,8 +203,11 @@ using ZALRIRA.CommercialSkin.Components.RelatedProductsComponents;
 
     [Inject] private ToolFrameworkPackage.DeviceDiscoveryManager deviceDiscoveryManager { get; set; } = default!;
 
+    private bool _disposed;
+
     public void Dispose()
     {
+        this._disposed = true;
         ((INotifyPropertyChanged)this.ScheduledScanState).PropertyChanged -= this.OnScheduledScanStatePropertyChanged;
         ((INotifyPropertyChanged)this.UiState).PropertyChanged -= this.OnUIStatePropertyChanged;
         this._hpPrivacySettings.PrivacySettingsChanged -= this.OnPrivacySettingsChanged;
