@@ -301,6 +301,9 @@ namespace ZALRIRA.CommercialSkin.Pages {
     public void Dispose()
     {
         TestState.PropertyChanged -= OnPropertyChanged;
+        if (_settings is not null) {
+            _settings.PropertyChanged -= OnPropertyChanged;
+        }
         _hpPrivacySettings.PrivacySettingsChanged -= OnPrivacySettingsChanged;
         _relatedProductsService.OffersChanged -= OnOffersChanged;
     }
