@@ -80,10 +80,12 @@ public class HpSupportYouTubeCard : ComponentBase, IDisposable
     /// <param name="e">Event arguments.</param>
     private async void HandleUiStatePropertyChanged(object? sender, PropertyChangedEventArgs e)
     {
-        // Only connectivity changes affect this card, since the footer tooltip and the button's
-        // Disabled state depend on it; other UiState properties are ignored to avoid needless
-        // renders.
-        if (e.PropertyName == nameof(UiState.ConnectedToInternet))
+        // Only connectivity, side drawer and tab index changes affect this card, since the footer
+        // tooltip and the button's Disabled and TabIndex state depend on them; other UiState
+        // properties are ignored to avoid needless renders.
+        if (e.PropertyName == nameof(UiState.ConnectedToInternet)
+            || e.PropertyName == nameof(UiState.ShowSideDrawer)
+            || e.PropertyName == nameof(UiState.TabIndexToUse))
         {
             // The event can be raised off the renderer's synchronization context, so the rerender
             // is marshalled through InvokeAsync; async void is needed to match the event handler

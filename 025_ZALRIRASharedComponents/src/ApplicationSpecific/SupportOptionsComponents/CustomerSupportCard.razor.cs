@@ -39,13 +39,13 @@ public class CustomerSupportCard : ComponentBase, IDisposable
     }
     
     /// <summary>
-    /// Only a TabIndexToUse change triggers a re-render, because that is the only UiState property
-    /// read in the render tree that is announced here; InvokeAsync moves the call onto the
-    /// renderer's dispatcher since the event may fire on another thread.
+    /// Only TabIndexToUse and ShowSideDrawer changes trigger a re-render, because those are the
+    /// UiState properties read in the render tree that are announced here; InvokeAsync moves the
+    /// call onto the renderer's dispatcher since the event may fire on another thread.
     /// </summary>
     private async void OnAppStatePropertyChanged(object? sender, PropertyChangedEventArgs e)
     {
-        if (e.PropertyName == nameof(UiState.TabIndexToUse))
+        if (e.PropertyName == nameof(UiState.TabIndexToUse) || e.PropertyName == nameof(UiState.ShowSideDrawer))
         {
             await InvokeAsync(StateHasChanged);
         }

@@ -39,7 +39,7 @@ public class SmartSupportCard : ComponentBase, IDisposable
     
     private async void OnAppStatePropertyChanged(object? sender, PropertyChangedEventArgs e)
     {
-        if (e.PropertyName == nameof(UiState.TabIndexToUse))
+        if (e.PropertyName == nameof(UiState.TabIndexToUse) || e.PropertyName == nameof(UiState.ShowSideDrawer))
         {
             await InvokeAsync(StateHasChanged);
         }
