@@ -42,16 +42,16 @@ public class PrivacySettingsBaseComponent : ComponentBase, IDisposable
 
     protected bool OptedIn => PreferencesState.UserPreferences?.PrivacyOptedIn == true;
 
-    protected override Task OnInitializedAsync()
+    protected override async Task OnInitializedAsync()
     {
         // Subscriptions are removed in Dispose. Without that, the states would keep this component
         // alive and keep re-rendering it.
         PreferencesState.PropertyChanged += HandleStatePropertyChanged;
         UiState.PropertyChanged += HandleStatePropertyChanged;
+        await PreferencesState.InitializeAsync();
         // The registry is the source of truth on load, so it overwrites whatever the preferences
-        // held before InitializeAsync runs.
+        // hold once InitializeAsync has run.
         UserPreferences.PrivacyOptedIn = WindowsRegistry.UserAgreedToPrivacyStatement;
-        return PreferencesState.InitializeAsync();
     }
 
     /// <summary>
