@@ -251,7 +251,7 @@ namespace ZALRIRA.SharedComponents.ApplicationSpecific.DisplaySettingsComponents
                 __builder.AddAttribute(47, "class", "display-setting");
                 __builder.AddAttribute(48, "b-displaysettings");
                 // The current system font name is shown only when Custom is the chosen family.
-                if (DisplayOptions?.FontFamily == ApplicationFontFamily.Custom)
+                if (DisplayOptions?.FontFamily == ApplicationFontFamily.Custom && AllowSystemFont)
                 {
                     __builder.OpenElement(49, "label");
                     __builder.AddAttribute(50, "b-displaysettings");
