@@ -4,7 +4,7 @@ using System.ComponentModel;
 
 namespace ZALRIRA.SharedComponents.ApplicationSpecific.DisplaySettingsComponents;
 
-public class DisplaySettingsRefreshHelper : ComponentBase
+public class DisplaySettingsRefreshHelper : ComponentBase, System.IDisposable
 {
     #region Dependency Injection
 
@@ -34,9 +34,13 @@ public class DisplaySettingsRefreshHelper : ComponentBase
 
     protected override void OnInitialized()
     {
-        // The subscription is never removed here, so the state keeps this component reachable
-        // after it leaves the page.
+        // The subscription is removed in Dispose when the component leaves the page.
         PreferencesState.PropertyChanged += PreferencesState_PropertyChanged;
+    }
+
+    public void Dispose()
+    {
+        PreferencesState.PropertyChanged -= PreferencesState_PropertyChanged;
     }
 
     /// <summary>
