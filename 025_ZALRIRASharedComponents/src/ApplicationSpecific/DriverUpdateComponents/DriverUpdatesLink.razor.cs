@@ -54,15 +54,22 @@ namespace ZALRIRA.SharedComponents.ApplicationSpecific.DriverUpdateComponents
 
         /// <summary>
         /// async void because Timer.Elapsed needs a void handler; it runs on a thread-pool thread,
-        /// so an exception thrown here is not caught by the component.
+        /// so an exception thrown by the check is caught here rather than by the component.
         /// </summary>
         private async void InternetCheckOnElapsed(object? sender, ElapsedEventArgs e)
         {
-            await CheckForInternetConnection();
-
-            if (_hasInternet)
+            try
             {
-                _internetCheckTimer.Stop();
+                await CheckForInternetConnection();
+
+                if (_hasInternet)
+                {
+                    _internetCheckTimer.Stop();
+                }
+            }
+            catch (Exception)
+            {
+                // The timer keeps running, so the next tick checks again.
             }
         }
 

@@ -81,13 +81,20 @@ namespace ZALRIRA.SharedComponents.ApplicationSpecific.FeedbackComponents
         }
 
         /// <summary>
-        /// async void because it is a timer event handler. Exceptions from the JS call here are not
-        /// observed by any caller. It runs on a timer thread, so UI updates go through InvokeAsync.
+        /// async void because it is a timer event handler, so exceptions from the JS call are caught
+        /// here; no caller observes them. It runs on a timer thread, so UI updates go through InvokeAsync.
         /// </summary>
         private async void InternetCheckTimerOnElapsed(object sender, ElapsedEventArgs e)
         {
-            await HasInternetAsync();
-            if(_hasInternet) _internetCheckTimer.Stop();
+            try
+            {
+                await HasInternetAsync();
+                if(_hasInternet) _internetCheckTimer.Stop();
+            }
+            catch (Exception)
+            {
+                // The timer keeps running, so the next tick checks again.
+            }
         }
 
         private async Task HasInternetAsync()
