@@ -69,11 +69,18 @@ public partial class ProfilePageContent : ComponentBase, IDisposable
 
     /// <summary>
     /// async void because Elapsed needs a void handler; an exception thrown by GetUserProfileAsync
-    /// is not caught here.
+    /// is caught here so it cannot escape onto the thread pool, and the next tick tries again.
     /// </summary>
     private async void SignalRCallbackReceived(object? sender, ElapsedEventArgs e)
     {
-        await LoginState.GetUserProfileAsync();
+        try
+        {
+            await LoginState.GetUserProfileAsync();
+        }
+        catch (Exception)
+        {
+            // The timer keeps running; the profile is fetched again on the next tick.
+        }
     }
 
     private async void OnPropertyChangedAsync(object? sender, PropertyChangedEventArgs e)
