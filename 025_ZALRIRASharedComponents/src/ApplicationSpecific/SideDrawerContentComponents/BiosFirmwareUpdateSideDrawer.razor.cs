@@ -111,6 +111,7 @@ public class BiosFirmwareUpdateSideDrawer : SideDrawerContentBase
         _isWaitingOnUpdates = true;
         _biosUpdater = await BiosFirmwareUpdater.Instance;
         _isChecked = true;
+        if (_isError) _isFlashing = false;
         // The error and up-to-date flags are taken once from the updater at load time. They are
         // not read again until the drawer is expanded again or ComponentLoading runs again.
         _isError = !_biosUpdater.CanUpdate;
