@@ -143,17 +143,22 @@ namespace ZALRIRA.SharedComponents.ApplicationSpecific.SideDrawerContentComponen
                 nameof(DriverUpdatesSideDrawer));
 
             // While this flag is set, CanCloseAsync returns false, so the drawer cannot be closed
-            // until UpdateSelectedDrivers completes. If that call throws, the flag stays true and
-            // the drawer stays open.
+            // until UpdateSelectedDrivers completes. If that call throws, the flag is cleared and
+            // the drawer stays open but can be closed.
             _installing = true;
             // Forces a render before the long await so the installing state shows immediately
             // instead of after the installation finishes.
             StateHasChanged();
 
-            await UiState.UpdateSelectedDrivers(selectedDriverTitles);
-
-            // Cleared before requesting the close, because CanCloseAsync would otherwise block it.
-            _installing = false;
+            try
+            {
+                await UiState.UpdateSelectedDrivers(selectedDriverTitles);
+            }
+            finally
+            {
+                // Cleared before requesting the close, because CanCloseAsync would otherwise block it.
+                _installing = false;
+            }
             await UiState.CloseSideDrawerAsync(true);
         }
 
