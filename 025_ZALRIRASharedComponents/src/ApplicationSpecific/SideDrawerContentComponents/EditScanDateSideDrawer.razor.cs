@@ -58,6 +58,7 @@ public partial class EditScanDateSideDrawer : SideDrawerContentBase
         if (_editScheduledScan.Name != ScheduledScan.Name)
         {
             _editScheduledScan = (ScheduledScanItem)ScheduledScan.Clone();
+            _lastListOfDays.Clear();
             _lastListOfDays.AddRange(_editScheduledScan.DaysOfWeek);
             _lastSingleDay = _editScheduledScan.DaysOfWeek.FirstOrDefault();
         }
