@@ -351,7 +351,6 @@ public partial class FeatureCompare : ComponentBase
         }
 
         var sb = new System.Text.StringBuilder();
-        sb.AppendLine(ZALRIRA.SharedComponents.SharedLocalizer.Localized.NoChangesToExport);
 
         // Entries are numbered from 1 and separated by line breaks, with no trailing newline after
         // the last one.
