@@ -54,17 +54,18 @@ public partial class HardwareTab : ComponentBase
             if (_openOriginals.Contains(sectionKey))
                 return;
             _openOriginals.Add(sectionKey);
+            _pendingScrollTarget = sectionKey;
             await InvokeAsync(StateHasChanged);
         }
         else
         {
             _openSections.Add(sectionKey);
+            _pendingScrollTarget = sectionKey;
             await InvokeAsync(StateHasChanged);
         }
-        // Set after the re-render request, so the scroll runs in the next OnAfterRenderAsync, once
+        // Set before the re-render request, so the scroll runs in the next OnAfterRenderAsync, once
         // the opened section exists in the DOM. It also runs when the section was already open in
         // a non-Original mode.
-        _pendingScrollTarget = sectionKey;
     }
 
     protected override async Task OnAfterRenderAsync(bool firstRender)
