@@ -91,7 +91,7 @@ public partial class SupportResources : IDisposable
     /// </summary>
     private async void OnSettingsPropertyChanged(object? sender, PropertyChangedEventArgs e)
     {
-        if (e.PropertyName == nameof(_settings.OpticareRepair))
+        if (e.PropertyName is nameof(_settings.RepairMode) or nameof(_settings.OpticareRepair))
         {
             await InvokeAsync(StateHasChanged);
         }
