@@ -67,6 +67,7 @@ public partial class VirtualAgentCard : IDisposable
     {
         PreferencesState.PropertyChanged -= OnStatePropertyChanged;
         UiState.PropertyChanged -= OnStatePropertyChanged;
+        NetworkReady.InternetConnectionUpdated -= OnInternetConnectionUpdated;
     }
     #endregion Life-cycle
 
