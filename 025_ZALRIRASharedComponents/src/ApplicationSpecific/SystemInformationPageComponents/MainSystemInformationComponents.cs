@@ -426,13 +426,13 @@ public partial class MainSystemInformationComponents : ComponentBase, IDisposabl
             beforeDrivers ??= [];
             afterDrivers ??= [];
 
-            var remaining = new Dictionary<string, int>(StringComparer.OrdinalIgnoreCase);
+            var remaining = new Dictionary<string, List<int>>(StringComparer.OrdinalIgnoreCase);
             for (int i = 0; i < afterDrivers.Count; i++)
             {
                 string after_identity = GetStringOrEmpty(afterDrivers[i], "name");
-                // Only the first index for each name is kept. Names are already unique per class
-                // because GetDriversByClass deduplicates on name and provider.
-                if (!string.IsNullOrWhiteSpace(after_identity) && !remaining.ContainsKey(after_identity)) remaining[after_identity] = i;
+                // Every index for each name is kept, because GetDriversByClass deduplicates on name
+                // and provider, so one name can occur more than once per class.
+                if (!string.IsNullOrWhiteSpace(after_identity)) { if (!remaining.TryGetValue(after_identity, out var indices)) remaining[after_identity] = indices = new List<int>(); indices.Add(i); }
             }
             var used = new HashSet<int>();
             for (int i = 0; i < beforeDrivers.Count; i++)
@@ -440,9 +440,9 @@ public partial class MainSystemInformationComponents : ComponentBase, IDisposabl
                 string identity = GetStringOrEmpty(beforeDrivers[i], "name");
 
                 JsonElement? match = null;
-                // Name lookup ignores used, so two "before" drivers with the same name but
-                // different providers both pair with the same "after" entry.
-                if (!string.IsNullOrWhiteSpace(identity) && remaining.TryGetValue(identity, out var j)) { match = afterDrivers[j]; used.Add(j); }
+                // Name lookup takes the first unused "after" entry with that name, preferring one
+                // with the same provider.
+                if (!string.IsNullOrWhiteSpace(identity) && remaining.TryGetValue(identity, out var candidates) && TryTakeUnused(candidates, used, beforeDrivers[i], afterDrivers, "providerFullName", out var j)) { match = afterDrivers[j]; used.Add(j); }
                 else if (string.IsNullOrWhiteSpace(identity) && i < afterDrivers.Count) { match = afterDrivers[i]; used.Add(i); }
 
                 if (match == null) return true;   // driver added/removed within this class
@@ -511,13 +511,13 @@ public partial class MainSystemInformationComponents : ComponentBase, IDisposabl
             var compBefore = GetHardwareArray(hardwareBefore, section);
             var compAfter = GetHardwareArray(hardwareAfter, section);
             HardwareInstanceIdentityKey.TryGetValue(section, out var identityKey);
-            var remaining = new Dictionary<string, int>(StringComparer.OrdinalIgnoreCase);
+            var remaining = new Dictionary<string, List<int>>(StringComparer.OrdinalIgnoreCase);
             if (identityKey != null)
             {
                 for (int i = 0; i < compAfter.Count; i++)
                 {
                     string identity = GetStringOrEmpty(compAfter[i], identityKey);
-                    if (!string.IsNullOrWhiteSpace(identity) && !remaining.ContainsKey(identity)) remaining[identity] = i;
+                    if (!string.IsNullOrWhiteSpace(identity)) { if (!remaining.TryGetValue(identity, out var indices)) remaining[identity] = indices = new List<int>(); indices.Add(i); }
                 }
             }
             var used = new HashSet<int>();
@@ -528,7 +528,7 @@ public partial class MainSystemInformationComponents : ComponentBase, IDisposabl
                 JsonElement? match = null;
                 // A blank identity falls back to positional pairing. An identity with no
                 // counterpart leaves match null, which counts as removal.
-                if (!string.IsNullOrWhiteSpace(identity) && remaining.TryGetValue(identity, out var j)) { match = compAfter[j]; used.Add(j); }
+                if (!string.IsNullOrWhiteSpace(identity) && remaining.TryGetValue(identity, out var candidates) && TryTakeUnused(candidates, used, compBefore[i], compAfter, null, out var j)) { match = compAfter[j]; used.Add(j); }
                 else if (string.IsNullOrWhiteSpace(identity) && i < compAfter.Count) { match = compAfter[i]; used.Add(i); }
 
                 if (match == null) return true;   // device added/removed within this section
@@ -561,6 +561,19 @@ public partial class MainSystemInformationComponents : ComponentBase, IDisposabl
             }
         }
         return false;
+    }
+
+    // Picks the first unused candidate index, preferring one whose preferKey value equals the source's.
+    private static bool TryTakeUnused(List<int> candidates, HashSet<int> used, JsonElement source, List<JsonElement> targets, string? preferKey, out int index)
+    {
+        index = -1;
+        foreach (var c in candidates)
+        {
+            if (used.Contains(c)) continue;
+            if (index < 0) index = c;
+            if (preferKey == null || string.Equals(GetStringOrEmpty(source, preferKey).Trim(), GetStringOrEmpty(targets[c], preferKey).Trim(), StringComparison.OrdinalIgnoreCase)) { index = c; break; }
+        }
+        return index >= 0;
     }
 
     private static List<JsonElement> GetHardwareArray(JsonElement hardware, string key)
