@@ -45,7 +45,7 @@ namespace ZALRIRA.SharedComponents.ApplicationSpecific.SystemInformationPageComp
         /// is false and no group headers show.
         /// </summary>
         private bool ShowGroupHeader =>
-            CpuDiscovery?.Data.Count() + NpuDiscovery?.Data.Count() > 1;
+            CpuDiscovery?.Data.Count() + NpuDiscovery?.Data?.Count() > 1;
 
         /// <inheritdoc />
         protected override void OnInitialized()
