@@ -87,7 +87,11 @@ namespace ZALRIRA.SharedComponents.ApplicationSpecific.SystemInformationPageComp
         {
             // Runs on a timer thread, not the render dispatcher. Because this handler is async
             // void, an exception escaping LoadData here would not reach a caller.
-            await LoadData();
+            await InvokeAsync(async () =>
+            {
+                await LoadData();
+                StateHasChanged();
+            });
         }
 
         /// <summary>
