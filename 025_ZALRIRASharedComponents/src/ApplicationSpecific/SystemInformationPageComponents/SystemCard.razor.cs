@@ -14,7 +14,7 @@ using ToolFrameworkPackage;
 
 namespace ZALRIRA.SharedComponents.ApplicationSpecific.SystemInformationPageComponents;
 
-public partial class SystemCard : SystemInformationCardBase
+public partial class SystemCard : SystemInformationCardBase, IDisposable
 {
     private ISettings? _settings;
 
@@ -30,8 +30,7 @@ public partial class SystemCard : SystemInformationCardBase
         // Settings come from a background initializer, so rendering waits here until the instance
         // is ready; until then _settings stays null and the markup treats repair mode as off.
         _settings = await SettingsBgInit.Instance;
-        // This subscription is never removed, so the settings instance keeps a reference to this
-        // card after it leaves the page.
+        // This subscription is removed in Dispose when the card leaves the page.
         _settings.PropertyChanged += SettingsOnPropertyChanged;
         await base.OnInitializedAsync();
     }
@@ -45,5 +44,11 @@ public partial class SystemCard : SystemInformationCardBase
     {
         if (e.PropertyName == nameof(ISettings.RepairMode))
             await InvokeAsync(StateHasChanged);
+    }
+
+    public void Dispose()
+    {
+        if (_settings != null)
+            _settings.PropertyChanged -= SettingsOnPropertyChanged;
     }
 }
