@@ -60,7 +60,7 @@ public partial class DeviceCheckGroupList : IDisposable
         if(e.PropertyName == nameof(TestState.TestsRunning))
             await InvokeAsync(StateHasChanged);
     }
-    private async void StateHasChangedCall(object? sender, PropertyChangedEventArgs e) => await Task.CompletedTask;
+    private async void StateHasChangedCall(object? sender, PropertyChangedEventArgs e) => await InvokeAsync(StateHasChanged);
 
 
     /// <summary>
