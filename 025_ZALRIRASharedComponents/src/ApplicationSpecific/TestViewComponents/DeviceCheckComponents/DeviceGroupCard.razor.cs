@@ -82,7 +82,7 @@ namespace ZALRIRA.SharedComponents.ApplicationSpecific.TestViewComponents.Device
                 DeviceCheckGroup.Selected = Expanded;
 
                 if (ExpandedChanged.HasDelegate)
-                    ExpandedChanged.InvokeAsync(DeviceCheckGroup).Wait();
+                    await ExpandedChanged.InvokeAsync(DeviceCheckGroup);
 
                 // Only opening scrolls; closing just updates state and the parent.
                 if (Expanded)
