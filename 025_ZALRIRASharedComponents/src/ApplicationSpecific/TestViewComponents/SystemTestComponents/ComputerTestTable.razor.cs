@@ -159,7 +159,7 @@ namespace ZALRIRA.SharedComponents.ApplicationSpecific.TestViewComponents.System
             var selected = !AllSelected;
 
             foreach (var i in TestInstances)
-                i.Selected = selected;
+                i.Selected = i.ParentItem.Selected = selected;
 
             return InvokeAsync(StateHasChanged);
         }
