@@ -12,7 +12,7 @@ namespace ZALRIRA.SharedComponents.ApplicationSpecific.TestViewComponents.TestSu
 /// Base for summary views; it subscribes to test state on init and unsubscribes in Dispose, so a
 /// component that is never disposed stays referenced by the state.
 /// </summary>
-public class TestSummaryBase : ComponentBase
+public class TestSummaryBase : ComponentBase, IDisposable
 {
     private bool _disposed;
 
