@@ -18,7 +18,7 @@ namespace ZALRIRA.SharedComponents.ApplicationSpecific.TestViewComponents.TestSu
 /// Summary table of the tests ran, or the troubleshooter instead when the state asks for it. Every
 /// state property change re-renders it.
 /// </summary>
-public class TestSummaryContent : ComponentBase
+public class TestSummaryContent : ComponentBase, IDisposable
 {
     [Inject]
     private SharedLocalizerContext SharedLocalizerService { get; set; } = null!;
@@ -46,9 +46,15 @@ public class TestSummaryContent : ComponentBase
     /// </summary>
     private async void OnTestStatePropertyChanged(object? sender, PropertyChangedEventArgs e)
     {
-        // This handler is never removed, so the state keeps a reference to this component after it
-        // leaves the page.
+        // This handler is removed in Dispose, so the state drops its reference to this component
+        // when it leaves the page.
         await this.InvokeAsync(this.StateHasChanged);
+    }
+
+    /// <inheritdoc />
+    public void Dispose()
+    {
+        this.TestState.PropertyChanged -= this.OnTestStatePropertyChanged;
     }
     
     /// <summary>
