@@ -42,16 +42,23 @@ public class UefiDiagnosticsCard : ComponentBase, IDisposable
 
   private DateTime? _lastUpdated;
 
+  private bool _disposed;
+
   /// <summary>
-  /// Completes only once the service reports initialized. Until then no state subscriptions exist,
+  /// Completes once the service reports initialized or the card is disposed. Until then no state subscriptions exist,
   /// and the card renders its loading spinners.
   /// </summary>
   protected override async Task OnInitializedAsync()
   {
-    // Polls in 20 ms steps. Initialization does not finish while IsInitialized stays false.
-    while (!UefiService.IsInitialized)
+    // Polls in 20 ms steps. Initialization does not finish while IsInitialized stays false, unless the card is disposed.
+    while (!UefiService.IsInitialized && !_disposed)
     {
       await Task.Delay(20);
+    }
+
+    if (_disposed)
+    {
+      return;
     }
 
     // Store last updated time
@@ -128,6 +135,7 @@ public class UefiDiagnosticsCard : ComponentBase, IDisposable
   /// </summary>
   public void Dispose()
   {
+    _disposed = true;
     PreferencesState.PropertyChanged -= OnStatePropertyChanged;
     UiState.PropertyChanged -= OnStatePropertyChanged;
     ManagedWifi.NetworkReady.InternetConnectionUpdated -= OnInternetConnectionUpdated;
