@@ -228,9 +228,13 @@ public class WarrantyStatusDetailsModal : WarrantyStatusDisplayBase
         // Hide is wired to the close handler, which also notifies the parent through ShowChanged.
         builder.AddComponentParameter(4, "Hide", EventCallback.Factory.Create(this, CloseWarrantyStatusDisplay));
         builder.AddComponentParameter(5, "Show", Show);
-        // Changes that come from the Modal itself update only the local Show and do not reach the
+        // Changes that come from the Modal itself update the local Show and are passed on to the
         // parent's ShowChanged.
-        builder.AddComponentParameter(6, "ShowChanged", EventCallback.Factory.Create<bool>(this, newValue => Show = newValue));
+        builder.AddComponentParameter(6, "ShowChanged", EventCallback.Factory.Create<bool>(this, async newValue =>
+        {
+            Show = newValue;
+            if (ShowChanged.HasDelegate) await ShowChanged.InvokeAsync(newValue);
+        }));
 
         // Title and Body are passed as render fragments; their sequence numbers share one
         // numbering with the outer builder so none are repeated.
