@@ -83,18 +83,25 @@ public partial class StyleHelper : IAsyncDisposable
 
     private async void OnPropertyChanged(object? sender, PropertyChangedEventArgs e)
     {
-        switch (e.PropertyName)
+        try
         {
-            case nameof(PreferencesState.UserPreferences):
-                await LoadFontSettingsAsync();
-                break;
-            case ZALRIRA.SharedLib.Interfaces.State.PropertyNames.DarkModeEnabled:
-                await ApplyDarkModeAsync(DisplayOptions.DarkModeEnabled);
-                break;
-            case ZALRIRA.SharedLib.Interfaces.State.PropertyNames.BaseFontSize:
-            case ZALRIRA.SharedLib.Interfaces.State.PropertyNames.ActiveFontFamily:
-                await ApplyActiveFontAsync();
-                break;
+            switch (e.PropertyName)
+            {
+                case nameof(PreferencesState.UserPreferences):
+                    await LoadFontSettingsAsync();
+                    break;
+                case ZALRIRA.SharedLib.Interfaces.State.PropertyNames.DarkModeEnabled:
+                    await ApplyDarkModeAsync(DisplayOptions.DarkModeEnabled);
+                    break;
+                case ZALRIRA.SharedLib.Interfaces.State.PropertyNames.BaseFontSize:
+                case ZALRIRA.SharedLib.Interfaces.State.PropertyNames.ActiveFontFamily:
+                    await ApplyActiveFontAsync();
+                    break;
+            }
+        }
+        catch (Exception ex) when (ex is JSException or JSDisconnectedException or TaskCanceledException)
+        {
+            // The page cannot be updated right now; the next change applies the values again.
         }
     }
 
@@ -120,12 +127,12 @@ public partial class StyleHelper : IAsyncDisposable
 
     private async Task ApplyActiveFontAsync()
     {
-        if (_prevFontSize == PreferencesState.BaseFontSize)
-            return;
-
-        _prevFontSize = PreferencesState.BaseFontSize;
-        var module = await Module;
-        await MainLayoutHelpers.SetBaseFontSize(module, PreferencesState.BaseFontSize);
+        if (_prevFontSize != PreferencesState.BaseFontSize)
+        {
+            _prevFontSize = PreferencesState.BaseFontSize;
+            var module = await Module;
+            await MainLayoutHelpers.SetBaseFontSize(module, PreferencesState.BaseFontSize);
+        }
         // Events may arrive off the renderer's context; InvokeAsync moves the re-render onto it.
         await InvokeAsync(StateHasChanged);
     }
