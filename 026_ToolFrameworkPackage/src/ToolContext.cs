@@ -725,6 +725,7 @@ namespace ToolFrameworkPackage
                     }
                     finally
                     {
+                        this.timer?.Dispose();
                         semaphore?.Release();
                     }
                 });
