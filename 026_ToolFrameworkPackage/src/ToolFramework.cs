@@ -592,14 +592,19 @@ public partial class ToolFramework : IToolFramework, IException, IDisposable
       await ToolLoader.Load(tools);
       // Every loaded key is staged into sequence 0 with the same duration, so all tools run
       // together.
-      ToolLoader.ToolContextDictionary.Keys.ForEach(t => Stage(t.Id, t.Instance, 0, maxDuration));
-      await foreach (var result in ExecuteAsync(maxDuration, false))
+      try
       {
-         yield return result;
+         ToolLoader.ToolContextDictionary.Keys.ForEach(t => Stage(t.Id, t.Instance, 0, maxDuration));
+         await foreach (var result in ExecuteAsync(maxDuration, false))
+         {
+            yield return result;
+         }
       }
-
-      // Runs only if the caller enumerates to the end; stopping early leaves the tools staged.
-      UnStage();
+      finally
+      {
+         // Runs when enumeration ends, stops early or throws, so no tools are left staged.
+         UnStage();
+      }
    }
 
    /// <summary>
