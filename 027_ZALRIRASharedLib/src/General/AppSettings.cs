@@ -347,9 +347,10 @@ namespace ZALRIRA.SharedLib.General
             {
                 var configurationRoot = builder.Build();
                 // The settings bind from the "AppSettings" section. Command-line keys map to
-                // top-level names through the switch mappings, so they only reach this section if
-                // that is where the mapping points.
+                // top-level names through the switch mappings, so the top level is bound as well,
+                // after the section.
                 serviceCollection.Configure<AppSettings>(configurationRoot.GetSection(nameof(AppSettings)));
+                serviceCollection.Configure<AppSettings>(configurationRoot);
             }
             catch (Exception)
             {
@@ -407,12 +408,12 @@ namespace ZALRIRA.SharedLib.General
 
             // A link with nothing after the scheme runs the fallback support task on its own.
             if (query.Length == 0)
-                return new[] { commandlineargs[0], IXMEVEL_SUPPORT_FALLBACK_TEST };
+                return new[] { commandlineargs[0], "--" + nameof(IXMEVELSupport) + "=true" };
 
             var parms = new List<string> { commandlineargs[0] };
 
             // Convert URL params to hyphen-based style for your existing mapping system
-            foreach (var part in query.Replace("IXMEVELSupport", "IXMEVELSupportTask").TrimEnd('/').Split("&"))
+            foreach (var part in query.TrimEnd('/').Split("&"))
             {
                 if (part.Contains("="))
                 {
