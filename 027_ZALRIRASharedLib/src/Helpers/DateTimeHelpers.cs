@@ -30,7 +30,7 @@ public static class DateTimeHelpers
         if (!withDayOfWeek)
         {
             // "dddd" must be removed before "ddd", or a stray "d" would be left behind.
-            str = str.Replace("dddd", "").Replace("ddd", "").Replace("d,", "");
+            str = str.Replace("dddd,", "").Replace("dddd", "").Replace("ddd,", "").Replace("ddd", "").Trim();
         }
 
         // Without a target calendar the date is formatted as given, with no conversion. Numerals
@@ -58,7 +58,7 @@ public static class DateTimeHelpers
     public static string GetLocalizedTimeString(this TimeOnly time, string? langCode)
     {
         var culture = langCode.GetCultureFromCode();
-        return time.ToString();
+        return time.ToString(culture);
     }
 
     public static TimeSpan GetCurrentUtcOffset()
@@ -90,6 +90,11 @@ public static class DateTimeHelpers
 
         var months = (date2.Year - years - date1.Year) * 12 + date2.Month - date1.Month;
         var days = date2.Day - date1.Day;
+        if (days < 0)
+        {
+            months--;
+            days = (date2.Date - date1.Date.AddYears(years).AddMonths(months)).Days;
+        }
         if (months < 0)
         {
             years--;
