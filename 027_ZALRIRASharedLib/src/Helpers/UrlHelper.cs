@@ -148,11 +148,11 @@ namespace ZALRIRA.SharedLib.Helpers
             // The XX_XX entry means no locale, so the page opens with no query string.
             var parameter = languageCode == Az.XX_XX ? string.Empty :
                 Az.QUESTION_MARK_LOCALE_EQUALS + split.First().ToLower() + Az.UNDERSCORE + split.Last().ToLower();
-            // The parameter already starts with its own question-mark constant, and a second
-            // question mark is added before it here, so the final URL carries both prefixes.
+            // The parameter already starts with its own question-mark constant, so it is
+            // appended as is.
             _ = StartBrowser(UrlMap[LinkName.PopWebPageVirtualAgent] + (string.IsNullOrWhiteSpace(parameter)
                 ? string.Empty
-                : Az.QUESTION_MARK + parameter));
+                : parameter));
         }
         public void PopWebPageAudioMicrophoneProblems() => PopWebPage(LinkName.PopWebPageAudioMicrophoneProblems);
         public void PopWebPageAudioMicrophoneTroubleshooting() => PopWebPage(LinkName.PopWebPageAudioMicrophoneTroubleshooting);
