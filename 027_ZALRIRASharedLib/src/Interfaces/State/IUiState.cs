@@ -223,10 +223,11 @@ public interface IUiState : IObservableState
             // The semaphore starts at zero, so the first caller waits here until SetJsRuntimeReady
             // releases it.
             await _semaphoreSlim.WaitAsync();
+            _semaphoreSlim.Release();
         }
 
-        // The single released permit is consumed by the wait above, so the flag lets later calls
-        // return without waiting again.
+        // The released permit is handed back after the wait above so every waiter passes, and the
+        // flag lets later calls return without waiting again.
         _isSemaphoreReleased = true;
         TextLogging.Info("Finished awaiting js runtime to be ready.");
         // SetJsRuntimeReady assigns the runtime before releasing, so it has been set by the time a
