@@ -45,7 +45,7 @@ public class TestGroup : BaseNotifyPropertyChanges
     /// Integer average with truncation. Two selected items at 100 and 55 give 155 / 2 = 77.
     /// Math.Max stops a division by zero when nothing is selected.
     /// </summary>
-    public int PercentageComplete => TestItems.Sum(f => f.PercentageComplete) / Math.Max(1, TotalTests);
+    public int PercentageComplete => TestItems.Where(f => f.Selected).Sum(f => f.PercentageComplete) / Math.Max(1, TotalTests);
     public ZALRIRA.SharedLib.Enums.TestResultStatus ResultStatus
     {
         // Order sets priority: any in-progress item wins, then any failure, then any cancel.
