@@ -85,7 +85,7 @@ namespace ZALRIRA.SharedLib.Models.ComputerTestModels
 		/// <summary>
 		/// Rebuilds instances from the tool's current list and keeps Selected for instances whose
 		/// name still matches. New instances are left unselected and dropped ones are discarded.
-		/// The rebuilt instances get no event handlers here.
+		/// The rebuilt instances get the same change events wired up as in ToolLoadContext.
 		/// </summary>
 		public void UpdateTestInstances()
 		{
@@ -93,6 +93,11 @@ namespace ZALRIRA.SharedLib.Models.ComputerTestModels
 			{
 				var instancesCopy = TestInstances;
 				TestInstances = Tool.Instances.Select(a => new TestInstance(this, a)).ToList();
+				foreach (var instanceItem in TestInstances)
+				{
+					instanceItem.PropertyChanging += RaisePropertyChanging;
+					instanceItem.PropertyChanged += OnInstancePropertyChanged;
+				}
 
 				// Copy over selected state of existing instances
 				foreach (var existingInstance in instancesCopy)
