@@ -92,9 +92,13 @@ public class DeviceInformation : ICloneable
     public object Clone()
     {
         // MemberwiseClone is shallow, so Family and ImageDescriptionProvider stay shared with the
-        // original. SpecificationItems must be non-null here.
+        // original. A null SpecificationItems stays null in the copy.
         var result = (DeviceInformation)MemberwiseClone();
-        result.SpecificationItems = new List<SpecificationItem>(from item in SpecificationItems select (SpecificationItem)item.Clone());
+        if (SpecificationItems is not null)
+        {
+            result.SpecificationItems = new List<SpecificationItem>(from item in SpecificationItems select (SpecificationItem)item.Clone());
+        }
+
         result.DeviceImage = (Models.SystemModels.DeviceImage?)DeviceImage?.Clone();
 
         if (WarrantyDetails is not null)
