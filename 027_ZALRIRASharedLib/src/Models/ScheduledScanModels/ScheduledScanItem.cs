@@ -217,6 +217,7 @@ public class ScheduledScanItem : ICloneable
         }
 
         Enabled = TaskData.Enabled;
+        Unavailable = false;
         // Without weekly triggers the task is treated as daily at its next run time;
         // DateTime.Parse throws if NextRunTime cannot be parsed.
         if (!TaskData.WeeklyTriggers.Any())
@@ -249,12 +250,9 @@ public class ScheduledScanItem : ICloneable
     {
         // Gives the clone its own day list; TaskData stays shared with the source.
         ScheduledScanItem clone = (ScheduledScanItem)MemberwiseClone();
-        // An empty list is not copied, so the clone and the source share that same list instance.
-        if (DaysOfWeek.Any())
-        {
-            clone.DaysOfWeek = new List<DayOfWeek>();
-            clone.DaysOfWeek.AddRange(DaysOfWeek);
-        }
+        // The list is always copied, so the clone never shares the source's list instance.
+        clone.DaysOfWeek = new List<DayOfWeek>();
+        clone.DaysOfWeek.AddRange(DaysOfWeek);
 
         return clone;
     }
