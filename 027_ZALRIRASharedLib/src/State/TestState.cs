@@ -852,9 +852,13 @@ public class TestState : BaseNotifyPropertyChanges, ITestState
                 }
             }
 
-            // Replaces the whole list, so groups not asked for in this refresh are gone after it;
+            // Groups not asked for in this refresh are kept from the previous list;
             // sorted by enum value for a stable order.
-            DeviceTestGroups = newDeviceTestGroups.OrderBy(x => x.ToolGroup.GroupEnum).ToList();
+            DeviceTestGroups = newDeviceTestGroups
+                .Concat(DeviceTestGroups?.Where(x => !toolGroups.Contains(x.ToolGroup.GroupEnum)
+                    && !newDeviceTestGroups.Any(y => y.ToolGroup.GroupEnum == x.ToolGroup.GroupEnum))
+                    ?? Enumerable.Empty<TestGroup>())
+                .OrderBy(x => x.ToolGroup.GroupEnum).ToList();
             // Raised only when loading succeeded; on failure the old list stays and no event
             // fires.
             UpdatedToolList?.Invoke(this, new EventArgs());
@@ -904,10 +908,11 @@ public class TestState : BaseNotifyPropertyChanges, ITestState
         bool useRunningTestsModal = false
     )
     {
-        // Set before canceling; the cancel clears it, and ResetResults then reads system items, so
-        // it is not re-set before the run.
+        // Set before canceling; the cancel clears it, so it is set again before ResetResults reads
+        // the active items.
         _deviceChecksActive = true;
         await CancelRunningTestsAsync();
+        _deviceChecksActive = true;
 
         Message = null;
         ResetResults();
@@ -1076,7 +1081,11 @@ public class TestState : BaseNotifyPropertyChanges, ITestState
         var canceledItems = CurrentTestsRan?.Where(x => x.TestRunning).ToList() ?? new List<TestItem>();
 
         if (CurrentTestsRan == null || !canceledItems.Any())
+        {
+            _handleTestEvents = false;
+            _deviceChecksActive = false;
             return;
+        }
 
         foreach (var test in canceledItems)
         {
