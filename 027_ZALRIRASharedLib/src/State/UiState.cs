@@ -415,6 +415,8 @@ public class UiState : BaseNotifyPropertyChanges, IUiState
         catch (OperationCanceledException)
         {
             // Fail silently
+            if (!ct.IsCancellationRequested)
+                UpdatingWarrantyStatus = false;
         }
         catch (Exception)
         {
@@ -462,7 +464,7 @@ public class UiState : BaseNotifyPropertyChanges, IUiState
         {
             // Trying to make a safer closing mechanism for side drawer, potentially. May be necessary
             // to be linked with the unsaved changes check for the side drawer.
-            if (!value && SideDrawerRef != null && SideDrawerRef.CanCloseAsync().Result && !SideDrawerRef.CanCloseAsync().Result)
+            if (!value && SideDrawerRef != null && !SideDrawerRef.CanCloseAsync().Result)
                 return;
             
             SetProperty(ref _showSideDrawer, value);
