@@ -122,6 +122,7 @@ namespace Ixvevo.Bridge.Client.SDKs.CpuSDK
                 if (client.OpenConnection() != (int)ConnectionErrors.HPC_RPC_SUCCESS)
                 {
                     //Can't open TCP connection.
+                    throw new InvalidOperationException("Can't open the RPC connection for " + CpuServiceName + ".");
                 }
                 else
                 {
