@@ -271,8 +271,8 @@ namespace Ixvevo.Bridge.Client.BusinessLogic.VideoBL.Diagnostics
                         else
                         {
                             // 900000 + 1000 + 999 = 901999 when the library returned no output
-                            // pointer. This branch passes cdxcode as the return code; the other
-                            // branches pass rtnCode.
+                            // pointer. This branch, like the load and exception branches, passes
+                            // cdxcode as the return code; the other branches pass rtnCode.
                             cdxcode = 900000 + (int)count + 999;
                             outPutStr = Serialize(StringTable.GetText39(), StringTable.GetText194(), clientVersion,
                                                        cdxcode.ToString(),
@@ -284,7 +284,7 @@ namespace Ixvevo.Bridge.Client.BusinessLogic.VideoBL.Diagnostics
                         // 900000 + 1000 + 996 = 901996 when the library could not be loaded.
                         cdxcode = 900000 + (int)count + 996;
                         outPutStr = Serialize(StringTable.GetText39(), StringTable.GetText194(), clientVersion,
-                                                          rtnCode.ToString(),
+                                                          cdxcode.ToString(),
                                                           StringTable.GetText200(), StringTable.GetText199());
                     }
                 }
@@ -294,7 +294,7 @@ namespace Ixvevo.Bridge.Client.BusinessLogic.VideoBL.Diagnostics
                     // the call.
                     cdxcode = 900000 + (int)count + 995;
                     outPutStr = Serialize(StringTable.GetText39(), StringTable.GetText194(), clientVersion,
-                                                          rtnCode.ToString(),
+                                                          cdxcode.ToString(),
                                                           StringTable.GetText201() + ex.Message + StringTable.GetText202() + rtnCode.ToString(), StringTable.GetText199());
                 }
                 finally
