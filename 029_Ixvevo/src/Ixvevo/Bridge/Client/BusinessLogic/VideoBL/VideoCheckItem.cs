@@ -453,6 +453,15 @@ namespace Ixvevo.Bridge.Client.BusinessLogic.VideoBL
             // after this point shows the test as finished.
             currentPercentHolder = 100;
             logEngine.Dbg2((int)DepLogEventCode.VIDE_SendTaskToLib_RunWorkerCompleted_Entry, ConstantHelper.Message_CIContract + CIContract.Serialize());
+            if (e.Error != null)
+            {
+                CIContract.CoreData.StateInfo.State = HardwareValues.Status_FAILED;
+                CIContract.CoreData.Result = HardwareValues.Result_ABORT;
+                CIContract.CoreData.ReturnMessage = e.Error.Message;
+                this._videoMemoryTaskCompleted = true;
+                this._videoMemoryTaskInProgress = false;
+                return;
+            }
 
             // The outcome is copied from holderContract only if this item started the run. If the
             // handler runs without a started run, the previous result, code and message are kept.
@@ -526,6 +535,15 @@ namespace Ixvevo.Bridge.Client.BusinessLogic.VideoBL
             LoggerEngine logEngine = new LoggerEngine(MethodBase.GetCurrentMethod().DeclaringType.Name, CDXCmnData.GetInstance().LogOut.GetLogFileName(), RtnCdCDXBLVideo.Code);
             logEngine.SetLogSeverity((int)CDXCmnData.GetInstance().LogOut.SystemSeverityLevel());
             logEngine.Dbg2((int)DepLogEventCode.VIDE_SendTaskToLib_RunWorkerCompleted_Entry, ConstantHelper.Message_CIContract + CIContract.Serialize());
+            if (e.Error != null)
+            {
+                CIContract.CoreData.StateInfo.State = HardwareValues.Status_FAILED;
+                CIContract.CoreData.Result = HardwareValues.Result_ABORT;
+                CIContract.CoreData.ReturnMessage = e.Error.Message;
+                this._gpuStressTestCompleted = true;
+                this._gpuStressTestInProgress = false;
+                return;
+            }
 
             // Copies the state and progress from the stress test, but the two lines after this
             // block override them with 100 and passed.
