@@ -5,8 +5,8 @@ namespace DeviceTree
     public class DeviceTree
     {
         /// <summary>
-        /// Returns null if the machine cannot be connected. The handle is disconnected before the
-        /// caller uses the tree, but lazy children still hold it.
+        /// Returns null if the machine cannot be connected. The handle stays connected while the
+        /// caller uses the tree, since lazy children still hold it.
         /// </summary>
         static public DeviceNode GetRoot()
         {
@@ -23,9 +23,10 @@ namespace DeviceTree
                 Win32.CM_Locate_DevNode_Ex(ref devInst, 0, 0, machineHandle);
                 return new DeviceNode(devInst, null, machineHandle);
             }
-            finally
+            catch
             {
                 Win32.CM_Disconnect_Machine(machineHandle);
+                throw;
             }
         }      
     }
