@@ -51,8 +51,8 @@ namespace Ixvevo.Bridge.Client.BusinessLogic.CpuBL
         }
 
         /// <summary>
-        /// Returns one result per run: the first loop yields one, the second loop runs both
-        /// instances, so the list ends with three results.
+        /// Returns one result per run: the first loop yields one, the second loop runs the second
+        /// instance, so the list ends with two results.
         /// </summary>
         public async Task<IList<BaseDiagnosticResult>> RunAllCpuDiagnostics()
         {
@@ -69,9 +69,9 @@ namespace Ixvevo.Bridge.Client.BusinessLogic.CpuBL
             }
 
             CpuStressTaskDiagnostic standardCpuTest = new CpuStressTaskDiagnostic(false, CpuStressTaskDiagnostic.CpuStressTaskVariant.Standard);
+            diagnostics.Clear();
             diagnostics.Add(standardCpuTest);
-            // The list now holds both tests, so the first one runs a second time here, before the
-            // second one.
+            // The list now holds only the second test, so this loop runs it once.
             foreach (IDiagnostic diagnostic in diagnostics)
             {
                 resultList.Add(await diagnostic.RunDiagnosticAsync());
