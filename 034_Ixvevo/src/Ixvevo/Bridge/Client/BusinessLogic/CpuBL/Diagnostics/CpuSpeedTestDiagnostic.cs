@@ -120,6 +120,7 @@ namespace Ixvevo.Bridge.Client.BusinessLogic.CpuBL.Diagnostics
             var progressIncrement=1;
             UpdateCPUSpeedTestProgress(progressIncrement++);
             solution = null;
+            WinDiagsErrorCode = string.Empty;
             var timestampStart = DateTime.UtcNow;
             CpuStatusId cpuStatusCode = CpuStatusId.Undefined;
             string result = string.Empty;

@@ -153,6 +153,9 @@ namespace Ixvevo.Bridge.Client.BusinessLogic.CpuBL.Diagnostics
              int progressAsTest = 1;
              this.UpdateCPUStressTestsProgress(progressAsTest++);
              out_solution = null;
+             out_response = null;
+             bool failed = false;
+             this.WinDiagsErrorCode = string.Empty;
              DateTime startTime = DateTime.UtcNow;
             string requestJson = string.Empty;
             CpuStatusId cpuStatusId = CpuStatusId.Undefined;
@@ -264,8 +267,9 @@ namespace Ixvevo.Bridge.Client.BusinessLogic.CpuBL.Diagnostics
             catch (Exception ex)
             {
                 // On any failure the status id passed is 4 and the message carries the exception
-                // text, but this response is overwritten after the try block.
+                // text, and this response is kept after the try block.
                 Exception exception = ex;
+                failed = true;
                 out_response = new TaskResponse(
                     this.Name,
                     this.Description,
@@ -284,27 +288,30 @@ namespace Ixvevo.Bridge.Client.BusinessLogic.CpuBL.Diagnostics
                 cpuStatusId = CpuStatusId.Undefined;
             }
 
-            // Runs on every path, including cancel and failure, so the result is always rebuilt
-            // from whatever state was reached; CancellationPending is reset so the next run starts
-            // uncancelled.
+            // Runs on every path, including cancel and failure, so the result is rebuilt from
+            // whatever state was reached unless the run failed; CancellationPending is reset so
+            // the next run starts uncancelled.
             this.m_CPUStressTestProgress = 99;
             this.CancellationPending = false;
-             // This replaces any response set inside the try or catch, so the exception text from
-             // the catch never reaches the caller.
-             out_response = new TaskResponse(
-                 this.Name,
-                 this.Description,
-                 returnCode.ErrorDescription,
-                 startTime,
-                 DateTime.UtcNow,
-                 guid,
-                 cdxDataContract1.CoreData.TaskVersion,
-                 (int)cpuStatusId,
-                 returnCode.CodeAsInt,
-                 SolutionType.Undefined,
-                 StringTable.GetString66(),
-                 0,
-                 StringTable.GetString66());
+             // This replaces any response set inside the try, while the response from the catch
+             // is kept so its exception text reaches the caller.
+             if (!failed)
+             {
+                 out_response = new TaskResponse(
+                     this.Name,
+                     this.Description,
+                     returnCode.ErrorDescription,
+                     startTime,
+                     DateTime.UtcNow,
+                     guid,
+                     cdxDataContract1.CoreData.TaskVersion,
+                     (int)cpuStatusId,
+                     returnCode.CodeAsInt,
+                     SolutionType.Undefined,
+                     StringTable.GetString66(),
+                     0,
+                     StringTable.GetString66());
+             }
             // Callers of this method here ignore the returned status id and read out_response
             // instead.
             return (int)cpuStatusId;

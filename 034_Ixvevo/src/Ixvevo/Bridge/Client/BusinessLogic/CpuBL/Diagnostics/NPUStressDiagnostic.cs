@@ -282,6 +282,7 @@ namespace Ixvevo.Bridge.Client.BusinessLogic.CpuBL.Diagnostics;
         {
             //initialize
             d = null;
+            this.WinDiagsErrorCode = string.Empty;
             var start = DateTime.UtcNow;
             var cid = Guid.Empty;
             var requestJson = string.Empty;
