@@ -457,6 +457,22 @@ namespace Ixvevo.Bridge.Client.BusinessLogic.CpuBL
             log.SetLogSeverity((int)CDXCmnData.GetInstance().LogOut.SystemSeverityLevel());
             log.Dbg2(55335, StringTable.GetString102() + base.CIContract.Serialize());
 
+            // A run that ended with an exception reports that error and does not take the holder's values.
+            if (e.Error != null)
+            {
+                ResultItem = LogOut.Warn(0, e.Error.Message);
+                CIContract.CoreData.ReturnCode = CDXCmnData.GetInstance().ConvertLogReturnCodeToInt(ResultItem.ReturnCode);
+                CIContract.CoreData.ReturnMessage = e.Error.Message;
+                CIContract.CoreData.StateInfo.Progress = 100;
+                CIContract.CoreData.StateInfo.State = StringTable.GetString103();
+#pragma warning disable CS0618 // Type or member is obsolete
+                CIContract.CoreData.Result = StringTable.GetString120();
+#pragma warning restore CS0618 // Type or member is obsolete
+                CPUStressTestCompleted = true;
+                CPUStressTestInProgress = false;
+                return;
+            }
+
             //  update the CIContract with values from CIControler
             if (CPUStressTestInProgress == true)
             {
@@ -539,6 +555,22 @@ namespace Ixvevo.Bridge.Client.BusinessLogic.CpuBL
             log.SetLogSeverity((int)CDXCmnData.GetInstance().LogOut.SystemSeverityLevel());
             log.Dbg2(55335, StringTable.GetString105() + base.CIContract.Serialize());
 
+            // A run that ended with an exception reports that error and does not take the holder's values.
+            if (e.Error != null)
+            {
+                ResultItem = LogOut.Warn(0, e.Error.Message);
+                CIContract.CoreData.ReturnCode = CDXCmnData.GetInstance().ConvertLogReturnCodeToInt(ResultItem.ReturnCode);
+                CIContract.CoreData.ReturnMessage = e.Error.Message;
+                CIContract.CoreData.StateInfo.Progress = 100;
+                CIContract.CoreData.StateInfo.State = StringTable.GetString103();
+#pragma warning disable CS0618 // Type or member is obsolete
+                CIContract.CoreData.Result = StringTable.GetString120();
+#pragma warning restore CS0618 // Type or member is obsolete
+                CPUExtendedStressTestCompleted = true;
+                CPUExtendedStressTestInProgress = false;
+                return;
+            }
+
             //  update the CIContract with values from CIControler
             if (CPUExtendedStressTestInProgress == true)
             {
@@ -617,6 +649,22 @@ namespace Ixvevo.Bridge.Client.BusinessLogic.CpuBL
                 RtnCdCDXBLCPU.Code);
             log.SetLogSeverity((int)CDXCmnData.GetInstance().LogOut.SystemSeverityLevel());
             log.Dbg2(55335, StringTable.GetString107() + base.CIContract.Serialize());
+
+            // A run that ended with an exception reports that error and does not take the holder's values.
+            if (e.Error != null)
+            {
+                ResultItem = LogOut.Warn(0, e.Error.Message);
+                CIContract.CoreData.ReturnCode = CDXCmnData.GetInstance().ConvertLogReturnCodeToInt(ResultItem.ReturnCode);
+                CIContract.CoreData.ReturnMessage = e.Error.Message;
+                CIContract.CoreData.StateInfo.Progress = 100;
+                CIContract.CoreData.StateInfo.State = StringTable.GetString103();
+#pragma warning disable CS0618 // Type or member is obsolete
+                CIContract.CoreData.Result = StringTable.GetString120();
+#pragma warning restore CS0618 // Type or member is obsolete
+                CPUSpeedTestCompleted = true;
+                CPUSpeedTestInProgress = false;
+                return;
+            }
 
             //  update the CIContract with values from CIControler
             if (CPUSpeedTestInProgress == true)
@@ -699,6 +747,22 @@ namespace Ixvevo.Bridge.Client.BusinessLogic.CpuBL
                 RtnCdCDXBLCPU.Code);
             log.SetLogSeverity((int)CDXCmnData.GetInstance().LogOut.SystemSeverityLevel());
             log.Dbg2(55335, StringTable.GetString109() + base.CIContract.Serialize());
+
+            // A run that ended with an exception reports that error and does not take the holder's values.
+            if (e.Error != null)
+            {
+                ResultItem = LogOut.Warn(0, e.Error.Message);
+                CIContract.CoreData.ReturnCode = CDXCmnData.GetInstance().ConvertLogReturnCodeToInt(ResultItem.ReturnCode);
+                CIContract.CoreData.ReturnMessage = e.Error.Message;
+                CIContract.CoreData.StateInfo.Progress = 100;
+                CIContract.CoreData.StateInfo.State = StringTable.GetString103();
+#pragma warning disable CS0618 // Type or member is obsolete
+                CIContract.CoreData.Result = StringTable.GetString120();
+#pragma warning restore CS0618 // Type or member is obsolete
+                NPUStressTestCompleted = true;
+                NPUStressTestInProgress = false;
+                return;
+            }
 
             //  update the CIContract with values from CIControler
             if (NPUStressTestInProgress == true)
