@@ -12,7 +12,7 @@ namespace ReturnCodeMapping
     {
         /// <summary>
         /// Several internal codes map to the same external code; any local code not in this table
-        /// throws KeyNotFoundException. Indexer form: while the table texts are hidden the keys
+        /// yields the default return code built from the local code. Indexer form: while the table texts are hidden the keys
         /// read alike, and a repeated key keeps its last entry instead of throwing.
         /// </summary>
         private Dictionary<string, string> IntExtCodeMapping = new Dictionary<string, string>
@@ -29,9 +29,14 @@ namespace ReturnCodeMapping
         public override ReturnCode GetReturnCode(string returnCode)
         {
             string localCode = IXVEVO.Vision.Utils.Logging.LoggerEngine.GetLocalCodeStringFromReturnCodeString(m_internalCode);
-            // This value is always overwritten on the next line.
+            // This value is returned when the local code is not in the mapping table.
             ReturnCode ret = new ReturnCode(localCode, StringTable.GetString66(), StringTable.GetString66(), StringTable.GetString66(), StringTable.GetString66(), StringTable.GetString66());
-            ret = m_componentList.GetReturnForCode(IntExtCodeMapping[localCode]);
+            string externalCode;
+            if (!IntExtCodeMapping.TryGetValue(localCode, out externalCode))
+            {
+                return ret;
+            }
+            ret = m_componentList.GetReturnForCode(externalCode);
             if (ret != null)
             {
                 // The component lookup is tried first. The code equal to this one entry is logged
@@ -42,7 +47,7 @@ namespace ReturnCodeMapping
             {
                 // The generic list is the fallback; if it also has no match, ret is null and the
                 // next line throws.
-                ret = m_genericList.GetReturnForCode(IntExtCodeMapping[localCode]);
+                ret = m_genericList.GetReturnForCode(externalCode);
                 ret.Code = BuildBusinessLogicCode(ret.Code, ReturnCodeSeverity.Information);
             }
             return ret;
