@@ -172,7 +172,7 @@ namespace WelroLia
                 {
                     // With no failing drive, any drive still reporting 0xF (in progress) makes the
                     // result inconclusive.
-                    if (RelevantEtdInfo.Values.Where(h => h.SmartCmd.Result == "0xF").Count() > 0)
+                    if (RelevantEtdInfo.Values.Where(h => Convert.ToInt32(h.SmartCmd.Result, 16) == (int)_SELFTEST_EXECUTE_STATUS.TEST_IN_PROGRESS).Count() > 0)
                         return true;
                     else
                         return false;
@@ -306,7 +306,7 @@ namespace WelroLia
         {
             get
             {
-                if (RelevantEtdInfo == null || RelevantEtdInfo.Count() == 0) { return "0"; }
+                if (RelevantEtdInfo == null || RelevantEtdInfo.Count() == 0 || AvailableHdds == null) { return "0"; }
 
                 uint driveMask = 0;
 
@@ -446,6 +446,12 @@ namespace WelroLia
         /// </summary>
         public override bool ForceCancelToPass { get => !IsCancelled; set { } }
 
+        private string SelfTestStatusText(Dictionary<int, string> strings)
+        {
+            int code = Convert.ToInt32(SelfTestExecuteStatus);
+            return strings.TryGetValue(code, out string text) ? text : $"Unknown self-test status (0x{code:X}).";
+        }
+
         bool IsSelfTest
         {
             get
@@ -468,13 +474,13 @@ namespace WelroLia
                     result += "The result of the selftest execution is inconclusive. The test will be marked as Canceled/Inconclusive." + Environment.NewLine;
                     if (AvailableHdds.Where<IHdd>(h => h.DstIndex == FailingDrive.Id).FirstOrDefault() is IHdd hdd && hdd.IsNvme)
                     {
-                        // The lookup throws KeyNotFoundException for codes missing from the table,
-                        // such as 9 on a non-NVMe drive.
-                        result += $"{nvmeSelfTestExecutionStrings[Convert.ToInt32(SelfTestExecuteStatus)]}{Environment.NewLine}";
+                        // Codes missing from the table, such as 9 on a non-NVMe drive, get a
+                        // generic text.
+                        result += $"{SelfTestStatusText(nvmeSelfTestExecutionStrings)}{Environment.NewLine}";
                     }
                     else
                     {
-                        result += $"{selfTestExecutionStrings[Convert.ToInt32(SelfTestExecuteStatus)]}{Environment.NewLine}";
+                        result += $"{SelfTestStatusText(selfTestExecutionStrings)}{Environment.NewLine}";
                     }
                 }
                 else
@@ -489,11 +495,11 @@ namespace WelroLia
                 {
                     if (AvailableHdds.Where<IHdd>(h => h.DstIndex == FailingDrive.Id).FirstOrDefault() is IHdd hdd && hdd.IsNvme)
                     {
-                        result += $"{nvmeSelfTestExecutionStrings[Convert.ToInt32(SelfTestExecuteStatus)]}{Environment.NewLine}";
+                        result += $"{SelfTestStatusText(nvmeSelfTestExecutionStrings)}{Environment.NewLine}";
                     }
                     else
                     {
-                        result += $"{selfTestExecutionStrings[Convert.ToInt32(SelfTestExecuteStatus)]}{Environment.NewLine}";
+                        result += $"{SelfTestStatusText(selfTestExecutionStrings)}{Environment.NewLine}";
                     }
                 }
             }
