@@ -29,7 +29,8 @@ namespace ToolFrameworkPackage
             if (response == null) { return new CDXMetaData<DiagnosticResponse>(); }
             // Only the summarized collected data is copied into a fresh metadata object on each
             // run.
-            return new CDXMetaData<DiagnosticResponse>() { CollectedDiagnosticData = CDXSummarizer<DiagnosticResponse>.CreateCDX((TaskResponse)response).CollectedDiagnosticData };
+            CDXMetaData = new CDXMetaData<DiagnosticResponse>() { CollectedDiagnosticData = CDXSummarizer<DiagnosticResponse>.CreateCDX((TaskResponse)response).CollectedDiagnosticData };
+            return CDXMetaData;
         }
 
         /// <summary>
