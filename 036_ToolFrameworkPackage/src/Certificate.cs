@@ -61,7 +61,7 @@ namespace ToolFrameworkPackage
             chain.ChainPolicy.RevocationFlag = X509RevocationFlag.ExcludeRoot;
             chain.ChainPolicy.RevocationMode = revocationMode;
             chain.ChainPolicy.UrlRetrievalTimeout = new TimeSpan(0, 1, 0);
-            chain.ChainPolicy.VerificationFlags = X509VerificationFlags.AllFlags;
+            chain.ChainPolicy.VerificationFlags = X509VerificationFlags.NoFlag;
 
             var cert = new X509Certificate2(fileCertificate);
 
