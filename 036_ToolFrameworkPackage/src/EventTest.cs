@@ -30,6 +30,11 @@ namespace ToolFrameworkPackage {
             if (h0 != null) {
                 UnRegisterEvents(h0);
             }
+            else if (string.IsNullOrEmpty(instance) && instances != null) {
+                foreach (var h in instances) {
+                    UnRegisterEvents(h);
+                }
+            }
             base.UnRegister(instance);
         }
 
