@@ -26,7 +26,7 @@ namespace ToolFrameworkPackage
             try
             {
                 // Any read or parse failure falls through to return null.
-                return JsonConvert.DeserializeObject<TaskResponse>(await File.ReadAllTextAsync(typeof(DiagnosticResponse).Name + ".json"));
+                return JsonConvert.DeserializeObject<DiagnosticResponse>(await File.ReadAllTextAsync(typeof(DiagnosticResponse).Name + ".json"));
             }catch (Exception ex) { 
             }
             return null;
