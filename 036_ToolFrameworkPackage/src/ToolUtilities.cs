@@ -71,8 +71,8 @@ namespace ToolFrameworkPackage
             if (workingDirectory == null || workingDirectory.Length == 0) { throw new ArgumentException(); }
 
             // A working directory whose path contains ".resources" in any case is deleted with all
-            // its content before extraction; Directory.Delete throws if it does not exist.
-            if (workingDirectory.ToLower().Contains(".resources"))
+            // its content before extraction; the delete is skipped when it does not exist yet.
+            if (workingDirectory.ToLower().Contains(".resources") && Directory.Exists(workingDirectory))
             {
                 Directory.Delete(workingDirectory, true);
             }
@@ -181,8 +181,12 @@ namespace ToolFrameworkPackage
 
             for (int i = 0; i < s.Length; i++)
             {
-                // For a lone surrogate, ConvertToUtf32 throws ArgumentException, so the input must
-                // hold only well-formed surrogate pairs.
+                // A lone surrogate is not a valid XML character, so it is skipped before
+                // ConvertToUtf32, which would throw on it.
+                if (char.IsSurrogate(s[i]) && !char.IsSurrogatePair(s, i))
+                {
+                    continue;
+                }
                 int codepoint = char.ConvertToUtf32(s, i);
                 // skip ampersand
                 if (codepoint == 0x26)
