@@ -66,10 +66,11 @@ namespace WelroLia
 
         public override string ToString()
         {
-            if (string.IsNullOrEmpty(UiData)) return base.ToString();
-            string resultString = VideoPaletteDataReceived!.Result ? StringTable.GetString95() : StringTable.GetString94();
-            string expectedNumbers = string.Join(StringTable.GetString96(), VideoPaletteDataReceived.ExpectedNumbers!);
-            string actualNumbers = string.Join(StringTable.GetString96(), VideoPaletteDataReceived.ActualNumbers!);
+            var data = VideoPaletteDataReceived;
+            if (string.IsNullOrEmpty(UiData) || data == null) return base.ToString();
+            string resultString = data.Result ? StringTable.GetString95() : StringTable.GetString94();
+            string expectedNumbers = string.Join(StringTable.GetString96(), data.ExpectedNumbers ?? Array.Empty<int>());
+            string actualNumbers = string.Join(StringTable.GetString96(), data.ActualNumbers ?? Array.Empty<int>());
             return $"{StringTable.GetString97()}{resultString}{StringTable.GetString98()}{expectedNumbers}{StringTable.GetString99()}{actualNumbers}";
         }
         [JsonIgnore]
@@ -79,7 +80,7 @@ namespace WelroLia
             {
                 // A missing payload or a null number array counts as no error, so the result is
                 // Pass unless the test is cancelled.
-                if (string.IsNullOrEmpty(UiData) || VideoPaletteDataReceived!.ExpectedNumbers == null || VideoPaletteDataReceived.ActualNumbers == null)
+                if (string.IsNullOrEmpty(UiData) || VideoPaletteDataReceived?.ExpectedNumbers == null || VideoPaletteDataReceived.ActualNumbers == null)
                     return 0;
                 // The arrays must match element by element in the same order; equal values in a
                 // different order give error 1.
