@@ -300,12 +300,16 @@ namespace WelroLia
                     Language.FINNISH , new Dictionary<string, string>()
                     {
                         {"Cancel" , "Peruuta" },
-                        {"Description" , "Low kuvalaadusega piltidega võivad pildile jääda testaknad, mis on taustast suuremad.\r\nLahendus: akna teisaldamine või taustarakenduste sulgemine" },
-                        {"Instructions" , "Low kuvalaadusega piltidega võivad pildile jääda testaknad, mis on taustast suuremad.\r\nLahendus: akna teisaldamine või taustarakenduste sulgemine" },
-                        {"Instructions_2" ,          "Kui jätkate, kuvatakse ekraanil valikud Vaate valikud. Jätke see paneel avatuks ja tehke kindlaks, et teie logo asub õiges kohas, et saada parimat tulemust. Kasutage seejärel kaamerarakendust, et võtta pilt selle tagumise kaameraga."},
-                        {"STR_NEXT_STEP" , "Käivita kaamera" },
-                        {"TestPageInstructions" , "1. etapp, 1. sammust:" },
-                        {"ToolName" , "Kaameraskeemi test" }
+                        {"Description" , "Huonolaatuiset kuvat saattavat saattaa tuloksena olevat valokuvat näyttämään suurempia kuin näyttöpöytäkuva" +Environment.NewLine+
+                         "Siirrä tämä ikkuna, tai sulje taustaohjelmat korjataksesi tämän ongelman"},
+                        {"Instructions" , "Huonolaatuiset kuvat saattavat saattaa tuloksena olevat valokuvat näyttämään suurempia kuin näyttöpöytäkuva" +Environment.NewLine+
+                         "Siirrä tämä ikkuna, tai sulje taustaohjelmat korjataksesi tämän ongelman"},
+                        {"Instructions_2" , "Jos jatkat, Näyttä Valinnat –panel tulee näkyviin." + Environment.NewLine + 
+                            "Varmista että logo on paikallaan varmistaaksesi laadukkaan lopputuloksen." + Environment.NewLine+
+                         "Kun olet avannut valokuvauksen sovelluksen, käytä takakameraa valokuvaamiseen."},
+                        {"STR_NEXT_STEP" , "Avaa Kamera-sovellus" },
+                        {"TestPageInstructions" , "Vaihe 1/1:" },
+                        {"ToolName" , "Kameran paletin testi" }
                     }
                 },
                 {
