@@ -348,9 +348,9 @@ namespace WelroLia
                 {
                     throw new IndexOutOfRangeException();
                 }
-                // Entries are read nint.Size bytes apart from the base address. Each get returns a
+                // Entries are read one tensor struct size apart from the base address. Each get returns a
                 // copy, so changes to it don't reach native memory.
-                Qnn_Tensor_t tensorStruct = Marshal.PtrToStructure<Qnn_Tensor_t>(new nint(Tensors + (int)index * nint.Size));
+                Qnn_Tensor_t tensorStruct = Marshal.PtrToStructure<Qnn_Tensor_t>(new nint(Tensors + (int)index * Marshal.SizeOf<Qnn_Tensor_t>()));
                 return tensorStruct;
             }
         }
