@@ -294,7 +294,7 @@ namespace WelroLia
             // Asks for location access, which Windows can require before it returns Wi-Fi scan
             // results.
             var accessStatus = await Geolocator.RequestAccessAsync();
-            return wlaninterfaces.Any();
+            return accessStatus == GeolocationAccessStatus.Allowed && wlaninterfaces.Any();
         }
         private static void SetXmlNode(XDocument xmldoc, params Tuple<string, string>[] metadata)
         {
