@@ -75,6 +75,8 @@ namespace WelroLia
         /// </summary>
         protected static Dictionary<string, KeyValuePair<int, _NDIS_PHYSICAL_MEDIUM>> AdapterList = new Dictionary<string, KeyValuePair<int, _NDIS_PHYSICAL_MEDIUM>>(StringComparer.OrdinalIgnoreCase);
 
+        private static readonly object AdapterListLock = new object();
+
         protected abstract CdmNetDiagMetadata.ToolName Subtest { get; }
 
         public abstract override string GetDefaultCommandLineArgs(TimeSpan duration, string logFile = null, string instance = null);
@@ -106,11 +108,12 @@ namespace WelroLia
                 // Both queries run before the lock so the slow system calls do not hold it.
                 List<MSNdis_PhysicalMediumType> physicalMediumInfos = MSNdis_PhysicalMediumType.Get();
                 List<Win32_networkadapter> win32Adapters = Win32_networkadapter.Get();
-                lock (AdapterList)
+                lock (AdapterListLock)
                 {
-                    // The dictionary is replaced, not cleared, so readers holding the old
-                    // reference never see it half-built.
-                    AdapterList = new Dictionary<string, KeyValuePair<int, _NDIS_PHYSICAL_MEDIUM>>(StringComparer.OrdinalIgnoreCase);
+                    if (AdapterList.Count() > 0) return;
+                    // The dictionary is built aside and then replaced, not cleared, so readers
+                    // never see it half-built.
+                    var adapterList = new Dictionary<string, KeyValuePair<int, _NDIS_PHYSICAL_MEDIUM>>(StringComparer.OrdinalIgnoreCase);
                     var fPhysInfos = physicalMediumInfos.Where(m => !string.IsNullOrEmpty(m.InstanceName));
                     var fWin32Infos = win32Adapters.Where(m => !String.IsNullOrEmpty(m.NetConnectionId) && !String.IsNullOrEmpty(m.Name)
                         && !String.IsNullOrEmpty(m.Description) && !String.IsNullOrEmpty(m.PNPDeviceID));
@@ -122,7 +125,7 @@ namespace WelroLia
                         string strPnpDeviceId = a.PNPDeviceID;
                         // Only the first adapter with a given name is kept, and only PCI devices
                         // not rejected by IsPCINotAcceptable.
-                        if (!AdapterList.ContainsKey(strAdapterName) && !string.IsNullOrEmpty(strPnpDeviceId) &&
+                        if (!adapterList.ContainsKey(strAdapterName) && !string.IsNullOrEmpty(strPnpDeviceId) &&
                             strPnpDeviceId.StartsWith("pci", StringComparison.InvariantCultureIgnoreCase) && !IsPCINotAcceptable(strPnpDeviceId))
                         {
                             // With no matching medium row, FirstOrDefault gives 0, which is
@@ -131,10 +134,11 @@ namespace WelroLia
                                 .Select((sel) => (_NDIS_PHYSICAL_MEDIUM)sel.NdisPhysicalMediumType).FirstOrDefault();
                             // Index is computed before this description is recorded, so the first
                             // adapter with a description gets 1 and the second gets 2.
-                            AdapterList[strAdapterName] = new KeyValuePair<int, _NDIS_PHYSICAL_MEDIUM>(GetAdapterIndex(strDescription, vDescriptions), pmt);
+                            adapterList[strAdapterName] = new KeyValuePair<int, _NDIS_PHYSICAL_MEDIUM>(GetAdapterIndex(strDescription, vDescriptions), pmt);
                             vDescriptions.Add(strDescription);
                         }
                     }
+                    AdapterList = adapterList;
                     Log(AdapterList);
                 }
             }
