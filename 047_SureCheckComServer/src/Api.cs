@@ -450,9 +450,10 @@ namespace SureCheckComServer
             else
                 {
                 // Result is read only once the status is not Running. A faulted task rethrows
-                // here, and the slot is then left set, so every later call hits this branch again.
-                BiosFirmwareUpdater updater = _GetBiosUpdates.Result;
+                // here, after the slot is cleared, so the next call starts a fresh lookup.
+                var finishedLookup = this._GetBiosUpdates;
                 this._GetBiosUpdates = null;
+                BiosFirmwareUpdater updater = finishedLookup.Result;
                 return this.Response(updater);
                 }
             }
@@ -484,8 +485,9 @@ namespace SureCheckComServer
                 {
                 // The finished flash result is handed back once and the slot is cleared, so the
                 // next call with a body starts a new flash.
-                BiosFirmwareUpdater updater = _FlashLatestBios.Result;
+                var finishedFlash = this._FlashLatestBios;
                 this._FlashLatestBios = null;
+                BiosFirmwareUpdater updater = finishedFlash.Result;
                 return this.Response(updater);
                 }
 
