@@ -36,8 +36,8 @@ namespace Ixvevo.Bridge.Client.BusinessLogic.BatteryBL
         /// </summary>
         public ChargingStateEnum ChargingState { get; private set; }
         /// <summary>
-        /// Holds the time of the most recent change in charge, or the time of analysis when no
-        /// change was found within the history.
+        /// Holds the time of the most recent change in charge, or the time of the oldest sample
+        /// when no change was found within the history.
         /// </summary>
         public DateTime LastChangeDetection { get; private set; } = DateTime.MinValue;
         public int CurrentCharge { get; private set; } = -1;
@@ -304,6 +304,8 @@ namespace Ixvevo.Bridge.Client.BusinessLogic.BatteryBL
         /// </summary>
         bool IsHpGenuineBatteryBattery()
         {
+            try
+            {
             var getBatteryInformation = _batteryTestDiagnostic.ReadBatteryBlockAsync(0)
                                         .GetAwaiter()
                                         .GetResult();
@@ -316,15 +318,16 @@ namespace Ixvevo.Bridge.Client.BusinessLogic.BatteryBL
 
             OutputArray = Convert.FromBase64String(bdString);
 
-            // The decoded block must hold at least 78 bytes or GetString throws, and nothing in
-            // this method catches it.
+            // The decoded block must hold at least 78 bytes or GetString throws, which this
+            // method reports as not genuine.
             string MFGName = System.Text.Encoding.ASCII.GetString(OutputArray, 62, 16);
             MFGName = MFGName.Trim('\0');
 
             int status = _batteryTestDiagnostic.DetectNonHpBattery(MFGName);
 
             return status == 0 ? true : false;
-
+            }
+            catch (Exception) { return false; }
         }
 
         /// <summary>
@@ -333,6 +336,8 @@ namespace Ixvevo.Bridge.Client.BusinessLogic.BatteryBL
         /// </summary>
         bool IsHpGenuineBatteryBattery(IBatteryInformation batteryInformation)
         {
+            try
+            {
             JObject getBatteryInformation = batteryInformation.BatteryData;
             string bdString = (string)getBatteryInformation[BTConstants.BatteryInfo];
             int returnCode  = (int)  getBatteryInformation[BTConstants.ReturnCode];
@@ -350,6 +355,8 @@ namespace Ixvevo.Bridge.Client.BusinessLogic.BatteryBL
             int status = batteryTest.GetAuthenticityCode(MFGName);
 
             return status == 0 ? true : false;
+            }
+            catch (Exception) { return false; }
         }
 
         /// <summary>
@@ -388,6 +395,7 @@ namespace Ixvevo.Bridge.Client.BusinessLogic.BatteryBL
             var keys = new List<DateTime>(trendHistory.Keys);
             keys.Sort();
             keys.Reverse();
+            timeOfChange = keys[keys.Count - 1];
 
             int lastPercent = trendHistory[keys[0]];
             for (int i = 1; i < keys.Count; i++)
@@ -403,8 +411,8 @@ namespace Ixvevo.Bridge.Client.BusinessLogic.BatteryBL
                 }
             }
 
-            // When no change exists, timeOfChange stays at the time set above, so the result is
-            // close to zero seconds.
+            // When no change exists, timeOfChange is the oldest sample, so the result is the age
+            // of the whole history.
             return (DateTime.Now - timeOfChange).TotalSeconds;
         }
 
@@ -459,9 +467,10 @@ namespace Ixvevo.Bridge.Client.BusinessLogic.BatteryBL
 
 
 
-                // The sample is added even when the read failed, so a -1 among real readings shows
-                // up as a change in the trend.
-                AddTrendPoint(curcapacity);
+                // The sample is skipped when the read failed, so a -1 never shows up as a change
+                // in the trend.
+                if (curcapacity >= 0)
+                    AddTrendPoint(curcapacity);
                 if (trendHistory.Count >= MINIMUM_SAMPLING_COUNT)
                 {
                     ChargingState = AnalyzeBatteryTrend();
