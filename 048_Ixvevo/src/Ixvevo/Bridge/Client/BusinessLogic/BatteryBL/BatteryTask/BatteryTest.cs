@@ -280,6 +280,14 @@ namespace Ixvevo.Bridge.Client.BusinessLogic.BatteryBL.BatteryTask
             {
                 this.battSystemInformation = battSystemInformation;
             }
+
+            if (isBatteryHealthMonitor)
+            {
+                _isBatteryHealthMonitor = true;
+                _taskName = _batteryHealthMonitortaskName;
+                _taskDescription = _batteryHealthMonitortaskDescription;
+                _taskGuid = _batteryHealthMonitortaskGuid;
+            }
         }
 
         /// <summary>
