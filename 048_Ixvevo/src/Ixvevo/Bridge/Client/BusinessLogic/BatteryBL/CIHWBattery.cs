@@ -398,9 +398,10 @@ namespace Ixvevo.Bridge.Client.BusinessLogic.BatteryBL
                 }
                 else
                 {
-                    // Progress of 99 or more counts as done. The state is set to finished, and
-                    // StartTime is blanked because the downstream scripting may not always set it.
-                    if (batteryHealthCheckTest.m_BatteryHealthCheckProgress >= 99)
+                    // Progress of 99 or more counts as done once the check worker has finished and
+                    // replaced the contract. The state is set to finished, and StartTime is blanked
+                    // because the downstream scripting may not always set it.
+                    if (batteryHealthCheckTest.m_BatteryHealthCheckProgress >= 99 && !batteryHealthCheckCalculateResult.IsBusy)
                     {
                         BattData.GetInstance().LogOut.Dbg2(55005, StringTable.GetString79());
                         CIContract.CoreData.StateInfo.State = StringTable.GetString80();
@@ -519,7 +520,7 @@ namespace Ixvevo.Bridge.Client.BusinessLogic.BatteryBL
                     acAdapterCheckResult.RunWorkerAsync();
                 }
                 else {
-                    if (ACAdapterCheckTest.m_acAdapterCheckProgress >= 99)
+                    if (ACAdapterCheckTest.m_acAdapterCheckProgress >= 99 && !acAdapterCheckResult.IsBusy)
                     {
 
                         CIContract.CoreData.StateInfo.State = StringTable.GetString80();
@@ -792,8 +793,8 @@ namespace Ixvevo.Bridge.Client.BusinessLogic.BatteryBL
             tmpLogOut.SetLogSeverity((int)CDXCmnData.GetInstance().LogOut.SystemSeverityLevel());
 
             tmpLogOut.Dbg3(0, StringTable.GetString110(), 0);
-            // The check result replaces the whole contract on the worker thread. Any fields
-            // PerformRequest writes to the old contract at the same time can be lost.
+            // The check result replaces the whole contract on the worker thread. PerformRequest
+            // marks the check finished only after this worker is done, on the new contract.
             CIContract = new CDXDataContract(batteryHealthCheckTest.RunBatteryTestAsync(CIContract).GetAwaiter().GetResult());
         }
 
