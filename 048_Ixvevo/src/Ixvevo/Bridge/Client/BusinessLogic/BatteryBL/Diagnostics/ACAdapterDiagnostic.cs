@@ -501,6 +501,7 @@ namespace Ixvevo.Bridge.Client.BusinessLogic.BatteryBL.Diagnostics
                 // mapper returns null, and RunDiagnosticAsync reads it after this method returns.
                 if (errorDescription != null)
                     WinDiagsErrorCode = errorDescription.WinDiagsCode;
+                errorDescription ??= new ReturnCode(StringTable.GetString15(), StringTable.GetString5(), StringTable.GetString5(), StringTable.GetString5(), StringTable.GetString5(), StringTable.GetString5());
             }
             catch
             {
@@ -559,6 +560,7 @@ namespace Ixvevo.Bridge.Client.BusinessLogic.BatteryBL.Diagnostics
             errorDescription = mapper2.MapReturnCode();
             if (errorDescription != null)
                 WinDiagsErrorCode = errorDescription.WinDiagsCode;
+            errorDescription ??= new ReturnCode(StringTable.GetString15(), StringTable.GetString5(), StringTable.GetString5(), StringTable.GetString5(), StringTable.GetString5(), StringTable.GetString5());
             taskResponse = new BatteryACAdapterTaskResponse(
                 Name, Description, errorDescription.ErrorDescription,
                 m_AdapterTestStartTime, m_AdapterTestStopTime,
@@ -580,6 +582,7 @@ namespace Ixvevo.Bridge.Client.BusinessLogic.BatteryBL.Diagnostics
             errorDescription = mapper3.MapReturnCode();
             if (errorDescription != null)
                 WinDiagsErrorCode = errorDescription.WinDiagsCode;
+            errorDescription ??= new ReturnCode(StringTable.GetString15(), StringTable.GetString5(), StringTable.GetString5(), StringTable.GetString5(), StringTable.GetString5(), StringTable.GetString5());
             taskResponse = new BatteryACAdapterTaskResponse(
                 Name, Description, errorDescription.ErrorDescription,
                 m_AdapterTestStartTime, m_AdapterTestStopTime,
