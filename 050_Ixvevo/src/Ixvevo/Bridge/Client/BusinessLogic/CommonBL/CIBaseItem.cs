@@ -245,8 +245,8 @@ namespace Ixvevo.Bridge.Client.BusinessLogic.CommonBL
                     " " +
                     "DBID = " + internalSetList[iIdx].CoreData.TaskID + ":" + inComing.CoreData.TaskID +
                     " Task name = " + internalSetList[iIdx].CoreData.TaskName + ":" + inComing.CoreData.TaskName +
-                    " Start time = " + internalSetList[iIdx].CoreData.StateInfo.StartTime + ":" + inComing.CoreData.StateInfo.StartTime +
-                    " Diagnostic ID = " + internalSetList[iIdx].CoreData.DiagnosticInfo.DiagnosticID + ":" + inComing.CoreData.DiagnosticInfo.DiagnosticID);
+                    " Start time = " + internalSetList[iIdx].CoreData.StateInfo?.StartTime + ":" + inComing.CoreData.StateInfo?.StartTime +
+                    " Diagnostic ID = " + internalSetList[iIdx].CoreData.DiagnosticInfo?.DiagnosticID + ":" + inComing.CoreData.DiagnosticInfo?.DiagnosticID);
                 if (internalSetList[iIdx].CoreData.TaskName == inComing.CoreData.TaskName)
                 {
                     if (internalSetList[iIdx].CoreData.DiagnosticInfo?.DiagnosticComponent == inComing.CoreData.DiagnosticInfo?.DiagnosticComponent)
