@@ -54,8 +54,8 @@ namespace Ixvevo.Bridge.Client.BusinessLogic.CommonBL.Data
         /// <returns>Result object indicating success status and/or message.</returns>
         public Task<bool> DoesPathExistAsync(string keyPath)
         {
-            // Only paths containing this marker are opened under CurrentUser; any other path
-            // reports the state of the key left from an earlier call.
+            // Only paths containing this marker are opened under CurrentUser; other paths are
+            // opened under LocalMachine when they carry its marker, and otherwise report false.
             if (keyPath.Contains(StringTable.LocalText609()))
             {
                 // The using statement disposes the key but leaves the field pointing at it.
@@ -66,7 +66,10 @@ namespace Ixvevo.Bridge.Client.BusinessLogic.CommonBL.Data
             }
             else
             {
-                return Task.FromResult(_registry != null);
+                using (_registry = keyPath.Contains(StringTable.LocalText611()) ? Microsoft.Win32.Registry.LocalMachine.OpenSubKey(GetPath(keyPath)) : null)
+                {
+                    return Task.FromResult(_registry != null);
+                }
             }
         }
 
@@ -85,12 +88,20 @@ namespace Ixvevo.Bridge.Client.BusinessLogic.CommonBL.Data
 
             if (keyPath.Contains(StringTable.LocalText609()))
             {
-                // For other roots the field keeps the key from an earlier call, so _registry may
-                // be null or a different key here.
+                // Other roots are opened under LocalMachine when they carry its marker; otherwise
+                // _registry is null here.
                 _registry = Microsoft.Win32.Registry.CurrentUser.OpenSubKey(modifiedPath, true);
             }
+            else
+            {
+                _registry = keyPath.Contains(StringTable.LocalText611()) ? Microsoft.Win32.Registry.LocalMachine.OpenSubKey(modifiedPath) : null;
+            }
 
-            var defaultValue = _registry.GetValue(keyValueName);
+            var defaultValue = _registry?.GetValue(keyValueName);
+            if (defaultValue == null)
+            {
+                return Task.FromResult(new RegistryValueResult());
+            }
             // GetValueKind throws when the value name does not exist, whereas GetValue returns
             // null.
             var type = _registry.GetValueKind(keyValueName);
@@ -102,6 +113,8 @@ namespace Ixvevo.Bridge.Client.BusinessLogic.CommonBL.Data
                     {Microsoft.Win32.RegistryValueKind.String, RegistryValueTypes.REG_SZ},
                     {Microsoft.Win32.RegistryValueKind.ExpandString, RegistryValueTypes.REG_EXPAND_SZ},
                     {Microsoft.Win32.RegistryValueKind.QWord, RegistryValueTypes.REG_QWORD},
+                    {Microsoft.Win32.RegistryValueKind.DWord, RegistryValueTypes.REG_DWORD},
+                    {Microsoft.Win32.RegistryValueKind.MultiString, RegistryValueTypes.REG_MULTI_SZ},
                     {Microsoft.Win32.RegistryValueKind.Unknown, RegistryValueTypes.REG_DWORD_BIG_ENDIAN}
                 };
 
@@ -111,7 +124,7 @@ namespace Ixvevo.Bridge.Client.BusinessLogic.CommonBL.Data
             }
             else
             {
-                // Any kind not in the table, such as DWord or MultiString, is reported as binary.
+                // Any kind not in the table is reported as binary.
                 return Task.FromResult(new RegistryValueResult { DataType = RegistryValueTypes.REG_BINARY, DataValue = defaultValue });
             }
         }
@@ -158,9 +171,9 @@ namespace Ixvevo.Bridge.Client.BusinessLogic.CommonBL.Data
         /// <returns>Result object indicating success status and/or message.</returns>
         public Task<bool> WriteRegistryValueAsync(string keyPath, string keyValueName, RegistryValueTypes valueType, object? value)
         {
-            // The path is used as given under CurrentUser, without GetPath, unlike the read
+            // The path is stripped with GetPath and opened under CurrentUser, like the read
             // methods; a null key makes SetValue throw.
-            _registry = Microsoft.Win32.Registry.CurrentUser.OpenSubKey(keyPath, true);
+            _registry = Microsoft.Win32.Registry.CurrentUser.OpenSubKey(GetPath(keyPath), true);
 
             var result = new Dictionary<RegistryValueTypes, Microsoft.Win32.RegistryValueKind>
             {
@@ -169,6 +182,7 @@ namespace Ixvevo.Bridge.Client.BusinessLogic.CommonBL.Data
                 {RegistryValueTypes.REG_SZ, Microsoft.Win32.RegistryValueKind.String},
                 {RegistryValueTypes.REG_EXPAND_SZ, Microsoft.Win32.RegistryValueKind.ExpandString},
                 {RegistryValueTypes.REG_QWORD, Microsoft.Win32.RegistryValueKind.QWord},
+                {RegistryValueTypes.REG_DWORD, Microsoft.Win32.RegistryValueKind.DWord},
                 {RegistryValueTypes.REG_DWORD_BIG_ENDIAN, Microsoft.Win32.RegistryValueKind.Unknown}
                 };
 
