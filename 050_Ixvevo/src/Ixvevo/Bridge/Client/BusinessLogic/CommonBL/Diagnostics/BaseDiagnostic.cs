@@ -73,7 +73,7 @@ namespace Ixvevo.Bridge.Client.BusinessLogic.CommonBL.Diagnostics
                 //Default log path defined by the top level Bridge solution
                 if (configXml.SelectSingleNode(StringTable.LocalText398()) != null)
                 {
-                    string bridgeDebugLogPath = configXml.SelectSingleNode(StringTable.LocalText398()).InnerText;
+                    string bridgeDebugLogPath = Environment.ExpandEnvironmentVariables(configXml.SelectSingleNode(StringTable.LocalText398()).InnerText);
 
                     if (Directory.Exists(bridgeDebugLogPath))
                     {
