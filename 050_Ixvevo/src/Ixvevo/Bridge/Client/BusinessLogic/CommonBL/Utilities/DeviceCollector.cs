@@ -178,7 +178,15 @@ namespace Ixvevo.Bridge.Client.BusinessLogic.CommonBL.Utilities
                             // requests.
                             contract.CoreData.DeviceInfo.DeviceID = index.ToString();
                             resultText = ConnectorHelper.CDXConnection(JsonConvert.SerializeObject(contract)).Result;
-                            systemHwDiscoveryResult = JsonConvert.DeserializeObject<CoreDataWrapper>(resultText);
+                            systemHwDiscoveryResult = string.IsNullOrEmpty(resultText) ? default : JsonConvert.DeserializeObject<CoreDataWrapper>(resultText);
+                            if (systemHwDiscoveryResult.CoreData?.DeviceInfo?.DevList?.Segment == null)
+                            {
+                                // An incomplete discovery is discarded so the next call retries it.
+                                m_systemDevices.Clear();
+                                CDXCmnData.GetInstance().LogOut.Error(743,
+                                    StringTable.LocalText478(), 0);
+                                break;
+                            }
 
                             foreach (var d in systemHwDiscoveryResult.CoreData.DeviceInfo.DevList.Segment)
                             {
