@@ -27,7 +27,7 @@ namespace Ixvevo.Bridge.Client.BusinessLogic.CommonBL.Utilities
                         0,
                         1,
                         0, // SID
-                         message,
+                         new[] { message },
                          string.Empty);
             return oResult;
         }
@@ -59,7 +59,7 @@ namespace Ixvevo.Bridge.Client.BusinessLogic.CommonBL.Utilities
              ushort dwDataSize,
              uint lpUserSid,
 
-             string lpStrings,
+             string[] lpStrings,
              string lpRawData);
 
 
