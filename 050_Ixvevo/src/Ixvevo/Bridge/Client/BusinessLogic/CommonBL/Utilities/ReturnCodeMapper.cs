@@ -221,6 +221,11 @@ namespace Ixvevo.Bridge.Client.BusinessLogic.CommonBL.Utilities
                 if (localcode == null || localcode.Code.Length == ConstantUtils.Numeric.UInt32Zero || localcode.Code == StringTable.LocalText351())
                 {
                     descJson = translationManager.GetDisplayMessage(StringTable.LocalText487());
+                    if (!string.IsNullOrEmpty(descJson))
+                    {
+                        localcode = DeserializeReturnCodeData(descJson);
+                    }
+                    if (localcode != null)
                     localcode.Code = GetRetrieveReturnCodeValue(localcode.Code, ReturnCodeSeverity.Warning);
                 }
 
