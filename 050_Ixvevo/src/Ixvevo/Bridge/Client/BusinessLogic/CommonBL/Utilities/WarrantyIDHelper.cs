@@ -347,7 +347,11 @@ namespace Ixvevo.Bridge.Client.BusinessLogic.CommonBL.Utilities
             index = 0;
             // Reads the first 27 characters, skipping dash positions. Characters not in the table
             // are dropped, and the index check below then rejects the code. Input shorter than 27
-            // characters throws.
+            // characters is rejected as a bad code.
+            if (warrantyID == null || warrantyID.Length < (WARRANTY_ID_DASH_SIZE + WARRANTY_ID_SIZE))
+            {
+                return ERROR_BAD_WID;
+            }
             for (i = 0; i < (WARRANTY_ID_DASH_SIZE + WARRANTY_ID_SIZE); i++)
             {
                 if (i % (WARRANTY_ID_SEGMENT_SIZE + 1) != (WARRANTY_ID_SEGMENT_SIZE))
