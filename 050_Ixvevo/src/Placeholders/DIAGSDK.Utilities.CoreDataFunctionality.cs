@@ -210,7 +210,7 @@ namespace Placeholders
             decodedADC = priorityCode[Convert.ToInt16(decodedADC, 2)].ToString().ToUpper();
             //decode issue component enum
             string decodedICE = encodedFailCode.Substring(8, 12);
-            decodedICE = Convert.ToString(Convert.ToInt16(decodedICE, 2), 16).ToUpper();
+            decodedICE = Convert.ToString(Convert.ToInt16(decodedICE, 2), 16).ToUpper().PadLeft(3, '0');
             //build decoded segments into return string
             return decodedStatus + decodedSSN + decodedADC + decodedICE;
         }
