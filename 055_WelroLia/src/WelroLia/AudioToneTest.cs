@@ -1345,11 +1345,11 @@ namespace WelroLia
             /// <summary>
             /// 本地化文本
             /// </summary>
-            public string STR_ADDITIONAL_GUIDANCE => content[Localize.Language][nameof(STR_ADDITIONAL_GUIDANCE)];
+            public string STR_ADDITIONAL_GUIDANCE => content[Localize.Language].TryGetValue(nameof(STR_ADDITIONAL_GUIDANCE), out var text) ? text : nameof(STR_ADDITIONAL_GUIDANCE);
             /// <summary>
             /// 本地化文本
             /// </summary>
-            public string STR_AUDIO_MICROPHONE_TROUBLESHOOTING => content[Localize.Language][nameof(STR_AUDIO_MICROPHONE_TROUBLESHOOTING)];
+            public string STR_AUDIO_MICROPHONE_TROUBLESHOOTING => content[Localize.Language].TryGetValue(nameof(STR_AUDIO_MICROPHONE_TROUBLESHOOTING), out var text) ? text : nameof(STR_AUDIO_MICROPHONE_TROUBLESHOOTING);
             /// <summary>
             /// 本地化文本
             /// </summary>
@@ -1361,7 +1361,7 @@ namespace WelroLia
             /// <summary>
             /// 本地化文本
             /// </summary>
-            public string STR_FOLLOWING_DOCUMENTS_AVAILABLE => content[Localize.Language][nameof(STR_FOLLOWING_DOCUMENTS_AVAILABLE)];
+            public string STR_FOLLOWING_DOCUMENTS_AVAILABLE => content[Localize.Language].TryGetValue(nameof(STR_FOLLOWING_DOCUMENTS_AVAILABLE), out var text) ? text : nameof(STR_FOLLOWING_DOCUMENTS_AVAILABLE);
 
             /// <summary>
             /// A simple translation manager acting as a fallback
