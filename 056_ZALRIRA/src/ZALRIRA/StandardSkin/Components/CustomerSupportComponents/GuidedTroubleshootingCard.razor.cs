@@ -31,8 +31,8 @@ public class GuidedTroubleshootingCard : ComponentBase, IDisposable
     };
 
     /// <summary>
-    /// Starts false, so the first language or theme change that makes the card visible raises
-    /// OnShouldShowChanged with true.
+    /// Set to the initial visibility in OnInitialized, so the first language or theme change that
+    /// flips the card raises OnShouldShowChanged with the new value.
     /// </summary>
     private bool _prevShouldShow = false;
 
@@ -73,6 +73,7 @@ public class GuidedTroubleshootingCard : ComponentBase, IDisposable
 
     protected override void OnInitialized()
     {
+        _prevShouldShow = ShouldShow;
         PreferencesState.PropertyChanged += OnPropertyChangedAsync;
         UiState.PropertyChanged += OnPropertyChangedAsync;
         NetworkReady.InternetConnectionUpdated += OnInternetConnectionUpdatedAsync;
@@ -85,7 +86,7 @@ public class GuidedTroubleshootingCard : ComponentBase, IDisposable
     /// </summary>
     private async void OnPropertyChangedAsync(object? sender, PropertyChangedEventArgs e)
     {
-        if (e.PropertyName == nameof(IUiState.CurrentTheme) || e.PropertyName == nameof(IPreferencesState.ActiveLanguageCode))
+        if (e.PropertyName == nameof(IUiState.CurrentTheme) || e.PropertyName == nameof(IPreferencesState.ActiveLanguage) || e.PropertyName == nameof(IUiState.ShowSideDrawer))
         {
             // ShouldShow is read again here because a language change can flip it; the parent is
             // notified only on an actual flip, so repeated theme changes raise no callback.
@@ -98,8 +99,8 @@ public class GuidedTroubleshootingCard : ComponentBase, IDisposable
                     await OnShouldShowChanged.InvokeAsync(ShouldShow);
                 }
             }
-            // Re-renders on every theme or language change, even when visibility is unchanged,
-            // since theme and localized text affect the output.
+            // Re-renders on every theme, language or side drawer change, even when visibility is
+            // unchanged, since theme, localized text and the button's tab index affect the output.
             await this.InvokeAsync(this.StateHasChanged);
         }
     }
