@@ -60,9 +60,9 @@ public class ServiceCenterLocatorCard : ComponentBase, IDisposable
     /// </summary>
     private async void OnPropertyChangedAsync(object? sender, PropertyChangedEventArgs e)
     {
-        // Only theme changes matter here; this card has no language-dependent visibility, so other
-        // properties are ignored.
-        if (e.PropertyName == nameof(IUiState.CurrentTheme))
+        // Only theme and side drawer changes matter here; this card has no language-dependent
+        // visibility, so other properties are ignored.
+        if (e.PropertyName == nameof(IUiState.CurrentTheme) || e.PropertyName == nameof(IUiState.ShowSideDrawer))
         {
             await this.InvokeAsync(this.StateHasChanged);
         }
