@@ -68,8 +68,7 @@ public class AutomatedScans : ComponentBase, IDisposable
     /// </summary>
     private async void OnPrivacySettingsChanged(object? sender, EventArgs e)
     {
-        OnOffersChanged();
-        await InvokeAsync(StateHasChanged);
+        await InvokeAsync(ReloadOffersAndRender);
     }
 
     private async void OnRelatedProductsOffersChanged(object? sender, EventArgs e)
