@@ -259,5 +259,7 @@ public partial class DeviceCheckCard : ComponentBase, IDisposable
     {
         ((INotifyPropertyChanged)TestState).PropertyChanged -= OnStatePropertyChanged;
         ((INotifyPropertyChanged)UiState).PropertyChanged -= OnStatePropertyChanged;
+        if (_settings is not null)
+            _settings.PropertyChanged -= OnSettingsPropertyChanged;
     }
 }
