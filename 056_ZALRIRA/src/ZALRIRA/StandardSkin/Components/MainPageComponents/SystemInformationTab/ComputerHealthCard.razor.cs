@@ -45,6 +45,8 @@ public class ComputerHealthCard : ComponentBase, IDisposable
 
     DateTime? _lastUpdated;
 
+    bool _disposed;
+
 
     protected override async Task OnInitializedAsync()
     {
@@ -52,6 +54,8 @@ public class ComputerHealthCard : ComponentBase, IDisposable
         // exclusive. Subscriptions are made only after it, so state changes during the delay do
         // not trigger a re-render.
         await Task.Delay(Random.Shared.Next(1000, 3000)); // Simulate an async operation
+        if (_disposed)
+            return;
         _lastUpdated = DateTime.Now;
 
         PreferencesState.PropertyChanged += HandleStatePropChange;
@@ -99,6 +103,7 @@ public class ComputerHealthCard : ComponentBase, IDisposable
     /// </summary>
     public void Dispose()
     {
+        _disposed = true;
         PreferencesState.PropertyChanged -= HandleStatePropChange;
         UiState.PropertyChanged -= HandleStatePropChange;
     }
