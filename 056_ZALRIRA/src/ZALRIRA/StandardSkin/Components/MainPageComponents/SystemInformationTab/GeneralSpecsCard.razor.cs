@@ -412,7 +412,10 @@ public class GeneralSpecsCard : ComponentBase, IDisposable
 
     private async void OnPrivacySettingsChanged(object sender, System.EventArgs e)
     {
-        await UiState.UpdateActiveDeviceWarrantyStatusAsync(false);
+        if (_hpPrivacySettings.AllowSupport)
+        {
+            await UiState.UpdateActiveDeviceWarrantyStatusAsync(false);
+        }
         await InvokeAsync(StateHasChanged);
     }
 
