@@ -148,8 +148,14 @@ namespace ZALRIRA.StandardSkin.Components.RelatedProductsComponents
         {
             if (NetworkReady.InternetConnected&&Offer!=null)
             {
-                await _relatedProductsService.SendOfferAcceptedRequestAsync(Offer.Name);
-                await _urlHelper.StartBrowser(url);
+                try
+                {
+                    await _relatedProductsService.SendOfferAcceptedRequestAsync(Offer.Name);
+                    await _urlHelper.StartBrowser(url);
+                }
+                catch (Exception)
+                {
+                }
             }
 
         }
