@@ -146,7 +146,7 @@ public class MainLayout : LayoutComponentBase, IAsyncDisposable
     {
         switch (e.PropertyName)
         {
-            case nameof(Settings.RepairMode):
+            case nameof(IPreferencesState.ActiveLanguage):
             {
                 // Set the HTML lang attribute so the browser picks the right system fonts for the language.
                 var module = await Module;
@@ -159,14 +159,9 @@ public class MainLayout : LayoutComponentBase, IAsyncDisposable
             case nameof(Settings.DisplayOptions.ApplicationTheme):
             case nameof(Settings.DisplayOptions.FontFamily):
             {
-                // Skip redundant JS interop calls when neither theme nor font changed;
-                // only gaming themes are applied here.
-                bool useGamingBackground = DisplayOptions.ApplicationTheme.IsGaming() ||
-                    DisplayOptions.ApplicationTheme == ApplicationTheme.LightGaming;
-                // The previous theme and font are only updated when this branch runs, so a change
-                // to a theme outside this check leaves them holding the last values that were
-                // applied.
-                if ((_prevTheme != DisplayOptions.ApplicationTheme || _prevFont != DisplayOptions.FontFamily) && useGamingBackground)
+                // Skip redundant JS interop calls when neither theme nor font changed. The previous
+                // theme and font hold the last values that were applied.
+                if (_prevTheme != DisplayOptions.ApplicationTheme || _prevFont != DisplayOptions.FontFamily)
                 {
                     _prevTheme = DisplayOptions.ApplicationTheme;
                     _prevFont  = DisplayOptions.FontFamily;
