@@ -62,11 +62,12 @@ namespace ZALRIRA.StandardComponents.AccordionComponents
         {
             builder.OpenComponent<ZALRIRA.StandardComponents.CardComponents.ExpandableCard>(0);
             builder.AddComponentParameter(1, "Expanded", Expanded);
-            builder.AddComponentParameter(2, "ExpandedChanged", EventCallback.Factory.Create<bool>(this, value =>
+            builder.AddComponentParameter(2, "ExpandedChanged", EventCallback.Factory.Create<bool>(this, async value =>
             {
-                // Stored locally only; ExpandedChanged is not invoked, so a parent binding to
-                // Expanded does not learn of the change.
+                // Stored locally and passed on through ExpandedChanged, so a parent binding to
+                // Expanded learns of the change.
                 Expanded = value;
+                await ExpandedChanged.InvokeAsync(value);
             }));
             builder.AddAttribute(3, "HeaderContent", (RenderFragment)(b =>
             {
