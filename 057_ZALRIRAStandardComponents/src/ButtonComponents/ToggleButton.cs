@@ -69,10 +69,10 @@ namespace ZALRIRA.StandardComponents.ButtonComponents
 
         /// <summary>
         /// Left span: "active" only in LeftOnly while on with on text shown; "hidden" is appended
-        /// when SplitOnlyActiveVisible and on. No space is inserted, so a combination like
-        /// "inactivehidden" forms one class name.
+        /// when SplitOnlyActiveVisible and on. A space is inserted, so a combination like
+        /// "inactive hidden" forms two class names.
         /// </summary>
-        private string LeftLabelClass => (On && ShowOnText && LabelPosition == LabelPosition.LeftOnly ? "active" : (!ShowOffText && LabelPosition == LabelPosition.RightOnly ? string.Empty : "inactive")) + (LabelPosition != LabelPosition.SplitOnlyActiveVisible ? string.Empty : (On ? "hidden" : string.Empty));
+        private string LeftLabelClass => (On && ShowOnText && LabelPosition == LabelPosition.LeftOnly ? "active" : (!ShowOffText && LabelPosition == LabelPosition.RightOnly ? string.Empty : "inactive")) + (LabelPosition != LabelPosition.SplitOnlyActiveVisible ? string.Empty : (On ? " hidden" : string.Empty));
         /// <summary>
         /// Right span mirrors the left one: in SplitOnlyActiveVisible it is hidden while off, so
         /// only the side for the current state shows.
