@@ -44,9 +44,9 @@ public class CardBody : ComponentBase
     /// </summary>
     public void AddText(CardText text)
     {
-        // Ids deduplicate registrations, so two texts sharing an Id (including both null) keep
+        // Ids deduplicate registrations, so two texts sharing a non-null Id keep
         // only the first.
-        if (_cardTexts.Any(b => b.Id == text.Id))
+        if (_cardTexts.Any(b => ReferenceEquals(b, text) || (text.Id != null && b.Id == text.Id)))
         {
             return;
         }
@@ -64,7 +64,7 @@ public class CardBody : ComponentBase
     /// </summary>
     public void AddLink(CardLink link)
     {
-        if (_cardLinks.Any(b => b.Id == link.Id))
+        if (_cardLinks.Any(b => ReferenceEquals(b, link) || (link.Id != null && b.Id == link.Id)))
         {
             return;
         }
