@@ -35,8 +35,7 @@ namespace ZALRIRA.StandardComponents.CardComponents
         [Parameter] public EventCallback<bool> FlipChanged { get; set; }
 
         /// <summary>
-        /// Flip and FlipChanged are accepted but not passed to Flippable, so changing them has no
-        /// effect on what is rendered.
+        /// Flip and FlipChanged are passed through to Flippable.
         /// </summary>
         protected override void BuildRenderTree(RenderTreeBuilder builder)
         {
@@ -62,6 +61,8 @@ namespace ZALRIRA.StandardComponents.CardComponents
                 }));
                 back.CloseComponent();
             }));
+            builder.AddComponentParameter(10, "Flip", Flip);
+            builder.AddComponentParameter(11, "FlipChanged", FlipChanged);
             builder.CloseComponent();
         }
     }
