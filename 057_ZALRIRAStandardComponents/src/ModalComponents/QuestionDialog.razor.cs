@@ -121,10 +121,10 @@ namespace ZALRIRA.StandardComponents.ModalComponents
                 if (OnConfirmClicked.HasDelegate)
                     await OnConfirmClicked.InvokeAsync();
                 
-                // This assigns only the local Show. No ShowChanged or OnDismissed is raised from
-                // here, so the page's bound value is not updated by this line alone.
+                // This clears Show and reports the close through ShowChanged and OnDismissed, so
+                // the page's bound value is updated as well.
                 if (DismissOnConfirm)
-                    Show = false;
+                    await SetShowAsync(false);
             }
         }
 
@@ -136,7 +136,7 @@ namespace ZALRIRA.StandardComponents.ModalComponents
                     await OnCancelClicked.InvokeAsync();
                 
                 if (DismissOnCancel)
-                    Show = false;
+                    await SetShowAsync(false);
             }
         }
 
