@@ -21,6 +21,10 @@ public class SideDrawer2 : ComponentBase, IDisposable
     /// While true, the panel element gets an extra class that is only present during a side switch.
     /// </summary>
     private bool _changingSide;
+    /// <summary>
+    /// Set when the collapse button handled a click, so the same click bubbling to the header is skipped.
+    /// </summary>
+    private bool _collapseClickFromButton;
     
     [Parameter] public string CollapseButtonTitleText { get; set; } = StringResources.GetString59();
     [Parameter] public string LoadingText { get; set; }
@@ -124,6 +128,23 @@ public class SideDrawer2 : ComponentBase, IDisposable
         }
     }
     
+    private async Task HandleCollapseButtonOwnClicked()
+    {
+        _collapseClickFromButton = true;
+        await HandleCollapseButtonClicked();
+    }
+
+    private Task HandleHeaderClicked()
+    {
+        if (_collapseClickFromButton)
+        {
+            _collapseClickFromButton = false;
+            return Task.CompletedTask;
+        }
+
+        return HandleCollapseButtonClicked();
+    }
+
     /// <summary>
     /// Determines whether the drawer can close and, if so, raises the collapse notifications.
     /// </summary>
@@ -189,8 +210,9 @@ public class SideDrawer2 : ComponentBase, IDisposable
         builder.OpenElement(14, StringResources.GetString3());
         builder.AddAttribute(15, StringResources.GetString4(), StringResources.GetString73());
         builder.AddAttribute(16, StringResources.GetString5(), StringResources.GetString74());
-        // The header area and the button inside it both bind the collapse handler.
-        builder.AddAttribute(17, StringResources.GetString19(), EventCallback.Factory.Create<MouseEventArgs>(this, HandleCollapseButtonClicked));
+        // The header area and the button inside it both lead to the collapse handler; a button click
+        // that bubbles to the header is handled once.
+        builder.AddAttribute(17, StringResources.GetString19(), EventCallback.Factory.Create<MouseEventArgs>(this, HandleHeaderClicked));
 
         builder.OpenComponent<Button>(18);
         builder.AddComponentParameter(19, StringResources.GetString4(), StringResources.GetString75());
@@ -198,7 +220,7 @@ public class SideDrawer2 : ComponentBase, IDisposable
         builder.AddComponentParameter(21, StringResources.GetString92(), ButtonType.Default);
         builder.AddComponentParameter(22, StringResources.GetString93(), ButtonStyle.Ghost);
         builder.AddComponentParameter(23, StringResources.GetString76(), StringResources.GetString94());
-        builder.AddComponentParameter(24, StringResources.GetString19(), EventCallback.Factory.Create<MouseEventArgs>(this, HandleCollapseButtonClicked));
+        builder.AddComponentParameter(24, StringResources.GetString19(), EventCallback.Factory.Create<MouseEventArgs>(this, HandleCollapseButtonOwnClicked));
         builder.AddComponentParameter(25, StringResources.GetString78(), CollapseButtonTitleText);
         builder.AddComponentParameter(26, StringResources.GetString43(), CollapseButtonTitleText);
         builder.AddComponentParameter(27, StringResources.GetString17(), StringResources.GetString40());
