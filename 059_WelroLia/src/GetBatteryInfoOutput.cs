@@ -9,7 +9,7 @@ namespace WelroLia
     /// <summary>
     /// Holds GetBatteryInfoOutput data refering to Output tag.
     /// </summary>
-    [XmlRoot(Namespace = "schemas-hp-com.casl", ElementName = "GetBatteryInfoOutput", DataType = "string", IsNullable = true)]
+    [XmlRoot(Namespace = "schemas-hp-com.casl", ElementName = "GetBatteryInfoOutput", IsNullable = true)]
     public class GetBatteryInfoOutput
     {
         /// <summary>
