@@ -214,9 +214,9 @@ namespace WelroLia
         [Ceement("z303")]
         public string Failing_Keys
         {
-            // The field stays empty unless more than five keys are unpressed, and then only the
+            // The field stays empty when no keys are unpressed; otherwise at most the
             // first five are listed, joined with "|".
-            get { return (KeyboardEventArgs is null || KeyboardEventArgs.UnpressedKeys is null || KeyboardEventArgs.UnpressedKeys.Count <= 5) ? "" : String.Join("|", KeyboardEventArgs.UnpressedKeys.Take(5)); }
+            get { return (KeyboardEventArgs is null || KeyboardEventArgs.UnpressedKeys is null || KeyboardEventArgs.UnpressedKeys.Count == 0) ? "" : String.Join("|", KeyboardEventArgs.UnpressedKeys.Take(5)); }
         }
 
         /// <summary>
