@@ -45,7 +45,7 @@ namespace WelroLia
         {
             get
             {
-                if (ACPowerState.IsDone) return false;
+                if (ACPowerState != null && ACPowerState.IsDone) return false;
                 else return true;
             }
             set { /* Not used. */ }
@@ -55,7 +55,7 @@ namespace WelroLia
         {
             get
             {
-                if (ACPowerState.IsDone) return true;
+                if (ACPowerState != null && ACPowerState.IsDone) return true;
                 else return false;
             }
             set { /* Not used. */ }
@@ -63,6 +63,7 @@ namespace WelroLia
 
         public override string ToString()
         {
+            if (ACPowerState == null) return "Test was interrupted.";
             if (ACPowerState.IsConnected) return "AC Adapter is connected";
             else if(!ACPowerState.IsConnected) return "AC Adapter is not connected";
             else return "Test was interrupted.";
