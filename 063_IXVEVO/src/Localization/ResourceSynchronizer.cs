@@ -210,7 +210,7 @@ namespace Localization
             resourceName = @"Data\Empty.resw";
 
             // Fills reverseLookup, which VerifyTranslation indexes by value; a value missing from
-            // it throws KeyNotFoundException there.
+            // it is reported there as a missing translation.
             LoadXmlEntries(projectPath + @"Data\" + resourceName, this.reverseLookup);
 
             // create a resource file with no entries for each suppoted language
@@ -243,9 +243,9 @@ namespace Localization
                 ResourceManager CheckResourceMrg = new ResourceManager(@"AcceTranslator.Data.TRStrings", System.Reflection.Assembly.GetExecutingAssembly());
 
                 string testVal;
-                // reverseLookup[value] is evaluated outside the try block, so an unknown value
-                // throws out of this method.
-                string progressMsg = testName + " " + cult.ToString() + " " + reverseLookup[value] + " " + value;
+                // An unknown value leaves the name blank in this message; the lookup inside the
+                // try block then reports it as missing.
+                string progressMsg = testName + " " + cult.ToString() + " " + (reverseLookup.TryGetValue(value, out var lookupName) ? lookupName : "") + " " + value;
                 string localizedResourceFile = projectPath + @"Data\" + resourceName;
 
                 try
