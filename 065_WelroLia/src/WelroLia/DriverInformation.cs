@@ -208,7 +208,7 @@ namespace WelroLia
 			int a = int.Parse(parts[0]);
 			int b = int.Parse(parts[1]);
 
-			return $"{a:x4}00{b}";
+			return $"0x{a:x4}{b:x4}";
 		}
 
 		/// <summary>Returns a formatted string describing the driver record.</summary>
