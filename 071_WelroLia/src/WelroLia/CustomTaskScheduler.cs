@@ -20,6 +20,11 @@ namespace WelroLia
         private BlockingCollection<Task> tasksCollection = new BlockingCollection<Task>();
 
         /// <summary>
+        /// The dedicated threads started by this scheduler.
+        /// </summary>
+        private readonly List<Thread> threads = new List<Thread>();
+
+        /// <summary>
         /// Starts numThreads dedicated threads at the given priority; with zero or a negative count
         /// no thread is started and queued tasks never run.
         /// </summary>
@@ -28,6 +33,8 @@ namespace WelroLia
             for (int i = 0; i < numThreads; i++)
             {
                 var thread = new Thread(new ThreadStart(Execute));
+                thread.IsBackground = true;
+                threads.Add(thread);
                 if (!thread.IsAlive)
                 {
                     thread.Priority = priority;
@@ -79,7 +86,16 @@ namespace WelroLia
             // Ending adding lets GetConsumingEnumerable finish once the queue is empty, so the
             // worker loops can end.
             tasksCollection.CompleteAdding();
-            tasksCollection.Dispose();
+            bool onWorker = false;
+            foreach (var thread in threads)
+            {
+                if (thread == Thread.CurrentThread)
+                    onWorker = true;
+                else
+                    thread.Join();
+            }
+            if (!onWorker)
+                tasksCollection.Dispose();
         }
 
         public void Dispose()
