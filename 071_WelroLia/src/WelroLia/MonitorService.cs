@@ -92,10 +92,10 @@ namespace WelroLia
             // A fresh source is needed each run, since the one cancelled by Stop stays cancelled.
             cts = new CancellationTokenSource();
             token = cts.Token;
+            State = MonitorServiceState.Running;
 
             monitorTask = Task.Run(async () =>
             {
-                State = MonitorServiceState.Running;
                 if (!runStarted)
                 {
                     runStarted = true;
@@ -117,6 +117,11 @@ namespace WelroLia
                     // Reached when the run is cancelled or a stressor throws; every stressor then
                     // gets to clean up.
                     stressors.ForEach(x => { x.Shutdown(); });
+                    if (!token.IsCancellationRequested)
+                    {
+                        State = MonitorServiceState.Stopped;
+                        throw;
+                    }
                 }
             }, token);
         }
