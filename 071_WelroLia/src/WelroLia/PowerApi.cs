@@ -15,9 +15,12 @@ namespace WelroLia
 		{
 			// A repeated Subscribe of the same observer is ignored, so each observer gets one call
 			// per poll.
-			if (!this.listeners.Contains(observer))
+			lock (this.listeners)
 			{
-				this.listeners.Add(observer);
+				if (!this.listeners.Contains(observer))
+				{
+					this.listeners.Add(observer);
+				}
 			}
 
 			return new Unsubscriber<PowerEventArgs>(this.listeners, observer);
@@ -65,10 +68,14 @@ namespace WelroLia
                 // Start in loop to avoid overlapping updates
                 Task.Delay(this.PollingInterval).Wait();
                 var payload = GetBasicPowerState();
-                // Runs on a pool thread while Subscribe or Dispose may change the list from
-                // another thread; a new event object is sent on every poll, even when nothing
-                // changed.
-                listeners?.ForEach(x => x.OnNext(payload));
+                // Runs on a pool thread while Subscribe or Dispose may change the list, so a copy
+                // taken under the lock is notified; a new event object is sent on every poll, even
+                // when nothing changed.
+                var current = listeners;
+                if (current == null) continue;
+                IObserver<PowerEventArgs>[] snapshot;
+                lock (current) { snapshot = current.ToArray(); }
+                foreach (var x in snapshot) x.OnNext(payload);
             }
 
 		}
@@ -90,7 +97,7 @@ namespace WelroLia
                 // Disposing twice is harmless, since Remove on an absent observer does nothing.
                 if (_observer != null)
                 {
-                    _observers.Remove(_observer);
+                    lock (_observers) { _observers.Remove(_observer); }
                 }
             }
         }
