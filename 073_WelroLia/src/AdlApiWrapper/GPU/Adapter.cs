@@ -13,6 +13,7 @@ namespace AdlApiWrapper.GPU
     {
         private IntPtr context;
         private UInt32 hDevice;
+        private bool stopped;
         public ADLPMLogSupportInfo adlPMLogSupportInfo;
         ADLPMLogStartOutput adlPMLogStartOutput;
 
@@ -61,6 +62,7 @@ namespace AdlApiWrapper.GPU
             // Reset before the support check, so an unsupported sensor keeps no logging address
             // from an earlier start. That case returns without an error.
             adlPMLogStartOutput = new ADLPMLogStartOutput();
+            stopped = false;
 
             if(!SupportsSensor(sensorType))
                 return;
@@ -85,14 +87,13 @@ namespace AdlApiWrapper.GPU
 
         public void Stop()
         {
-            // Needs both the context and the log device. Clearing them makes a second Stop do
-            // nothing.
-            if (context != IntPtr.Zero && hDevice != 0)
+            // Needs both the context and the log device. Marking the log as stopped makes a second
+            // Stop do nothing.
+            if (context != IntPtr.Zero && hDevice != 0 && !stopped)
             {
                 ADL.ADL2_Adapter_PMLog_Stop(context, AdapterIndex, hDevice);
 
-                hDevice = 0;
-                context = IntPtr.Zero;
+                stopped = true;
             }
         }
 
