@@ -13,12 +13,12 @@ namespace WelroLia
         private IAlneTo hpWmi;
 
         /// <summary>
-        /// Order matters: command 0x1 is tried before 0x20009, and the first success wins.
+        /// Order matters: command 0x20009 is tried before 0x1, and the first success wins.
         /// </summary>
         private static readonly CommandSet[] wmiCommands =
         {
-            new CommandSet(0x1, 4, new int[4]) { Description = Strings.hpWmiGetDesignedSystemSku },
-            new CommandSet(0x20009, 0, []) { Description = Strings.hpWmiExecTemperatureCommand }
+            new CommandSet(0x20009, 0, []) { Description = Strings.hpWmiExecTemperatureCommand },
+            new CommandSet(0x1, 4, new int[4]) { Description = Strings.hpWmiGetDesignedSystemSku }
         };
 
         public override ThermalZone TakeReading()
