@@ -27,9 +27,12 @@ namespace WelroLia
         /// </summary>
         public IDisposable Monitor(IObserver<IEnumerable<ThermalZone>> observer)
         {
-            if (observers.Contains(observer) is false)
+            lock (observers)
             {
-                observers.Add(observer);
+                if (observers.Contains(observer) is false)
+                {
+                    observers.Add(observer);
+                }
             }
 
             return new MonitorSubscription(observers, observer);
@@ -49,9 +52,14 @@ namespace WelroLia
                         try
                         {
                             var sample = TakeSample();
-                            // Observers are called on the loop thread, and the list is not locked
-                            // against concurrent subscribe or dispose.
-                            observers.ForEach(observer => observer.OnNext(sample));
+                            // Observers are called on the loop thread, over a copy of the list taken
+                            // under its lock.
+                            List<IObserver<IEnumerable<ThermalZone>>> current;
+                            lock (observers)
+                            {
+                                current = observers.ToList();
+                            }
+                            current.ForEach(observer => observer.OnNext(sample));
                             // Cancellation throws here, which leaves the loop through the catch.
                             await Task.Delay(MinimumEventPeriod, tokenSource.Token);
                         }
@@ -92,7 +100,10 @@ namespace WelroLia
             {
                 if (_observer != null)
                 {
-                    _observers.Remove(_observer);
+                    lock (_observers)
+                    {
+                        _observers.Remove(_observer);
+                    }
                 }
             }
         }
