@@ -59,5 +59,13 @@ namespace System.Management
             DateTime utc = DateTime.SpecifyKind(local.AddMinutes(-offset), DateTimeKind.Utc);
             return utc.ToLocalTime();
         }
+
+        public static string ToDmtfDateTime(DateTime date)
+        {
+            DateTime local = date.Kind == DateTimeKind.Utc ? date.ToLocalTime() : date;
+            int offset = (int)TimeZoneInfo.Local.GetUtcOffset(local).TotalMinutes;
+            return local.ToString("yyyyMMddHHmmss.ffffff", CultureInfo.InvariantCulture)
+                + (offset < 0 ? "-" : "+") + Math.Abs(offset).ToString("000", CultureInfo.InvariantCulture);
+        }
     }
 }

@@ -158,7 +158,7 @@ namespace CIMV2
             if (string.IsNullOrEmpty(installedDisplayDrivers))
                 InstalledDisplayDrivers = [];
             else
-                InstalledDisplayDrivers = installedDisplayDrivers.Split(',');
+                InstalledDisplayDrivers = mo["InstalledDisplayDrivers"] is string[] drivers ? drivers : installedDisplayDrivers.Split(',');
         }
 
         public bool Compare(Win32_VideoController other)
@@ -176,7 +176,7 @@ namespace CIMV2
         {
             try
             {
-                if (DeviceID.Contains("PCI"))
+                if (PNPDeviceID.Contains("PCI"))
                 {
                     NativeSetupDiLib.NativeSetupDiDevice.SetDeviceEnabled(ClassGuid, PNPDeviceID, enable);
                     return true;
@@ -204,6 +204,11 @@ namespace CIMV2
         public System.Management.ManagementBaseObject SetPowerState(uint powerState, System.DateTime dateTime)
         {
             System.Management.ManagementBaseObject inParams = instance?.GetMethodParameters("SetPowerState");
+            if (inParams != null)
+            {
+                inParams["PowerState"] = powerState;
+                inParams["Time"] = System.Management.ManagementDateTimeConverter.ToDmtfDateTime(dateTime);
+            }
             System.Management.ManagementBaseObject outParams = instance?.InvokeMethod("SetPowerState", inParams, new System.Management.InvokeMethodOptions());
             return outParams;
         }
