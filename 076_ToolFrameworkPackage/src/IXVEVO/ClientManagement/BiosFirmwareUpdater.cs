@@ -125,9 +125,9 @@ namespace IXVEVO.ClientManagement
         public bool NeedsUpdate { get; set; }
         public bool CanUpdate { get; set; }
         /// <summary>
-        /// Defaults to true, so it reads true even when no flash was run.
+        /// Defaults to false, and is set to true only after a flash completes.
         /// </summary>
-        public bool NeedRestart { get; set; } = true;
+        public bool NeedRestart { get; set; } = false;
         public string Reason { get; set; }
     }
 }
