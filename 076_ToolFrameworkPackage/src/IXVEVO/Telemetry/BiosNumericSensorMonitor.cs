@@ -33,10 +33,10 @@ namespace IXVEVO.Telemetry
             { CYBEZO_BIOSNumericSensor.FanLevel3Key, new TelemetrySetting(Zone.Fan0) },
             { CYBEZO_BIOSNumericSensor.FanLevel4Key, new TelemetrySetting(Zone.Fan1) },
             { CYBEZO_BIOSNumericSensor.FanLevel5Key, new TelemetrySetting(Zone.Fan2) },
-            { CYBEZO_BIOSNumericSensor.Pch1TemperatureKey, new TelemetrySetting(Zone.Fan3) },
-            { CYBEZO_BIOSNumericSensor.Pch2TemperatureKey, new TelemetrySetting(Zone.Fan4) },
-            { CYBEZO_BIOSNumericSensor.TsaTemperature1Key, new TelemetrySetting(Zone.PCH) },
-            { CYBEZO_BIOSNumericSensor.TsaTemperature2Key, new TelemetrySetting(Zone.TSA) },
+            { CYBEZO_BIOSNumericSensor.Pch1TemperatureKey, new TelemetrySetting(TelemetryProperty.TEMPERATURE, UnitOfMeasure.Celsius, Zone.PCH) },
+            { CYBEZO_BIOSNumericSensor.Pch2TemperatureKey, new TelemetrySetting(TelemetryProperty.TEMPERATURE, UnitOfMeasure.Celsius, Zone.PCH) },
+            { CYBEZO_BIOSNumericSensor.TsaTemperature1Key, new TelemetrySetting(TelemetryProperty.TEMPERATURE, UnitOfMeasure.Celsius, Zone.TSA) },
+            { CYBEZO_BIOSNumericSensor.TsaTemperature2Key, new TelemetrySetting(TelemetryProperty.TEMPERATURE, UnitOfMeasure.Celsius, Zone.TSA) },
         };
         /// <summary>
         /// The constructor starts sampling immediately. If setup throws, the monitor is marked
