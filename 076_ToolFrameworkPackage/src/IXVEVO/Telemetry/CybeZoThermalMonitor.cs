@@ -49,8 +49,8 @@ namespace IXVEVO.Telemetry
             var timestamp = DateTime.Now;
             if ((bios == null) || !bios.IsSuccess) return Results;
             int sensors = bios.Data[0];
-            // Combines the bytes with a weight of 255 rather than 256, with the low byte first.
-            if (isBigEndian) sensors += 255 * bios.Data[1];
+            // Combines the bytes with a weight of 256, with the low byte first.
+            if (isBigEndian) sensors += 256 * bios.Data[1];
             if (sensors == 0) return Results;
             
 
@@ -61,7 +61,7 @@ namespace IXVEVO.Telemetry
                 int sensorValue = bios.Data[index];
                 // An out-of-range sensor count makes the indexing throw, and nothing here catches
                 // it.
-                if (isBigEndian) sensorValue += 255 * bios.Data[index + 1];
+                if (isBigEndian) sensorValue += 256 * bios.Data[index + 1];
                 if (unitOfMeasure == UnitOfMeasure.Rpm)
                 {
                     // Converts a tachometer period to RPM with rounding: (245760 + v/2) / v.
