@@ -101,8 +101,8 @@ namespace IXVEVO.Telemetry
             {
                 Name = name;
                 Zone = zone;
-                // Counter instances "0" and "1" match Socket1 and Socket2.
-                var InstanceName = zone == Zone.Socket1 ? "0" : "1";
+                // Counter instances "0,_Total" and "1,_Total" match Socket1 and Socket2.
+                var InstanceName = zone == Zone.Socket1 ? "0,_Total" : "1,_Total";
                 CpuLoadCounter = new PerformanceCounter("Processor Information", "% Processor Time", InstanceName);
             }
             public bool IsActive { get; private set; } = true;
