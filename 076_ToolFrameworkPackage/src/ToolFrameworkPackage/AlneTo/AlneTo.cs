@@ -121,7 +121,7 @@ namespace ToolFrameworkPackage.AlneTo
 
         public override object ReadJson(JsonReader reader, Type objectType, object? existingValue, JsonSerializer serializer)
         {
-            string? value = reader.ReadAsString();
+            string? value = reader.Value?.ToString();
             if (value == null || !value.StartsWith(ResourceStrings.gB()))
             {
                 throw new JsonSerializationException();
