@@ -208,6 +208,7 @@ namespace ToolFrameworkPackage
             lock (pendingNotifications)
             {
                 lastNotificationRecieved = DateTime.Now;
+                while (pendingNotifications.ContainsKey(lastNotificationRecieved)) lastNotificationRecieved = lastNotificationRecieved.AddTicks(1);
                 pendingNotifications.Add(lastNotificationRecieved, cbMethod);
                 // The first caller owns the wait and the send. Later callers only record their
                 // entry and return, so a burst produces one update.
@@ -326,9 +327,13 @@ namespace ToolFrameworkPackage
                     // absorbs it, and the handler is still detached below.
                     await Task.Delay(Convert.ToInt32(500), PlaybackInProgress.Token);
                 }
+                catch (OperationCanceledException)
+                {
+                }
                 catch (Exception e)
                 {
                     string logMsg = e.Message;
+                    LatestPlayBackResult = LatestPlayBackResult + $"{Definitions.defStrings[31]}{logMsg}{Definitions.defStrings[33]}" + System.Environment.NewLine;
                 }
                 audio.PlaybackStopped -= OnPlaybackStopped;
             }
