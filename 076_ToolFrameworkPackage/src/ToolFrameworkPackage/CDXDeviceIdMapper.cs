@@ -17,14 +17,14 @@ namespace ToolFrameworkPackage
         }
 
         /// <summary>
-        /// Returns the first drive whose PhysicalDrive contains instance, so a short instance can
+        /// Returns the first drive whose PhysicalDrive contains instance as a whole drive number, so a short instance can
         /// match a longer path; no match throws.
         /// </summary>
         public static IDeviceIdentifier MapPhysicalDrivePathString(this IInstanceDictionary<IHdd> drives, string instance)
         {
             foreach (var item in drives.Values)
             {
-                if (item.PhysicalDrive.Contains(instance))
+                if (ContainsDriveToken(item.PhysicalDrive, instance))
                 {
                     var deviceInstanceId = item.PnpDeviceId;
                     return new CDXHDDDeviceIdentifier()
@@ -36,6 +36,23 @@ namespace ToolFrameworkPackage
                 }
             }
             throw new CDXNoCompatibleDevicesException(KeyConstants.UnableToMapExceptionMessage + instance);
+        }
+
+        private static bool ContainsDriveToken(string path, string instance)
+        {
+            var index = path.IndexOf(instance, System.StringComparison.Ordinal);
+            while (index >= 0)
+            {
+                var end = index + instance.Length;
+                var digitBefore = instance.Length > 0 && char.IsDigit(instance[0]) && index > 0 && char.IsDigit(path[index - 1]);
+                var digitAfter = instance.Length > 0 && char.IsDigit(instance[instance.Length - 1]) && end < path.Length && char.IsDigit(path[end]);
+                if (!digitBefore && !digitAfter)
+                {
+                    return true;
+                }
+                index = path.IndexOf(instance, index + 1, System.StringComparison.Ordinal);
+            }
+            return false;
         }
 
         public static IDeviceIdentifier MapDriveModelString(this IInstanceDictionary<IHdd> drives, string instance)
