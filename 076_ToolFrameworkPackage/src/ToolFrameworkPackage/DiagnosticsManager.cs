@@ -167,9 +167,9 @@ namespace ToolFrameworkPackage
                     Int32.TryParse(ppc.Value, NumberStyles.HexNumber, null, out vint);
                 }
 
-                // Unlike the parameterless overload, a value equal to pinCycleVersion fails here.
-                // Only a strictly greater value passes.
-                if (vint <= pinCycleVersion)
+                // As in the parameterless overload, a value equal to pinCycleVersion passes.
+                // Only a smaller value fails.
+                if (vint < pinCycleVersion)
                 {
 
                     AddTrace("This HP system is not pinned. Continued return to factory is not allowed.");
@@ -337,7 +337,7 @@ namespace ToolFrameworkPackage
                 return false;
             }
 
-            List<string> exeList = rootedMountedPartition.GetFiles(SYSDIAGS_PATH, UEFI_TEST_DEFINITIONS_FILE)
+            List<string> exeList = rootedMountedPartition.GetFiles(SYSDIAGS_PATH, "*")
                 .Where(f => f.ToLowerInvariant().Contains("winuefi")).ToList();
             if (exeList.Count() == 0)
             {
