@@ -172,9 +172,12 @@ namespace ToolFrameworkPackage
             var asyncResult = powerShell.BeginInvoke();
             results = powerShell.EndInvoke(asyncResult);
 
-            // On errors the queued commands are not cleared, so they run again on the next call.
+            // On errors the queued commands are cleared too, so they do not run again on the next call.
             if (this.powerShell.HadErrors)
+            {
+                powerShell.Commands.Clear();
                 return "";
+            }
 
             // Display results
             foreach (PSObject r in results)
