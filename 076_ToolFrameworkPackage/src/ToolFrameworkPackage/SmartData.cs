@@ -25,10 +25,9 @@ namespace ToolFrameworkPackage
                 return;
 
             // Bytes 0 and 1 hold the layout version, so entries start at byte 2 and take 12 bytes
-            // each. The length minus 2 must be a multiple of 12, or Marshal.Copy throws on the
-            // last partial entry.
+            // each. At most 30 entries are read, and a trailing partial entry is not read.
             int index = 2;
-            while (index < arrVendorSpecific.Length)
+            while (index + 12 <= arrVendorSpecific.Length && index < 2 + 30 * 12)
             {
                 var attribute = GetStructure<SmartAttribute>(arrVendorSpecific, ref index, 12);
 
