@@ -50,6 +50,11 @@ namespace ToolFrameworkPackage
                         return false;
                     }
 
+                    if (value is string[] suites)
+                    {
+                        return suites.Any(s => s.ToLowerInvariant().Contains("home"));
+                    }
+
                     return value.ToString()?.ToLowerInvariant().Contains("home");
                 }
             }
