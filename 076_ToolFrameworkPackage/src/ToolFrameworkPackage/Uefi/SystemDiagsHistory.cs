@@ -45,7 +45,10 @@ namespace ToolFrameworkPackage.Uefi
         {
             get
             {
-                int[] timestampData = GetAttribute(auo.Ht(), auo.eN()).Split('.').Select(entry => Convert.ToInt32(entry)).ToArray();
+                string[] timestampParts = GetAttribute(auo.Ht(), auo.eN()).Split('.');
+                int[] timestampData = timestampParts.Length >= 4 && timestampParts.All(entry => int.TryParse(entry, out _))
+                    ? timestampParts.Select(entry => Convert.ToInt32(entry)).ToArray()
+                    : null;
 
                 if (timestampData == null)
                 {
