@@ -49,9 +49,9 @@ namespace ToolFrameworkPackage
         public static ManagementScope GetCIMV2Scope()
         {
             const string subKeyPath = @"SYSTEM\CurrentControlSet\Control\Class\{540b947e-8b40-45bc-a8a2-6a0b894cbda2}";
-            // The scope path is built from subKeyPath followed by CIMV2, and Connect is called
+            // The scope path is the local root\CIMV2 namespace, and Connect is called
             // before the scope is handed to a searcher.
-            ManagementScope scope = new ManagementScope(@"\\" + subKeyPath + @"CIMV2");
+            ManagementScope scope = new ManagementScope(@"\\.\root\CIMV2");
             scope.Connect();
             return scope;
         }
