@@ -29,7 +29,9 @@ namespace ToolFrameworkPackage
             // branch that the managed RegistryKey reads.
             this._samFlags = this._view == RegistryView.Registry32
                 ? KEY_READ | KEY_WOW64_32KEY // 32KEY
-                : KEY_READ | KEY_WOW64_64KEY; // 64KEY
+                : this._view == RegistryView.Registry64
+                    ? KEY_READ | KEY_WOW64_64KEY // 64KEY
+                    : KEY_READ; // Default: same branch as the managed default view
         }
 
         #region Options
@@ -88,8 +90,7 @@ namespace ToolFrameworkPackage
         public void Stop()
         {
             this._cts?.Cancel();
-            // Wait blocks until the worker leaves RegNotifyChangeKeyValue, which can take until
-            // the next change to the key.
+            // Wait blocks until the worker sees the cancellation and leaves its loop.
             this._watchTask?.Wait();
         }
 
@@ -121,19 +122,21 @@ namespace ToolFrameworkPackage
                         lastMeta = this.ExtractWatchedMeta(key);
                         while (!token.IsCancellationRequested)
                         {
-                            // Synchronous call with no event handle: it blocks this worker thread
-                            // until the key changes, so cancellation is only seen after the next
-                            // change arrives.
+                            // Asynchronous call signalling an event; the worker waits for either
+                            // the change event or cancellation.
+                            using var changeEvent = new AutoResetEvent(false);
                             ret = RegNotifyChangeKeyValue(
                                 nativeKeyHandle,
                                 false,
                                 notifyFilter,
-                                IntPtr.Zero,
-                                false);
+                                changeEvent.SafeWaitHandle.DangerousGetHandle(),
+                                true);
 
                             // Any nonzero return ends watching quietly; no event is raised for the
                             // failure.
                             if (ret != 0) break;
+
+                            if (WaitHandle.WaitAny(new WaitHandle[] { changeEvent, token.WaitHandle }) != 0) break;
 
                             // Reload key handle because RegNotify may become stale
                             key?.Close();
@@ -249,10 +252,10 @@ namespace ToolFrameworkPackage
             // constructor.
             return hive switch
             {
-                RegistryHive.ClassesRoot => new IntPtr(0x80000000L),
-                RegistryHive.CurrentUser => new IntPtr(0x80000001L),
-                RegistryHive.LocalMachine => new IntPtr(0x80000002L),
-                RegistryHive.Users => new IntPtr(0x80000003L),
+                RegistryHive.ClassesRoot => new IntPtr(unchecked((int)0x80000000)),
+                RegistryHive.CurrentUser => new IntPtr(unchecked((int)0x80000001)),
+                RegistryHive.LocalMachine => new IntPtr(unchecked((int)0x80000002)),
+                RegistryHive.Users => new IntPtr(unchecked((int)0x80000003)),
                 _ => throw new NotSupportedException($"Unsupported Registry hive: {hive}")
             };
         }
