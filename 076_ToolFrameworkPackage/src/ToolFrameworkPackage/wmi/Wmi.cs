@@ -61,6 +61,11 @@ namespace ToolFrameworkPackage.Wmi
                 return DateTime.ParseExact(data.Value?.ToString() ?? ResourceStrings.ax(), ResourceStrings.gg(), CultureInfo.InvariantCulture);
             }
 
+            if (systemType.IsInstanceOfType(data.Value))
+            {
+                return data.Value;
+            }
+
             return Convert.ChangeType(data.Value, systemType);
         }
     }
