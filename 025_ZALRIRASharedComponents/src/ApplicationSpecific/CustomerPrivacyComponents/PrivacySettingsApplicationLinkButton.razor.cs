@@ -14,7 +14,7 @@ using ToolFrameworkPackage;
 
 namespace ZALRIRA.SharedComponents.ApplicationSpecific.CustomerPrivacyComponents
 {
-    public class PrivacySettingsApplicationLinkButton : ComponentBase
+    public class PrivacySettingsApplicationLinkButton : ComponentBase, IDisposable
     {
         [Inject] private ITestState TestState { get; set; } = null!;
         [Inject] private SharedLocalizerContext SharedLocalizerService { get; set; } = null!;
@@ -36,8 +36,7 @@ namespace ZALRIRA.SharedComponents.ApplicationSpecific.CustomerPrivacyComponents
         {
             _psaTool = GetHpPrivacySettingsTool();
             await InvokeAsync(StateHasChanged);
-            // Subscribed after the first lookup; the component never unsubscribes from these
-            // events.
+            // Subscribed after the first lookup; Dispose unsubscribes from these events.
             TestState.PropertyChanged += OnStateChanged;
             UiState.PropertyChanged += OnStateChanged;
         }
@@ -57,6 +56,12 @@ namespace ZALRIRA.SharedComponents.ApplicationSpecific.CustomerPrivacyComponents
             }
 
             await InvokeAsync(StateHasChanged);
+        }
+
+        public void Dispose()
+        {
+            TestState.PropertyChanged -= OnStateChanged;
+            UiState.PropertyChanged -= OnStateChanged;
         }
 
         private TestItem GetHpPrivacySettingsTool()
