@@ -420,15 +420,16 @@ namespace SureCheckComServer
             }
             // Only Running is treated as busy. A task still WaitingToRun or WaitingForActivation
             // falls through to Result, which blocks until the task finishes. A faulted task makes
-            // Result throw.
+            // Result throw, after the task is cleared, so the next call starts a fresh lookup.
             if (_GetBiosUpdates.Status == TaskStatus.Running)
             {
                 return this.Response(string.Empty);
             }
-            var biosInfo = _GetBiosUpdates.Result;
             // The task is cleared before the response is built, so each finished result is handed
             // out exactly once.
+            var finishedLookup = _GetBiosUpdates;
             _GetBiosUpdates = null;
+            var biosInfo = finishedLookup.Result;
             return this.Response(biosInfo);
         }
 
@@ -449,8 +450,9 @@ namespace SureCheckComServer
             {
                 return this.Response(string.Empty);
             }
-            var biosInfo = _FlashLatestBios.Result;
+            var finishedFlash = _FlashLatestBios;
             _FlashLatestBios = null;
+            var biosInfo = finishedFlash.Result;
             return this.Response(biosInfo);
         }
 
