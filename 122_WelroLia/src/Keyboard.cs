@@ -256,10 +256,10 @@ namespace WelroLia
         {
             get
             {
-                // The tag stays empty unless more than five keys failed. Even then, only the first
-                // five are listed.
+                // The tag stays empty when no keys failed; otherwise at most the first five are
+                // listed.
                 if (KeyboardEventArgs == null || KeyboardEventArgs.UnpressedKeys == null ||
-                    KeyboardEventArgs.UnpressedKeys.Count <= 5)
+                    KeyboardEventArgs.UnpressedKeys.Count == 0)
                     return "";
                 return string.Join(", ", KeyboardEventArgs.UnpressedKeys.Take(5));
             }
