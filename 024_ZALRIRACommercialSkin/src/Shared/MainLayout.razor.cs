@@ -153,7 +153,7 @@ public class MainLayout : LayoutComponentBase, IAsyncDisposable
         {
             switch (e.PropertyName)
             {
-                case nameof(IPreferencesState.ActiveLanguageCode):
+                case nameof(IPreferencesState.ActiveLanguage):
                     // The lang attribute is set before direction, and both are set before the
                     // redraw, so the markup and the document agree on language and direction.
                     var module = await Module;

@@ -74,7 +74,7 @@ public partial class VirtualAgentCard : IDisposable
     #region Private Methods
     private async void OnStatePropertyChanged(object? sender, PropertyChangedEventArgs e)
     {
-        if (e.PropertyName == nameof(UiState.PreventNav) || e.PropertyName == nameof(PreferencesState.ActiveLanguageCode))
+        if (e.PropertyName == nameof(UiState.PreventNav) || e.PropertyName == nameof(PreferencesState.ActiveLanguage))
         {
             // The callback fires only when ShouldShow actually changes, not on every language or
             // navigation event. The re-render below runs either way.
