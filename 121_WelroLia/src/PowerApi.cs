@@ -19,9 +19,12 @@ namespace WelroLia
         {
             // An observer is stored once; subscribing it again returns another handle to the same
             // entry.
-            if (!listeners.Contains(observer))
+            lock (listeners)
             {
-                listeners.Add(observer);
+                if (!listeners.Contains(observer))
+                {
+                    listeners.Add(observer);
+                }
             }
 
             return new Unsubscriber<PowerEventArgs>(listeners, observer);
@@ -45,7 +48,7 @@ namespace WelroLia
             {
                 if (_observer != null)
                 {
-                    _observers.Remove(_observer);
+                    lock (_observers) { _observers.Remove(_observer); }
                 }
             }
         }
@@ -82,8 +85,12 @@ namespace WelroLia
                     // create a payload and notify all our listeners.
                     var payload = CreatePowerArgs();
                     // One payload instance goes to every listener, and OnNext runs on the polling
-                    // task's thread.
-                    listeners?.ForEach((o) => o.OnNext(payload));
+                    // task's thread, on a copy taken under the lock.
+                    var current = listeners;
+                    if (current == null) continue;
+                    IObserver<PowerEventArgs>[] snapshot;
+                    lock (current) { snapshot = current.ToArray(); }
+                    foreach (var o in snapshot) o.OnNext(payload);
                 }
             }, periodicUpdatesToken.Token);
         }

@@ -27,8 +27,11 @@ namespace IXVEVO.Telemetry
         /// </summary>
         public IDisposable Subscribe(IObserver<IEnumerable<ITelemetryReading>> observer)
         {
-            if (!observers.Contains(observer))
-                observers.Add(observer);
+            lock (observers)
+            {
+                if (!observers.Contains(observer))
+                    observers.Add(observer);
+            }
             return new Unsubscriber(observers, observer);
         }
 
@@ -51,9 +54,11 @@ namespace IXVEVO.Telemetry
                         try
                         {
                             var sample = TakeSample();
-                            // Observers are notified on the background task, while Subscribe and
-                            // Unsubscriber modify the same list from other threads without a lock.
-                            observers.ForEach(b => b.OnNext(sample));
+                            // Observers are notified on the background task from a copy taken
+                            // under the lock, since Subscribe and Unsubscriber modify the list.
+                            IObserver<IEnumerable<ITelemetryReading>>[] snapshot;
+                            lock (observers) { snapshot = observers.ToArray(); }
+                            foreach (var b in snapshot) b.OnNext(sample);
                             await Task.Delay(MinimumEventPeriod, tokenSource.Token);
                         }
                         catch (Exception e)
@@ -113,7 +118,7 @@ namespace IXVEVO.Telemetry
             {
                 if (_observer != null)
                 {
-                    _observers.Remove(_observer);
+                    lock (_observers) { _observers.Remove(_observer); }
                 }
             }
         }
