@@ -64,9 +64,9 @@ public class MonitorService : IDisposable
         // A fresh source is needed because a cancelled token cannot be reset for the next run.
         cts = new CancellationTokenSource();
         token = cts.Token;
+        State = MonitorServiceState.Running;
         monitorTask = Task.Run(async () =>
         {
-            State = MonitorServiceState.Running;
             // RunStarted fires once per run cycle; Complete clears the flag so the next Start
             // raises it again.
             if (!runStarted)
@@ -91,8 +91,13 @@ public class MonitorService : IDisposable
             catch (Exception)
             {
                 // Cancellation or any stressor failure lands here; every stressor is then told to
-                // shut down and the error is not rethrown.
+                // shut down, and a failure that no cancellation caused is rethrown.
                 stressors.ForEach(s => s.Shutdown());      //signal the stressors to shutdown
+                if (!token.IsCancellationRequested)
+                {
+                    State = MonitorServiceState.Stopped;
+                    throw;
+                }
             }
         }, token);
 
