@@ -36,7 +36,7 @@ namespace IXVEVO.ClientManagement
 
 		public string Reason { get; set; } = "";
 
-		public bool NeedRestart { get; set; } = true;
+		public bool NeedRestart { get; set; } = false;
 
 		public BiosFirmwareUpdater(ITrace trace, IPlatformInfo platform)
 		{
@@ -49,7 +49,7 @@ namespace IXVEVO.ClientManagement
 		 bool needsUpdate,
 		 bool canUpdate,
 		 string reason,
-		 bool needReboot = true)
+		 bool needReboot = false)
 		{
 			CurrentBios = currentBios;
 			LatestBios = latestBios;
