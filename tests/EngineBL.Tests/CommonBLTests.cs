@@ -45,6 +45,27 @@ namespace EngineBL.Tests
             public Task<BaseDiagnosticResult> RunSolutionAsync() => Task.FromResult(result);
         }
 
+        private sealed class Item : CIBaseItem
+        {
+            public Item() => MakeNew();
+        }
+
+        [Fact]
+        public void LookupOfAContractWithoutStateInfoFindsNoChild()
+        {
+            var item = new Item();
+            var listed = new IXVEVO.Vision.Models.CDX.CDXDataContract();
+            listed.CoreData.TaskName = "Listed";
+            item.SetTheInternalDiagList(new[] { listed });
+            var incoming = new IXVEVO.Vision.Models.CDX.CDXDataContract();
+            incoming.CoreData.TaskName = "Other";
+            incoming.CoreData.StateInfo = null;
+
+            var child = item.GetChildFromInternalList(incoming);
+
+            Assert.NotEqual("Listed", child.CoreData.TaskName);
+        }
+
         [Fact]
         public void DefaultPackageRunsDiagnosticAndItsSolution()
         {
@@ -92,6 +113,23 @@ namespace EngineBL.Tests
             Assert.Equal(1234, decoded.FailureCode);
             Assert.Equal((2024, 2, 29), (decoded.WSDYear, decoded.WSDMonth, decoded.WSDDay));
             Assert.Equal((2025, 12, 31), (decoded.TDYear, decoded.TDMonth, decoded.TDDay));
+        }
+
+        [Fact]
+        public void TruncatedWarrantyIdDecodesToTheZeroFilledFailure()
+        {
+            var decoded = WarrantyIDHelper.DecodeWarrantyID("ABC123-DEF");
+
+            Assert.Equal("0", decoded.SerialNumberString);
+            Assert.Equal(0, decoded.FailureCode);
+        }
+
+        [Fact]
+        public void FailCodeKeepsTheLeadingZeroOfTheComponentCode()
+        {
+            string encoded = new Placeholders.SerialNumberCodec("5CD1234XYZ", "100012", new DateTime(2025, 3, 4, 5, 6, 7), new DateTime(2024, 2, 1)).BuildEncodedCode();
+
+            Assert.Equal("100012", new Placeholders.SerialNumberCodec(encoded).FailCode);
         }
     }
 }

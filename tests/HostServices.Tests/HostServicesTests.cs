@@ -95,4 +95,34 @@ public class HostServicesTests
         Assert.NotNull(result);
         Assert.False(result.IsCDXSupported);
     }
+
+    private sealed class FixedLanguage : ILocalizeContext
+    {
+        public FixedLanguage(string language) => Language = language;
+
+        public string Language { get; set; }
+
+        public bool IsRTL => false;
+
+        public event System.ComponentModel.PropertyChangedEventHandler LanguageChanged { add { } remove { } }
+    }
+
+    [Theory]
+    [InlineData("finnish")]
+    [InlineData("russian")]
+    public void DisplayTestAsksAfterEachColourScreenInFinnishAndRussian(string language)
+    {
+        var content = new DisplayTest.LocalizedContent(new FixedLanguage(language));
+
+        Assert.False(string.IsNullOrEmpty(content.WereAllPixelsRed));
+        Assert.False(string.IsNullOrEmpty(content.WereAllPixelsWhite));
+    }
+
+    [Fact]
+    public void VideoPaletteResultPrintsWhenThePayloadLacksTheActualNumbers()
+    {
+        var meta = new VideoPaletteResultMetaData { UiData = "{\"Result\":false,\"ExpectedNumbers\":[1,2,3]}" };
+
+        Assert.Null(Record.Exception(() => meta.ToString()));
+    }
 }

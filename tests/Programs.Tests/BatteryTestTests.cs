@@ -37,4 +37,29 @@ public class BatteryTestTests
         object[] fourth = { (byte)3, null! };
         Assert.Equal(147u, getBatteryInfo.Invoke(bt, fourth));
     }
+
+    [Fact]
+    public void PackOfAnExemptSupplierIsNotFlaggedAsDeepDischarged()
+    {
+        var program = MonoProgram.Load(Exe).GetType("BatteryTest.Program", true)!;
+        const BindingFlags Any = BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.Instance | BindingFlags.Static;
+        program.GetField("DebugLogDirectory", Any)!.SetValue(null, MonoProgram.NewWorkDir());
+        object bt = Activator.CreateInstance(program, nonPublic: true)!;
+        Type dataType = program.GetNestedType("BatteryData", Any)!;
+        Type infoType = program.GetNestedType("BatteryInfo", Any)!;
+        Array data = Array.CreateInstance(dataType, 3);
+        Array info = Array.CreateInstance(infoType, 3);
+        // Supplier code 9 is a pack supplier whose packs skip the low-voltage checks.
+        object battery = data.GetValue(0)!;
+        dataType.GetField("Manufacturer")!.SetValue(battery, "123-9");
+        dataType.GetField("SerialNumber")!.SetValue(battery, "SN 2019/03/15 X");
+        data.SetValue(battery, 0);
+        object cells = info.GetValue(0)!;
+        infoType.GetField("CellVoltage1")!.SetValue(cells, (ushort)2500);
+        info.SetValue(cells, 0);
+
+        program.GetMethod("BatteryCheckDeepDischargeAndLowVoltage", Any)!.Invoke(bt, new object[] { data, info, (byte)0 });
+
+        Assert.False((bool)dataType.GetField("DeepDischarge")!.GetValue(data.GetValue(0))!);
+    }
 }

@@ -126,3 +126,23 @@ public class StandardPagesTests : StandardContext
         }
     }
 }
+
+/// <summary>
+/// The troubleshooting card itself, on a page that listens for its visibility.
+/// </summary>
+public class GuidedTroubleshootingCardTests : StandardContext
+{
+    [Fact]
+    public void Switching_from_an_allowed_to_a_not_allowed_language_tells_the_page_the_card_is_hidden()
+    {
+        var preferences = Services.GetRequiredService<ZALRIRA.SharedLib.Interfaces.State.IPreferencesState>();
+        preferences.SetSelectedLanguageItem(ZALRIRA.SharedLocalizer.SharedLocalizerContext.SupportedLanguages["th"].Value);
+        var shown = new List<bool>();
+        var cut = Render<GuidedTroubleshootingCard>(p => p.Add(c => c.OnShouldShowChanged, (bool value) => shown.Add(value)));
+        Assert.True(cut.Instance.ShouldShow);
+
+        cut.InvokeAsync(() => preferences.SetSelectedLanguageItem(ZALRIRA.SharedLocalizer.SharedLocalizerContext.SupportedLanguages["sv"].Value)).Wait();
+
+        cut.WaitForAssertion(() => Assert.Equal(new[] { false }, shown));
+    }
+}

@@ -2,6 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.Threading.Tasks;
 using IXVEVO.ClientManagement;
+using IXVEVO.Telemetry;
 using Xunit;
 
 namespace ToolFrameworkPackage.Tests;
@@ -31,5 +32,66 @@ public class BiosTests
         var applied = await updater.SetOption(BatteryHealthUpdater.Options.SetBatteryCareFunctionTo80);
 
         Assert.False(applied);
+    }
+
+    /// <summary>
+    /// The BIOS thermal monitor (076 CybeZoThermalMonitor) reads a fan's tachometer period as a
+    /// two-byte value, low byte first: a period of 256 (bytes 00 01) is 960 RPM.
+    /// </summary>
+    [Fact]
+    public async Task FanSpeedOfATwoBytePeriod()
+    {
+        var observer = new FanReadings();
+        var monitor = new CybeZoThermalMonitor(new FanBios(), new Localizer(new Trace("tests")));
+        using (monitor.Subscribe(observer))
+        {
+            var fan = await observer.First.Task.WaitAsync(TimeSpan.FromSeconds(10));
+
+            Assert.True(fan.TryGetMeasure<int>(out var rpm));
+            Assert.Equal(960, rpm);
+        }
+        monitor.Dispose();
+    }
+
+    /// <summary>
+    /// Answers only the fan speed query (selector 7): one sensor whose period is 256.
+    /// </summary>
+    private sealed class FanBios : IAlneTo
+    {
+        public ICynotroBDataOut RunHpWmiCmd(ICybeZoCommandSet cmd) =>
+            new Output(cmd.Data?[0] == 7, new byte[] { 1, 0, 0x00, 0x01 });
+    }
+
+    private sealed class Output(bool success, byte[] data) : ICynotroBDataOut
+    {
+        public string ReturnCodeCaption => string.Empty;
+
+        public bool IsSuccess => success;
+
+        public byte[] Data => data;
+
+        public int? ReadInt(int offset, int length) => null;
+
+        public string ReadString(int offset, int length) => null;
+    }
+
+    private sealed class FanReadings : IObserver<IEnumerable<ITelemetryReading>>
+    {
+        public TaskCompletionSource<ITelemetryReading> First { get; } = new(TaskCreationOptions.RunContinuationsAsynchronously);
+
+        public void OnNext(IEnumerable<ITelemetryReading> readings)
+        {
+            foreach (var reading in readings)
+                if (reading.Property == TelemetryProperty.Fan)
+                    First.TrySetResult(reading);
+        }
+
+        public void OnCompleted()
+        {
+        }
+
+        public void OnError(Exception error)
+        {
+        }
     }
 }

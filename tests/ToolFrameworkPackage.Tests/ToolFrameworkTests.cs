@@ -1,4 +1,5 @@
 using System;
+using System.IO;
 using System.Linq;
 using System.Threading.Tasks;
 using Xunit;
@@ -37,5 +38,28 @@ public class ToolFrameworkTests
 
         Assert.Equal(State.Failed, result.ExecutionState);
         Assert.Equal(3, shell.ExitCode);
+    }
+
+    [Fact]
+    public void StripNonValidXmlCharactersDropsALoneSurrogate()
+    {
+        Assert.Equal("ab", ToolUtilities.StripNonValidXmlCharacters("a\uD800b"));
+    }
+
+    [Fact]
+    public void ExtractResourceFilesCreatesAResourcesFolderThatDoesNotExistYet()
+    {
+        var root = Path.Combine(Path.GetTempPath(), Guid.NewGuid().ToString("N"));
+        var dir = Path.Combine(root, "tool.resources");
+        try
+        {
+            ToolUtilities.ExtractResourceFiles(typeof(ToolFrameworkTests).Assembly, dir);
+
+            Assert.True(Directory.Exists(dir));
+        }
+        finally
+        {
+            if (Directory.Exists(root)) Directory.Delete(root, true);
+        }
     }
 }

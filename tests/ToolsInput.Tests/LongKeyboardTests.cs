@@ -69,4 +69,33 @@ public class LongKeyboardTests
 
         Assert.Single(run.Prompts);
     }
+
+    [Fact]
+    public async Task A_key_still_unpressed_after_the_retry_is_reported_as_failing()
+    {
+        var run = NewRun();
+
+        var result = await run.RunAsync(async framework =>
+        {
+            var data = await run.WaitForDataAsync();
+            var args = (KeyboardTestEventArgs)data.Data;
+            args.KeyMap = Map(new[] { "Q", "W", "E" }, new[] { "A", "S", "D" }, new[] { "Z", "X", "C" });
+            args.KeyMap[1][1].state = -1;
+            framework.FireTestEvent(data.Sender.Id, string.Empty, JsonConvert.SerializeObject(args));
+
+            // The retry layout comes back with S still not pressed.
+            var retry = (KeyboardTestEventArgs)(await run.WaitForDataAsync(2)).Data;
+            retry.KeyMap[1][1].state = -1;
+            framework.FireTestEvent(data.Sender.Id, string.Empty, JsonConvert.SerializeObject(retry));
+            for (var i = 0; i < 200 && run.Prompts.Count < 2; i++)
+            {
+                await Task.Delay(25);
+            }
+            framework.Cancel();
+        });
+
+        Assert.Equal(2, run.Prompts.Count);
+        var meta = Assert.IsType<KeyboardResultMetaData>(result.MetaData);
+        Assert.Equal("S", meta.Failing_Keys);
+    }
 }

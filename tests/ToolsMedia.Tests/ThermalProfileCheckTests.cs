@@ -55,6 +55,46 @@ public class ThermalProfileCheckTests
     }
 
     /// <summary>
+    /// The CPU zone the tool sends to the page carries the temperature the BIOS temperature
+    /// command (0x20009) answers, not a byte of the system SKU query (0x1), which also succeeds.
+    /// </summary>
+    [Fact]
+    public async Task ReportsTheCpuTemperatureOfTheTemperatureCommand()
+    {
+        var tool = new ThermalProfileCheckOCC(new TestGuids(), new TemperatureBios());
+        var host = new ToolHost(tool);
+        ThermalZone cpu = null;
+
+        await host.RunAsync(async () =>
+        {
+            for (var i = 0; i < 400 && cpu == null; i++)
+            {
+                cpu = host.Data.ToArray().OfType<ThermalZone>().FirstOrDefault(z => z.Zone == ThermalZonesEnumerator.CPU);
+                if (cpu == null)
+                    await Task.Delay(25);
+            }
+            host.Cancel();
+        });
+
+        Assert.NotNull(cpu);
+        Assert.Equal(45, cpu.CurrentTemperature);
+    }
+
+    /// <summary>
+    /// Answers the temperature command with 45 degrees in byte 1 and the system SKU query with its
+    /// SKU bytes; the policy query reports version 1.
+    /// </summary>
+    private sealed class TemperatureBios : IAlneTo
+    {
+        public ICynotroBDataOut RunHpWmiCmd(ICybeZoCommandSet cmd) => cmd.Command switch
+        {
+            0x20009 => new Output(true, new byte[] { 0, 45, 0, 0 }),
+            0x1 => new Output(true, new byte[] { 0x8A, 0x1B, 0x2C, 0x3D }),
+            _ => new Output(true, new byte[] { 0, 0, 0, 1 }),
+        };
+    }
+
+    /// <summary>
     /// The BIOS WMI interface as the tool's IAlneTo reaches it: the policy query (no payload)
     /// answers with the version in byte 3; mode commands succeed or are refused.
     /// </summary>

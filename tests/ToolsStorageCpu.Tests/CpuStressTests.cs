@@ -1,4 +1,5 @@
 using System;
+using System.Threading;
 using System.Threading.Tasks;
 using ToolFrameworkPackage;
 using WelroLia;
@@ -35,5 +36,26 @@ public class CpuStressTests
 
         Assert.IsType<CpuStressResultMetaData>(result.MetaData);
         Assert.Equal(State.Passed, result.ExecutionState);
+    }
+
+    [Fact]
+    public async Task CpuStressorKeepsLoadingPastItsPauseUntilCancelled()
+    {
+        using var cts = new CancellationTokenSource();
+        var stressor = new CPUStressor { NumThreads = 1 };
+        Task run = Task.Run(() => stressor.Stress(TaskScheduler.Default, cts.Token));
+
+        // Each worker pauses about once a second; the load must go on after that pause.
+        await Task.Delay(TimeSpan.FromSeconds(3));
+        Assert.False(run.IsCompleted);
+
+        cts.Cancel();
+        try
+        {
+            await run.WaitAsync(TimeSpan.FromSeconds(30));
+        }
+        catch (OperationCanceledException)
+        {
+        }
     }
 }

@@ -32,4 +32,25 @@ public class DiskReadVerifyTests
         Assert.Contains("ReportFailure 1", meta.ExecutionOutput);
         Assert.Contains("TestFailed.", meta.ExecutionOutput);
     }
+
+    /// <summary>
+    /// The CDX disk read verify maps its instance (a drive's physical path) to that drive: on a
+    /// machine with drives 1 and 10 to 19, drive 1 maps to drive 1, not to a drive whose path
+    /// merely starts with the same text.
+    /// </summary>
+    [Fact]
+    public void DriveOneMapsToDriveOneAmongTenOrMoreDrives()
+    {
+        var drives = new Dictionary<string, IHdd>();
+        foreach (var id in new[] { 1, 10, 11, 12, 13, 14, 15, 16, 17, 18, 19 })
+        {
+            var hdd = new Hdd { DeviceId = id, Model = "Disk " + id, PnpDeviceId = @"SCSI\DISK&VEN_NVME\" + id };
+            drives[hdd.PhysicalDrive] = hdd;
+        }
+
+        var ident = CDXDeviceIdMapper.MapDRV(new InstanceDictionary<IHdd>(drives), @"\\.\PHYSICALDRIVE1");
+
+        Assert.Equal(@"SCSI\DISK&VEN_NVME\1", ident.DUID);
+        Assert.Equal("Disk 1", ident.DeviceID);
+    }
 }

@@ -81,4 +81,18 @@ public class DriveSelfTestTests
         Assert.Equal(0, meta.FailingDriveIndex);
         Assert.NotEqual(0, meta.ToolError);
     }
+
+    /// <summary>
+    /// Status 9 is a failure on a drive that is not NVMe; its text is missing from that drive
+    /// kind's table, and the result description still has to be built.
+    /// </summary>
+    [Fact]
+    public async Task ShortDstFailureWithAStatusMissingFromTheTableIsDescribed()
+    {
+        var result = await RunAsync(h => new ShortDSTWrapper(h), result: "0x9");
+
+        Assert.Equal(State.Failed, result.ExecutionState);
+        var meta = Assert.IsType<WinDSTMetaData>(result.MetaData);
+        Assert.Contains("Stand-in Drive 0", meta.ToString());
+    }
 }

@@ -1,8 +1,10 @@
 using Bunit;
+using Bunit.TestDoubles;
 using Microsoft.AspNetCore.Components;
 using Microsoft.AspNetCore.Components.Web;
 using Xunit;
 using ZALRIRA.StandardComponents.AccordionComponents;
+using ZALRIRA.StandardComponents.AnimatedComponents;
 using ZALRIRA.StandardComponents.ButtonComponents;
 using ZALRIRA.StandardComponents.CardComponents;
 
@@ -60,5 +62,43 @@ public class StandardComponentsTests : BunitContext
         var sections = cut.FindAll("div.accordion > section");
         Assert.Single(sections);
         Assert.Equal("Header oneBody one", sections[0].TextContent);
+    }
+
+    [Fact]
+    public async Task Accordion_item_toggled_by_the_user_tells_the_parent_bound_to_it()
+    {
+        ComponentFactories.AddStub<ExpandableCard>();
+        var expanded = false;
+        var cut = Render<Accordion>(p => p.AddChildContent<AccordionItem>(i => i
+            .Add(x => x.Id, "one")
+            .Add(x => x.Expanded, expanded)
+            .Add(x => x.ExpandedChanged, (bool value) => expanded = value)));
+
+        var card = cut.FindComponent<Stub<ExpandableCard>>();
+        await cut.InvokeAsync(() => card.Instance.Parameters.Get(c => c.ExpandedChanged).InvokeAsync(true));
+
+        Assert.True(expanded);
+    }
+
+    [Fact]
+    public void Toggle_that_is_on_with_only_the_active_label_visible_hides_the_off_label()
+    {
+        var cut = Render<ToggleButton>(p => p
+            .Add(t => t.On, true)
+            .Add(t => t.LabelPosition, LabelPosition.SplitOnlyActiveVisible));
+
+        var offLabel = cut.FindAll("span")[0];
+        Assert.Equal("Off", offLabel.TextContent);
+        Assert.Contains("inactive", offLabel.ClassList);
+        Assert.Contains("hidden", offLabel.ClassList);
+    }
+
+    [Fact]
+    public void Flippable_card_set_to_flip_turns_its_inner_card()
+    {
+        ComponentFactories.AddStub<Flippable>();
+        var cut = Render<FlippableCard>(p => p.Add(c => c.Flip, true));
+
+        Assert.True(cut.FindComponent<Stub<Flippable>>().Instance.Parameters.Get(f => f.Flip));
     }
 }
