@@ -272,11 +272,10 @@ public partial class HardwareTab
             builder.AddMarkupContent(48, MudBaseStyles.TableBodySpacerMarkup);
             builder.OpenElement(49, "tbody");
 
-            // rowNum counts every entry in rows, including the blank separator rows, so it stays
-            // aligned with the row positions that IsRowAdded, IsRowRemoved, IsRowChanged and
-            // GetCompareValue take. index counts instances starting at 1 and is the number shown
-            // to the user. Example: rows A1, A2, sep, B1 give rowNum 0, 1, 2, 3, and index 1 for A
-            // and 2 for B.
+            // rowNum counts the blank separator rows passed, so it is the instance position that
+            // IsRowAdded, IsRowRemoved, IsRowChanged and GetCompareValue take. index counts
+            // instances starting at 1 and is the number shown to the user. Example: rows A1, A2,
+            // sep, B1 give rowNum 0, 0, 1, and index 1 for A and 2 for B.
             var rowNum = 0;
             // isFirstRow is true only for the first row of each instance block, so the instance
             // number and the status tag appear once per block, not once per property.
