@@ -449,6 +449,21 @@ namespace Ixvevo.Bridge.Client.BusinessLogic.CpuBL
             }
         }
 
+        /// <summary>
+        /// A run that ended with an exception reports that error and does not take the holder's values.
+        /// </summary>
+        private void ReportWorkerError(Exception error)
+        {
+            ResultItem = LogOut.Warn(0, error.Message);
+            CIContract.CoreData.ReturnCode = CDXCmnData.GetInstance().ConvertLogReturnCodeToInt(ResultItem.ReturnCode);
+            CIContract.CoreData.ReturnMessage = error.Message;
+            CIContract.CoreData.StateInfo.Progress = 100;
+            CIContract.CoreData.StateInfo.State = StringTable.GetString103();
+#pragma warning disable CS0618 // Type or member is obsolete
+            CIContract.CoreData.Result = StringTable.GetString120();
+#pragma warning restore CS0618 // Type or member is obsolete
+        }
+
         void CPUStressTest_RunWorkerCompleted(object sender, RunWorkerCompletedEventArgs e)
         {
             LoggerEngine log = new LoggerEngine(StringTable.GetString101(),
@@ -457,17 +472,9 @@ namespace Ixvevo.Bridge.Client.BusinessLogic.CpuBL
             log.SetLogSeverity((int)CDXCmnData.GetInstance().LogOut.SystemSeverityLevel());
             log.Dbg2(55335, StringTable.GetString102() + base.CIContract.Serialize());
 
-            // A run that ended with an exception reports that error and does not take the holder's values.
             if (e.Error != null)
             {
-                ResultItem = LogOut.Warn(0, e.Error.Message);
-                CIContract.CoreData.ReturnCode = CDXCmnData.GetInstance().ConvertLogReturnCodeToInt(ResultItem.ReturnCode);
-                CIContract.CoreData.ReturnMessage = e.Error.Message;
-                CIContract.CoreData.StateInfo.Progress = 100;
-                CIContract.CoreData.StateInfo.State = StringTable.GetString103();
-#pragma warning disable CS0618 // Type or member is obsolete
-                CIContract.CoreData.Result = StringTable.GetString120();
-#pragma warning restore CS0618 // Type or member is obsolete
+                ReportWorkerError(e.Error);
                 CPUStressTestCompleted = true;
                 CPUStressTestInProgress = false;
                 return;
@@ -555,17 +562,9 @@ namespace Ixvevo.Bridge.Client.BusinessLogic.CpuBL
             log.SetLogSeverity((int)CDXCmnData.GetInstance().LogOut.SystemSeverityLevel());
             log.Dbg2(55335, StringTable.GetString105() + base.CIContract.Serialize());
 
-            // A run that ended with an exception reports that error and does not take the holder's values.
             if (e.Error != null)
             {
-                ResultItem = LogOut.Warn(0, e.Error.Message);
-                CIContract.CoreData.ReturnCode = CDXCmnData.GetInstance().ConvertLogReturnCodeToInt(ResultItem.ReturnCode);
-                CIContract.CoreData.ReturnMessage = e.Error.Message;
-                CIContract.CoreData.StateInfo.Progress = 100;
-                CIContract.CoreData.StateInfo.State = StringTable.GetString103();
-#pragma warning disable CS0618 // Type or member is obsolete
-                CIContract.CoreData.Result = StringTable.GetString120();
-#pragma warning restore CS0618 // Type or member is obsolete
+                ReportWorkerError(e.Error);
                 CPUExtendedStressTestCompleted = true;
                 CPUExtendedStressTestInProgress = false;
                 return;
@@ -650,17 +649,9 @@ namespace Ixvevo.Bridge.Client.BusinessLogic.CpuBL
             log.SetLogSeverity((int)CDXCmnData.GetInstance().LogOut.SystemSeverityLevel());
             log.Dbg2(55335, StringTable.GetString107() + base.CIContract.Serialize());
 
-            // A run that ended with an exception reports that error and does not take the holder's values.
             if (e.Error != null)
             {
-                ResultItem = LogOut.Warn(0, e.Error.Message);
-                CIContract.CoreData.ReturnCode = CDXCmnData.GetInstance().ConvertLogReturnCodeToInt(ResultItem.ReturnCode);
-                CIContract.CoreData.ReturnMessage = e.Error.Message;
-                CIContract.CoreData.StateInfo.Progress = 100;
-                CIContract.CoreData.StateInfo.State = StringTable.GetString103();
-#pragma warning disable CS0618 // Type or member is obsolete
-                CIContract.CoreData.Result = StringTable.GetString120();
-#pragma warning restore CS0618 // Type or member is obsolete
+                ReportWorkerError(e.Error);
                 CPUSpeedTestCompleted = true;
                 CPUSpeedTestInProgress = false;
                 return;
@@ -748,17 +739,9 @@ namespace Ixvevo.Bridge.Client.BusinessLogic.CpuBL
             log.SetLogSeverity((int)CDXCmnData.GetInstance().LogOut.SystemSeverityLevel());
             log.Dbg2(55335, StringTable.GetString109() + base.CIContract.Serialize());
 
-            // A run that ended with an exception reports that error and does not take the holder's values.
             if (e.Error != null)
             {
-                ResultItem = LogOut.Warn(0, e.Error.Message);
-                CIContract.CoreData.ReturnCode = CDXCmnData.GetInstance().ConvertLogReturnCodeToInt(ResultItem.ReturnCode);
-                CIContract.CoreData.ReturnMessage = e.Error.Message;
-                CIContract.CoreData.StateInfo.Progress = 100;
-                CIContract.CoreData.StateInfo.State = StringTable.GetString103();
-#pragma warning disable CS0618 // Type or member is obsolete
-                CIContract.CoreData.Result = StringTable.GetString120();
-#pragma warning restore CS0618 // Type or member is obsolete
+                ReportWorkerError(e.Error);
                 NPUStressTestCompleted = true;
                 NPUStressTestInProgress = false;
                 return;
