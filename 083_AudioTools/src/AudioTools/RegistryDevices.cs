@@ -34,7 +34,7 @@ namespace AudioTools
         /// <param name="waveOutCapsSize"></param>
         /// <returns></returns>
         [DllImport("winmm.dll")]
-        private static extern int waveOutGetDevCaps(IntPtr deviceId, out DeviceCaps capabilities, int waveOutCapsSize);
+        private static extern int waveOutGetDevCaps(IntPtr deviceId, out OutputDeviceCaps capabilities, int waveOutCapsSize);
         /// <summary>
         /// Checks the wave out dev numerical.
         /// </summary>
@@ -69,6 +69,25 @@ namespace AudioTools
             /// This padding field keeps the following Guids at their native offsets.
             /// </summary>
             private ushort Reserved;
+            public Guid ManufacturerGuid;
+            public Guid ProductGuid;
+            public Guid NameGuid;
+        }
+
+        /// <summary>
+        /// Output device capabilities structure, which carries a support field before the Guids.
+        /// </summary>
+        private struct OutputDeviceCaps
+        {
+            public short ManufacturerId;
+            public short ProductId;
+            public uint DriverVersion;
+            [MarshalAs(UnmanagedType.ByValTStr, SizeConst = 32)]
+            public string Name;
+            public uint Formats;
+            public short Channels;
+            private ushort Reserved;
+            public uint Support;
             public Guid ManufacturerGuid;
             public Guid ProductGuid;
             public Guid NameGuid;
@@ -153,10 +172,10 @@ namespace AudioTools
                 {
                     try
                     {
-                        DeviceCaps waveOutCaps;
+                        OutputDeviceCaps waveOutCaps;
                         // Skipped output indices leave gaps in DeviceNumber, just as on the input
                         // side.
-                        if (waveOutGetDevCaps((IntPtr)deviceIndex, out waveOutCaps, Marshal.SizeOf(typeof(DeviceCaps))) == 0 &&
+                        if (waveOutGetDevCaps((IntPtr)deviceIndex, out waveOutCaps, Marshal.SizeOf(typeof(OutputDeviceCaps))) == 0 &&
                             waveOutCaps.Formats != 0)
                         {
                             string productName = string.Empty;
