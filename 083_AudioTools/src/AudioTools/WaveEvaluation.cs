@@ -45,6 +45,10 @@ namespace AudioTools
                             while (str.Position < str.Length)
                             {
                                 int bytesRead = str.Read(buffer, 0, 2048 * 8);
+                                if (bytesRead == 0)
+                                {
+                                    break;
+                                }
                                 // The converted stream gives 4-byte float samples, so a read of
                                 // 16384 bytes holds 4096 samples from all channels.
                                 for (int sampleIndex = 0; sampleIndex < bytesRead / 4; sampleIndex++)
