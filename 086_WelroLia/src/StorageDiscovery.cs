@@ -26,7 +26,14 @@ namespace WelroLia
         /// </summary>
         private async void _adapter_CallDiscovery(object sender, EventArgs e)
         {
-            await this.ExExecute(TimeSpan.MaxValue, FrameworkContext, StringTable.GetString0());
+            try
+            {
+                await this.ExExecute(TimeSpan.MaxValue, FrameworkContext, StringTable.GetString0());
+            }
+            catch (Exception ex)
+            {
+                TextLogging.Info(ex.ToString());
+            }
         }
         public override Guid Id => id;
         protected override bool ReadsStdOutput => false;
