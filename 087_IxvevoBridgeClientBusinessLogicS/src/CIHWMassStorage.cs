@@ -1815,7 +1815,7 @@ namespace Ixvevo.Bridge.Client.BusinessLogic.StorageBL
                 CIContract.CoreData.Result = StringResources.GetString278();
                 CIContract.CoreData.ReturnMessage = StringResources.GetString339();
             }
-            else if (tmpLog.GetSeverityFromReturnCode(CIContract.CoreData.ReturnCode) > 6)
+            else if (e.Error != null || tmpLog.GetSeverityFromReturnCode(CIContract.CoreData.ReturnCode) > 6)
             {
                 CIContract.CoreData.StateInfo.State = StringResources.GetString174();
                 CIContract.CoreData.Result = StringResources.GetString88();
