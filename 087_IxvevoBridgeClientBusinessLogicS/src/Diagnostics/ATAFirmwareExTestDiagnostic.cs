@@ -169,7 +169,7 @@ namespace Ixvevo.Bridge.Client.BusinessLogic.StorageBL.Diagnostics
                 // The loop keeps polling until the state matches one of the two terminal strings.
                 while (sdkResult.CoreData.StateInfo?.State != StringResources.GetString174() && sdkResult.CoreData.StateInfo?.State != StringResources.GetString175())
                 {
-                    if (progress != null)
+                    if (progress != null && sdkResult.CoreData.StateInfo != null)
                     {
                         progress.Report(sdkResult.CoreData.StateInfo.Progress);
                     }
