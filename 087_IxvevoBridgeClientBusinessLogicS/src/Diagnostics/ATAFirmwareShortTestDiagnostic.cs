@@ -186,7 +186,7 @@ namespace Ixvevo.Bridge.Client.BusinessLogic.StorageBL.Diagnostics
                 // never matches either value, so the loop keeps going rather than ending early.
                 while (sdkResult.CoreData.StateInfo?.State != Resource_HealthCheck_DriveFirmware.JSON_FINISHED && sdkResult.CoreData.StateInfo?.State != Resource_HealthCheck_DriveFirmware.JSON_ABORTED)
                 {
-                    if (progress != null)
+                    if (progress != null && sdkResult.CoreData.StateInfo != null)
                     {
                         progress.Report(sdkResult.CoreData.StateInfo.Progress);
                     }
