@@ -208,6 +208,11 @@ namespace Ixvevo.Bridge.Client.BusinessLogic.StorageBL.Diagnostics
                             input.pollingTimeoutPercentGracePeriod = StringResources.GetString539();
                         }
 
+                        if (cancellationToken.IsCancellationRequested)
+                        {
+                            break;
+                        }
+
                         while (!cancellationToken.IsCancellationRequested)
                         {
                             _logger.Normal(0, StringResources.GetString540(), StringResources.GetString384());
@@ -410,11 +415,11 @@ namespace Ixvevo.Bridge.Client.BusinessLogic.StorageBL.Diagnostics
 
             if (dstType == TestType.Short)
             {
-                MassStorageConsts.CreateWinDiagsVersionInfo(MassStorageConsts.WinDiagsStorageTestType.DSTShort);
+                versionInfo = MassStorageConsts.CreateWinDiagsVersionInfo(MassStorageConsts.WinDiagsStorageTestType.DSTShort);
             }
             else
             {
-                MassStorageConsts.CreateWinDiagsVersionInfo(MassStorageConsts.WinDiagsStorageTestType.DSTLong);
+                versionInfo = MassStorageConsts.CreateWinDiagsVersionInfo(MassStorageConsts.WinDiagsStorageTestType.DSTLong);
             }
 
             // EndTime is set before the IDs are populated, so the DiagnosticID sees the finished
