@@ -234,10 +234,14 @@ public class DecoupledSMARTAttributeDiagnostic :
 
             overallDiagnosticResponse = new SAOverAllDiagnosticResponse(startTime, endTime, StatusId.INCOMPLETED, Convert.ToInt32(rCode.Code), rCode.Description);
 
+            // A response already returned for a drive keeps its own result; the incomplete
+            // result is written to a separate response.
+            if (taskResponses.Contains(response))
+            {
+                response = new SATaskResponse();
+            }
             response.StatusId = StatusId.INCOMPLETED;
             response.StartTime = startTime;
-            // `response` may be the last completed drive's response, so its fields are overwritten
-            // with the incomplete result.
             await WriteTestCaseResult(rCode, response, winDiagsEncoder);
             return new SMARTAttributeDiagnosis(taskResponses, overallDiagnosticResponse);
         }
