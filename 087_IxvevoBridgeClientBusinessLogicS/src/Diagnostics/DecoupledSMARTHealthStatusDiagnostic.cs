@@ -174,7 +174,8 @@ namespace Ixvevo.Bridge.Client.BusinessLogic.StorageBL.Diagnostics
                 while (enumeratorDevices.MoveNext())
                 {
                     // The response variable is reassigned on every pass. If a later step throws,
-                    // the catch block marks the most recent device response as Aborted.
+                    // the catch block marks the most recent device response as Aborted, unless
+                    // that response is already in the returned list.
                     response = await enumeratorDevices.Current.ExecuteAsync(cancellationToken, iProgress, input);
                     _logger.Normal(0, $"SHS Response DUID: {response.DUID}, ResultCode: {response.ResultCode} OverallResult: {response.ResultDescription} StatusId: {response.StatusId}");
 
@@ -249,6 +250,10 @@ namespace Ixvevo.Bridge.Client.BusinessLogic.StorageBL.Diagnostics
                 var _rCode = rcMap.MapReturnCode(CommonConstants.CANCELLED_BY_THE_USER_FAILURE_ID);
                 ITaskResponse overAllResponse = new SHSOverAllDiagnosticResponse(startTime, endTime, StatusId.Aborted, Convert.ToInt32(_rCode.Code), _rCode.Description);
 
+                if (tasks.Contains(response))
+                {
+                    response = new SHSTaskResponse();
+                }
                 response.StatusId = StatusId.Aborted;
                 response.StartTime = startTime;
 
