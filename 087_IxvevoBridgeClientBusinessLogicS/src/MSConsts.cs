@@ -195,6 +195,7 @@ public class DecoupledDRVDiagnostic : ICDXDiagnostic<DRVDiagnosis, object, DRVDi
             _logger.Error(0, $"{DebugMessagesEN.MSL023}{ex.Message}", 0);
             var failureCodeDictionary = returnCodeMapper.MapReturnCode(RtnCdCDXBL.OpAborted);
             var overallResponseFailure = new DRVOverAllDiagnosticResponse(startDate, endDate, StatusId.Cancel, Convert.ToInt32(failureCodeDictionary.Code), failureCodeDictionary.Description);
+            response = new DRVTaskResponse();
             response.StatusId = StatusId.Cancel;
             response.StartTime = startDate;
             await DoFinal(failureCodeDictionary, response, encoder);
