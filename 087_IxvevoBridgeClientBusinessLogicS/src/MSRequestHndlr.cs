@@ -61,7 +61,10 @@ namespace Ixvevo.Bridge.Client.BusinessLogic.StorageBL
                 BLStorData.GetInstance().LogOut.Dbg3(10001, StringResources.GetString82(), 0d);
 
                 BLStorData.GetInstance().TaskDriveListDataLock = true;
-                localItem = new CDXDataContract(BLStorData.GetInstance().TaskDriveList[index]);
+                if (index < BLStorData.GetInstance().TaskDriveList.Count)
+                    {
+                    localItem = new CDXDataContract(BLStorData.GetInstance().TaskDriveList[index]);
+                    }
                 BLStorData.GetInstance().TaskDriveListDataLock = false;
                 }
             return localItem;
@@ -107,12 +110,14 @@ namespace Ixvevo.Bridge.Client.BusinessLogic.StorageBL
                             found = false;
                             }
                         }
+                    if (!found)
+                        {
+                        ++index;
+                        }
                     }
                 else
                     {
-                    // Only advanced on a name mismatch; a rejected same-name entry leaves index
-                    // unchanged, so found stays false, the loop ends and the result is -1 even if
-                    // a later entry would match.
+                    // Advanced on a name mismatch; a rejected same-name entry is passed over above.
                     ++index;
                     }
                 }
@@ -167,8 +172,8 @@ namespace Ixvevo.Bridge.Client.BusinessLogic.StorageBL
 
         /// <summary>
         /// Replaces the first entry with the same DUID by a copy of inComing; returns false and
-        /// changes nothing when none exists. DeviceInfo must be non-null or this throws, leaving
-        /// the flag set.
+        /// changes nothing when none exists. DeviceInfo must be non-null or this throws, after
+        /// releasing the flag.
         /// </summary>
         public bool UpdateStoredContractByDUID(CDXDataContract inComing)
             {
@@ -179,12 +184,19 @@ namespace Ixvevo.Bridge.Client.BusinessLogic.StorageBL
             BLStorData.GetInstance().LogOut.Dbg2(10001, StringResources.GetString82(), 0d);
 
             BLStorData.GetInstance().TaskDriveListDataLock = true;
-            int index = FindIndexByDuid(inComing.CoreData.DeviceInfo.DUID);
-            if (index != -1)
+            int index;
+            try
                 {
-                BLStorData.GetInstance().TaskDriveList[index] = new CDXDataContract(inComing);
+                index = FindIndexByDuid(inComing.CoreData.DeviceInfo.DUID);
+                if (index != -1)
+                    {
+                    BLStorData.GetInstance().TaskDriveList[index] = new CDXDataContract(inComing);
+                    }
                 }
-            BLStorData.GetInstance().TaskDriveListDataLock = false;
+            finally
+                {
+                BLStorData.GetInstance().TaskDriveListDataLock = false;
+                }
             return index != -1;
             }
 
@@ -268,8 +280,6 @@ namespace Ixvevo.Bridge.Client.BusinessLogic.StorageBL
                     }
                 BLStorData.GetInstance().TaskDriveListDataLock = false;
                 }
-            // Clears the flag even when the list was empty and the loop never set it.
-            BLStorData.GetInstance().TaskDriveListDataLock = false;
             return returnCount;
             }
 
@@ -296,7 +306,6 @@ namespace Ixvevo.Bridge.Client.BusinessLogic.StorageBL
                 BLStorData.GetInstance().TaskDriveListDataLock = false;
                 ++returnCount;
                 }
-            BLStorData.GetInstance().TaskDriveListDataLock = false;
             return returnCount;
             }
 
