@@ -23,13 +23,13 @@ namespace Ixvevo.Bridge.Client.BusinessLogic.StorageBL
 
         /// <summary>
         /// Keyed by minor number alone, so any version sharing a listed minor also counts. Both
-        /// entries have the same minor, and a dictionary initializer throws ArgumentException on a
-        /// duplicate key, so constructing this class throws as written.
+        /// entries have the same minor; the index initializer lets the later entry overwrite the
+        /// earlier one for that key.
         /// </summary>
         IDictionary<int, String> _blacklistedMinorsVers = new Dictionary<int, String>()
         {
-            { new Version("14.129.1130.114").Minor, "121202" },
-            { new Version("14.129.1131.116").Minor, "121202" },
+            [new Version("14.129.1130.114").Minor] = "121202",
+            [new Version("14.129.1131.116").Minor] = "121202",
         };
 
         public StorageTestsBlacklist(System.Version fusionVersion)
