@@ -26,10 +26,10 @@ namespace Ixvevo.Bridge.Client.BusinessLogic.StorageBL.Tests
         [DllImport("HPCDXTestsHDD.dll", EntryPoint = "SetLogSeverity", CallingConvention = CallingConvention.StdCall, CharSet = CharSet.Unicode)]
         public static extern void SetSeverity(int severityLevel);
         /// <summary>
-        /// This import loads the library from an absolute build path, while the import above loads
-        /// it by file name. The two may resolve to different copies.
+        /// This import loads the library by file name, as the import above does, so both
+        /// resolve to the same copy.
         /// </summary>
-        [DllImport(@"C:\git\CDX\HPCDXTestsHDD\HPCDXTestsHDD\x64\Debug\HPCDXTestsHDD.dll",CallingConvention = CallingConvention.StdCall, CharSet = CharSet.Unicode)]
+        [DllImport("HPCDXTestsHDD.dll",CallingConvention = CallingConvention.StdCall, CharSet = CharSet.Unicode)]
         public static extern int SampleCallback([MarshalAs(UnmanagedType.FunctionPtr)] MyCallBack callBack, IntPtr atomicBool);
 
         private string _taskName = CommonResources.NATIVE_DISK_READ_VERIFY_TEST_NAME;
