@@ -146,7 +146,7 @@ public partial class CDXBatteryLogicTest : ThinCDXWrapper<CDXBatteryLogicTestVie
                                          && fastBootMeetsExpectations;
                 }
             }
-            return true; // try to run the calibration anyway for all other cases
+            return _canRunCalibration == true; // offer the calibration only when all checks passed
         }
     }
 
