@@ -104,6 +104,7 @@ namespace WelroLia
         {
             try
             {
+                _resultMetadata.IsCancelled = false;
                 // The dictionary is keyed by InterfaceName, and ToDictionary throws
                 // ArgumentException if two interfaces share a name. That exception ends up in the
                 // general catch below, and the run returns a default result without testing
@@ -190,7 +191,7 @@ namespace WelroLia
 
         private void OnExecutionUpdates(object sender, CDXUpdateEventArgs args)
         {
-            var status = ((int)args.Percentage.Value / 10 > 10)
+            var status = ((int)args.Percentage.Value > 10)
                 ? TestExecutionStatus.Executing
                 : TestExecutionStatus.Init;
 
@@ -1002,6 +1003,7 @@ namespace WelroLia
             public LocalizedContent(ILocalizeContext localize)
             {
                 Localize = localize;
+                AddRegionalAliases();
             }
 
             /// <summary>
@@ -1010,6 +1012,15 @@ namespace WelroLia
             public LocalizedContent()
             {
                 this.Localize = new DefaultLocalizeContext();
+                AddRegionalAliases();
+            }
+
+            private void AddRegionalAliases()
+            {
+                content["nl-nl"] = content["nl"];
+                content["de-ch"] = content["de"];
+                content["fr-ch"] = content["fr"];
+                content["fr-be"] = content["fr"];
             }
 
             private class DefaultLocalizeContext : ILocalizeContext
