@@ -247,8 +247,7 @@ namespace WelroLia
 				if (property.Name.ToLowerInvariant().Equals(key.ToLowerInvariant()))
 				{
 					// A null property value falls back to the key itself. If the context language
-					// has no entry in the content table, the getter throws KeyNotFoundException
-					// rather than falling back.
+					// has no entry in the content table, the getter returns the English text.
 					return property?.GetValue(Localized)?.ToString() ?? key;
 				}
 			}
@@ -378,7 +377,7 @@ namespace WelroLia
         #region LocalizedContent
         /// <summary>
         /// Supplies the test's interface texts for one language. The language comes from the
-        /// context's Language, which must exactly match a key of the content table.
+        /// context's Language; a Language with no key in the content table gets English texts.
         /// </summary>
         public class LocalizedContent
         {
@@ -753,39 +752,50 @@ namespace WelroLia
 
             #region Methods
             /// <summary>
+            /// Text for the context language, or English when that language has no entry.
+            /// </summary>
+            private string Text(string key)
+            {
+                Dictionary<string, string> texts;
+                if (!content.TryGetValue(Localize.Language, out texts))
+                    texts = content[LanguageDefaults.ENGLISH];
+                return texts[key];
+            }
+
+            /// <summary>
             /// Cancel
             /// </summary>
-            public string Cancel { get { return content[Localize.Language][nameof(Cancel)]; } }
+            public string Cancel { get { return Text(nameof(Cancel)); } }
 
             /// <summary>
             /// Continue
             /// </summary>
-            public string Continue { get { return content[Localize.Language][nameof(Continue)]; } }
+            public string Continue { get { return Text(nameof(Continue)); } }
 
             /// <summary>
             /// Description
             /// </summary>
-            public string Description { get { return content[Localize.Language][nameof(Description)]; } }
+            public string Description { get { return Text(nameof(Description)); } }
 
             /// <summary>
             /// Instructions
             /// </summary>
-            public string Instructions { get { return content[Localize.Language][nameof(Instructions)]; } }
+            public string Instructions { get { return Text(nameof(Instructions)); } }
 
             /// <summary>
             /// Progress
             /// </summary>
-            public string Progress { get { return content[Localize.Language][nameof(Progress)]; } }
+            public string Progress { get { return Text(nameof(Progress)); } }
 
             /// <summary>
             /// TestInProgress
             /// </summary>
-            public string TestInProgress { get { return content[Localize.Language][nameof(TestInProgress)]; } }
+            public string TestInProgress { get { return Text(nameof(TestInProgress)); } }
 
             /// <summary>
             /// ToolName
             /// </summary>
-            public string ToolName { get { return content[Localize.Language][nameof(ToolName)]; } }
+            public string ToolName { get { return Text(nameof(ToolName)); } }
             #endregion
         }
         #endregion
