@@ -139,14 +139,14 @@ public partial class App
     /// This event can be raised on any thread, so both branches move their work onto the UI
     /// dispatcher before touching the main window or showing a message box.
     /// </summary>
-    private async void CurrentDomain_UnhandledException(object o, UnhandledExceptionEventArgs e)
+    private void CurrentDomain_UnhandledException(object o, UnhandledExceptionEventArgs e)
     {
         if (IsWebView2RpcDisconnected(e?.ExceptionObject as Exception))
         {
-            await Dispatcher.InvokeAsync(() => ((Current.MainWindow as Main.MainWindow))?.ShutdownApplication());
+            Dispatcher.Invoke(() => ((Current.MainWindow as Main.MainWindow))?.ShutdownApplication());
             return;
         }
-        await Dispatcher.InvokeAsync(() =>
+        Dispatcher.Invoke(() =>
         {
             LogErrorAsTelemetry(new ApplicationException(e?.ExceptionObject?.ToString() ?? "An unhandled exception occurred. There are no details since the Exception Object was null.")).Wait();
             UnhandledException(EventLoggerInstanceId.Application_CurrentDomain_UnhandledException, e?.ExceptionObject?.ToString() ?? "");
@@ -311,11 +311,12 @@ public partial class App
                 {
                     Current.MainWindow = window;
                 }
-                // In server mode the window is still shown, but hidden, so it is created without
+                // In server mode the window is kept hidden and not shown, so it is created without
                 // appearing.
                 if (_settings.IsInServerMode)
                     Current.MainWindow.Visibility = Visibility.Hidden;
-                Current.MainWindow.Show();
+                else
+                    Current.MainWindow.Show();
             });
             _semaphoreSlim.Release();
             Microsoft.Win32.SystemEvents.PowerModeChanged += OnPowerModeChanged;
