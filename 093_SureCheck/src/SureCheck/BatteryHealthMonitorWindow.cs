@@ -135,7 +135,6 @@ public abstract class BatteryHealthMonitorWindow : ThemedWindow
         // Cancels this close attempt and hides the window instead.
         e.Cancel = true;
         Hide();
-        Close();
     }
 
     protected static Process ProcessStart(string fileName)
