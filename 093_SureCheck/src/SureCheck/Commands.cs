@@ -206,8 +206,8 @@ namespace SureCheck
                         // Load because it reads ToolContextDictionary to expand tools given
                         // without an instance.
                         var tools = _appSettings.ParseTestIds();
-                        await RunRequiredDiscovery(tools).ConfigureAwait(false);
-                        await toolFramework.ToolLoader.Load(tools).ConfigureAwait(false);
+                        await RunRequiredDiscovery(tools).ConfigureAwait(true);
+                        await toolFramework.ToolLoader.Load(tools).ConfigureAwait(true);
 
                         var sequentialTestLists = ParseTestList(_appSettings.ProcessedTestList());
 
