@@ -344,11 +344,34 @@ public partial class LargeAlertWindow : ThemedWindow
                     Dispatcher.Invoke(() =>
                     {
                         dynamic dc = DataContext!;
-                        dc.OfferType = matchingOffer.OfferType ?? "Special Offer";
-                        dc.OfferButtonText = matchingOffer.ButtonText ?? matchingOffer.PrimaryButtonText ?? "Learn More";
-                        dc.OfferButtonUrl = matchingOffer.ButtonURL ?? matchingOffer.StoreURL ?? "https://www.contoso.example";
-                        dc.OfferName = matchingOffer.Name ?? "";
-                        dc.OfferCardVisibility = Visibility.Visible;
+                        _dataContextObject = new
+                        {
+                            Description1Text = dc.Description1Text,
+                            Description2Text = dc.Description2Text,
+                            Description3Text = dc.Description3Text,
+                            ToolName = dc.ToolName,
+                            ToolVersion = dc.ToolVersion,
+                            TestId = dc.TestId,
+                            Instance = dc.Instance,
+                            StartTime = dc.StartTime,
+                            ExecutionDuration = dc.ExecutionDuration,
+                            ResultValue = dc.ResultValue,
+                            ErrorCode = dc.ErrorCode,
+                            FailIdText = dc.FailIdText,
+                            LogHeading = dc.LogHeading,
+                            LogData = dc.LogData,
+                            QrCodeSource = dc.QrCodeSource,
+                            OpenSupportText = dc.OpenSupportText,
+                            SupportUrl = dc.SupportUrl,
+                            YesText = dc.YesText,
+                            OkText = dc.OkText,
+                            OfferCardVisibility = Visibility.Visible,
+                            OfferType = matchingOffer.OfferType ?? "Special Offer",
+                            OfferButtonText = matchingOffer.ButtonText ?? matchingOffer.PrimaryButtonText ?? "Learn More",
+                            OfferButtonUrl = matchingOffer.ButtonURL ?? matchingOffer.StoreURL ?? "https://www.contoso.example",
+                            OfferName = matchingOffer.Name ?? ""
+                        };
+                        DataContext = _dataContextObject;
                     });
                 }
             }
