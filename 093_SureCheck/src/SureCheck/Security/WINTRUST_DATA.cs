@@ -60,7 +60,7 @@ namespace SureCheck.Security
             if (dwUnionChoice == UnionChoice.File)
             {
                 WINTRUST_FILE_INFO info = new WINTRUST_FILE_INFO();
-                Marshal.PtrToStructure(this.pFile, info);
+                info = (WINTRUST_FILE_INFO)Marshal.PtrToStructure(this.pFile, typeof(WINTRUST_FILE_INFO));
                 info.Dispose();
                 // Destroying the structure before freeing the block releases the path string that
                 // was marshalled into it.
