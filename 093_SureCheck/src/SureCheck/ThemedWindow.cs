@@ -175,9 +175,9 @@ namespace SureCheck
         {
             FontInformation? fontInfo = _preferencesState.UserPreferences?.DisplayOptions?.SystemFontInformation?.MessageBoxFontFamily;
             // The stored size is a float and the system value is a double, so the comparison is
-            // done after widening. After assignment, the stored value matches and later passes do
-            // nothing.
-            if (fontInfo is not null && fontInfo.Size != SystemFonts.MessageFontSize)
+            // done after narrowing the system value. After assignment, the stored value matches
+            // and later passes do nothing.
+            if (fontInfo is not null && fontInfo.Size != (float)SystemFonts.MessageFontSize)
             {
                 fontInfo.Size = (float)SystemFonts.MessageFontSize;
                 _preferencesState.NotifySystemFontChanged();
