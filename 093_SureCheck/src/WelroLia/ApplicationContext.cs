@@ -148,7 +148,7 @@ namespace WelroLia
                     }
                 })),
                 Task.Run(async () => { 
-                    while (!MainWindow.WebSiteLoaded)
+                    while (MainWindow == null || !MainWindow.WebSiteLoaded)
                     {
                         await Task.Delay(500);
                     }
@@ -202,7 +202,7 @@ namespace WelroLia
 
                             ToolsAreLoaded = true;
                         }
-                    );
+                    ).Unwrap();
             }
         }
 
