@@ -110,7 +110,7 @@ namespace WelroLia
         }
 
         /// <summary>
-        /// Lookup order is a "name=value" link entry, then a bare link entry containing the name,
+        /// Lookup order is a "name=value" link entry, then a bare link entry equal to the name,
         /// then an exact "-name" switch. A value that does not parse as bool, such as "hide=yes",
         /// yields false.
         /// </summary>
@@ -133,7 +133,7 @@ namespace WelroLia
             }
 
             // A bare entry such as "hide" counts as true.
-            p = customProtocolParameters.FirstOrDefault(a => { return a.Contains(param, StringComparison.OrdinalIgnoreCase); });
+            p = customProtocolParameters.FirstOrDefault(a => { return a.Equals(param, StringComparison.OrdinalIgnoreCase); });
 
             if (p != null)
             {
