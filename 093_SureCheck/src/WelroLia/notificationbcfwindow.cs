@@ -50,9 +50,8 @@ namespace WelroLia
 
         private void Window_Closing(object sender, System.ComponentModel.CancelEventArgs e)
         {
-            e.Cancel = true; // Ignore only when the user intends to close this window through it's x button on uppper right corner.
+            e.Cancel = false; // Let the close proceed, including when the user closes this window through it's x button on uppper right corner.
             Hide();
-            Close();
         }
     }
 }
