@@ -91,7 +91,7 @@ namespace SureCheckApi.Controllers
 			}
 
 			// Refuses tasks found outside the path folder, compared case-insensitively.
-			if (!task.Path.StartsWith(path, System.StringComparison.InvariantCultureIgnoreCase))
+			if (!task.Path.TrimStart('\\').StartsWith(path, System.StringComparison.InvariantCultureIgnoreCase))
 			{
 				return false;
 			}
