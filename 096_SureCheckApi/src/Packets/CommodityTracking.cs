@@ -38,7 +38,7 @@ namespace SureCheckApi.Packets
                 {
                     failureId = failureID,
                     productNo = systemInfo.Product,
-                    userCountryCode = new RegionInfo(CultureInfo.CurrentCulture.LCID).TwoLetterISORegionName,
+                    userCountryCode = GetUserCountryCode(),
                     origin = "Windiag",
                     diagVersion = GetDiagVersion(systemInfo),
                     OSversion = systemInformation.OSVersion,
@@ -55,6 +55,18 @@ namespace SureCheckApi.Packets
             }
             // Lazily projected; a section without a url yields a null entry in the sequence.
             return response.sections.Select(s => s.url);
+        }
+
+        private static string GetUserCountryCode()
+        {
+            try
+            {
+                return new RegionInfo(CultureInfo.CurrentCulture.LCID).TwoLetterISORegionName;
+            }
+            catch (ArgumentException)
+            {
+                return string.Empty;
+            }
         }
 
         static string GetDiagVersion(ISystemInfo systemInfo)
