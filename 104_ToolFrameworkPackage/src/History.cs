@@ -29,7 +29,7 @@ namespace ToolFrameworkPackage
         private object logAccessLock = new object();
 
         [JsonIgnore]
-        public IEnumerable<HistoryRecord> Records => TranslateToolNames( records );
+        public IEnumerable<HistoryRecord> Records { get { lock( records ) { return TranslateToolNames( records ); } } }
 
         /// <summary>
         /// Replaces stored tool names with the names of currently loaded tools matched by Id and
@@ -168,13 +168,19 @@ namespace ToolFrameworkPackage
 
         public IEnumerable<HistoryRecord> GetRecords( ISessionContext session )
         {
-            return records.Where( r => r.SessionData != null && r.SessionData.SessionId == session.SessionId && r.SessionData.LaunchPoint == session.LaunchPoint ).ToList();
+            lock( records )
+            {
+                return records.Where( r => r.SessionData != null && r.SessionData.SessionId == session.SessionId && r.SessionData.LaunchPoint == session.LaunchPoint ).ToList();
+            }
         }
 
         public IEnumerable<HistoryRecord> GetRecords( DateTime start, DateTime end )
         {
             // A record must both start and stop inside the range to be returned.
-            return records.Where( r => r.StartTime >= start && r.StopTime <= end ).ToList();
+            lock( records )
+            {
+                return records.Where( r => r.StartTime >= start && r.StopTime <= end ).ToList();
+            }
         }
 
         public void LogReading( IEnumerable<ITestResult> results, ISessionContext session = null )
@@ -251,7 +257,11 @@ namespace ToolFrameworkPackage
         /// </summary>
         public bool? GetLastResult( Guid id )
         {
-            var lastRecord = records.Where( r => r.Id == id ).OrderByDescending( g => g.StartTime ).FirstOrDefault();
+            HistoryRecord lastRecord;
+            lock( records )
+            {
+                lastRecord = records.Where( r => r.Id == id ).OrderByDescending( g => g.StartTime ).FirstOrDefault();
+            }
             if( lastRecord == null )
             {
                 return true;
