@@ -234,12 +234,12 @@ namespace ToolFrameworkPackage
                 var tool = _serviceProvider.GetServices<ITool>().FirstOrDefault(t => t.Id == result.Id);
                 if (tool is ICdxTool)
                 {
-                    historyRecords.Add(CreateCdxHistoryRecord(result));
+                    historyRecords.Add(CreateCdxHistoryRecord(result, session));
                     continue;
                 }
-                // These records get a null SessionData, so GetRecords(ISessionContext) never
-                // matches them.
-                HistoryRecord historyRecord = CreateHistoryRecord(result, null);
+                // These records carry the given session as SessionData, so GetRecords(ISessionContext)
+                // can match them.
+                HistoryRecord historyRecord = CreateHistoryRecord(result, session);
                 historyRecords.Add(historyRecord);
             }
 
