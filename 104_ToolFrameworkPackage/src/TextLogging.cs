@@ -36,7 +36,7 @@ namespace ToolFrameworkPackage
         private static bool _initialized = false;
         private static readonly Lock _lock = new();
         /// <summary>
-        /// Not guarded by _lock, so concurrent conditional logging under one key is not coordinated
+        /// Guarded by _lock, so concurrent conditional logging under one key is serialised
         /// here.
         /// </summary>
         private static Dictionary<string, List<PendingLog>> ConditionalLogs = new();
@@ -169,6 +169,7 @@ namespace ToolFrameworkPackage
                 message_template = DEFAULT_TEMPLATE;
             
             var pending = new PendingLog(level, message_template, value);
+            using var _ = _lock.EnterScope();
 
             if (ConditionalLogs.ContainsKey(key))
             {
@@ -182,6 +183,7 @@ namespace ToolFrameworkPackage
 
         public static void DeleteConditionalLogs(string key)
         {
+            using var _ = _lock.EnterScope();
             if (ConditionalLogs.ContainsKey(key))
                 ConditionalLogs.Remove(key);
         }
@@ -191,6 +193,7 @@ namespace ToolFrameworkPackage
         /// </summary>
         public static void CompleteConditionalLogs(string key)
         {
+            using var _ = _lock.EnterScope();
             if (ConditionalLogs.ContainsKey(key))
             {
                 foreach (var pending in ConditionalLogs[key])
