@@ -162,8 +162,8 @@ public class CEEmentBuilder(IPlatform platform, ISystemInfo systemInfo, ILocaliz
         // Metadata still in JObject form is converted only when its type is known. Without a type
         // it produces nothing.
         if (h.MetaData.GetType() == typeof(JObject)) {
-            if (h.MetaDataType != null)
-                parsedObject = h.MetaData.ToObject(h.MetaDataType, new JsonSerializer { TypeNameHandling = TypeNameHandling.Objects, TypeNameAssemblyFormatHandling = TypeNameAssemblyFormatHandling.Simple });
+            if (h.MetaDataType != null && typeof(IResultMetaData).IsAssignableFrom(h.MetaDataType))
+                parsedObject = h.MetaData.ToObject(h.MetaDataType, new JsonSerializer { TypeNameHandling = TypeNameHandling.Objects, TypeNameAssemblyFormatHandling = TypeNameAssemblyFormatHandling.Simple, SerializationBinder = MetaDataBinder.Instance });
         }
         else {
             parsedObject = h.MetaData;
@@ -200,6 +200,27 @@ public class CEEmentBuilder(IPlatform platform, ISystemInfo systemInfo, ILocaliz
         }
 
         return;
+    }
+
+    /// <summary>
+    /// Binds the "$type" names of stored metadata only to types of this package and of the
+    /// assemblies built on it, or to generic types over those and primitives, so records written
+    /// with type names still read back while the data cannot name any other type.
+    /// </summary>
+    private sealed class MetaDataBinder : Newtonsoft.Json.Serialization.DefaultSerializationBinder {
+        public static readonly MetaDataBinder Instance = new();
+
+        public override Type BindToType(string? assemblyName, string typeName) {
+            var type = base.BindToType(assemblyName, typeName);
+            return IsAllowed(type) ? type : throw new JsonSerializationException($"Type '{typeName}' is not allowed in metadata.");
+        }
+
+        private static bool IsAllowed(Type type) => type.IsPrimitive || type == typeof(string) || (type.IsGenericType
+            ? (type.Assembly == typeof(object).Assembly || IsPackageAssembly(type.Assembly)) && type.GetGenericArguments().All(IsAllowed)
+            : IsPackageAssembly(type.Assembly));
+
+        private static bool IsPackageAssembly(Assembly assembly) => assembly == typeof(IResultMetaData).Assembly
+            || assembly.GetReferencedAssemblies().Any(static a => a.Name == typeof(IResultMetaData).Assembly.GetName().Name);
     }
 
     private CEEmentBuilder AddSubtestResult(IEnumerable<HistoryRecord> hr) {
