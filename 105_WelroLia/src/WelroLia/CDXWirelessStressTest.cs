@@ -834,6 +834,7 @@ public class CDXWirelessStressTest : ThinCDXWrapper<Views.WirelessStressTestView
                                                                                                 { "SignalStrength", "信号強度" },
                                                                                                 { "ToolName", "ワイヤレスストレステスト" },
                                                                                                 { "WirelessPingInProgress", "このテストは3回連続した音が鳴ると完了します" },
+                                                                                                { "ConnectToInternet", "インターネットに接続" },
                                                                                                 { "No", "いいえ" },
                                                                                                 { "Ok", "OK" },
                                                                                                 { "Yes", "はい" },
@@ -910,6 +911,7 @@ public class CDXWirelessStressTest : ThinCDXWrapper<Views.WirelessStressTestView
                                                                                                 { "SignalStrength", "Siła sygnału" },
                                                                                                 { "ToolName", "TEST STRESU BEZPRZEWODOWEGO" },
                                                                                                 { "WirelessPingInProgress", "Ten test zakończy się, gdy usłyszysz 3 kolejne tony" },
+                                                                                                { "ConnectToInternet", "Połącz z Internetem" },
                                                                                                 { "No", "Nie" },
                                                                                                 { "Ok", "OK" },
                                                                                                 { "Yes", "Tak" },
@@ -1795,6 +1797,7 @@ public class CDXWirelessStressTest : ThinCDXWrapper<Views.WirelessStressTestView
         // The driver query is started before the test so it runs alongside it. Its result is
         // awaited only after Execute.
         var allDriverQueries = DriverInfoLogger.StartDriverQueryAsync(DriverCategory.Network);
+        bool restoreNetwork = false;
         try
         {
             //Disable network polling from management studio while running wireless stress test
@@ -1836,6 +1839,7 @@ public class CDXWirelessStressTest : ThinCDXWrapper<Views.WirelessStressTestView
             // CancelTest, each of which calls ContinueExecution. The user picks the SSID and
             // password during this wait.
             await PauseExecution();
+            restoreNetwork = true;
             // The handler is attached only after the pause, so progress events come only from the
             // diagnostic run below.
             _eventContext.ExecutionUpdates += WirelessStressTest_ExecutionUpdates;
@@ -1853,8 +1857,9 @@ public class CDXWirelessStressTest : ThinCDXWrapper<Views.WirelessStressTestView
             // identifier.
             _diagnostic.PostFlight(_cancellationToken.Token, cdxDevID);
 
-            // Metric, Ethernet and Wi-Fi restoration runs only when execution reaches this line.
-            // The catch paths return without calling it.
+            // Metric, Ethernet and Wi-Fi restoration runs here on the normal path. If an
+            // exception is thrown after the pause, the finally block restores it instead.
+            restoreNetwork = false;
             await ReturnInitialState();
 
             return boolResult;
@@ -1872,6 +1877,17 @@ public class CDXWirelessStressTest : ThinCDXWrapper<Views.WirelessStressTestView
         }
         finally
         {
+            if (restoreNetwork)
+            {
+                try
+                {
+                    await ReturnInitialState();
+                }
+                catch (Exception)
+                {
+                }
+            }
+
             // A cancelled CancellationTokenSource cannot be reset. A fresh one is created so the
             // next run does not start already cancelled.
             _cancellationToken.Dispose();
