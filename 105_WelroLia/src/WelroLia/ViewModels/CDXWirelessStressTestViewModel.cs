@@ -247,13 +247,19 @@ namespace WelroLia.ViewModels
         {
             HpConnectionOptimizerStatusMessage = Test.Localized.HpConnectionOptimizerInstallationInProgress;
             // The question is hidden while installing so it cannot be answered a second time. It
-            // is not restored after the install finishes.
+            // is restored after the install finishes if the optimizer is still not installed.
             HpConnectionOptimizerQuestion = string.Empty;
 
             var result = await _fenvaDexRecoveryInstaller.InstallAsync();
             // Only the INSTALLED result marks the optimizer as installed; every other result
             // leaves it reported as not installed.
             IsHpConnectionOptimizerInstalled = result == FenvaDexRecoveryInstallerState.INSTALLED;
+            HpConnectionOptimizerStatusMessage = IsHpConnectionOptimizerInstalled
+                ? Test.Localized.HpConnectionOptimizerDetectionInProgress
+                : Test.Localized.HpConnectionOptimizerDetection;
+            HpConnectionOptimizerQuestion = IsHpConnectionOptimizerInstalled
+                ? Localized.LocStressTest.Empty
+                : Test.Localized.HpConnectionOptimizerQuestion;
         }
 
         #endregion
