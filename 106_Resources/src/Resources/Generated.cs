@@ -263,13 +263,13 @@ namespace Resources
 namespace Win32Interop
 {
     /// <summary>
-    /// Values are implicit and sequential until an explicit assignment restarts the count. Codes 17
+    /// Values are implicit and sequential until an explicit assignment restarts the count. Codes 18
     /// to 19 and 21 to 32 are not listed. A member inserted between existing ones shifts every
     /// later implicit value, and that changes which attribute the system applies.
     /// </summary>
     internal enum DwmWindowAttribute : int
     {
-        DWMWA_NCRENDERING_ENABLED,
+        DWMWA_NCRENDERING_ENABLED = 1,
         DWMWA_NCRENDERING_POLICY,
         DWMWA_TRANSITIONS_FORCEDISABLED,
         DWMWA_ALLOW_NCPAINT,
@@ -287,7 +287,7 @@ namespace Win32Interop
         DWMWA_PASSIVE_UPDATE_MODE,
         DWMWA_USE_HOSTBACKDROPBRUSH,
         /// <summary>
-        /// The explicit value keeps this member at 20 even though the member before it is 16.
+        /// The explicit value keeps this member at 20 even though the member before it is 17.
         /// </summary>
         DWMWA_USE_IMMERSIVE_DARK_MODE = 20,
         /// <summary>
