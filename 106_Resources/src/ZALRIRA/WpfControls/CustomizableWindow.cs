@@ -65,6 +65,7 @@ public class CustomizableWindow : Window
 
     public override void OnApplyTemplate()
     {
+        SystemEvents.UserPreferenceChanged -= OnSystemEventsOnUserPreferenceChanged;
         SystemEvents.UserPreferenceChanged += OnSystemEventsOnUserPreferenceChanged;
 
         // The chrome mode is chosen from whether the native title bar colour could be applied. If
@@ -87,14 +88,14 @@ public class CustomizableWindow : Window
         // index 0.
         if (_templateInitialized && _childContent != null && !_mainContentGrid.Children.Contains(_childContent))
         {
-            // With an empty grid there is nothing to swap. The new content then stays out of the
-            // tree until a rebuild.
-            if (_mainContentGrid.Children.Count > 0)
-            {
+            // The title row is never swapped out. With only the title row or an empty grid the
+            // new content is simply added.
+            if (_mainContentGrid.Children.Count > 0 && _mainContentGrid.Children[_mainContentGrid.Children.Count - 1] != _titleBarRowContent)
                 _mainContentGrid.Children.RemoveAt(_mainContentGrid.Children.Count - 1);
-                _mainContentGrid.Children.Add(_childContent);
-                Grid.SetRow(_childContent, 1);
-            }
+            Content = null;
+            _mainContentGrid.Children.Add(_childContent);
+            Grid.SetRow(_childContent, 1);
+            Content = _border;
         }
         else if (!_templateInitialized)
         {
@@ -233,6 +234,12 @@ public class CustomizableWindow : Window
     /// Runs after every template application, including content-swap rebuilds.
     /// </summary>
     protected virtual void AfterTemplateApplied() { }
+
+    protected override void OnClosed(EventArgs e)
+    {
+        SystemEvents.UserPreferenceChanged -= OnSystemEventsOnUserPreferenceChanged;
+        base.OnClosed(e);
+    }
 
     private void OnSystemEventsOnUserPreferenceChanged(object sender, UserPreferenceChangedEventArgs e)
     {
@@ -643,7 +650,7 @@ public class CustomizableWindow : Window
             ControlButtonForegroundHoverBrush = Brushes.White;
 
             ContentContainerBackgroundBrush = new SolidColorBrush() { Color = Color.FromRgb(32, 32, 32) };
-            ContentTextForegroundBrush = new SolidColorBrush() { Color = Color.FromRgb(32, 32, 32) };
+            ContentTextForegroundBrush = Brushes.White;
 
             TitleBarBackgroundBrush = Brushes.Black;
             TitleBarForegroundBrush = Brushes.White;
@@ -658,7 +665,7 @@ public class CustomizableWindow : Window
             ControlButtonForegroundHoverBrush = Brushes.Black;
 
             ContentContainerBackgroundBrush = new SolidColorBrush() { Color = Color.FromArgb(210, 233, 233, 233) };
-            ContentTextForegroundBrush = new SolidColorBrush() { Color = Color.FromArgb(210, 233, 233, 233) };
+            ContentTextForegroundBrush = Brushes.Black;
 
             TitleBarBackgroundBrush = Brushes.White;
             TitleBarForegroundBrush = Brushes.Black;
@@ -687,16 +694,23 @@ public class CustomizableWindow : Window
             resource[resourceName] = value;
     }
 
+    private static string ToColorRefHex(Brush brush)
+    {
+        // The native colour value is ordered 0x00BBGGRR.
+        var color = ((SolidColorBrush)brush).Color;
+        return $"{color.B:X2}{color.G:X2}{color.R:X2}";
+    }
+
     // Change title bar color
     protected bool ApplyNonClientColor()
     {
         var hwnd = new WindowInteropHelper(this).EnsureHandle();
 
-        // The brush's text form is rewritten and parsed as hexadecimal into the single int that
-        // the native call takes; a non-solid or unparsable brush makes Convert.ToInt32 throw here
+        // The brush's colour is written as hexadecimal and parsed into the single int that
+        // the native call takes; a non-solid brush makes this throw here
         // instead of returning false.
-        var backgroundColorValue = TitleBarBackgroundBrush.ToString().Replace("#ff", "#00").Substring(2);
-        var foregroundColorValue = TitleBarForegroundBrush.ToString().Replace("#ff", "#00").Substring(2);
+        var backgroundColorValue = ToColorRefHex(TitleBarBackgroundBrush);
+        var foregroundColorValue = ToColorRefHex(TitleBarForegroundBrush);
         var colorValue = new int[] { Convert.ToInt32(backgroundColorValue, 16) };
 
 
