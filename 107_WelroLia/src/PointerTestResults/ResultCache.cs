@@ -70,7 +70,7 @@ internal partial class ResultCache
         {
             try
             {
-                guiData = JsonConvert.DeserializeObject<ComparisonResult>(RawData);
+                guiData = JsonConvert.DeserializeObject<ComparisonResult>(RawData) ?? defaultResult;
             }
             catch
             {
