@@ -55,15 +55,15 @@ namespace WelroLia
             {
                 try
                 {
-                    this.guiData = JsonConvert.DeserializeObject<Payload_V2>(this.RawData);
+                    this.guiData = JsonConvert.DeserializeObject<Payload_V2>(this.RawData) ?? dummy;
                 }
                 catch
                 {
                     this.guiData = dummy;
                 }
             }
-            // If RawData deserializes to null, for example the JSON literal null, guiData is null
-            // here and this call throws before anything is cached.
+            // If RawData deserializes to null, for example the JSON literal null, the fallback
+            // sample is used instead.
             this.computedResult = this.guiData.ComputeResult();
             return this.computedResult.Value;
         }
@@ -74,9 +74,8 @@ namespace WelroLia
             public int ComputeResult()
             {
                 // Compares with the overloaded operator, so equal counts in every field pass even
-                // when the two objects differ. If both are null this returns 0, but exactly one
-                // null returns 1.
-                if (this.Actual != this.Expected)
+                // when the two objects differ. If either is null this returns 1.
+                if (this.Actual is null || this.Actual != this.Expected)
                 {
                     return 1;
                 }
