@@ -495,36 +495,36 @@ namespace WelroLia
                     "日本語",
                     new Dictionary<string, string>
                     {
-                        { "Canceled_Cooldown" , "Annullato: in attesa del raffreddamento del disco." },
-                        { "Description", "Un rapido autotest del dispositivo (100% indipendente dal firmware)." },
+                        { "Canceled_Cooldown" , "キャンセルされました: ドライブの冷却を待っています。" },
+                        { "Description", "デバイスのクイック セルフテスト (100% ファームウェア非依存)。" },
                         { "INSTANCE_PREFIX", "" },
-                        { "Instructions", "Un rapido autotest del dispositivo (100% indipendente dal firmware)." },
-                        { "OccupiedDriveInformation", "Il processo è in attesa dei dati SMART/dello stato del processo in"},
-                        { "ToolName", "Autotest breve CDX (Firmware Agnostic)" }
+                        { "Instructions", "デバイスのクイック セルフテスト (100% ファームウェア非依存)。" },
+                        { "OccupiedDriveInformation", "プロセスは SMART データ/プロセス状態を待機しています: "},
+                        { "ToolName", "CDX ショート セルフテスト (ファームウェア非依存)" }
                     }
                 },
                 {
                     "한국어",
                     new Dictionary<string, string>
                     {
-                        { "Canceled_Cooldown" , "Annullato: in attesa del raffreddamento del disco." },
-                        { "Description", "Un rapido autotest del dispositivo (100% indipendente dal firmware)." },
+                        { "Canceled_Cooldown" , "취소됨: 드라이브 냉각을 기다리는 중입니다." },
+                        { "Description", "빠른 장치 자체 테스트(100% 펌웨어 독립적)." },
                         { "INSTANCE_PREFIX", "" },
-                        { "Instructions", "Un rapido autotest del dispositivo (100% indipendente dal firmware)." },
-                        { "OccupiedDriveInformation", "Il processo è in attesa dei dati SMART/dello stato del processo in"},
-                        { "ToolName", "Autotest breve CDX (Firmware Agnostic)" }
+                        { "Instructions", "빠른 장치 자체 테스트(100% 펌웨어 독립적)." },
+                        { "OccupiedDriveInformation", "프로세스가 SMART 데이터/프로세스 상태를 기다리는 중입니다: "},
+                        { "ToolName", "CDX 짧은 자체 테스트(펌웨어 독립적)" }
                     }
                 },
                 {
                     "Nederlands",
                     new Dictionary<string, string>
                     {
-                        { "Canceled_Cooldown" , "Annullato: in attesa del raffreddamento del disco." },
-                        { "Description", "Un rapido autotest del dispositivo (100% indipendente dal firmware)." },
+                        { "Canceled_Cooldown" , "Geannuleerd: wachten tot de schijf is afgekoeld." },
+                        { "Description", "Een snelle zelftest van het apparaat (100% firmware-onafhankelijk)." },
                         { "INSTANCE_PREFIX", "" },
-                        { "Instructions", "Un rapido autotest del dispositivo (100% indipendente dal firmware)." },
-                        { "OccupiedDriveInformation", "Il processo è in attesa dei dati SMART/dello stato del processo in"},
-                        { "ToolName", "Autotest breve CDX (Firmware Agnostic)" }
+                        { "Instructions", "Een snelle zelftest van het apparaat (100% firmware-onafhankelijk)." },
+                        { "OccupiedDriveInformation", "Het proces wacht op de SMART-gegevens/processtatus in "},
+                        { "ToolName", "CDX korte zelftest (firmware-onafhankelijk)" }
                     }
                 },
                 {
