@@ -44,7 +44,7 @@ public class PointerResultMetaData : ResultMetaData
 
     public override bool ForceCancelToPass
     {
-        get => !IsCancelled;
+        get => base.ForceCancelToPass;
         set => base.ForceCancelToPass = value;
     }
 
