@@ -79,7 +79,8 @@ public abstract class TimerTestBase : AssemblyToolBase
         }
         finally
         {
-            _timerRunning = false;
+            if (!cancellationToken.IsCancellationRequested)
+                _timerRunning = false;
         }
     }
 
