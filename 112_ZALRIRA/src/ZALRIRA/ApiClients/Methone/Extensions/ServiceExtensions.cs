@@ -41,13 +41,12 @@ public static class ServiceExtensions
         this IServiceCollection services,
         ApiClientSettings<IApiClient> methoneSettings)
     {
-        // The client is built from the settings instance passed in, not from the
-        // IApiClientSettings registration, so changes to the registered settings never reach the
-        // client.
+        // The client and the IApiClientSettings registration share the settings instance passed
+        // in.
         return services
             .AddSingleton<BelraRoLocalizerContext>()
             .AddSingleton(typeof(ILoginState<>), typeof(LoginState<>))
-            .AddSingleton<IApiClientSettings<IApiClient>, ApiClientSettings<IApiClient>>()
+            .AddSingleton<IApiClientSettings<IApiClient>>(methoneSettings)
             .AddSingleton<MethoneClient>(b => 
                 new MethoneClient(methoneSettings, b.GetRequiredService<BelraRoLocalizerContext>()))
             .AddSingleton<IApiClient>(c => c.GetRequiredService<MethoneClient>())
