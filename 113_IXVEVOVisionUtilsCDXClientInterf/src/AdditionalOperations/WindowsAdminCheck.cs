@@ -1,6 +1,7 @@
 using Ixvevo.Bridge.Client.BusinessLogic.CommonBL;
 using Ixvevo.Bridge.Client.BusinessLogic.CommonBL.DataTypes;
 using IXVEVO.Vision.Utils.CDXClientInterface.Api.Interfaces;
+using System.Security.Principal;
 
 
 namespace IXVEVO.Vision.Utils.CDXClientInterface.AdditionalOperations
@@ -27,7 +28,10 @@ namespace IXVEVO.Vision.Utils.CDXClientInterface.AdditionalOperations
                     return false;
                 }
 
-                return true;
+                using (var identity = WindowsIdentity.GetCurrent())
+                {
+                    return new WindowsPrincipal(identity).IsInRole(WindowsBuiltInRole.Administrator);
+                }
             }
             catch (Exception e)
             {
