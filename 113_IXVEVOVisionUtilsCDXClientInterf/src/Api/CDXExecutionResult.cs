@@ -97,6 +97,11 @@ namespace IXVEVO.Vision.Utils.CDXClientInterface.Api
                 throw new CDXTaskCanceledException(CDXLogMessages.NoResults).WithLogs(logs.ToArray());
             }
 
+            if (telemetryEvent is null)
+            {
+                throw new CDXTaskCanceledException(CDXLogMessages.NoResults).WithLogs(logs.ToArray());
+            }
+
             var telemetryEvents = telemetryEvent.GetPayload().Split(['\n']).ToList();
             string? overallResultCode = telemetryEvents.Where(c => c.Contains(CDXLogMessages.OverallResult)).First().Trim().Replace(CDXLogMessages.OverallResultLabel, CDXLogMessages.Empty);
             string? overallResult = telemetryEvents.Where(c => c.Contains(CDXLogMessages.Result)).First().Trim().Replace(CDXLogMessages.ResultLabel, CDXLogMessages.Empty);
