@@ -188,7 +188,7 @@ namespace IXVEVO.Vision.Utils.CDXClientInterface.Api.Data
         {
             uint? logicTestResult = batteryTestResult?.m_uiLogicTestResult;
 
-            if (logicTestResult < 0)
+            if (unchecked((int?)logicTestResult) < 0)
             {
                 return BatteryCheckResultEnumerator.TIMEOUT.ToString();
             }
@@ -205,7 +205,7 @@ namespace IXVEVO.Vision.Utils.CDXClientInterface.Api.Data
         private static string AsChargeState(BatteryTestResult batteryTestResult)
         {
             uint? chargeTestResult = batteryTestResult?.m_uiChargeTestResult;
-            if (chargeTestResult < 0)
+            if (unchecked((int?)chargeTestResult) < 0)
             {
                 return BatteryCheckResultEnumerator.TIMEOUT.ToString();
             }
@@ -290,7 +290,7 @@ namespace IXVEVO.Vision.Utils.CDXClientInterface.Api.Data
                         messageKeys.Add(CDXFields.ChargeTestFailNotTestedKey);
                         
                         messageKeys.Add(CDXFields.ChargeTestFailNotTestedKey);
-                        messageKeys.Add(CDXFields.ChargeTestPassKey);
+                        messageKeys.Add(CDXFields.ChargeTestFailNotPerformedKey);
                         messageKeys.Add(CDXFields.ChargeTestFailNotTestedKey);
                     }
 
