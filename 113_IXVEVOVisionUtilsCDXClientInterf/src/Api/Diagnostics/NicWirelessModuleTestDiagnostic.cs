@@ -105,10 +105,10 @@ namespace IXVEVO.Vision.Utils.CDXClientInterface.Api.Diagnostics
         private NICWirelessTestInput GetInput(CancellationToken cancellation, CDXNicWirelessModuleTestExecutionDataContext c)
         {
             NICWirelessTestInput input = null;
-            // The static fields are reset first so values from an earlier run cannot end the loop
-            // at once; being static, they are shared by every instance.
-            _wifiName = string.Empty;
-            _wifiCode = string.Empty;
+            // The values start empty so values from an earlier run cannot end the loop
+            // at once; being local, they are not shared between runs.
+            var _wifiName = string.Empty;
+            var _wifiCode = string.Empty;
 
             while (_wifiName == string.Empty)
             {
