@@ -22,8 +22,7 @@ namespace IXVEVO.Vision.Utils.CDXClientInterface.Api.Diagnostics
     public sealed class NicWirelessStressDiagnostic : CDXBaseDiagnostic<CDXNicWirelessStressExecutionDataContext>
     {
         /// <summary>
-        /// Static, so concurrent runs in one process overwrite each other's credentials; both
-        /// fields are reset at the start of every wait.
+        /// Not used by the wait, which keeps each run's credentials in its own locals.
         /// </summary>
         private static string _wifiName;
         private static string _wifiCode;
@@ -141,9 +140,9 @@ namespace IXVEVO.Vision.Utils.CDXClientInterface.Api.Diagnostics
         private NICWirelessTestInput GetWirelessandIP(CancellationToken token, CDXNicWirelessStressExecutionDataContext context)
         {
             NICWirelessTestInput input = null!;
-            _wifiName = string.Empty;
-            _wifiCode = string.Empty;
-            while (_wifiName == string.Empty)
+            string wifiName = string.Empty;
+            string wifiCode = string.Empty;
+            while (wifiName == string.Empty)
             {
                 token.ThrowIfCancellationRequested();
                 context.SharedData.Borrow((data) =>
@@ -152,15 +151,15 @@ namespace IXVEVO.Vision.Utils.CDXClientInterface.Api.Diagnostics
                     // an empty name means not ready yet.
                     if (data.WifiName.Length > 0)
                     {
-                        _wifiName = data.WifiName;
-                        _wifiCode = data.WifiCode;
+                        wifiName = data.WifiName;
+                        wifiCode = data.WifiCode;
                     }
                     // The input is rebuilt on each poll, so the returned one reflects the last
                     // snapshot, taken together with the name.
                     input = new NICWirelessTestInput
                     {
-                        AccessPointName = _wifiName,
-                        AccessPointPassword = _wifiCode
+                        AccessPointName = wifiName,
+                        AccessPointPassword = wifiCode
                     };
                 });
                 // Sleeps outside Borrow, so the writer can take the shared data between polls;
