@@ -89,6 +89,7 @@ namespace IXVEVO.Vision.Utils.CDXClientInterface
             finally
             {
                 _cancellationTokenSource.Dispose();
+                _cancellationTokenSource = null;
             }
         }
 
