@@ -423,7 +423,7 @@ namespace IXVEVO.Vision.Utils.CDXClientInterface.Utilities
                 ConnectorHelper.CloseRPCConnection();
                 int count = 1;
                 // If the service doesn't start in time, we'll retry up to 6 times.
-                for (; count <= 6 || ((count > 6) && CheckProgress(result) < 100) ; count++)
+                for (; count <= 6; count++)
                 {
                     try
                         {
@@ -514,15 +514,7 @@ namespace IXVEVO.Vision.Utils.CDXClientInterface.Utilities
                     || cdx_contract.CoreData.ReturnMessage.Contains("Harmless error")
                     || cdx_contract.CoreData.ReturnCode == 711000004)
                 {
-                    result = RestartService(jsonInputData);
-                    if (cdx_contract.Deserialize(result))
-                    {
-                        return result;
-                    }
-                    else
-                    {
-                        throw new CDXOperationFailedException("Failed to deserialize json data");
-                    }
+                    throw new CDXOperationFailedException("Service still reports a connection error after restart");
                 }
             }
             else
