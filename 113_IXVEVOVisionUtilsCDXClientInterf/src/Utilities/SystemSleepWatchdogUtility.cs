@@ -132,8 +132,8 @@ namespace IXVEVO.Vision.Utils.CDXClientInterface.Utilities
         {
             try
             {
-                // The tick counter is not reset by StartTracking, so ticks from an earlier run
-                // carry into the next one.
+                // The tick counter is reset by StartTracking, so each run counts only its own
+                // ticks.
                 ElapsedEventsRaised++;
                 var netExecutionDuration = (DateTime.Now - WatchdogStarted);
 
@@ -189,6 +189,7 @@ namespace IXVEVO.Vision.Utils.CDXClientInterface.Utilities
         {
             // Init the tracking bag (so we can re-use this object)
             eventBag = new ConcurrentBag<InterruptionType>();
+            ElapsedEventsRaised = 0;
 
             try
             {
