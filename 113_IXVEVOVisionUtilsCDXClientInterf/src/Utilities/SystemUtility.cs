@@ -19,7 +19,7 @@ namespace IXVEVO.Vision.Utils.CDXClientInterface.Utilities
 
             bool result = true;
             string systemId = string.Empty;
-            // If reading the system ID throws, result remains true and the test is allowed.
+            // If reading the system ID throws, result is set to false and the test is blocked.
             try
             {
                 systemId = SystemDetails.GetSystemId().GetAwaiter().GetResult();            
@@ -47,6 +47,7 @@ namespace IXVEVO.Vision.Utils.CDXClientInterface.Utilities
             catch (Exception ex)
             {
                 CDXCmnData.GetInstance().LogOut.Error(555711, $"{Constants.Constants.SUBP0}{ex.Message}", 0);
+                result = false;
             }
             return result;
         }
