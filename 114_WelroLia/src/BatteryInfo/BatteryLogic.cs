@@ -478,7 +478,7 @@ namespace WelroLia.BatteryInfo
         }
         internal string InstanceName()
         {
-            if (InstanceNames.TryGetValue(this.Index, out string name))
+            if (this.Index != null && InstanceNames.TryGetValue(this.Index, out string name))
                 return name;
             return "Primary";
         }
