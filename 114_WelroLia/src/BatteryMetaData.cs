@@ -696,7 +696,7 @@ namespace WelroLia
                     var obj1 = (BatteryInfo.Batteries)xmlSerializer[0].Deserialize(reader);
                     // Each deserialised instance is wrapped in BatteryDetails, keeping the order
                     // from the XML.
-                    retVal = obj1.Instances?.Select(b => new BatteryDetails(b))?.ToList();
+                    retVal = obj1.Instances?.Select(b => new BatteryDetails(b))?.ToList() ?? new List<BatteryDetails>();
                     reader.Close();
                 }
                 catch
