@@ -229,6 +229,7 @@ namespace ToolFrameworkPackage
                     if (LiveDiscoveryRunning)
                     {
                         LiveDiscoveryQueued = true;
+                        return;
                     }
                     
                     // Any further event within 50 ms of a rescan starting is dropped. One device
