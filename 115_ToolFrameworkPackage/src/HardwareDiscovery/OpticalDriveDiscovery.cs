@@ -60,15 +60,15 @@ namespace ToolFrameworkPackage.HardwareDiscovery
         private string GetVolumeLabelFromDriveLetter(string driveLetter)
         {
             var wmiCollection = Wmi.GetWMIProperties(StringConstants.WmiPath_LogicalDiskToPartition);
-            // Dependent is compared exactly against the lowercased drive letter; the Caption of
-            // the first match becomes the label, lowercased.
+            // The drive letter quoted in Dependent is compared, ignoring case, against the drive
+            // letter; the Caption of the first match becomes the label, lowercased.
             string volumeLabel = wmiCollection
                 .Select(wmiProperties => new
                 {
-                    DriverLetter = wmiProperties[StringConstants.WmiKey_Dependent].Value?.ToString(),
+                    DriverLetter = wmiProperties[StringConstants.WmiKey_Dependent].Value?.ToString()?.Split('"').ElementAtOrDefault(1),
                     Label = wmiProperties["Caption"].Value?.ToString()?.ToLowerInvariant() ?? StringConstants.NOT_AVAILABLE
                 })
-                .Where(x => x.DriverLetter.Equals(driveLetter.ToLowerInvariant()))
+                .Where(x => x.DriverLetter != null && x.DriverLetter.Equals(driveLetter, StringComparison.OrdinalIgnoreCase))
                 .Select(x => x.Label)
                 .FirstOrDefault() ?? StringConstants.NOT_AVAILABLE;
             return volumeLabel;
