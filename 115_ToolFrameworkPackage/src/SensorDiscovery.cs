@@ -21,8 +21,8 @@ namespace ToolFrameworkPackage
         /// </summary>
         public HardwareData<SensorEventArgs> Sensor;
         /// <summary>
-        /// Static and only ever added to, so every discovery run appends each sensor again and the
-        /// list grows for the life of the process.
+        /// Static and refilled on each discovery run, so it holds only the sensors found by the
+        /// latest run.
         /// </summary>
         static IList<object> _comSensors = new List<object>();
 
@@ -129,6 +129,7 @@ namespace ToolFrameworkPackage
         static IList<SensorEventArgs> GetSensors()
         {
             List<SensorEventArgs> sensors = new List<SensorEventArgs>();
+            _comSensors.Clear();
 			try
 			{
 				foreach (Sensor s in SensorManager.GetAllSensors())
