@@ -40,11 +40,11 @@ namespace SureCheck.Controllers
     {
       using (TaskService taskService = new TaskService())
       {
-        Microsoft.Win32.TaskScheduler.Task[] allTasks = taskService.FindAllTasks(new Regex("^" + namePrefix + "*"), true);
+        Microsoft.Win32.TaskScheduler.Task[] allTasks = taskService.FindAllTasks(new Regex("^" + Regex.Escape(namePrefix)), true);
         if (!((IEnumerable<Microsoft.Win32.TaskScheduler.Task>) allTasks).Any<Microsoft.Win32.TaskScheduler.Task>())
           return false;
         foreach (Microsoft.Win32.TaskScheduler.Task task in allTasks)
-          taskService.RootFolder.DeleteTask(task.Name, true);
+          taskService.RootFolder.DeleteTask(task.Path, true);
         return true;
       }
     }
