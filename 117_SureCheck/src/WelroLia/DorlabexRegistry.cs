@@ -113,7 +113,7 @@ namespace WelroLia
         /// </summary>
         public static string GetDesktop()
         {
-            return Registry.GetValue(InternetExplorerStartPage, "OpenAtLogon", string.Empty).ToString();
+            return Registry.GetValue(InternetExplorerStartPage, "OpenAtLogon", string.Empty)?.ToString() ?? string.Empty;
         }
 
         /// <summary>
