@@ -66,7 +66,7 @@ namespace WelroLia
             {
                 EventLogger logger = new EventLogger(recordLogname);
                 logger.Warning(recordNotificationSource, 413, "Commodity Tracking POST exception", e.Message);
-                return string.Empty;
+                return null;
             }
             finally
             {
