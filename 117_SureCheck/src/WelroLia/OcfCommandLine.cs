@@ -151,10 +151,10 @@ public static class OcfCommandLine
                 return false;
             }
 
-            // A bare name with no "=" counts as true. This is a substring match, so the bare
-            // parameter "CpuStressComponentFastTest" also sets CpuStressComponentTest.
+            // A bare name with no "=" counts as true. The bare name must match the whole
+            // parameter name.
             str = customProtocolParameters.FirstOrDefault(a =>
-                    StringExtensions.Contains(a, param, StringComparison.InvariantCultureIgnoreCase));
+                    a.Equals(param, StringComparison.InvariantCultureIgnoreCase));
             if (str != null)
             {
                 return true; // Just giving the parameter sets the value true - bool params default to false
