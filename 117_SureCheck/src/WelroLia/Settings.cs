@@ -50,6 +50,8 @@ namespace WelroLia
                     // Repair mode is recomputed so a value saved in the file never overrides the
                     // current program name.
                     obj.RepairMode = platform.GetProgramName().ToLowerInvariant().Contains("repair");
+                    obj.FileName = obj.FileName ?? settings.FileName;
+                    obj.SearchPaths = obj.SearchPaths ?? settings.SearchPaths;
                     return obj;
                 }
                 else
