@@ -133,7 +133,7 @@ namespace WelroLia
                 }
             }
 
-            arg = Array.Find(customProtocolParameters, a => a.Contains(param, StringComparison.InvariantCultureIgnoreCase));
+            arg = Array.Find(customProtocolParameters, a => a.Equals(param, StringComparison.InvariantCultureIgnoreCase));
             if (arg != null)
             {
                 return true;
@@ -210,7 +210,7 @@ namespace WelroLia
                 return new string[0];
             }
 
-            if (protocolCommand.Equals("dorlabex:", StringComparison.InvariantCultureIgnoreCase) || protocolCommand.Equals("dorlabex:///", StringComparison.InvariantCultureIgnoreCase))
+            if (protocolCommand.Equals("dorlabex:", StringComparison.InvariantCultureIgnoreCase) || protocolCommand.Equals("dorlabex:///", StringComparison.InvariantCultureIgnoreCase) || !protocolCommand.StartsWith("dorlabex://", StringComparison.InvariantCultureIgnoreCase))
             {
                 return new string[0];
             }
