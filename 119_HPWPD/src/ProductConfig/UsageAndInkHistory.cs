@@ -82,10 +82,10 @@ namespace ProductConfig
         public string Type { get; set; }
 
         /// <summary>
-        /// XmlSerializer only accepts simple types as attributes, so serializing this class with a
-        /// complex Cartridge attribute will throw.
+        /// XmlSerializer only accepts simple types as attributes, so the complex Cartridge is
+        /// written as a child element.
         /// </summary>
-        [XmlAttribute("Cartridge")]
+        [XmlElement("Cartridge")]
         public Cartridge Cartridge { get; set; }
 
         /// <summary>
