@@ -1155,10 +1155,8 @@ namespace WelroLia
                 {
                     batteryInfo = new Dictionary<int, List<Field>>();
 
-                    // A null BatteryInstanceTested also enters this branch. Convert.ToInt32 of
-                    // null gives 0, so with Instance unset only batteries whose DeviceInstance is
-                    // 0 are collected.
-                    if (BatteryInstanceTested != BatteryInstance.Unknown)
+                    // Only a named battery enters this branch.
+                    if (BatteryInstanceTested != null && BatteryInstanceTested != BatteryInstance.Unknown)
                     {
                         var instancetested = Convert.ToInt32(BatteryInstanceTested);
                         // Dictionary.Add throws on a repeated key, so two batteries with the same
@@ -1173,10 +1171,11 @@ namespace WelroLia
                     else
                         Batteries.ForEach(b =>
                         {
-                            // Reached only for an unrecognised Instance. Entries are then keyed by
-                            // the XML index instead of the device instance, and batteries without
-                            // an index are skipped.
-                            if (b.Index != null)
+                            // Reached with Instance unset or unrecognised. With Instance unset,
+                            // entries are keyed by the XML index instead of the device instance,
+                            // and batteries without an index are skipped. An unrecognised
+                            // Instance collects nothing.
+                            if (BatteryInstanceTested == null && b.Index != null)
                                 batteryInfo.Add(Convert.ToInt32(b.Index), b.Fields);
                         });
                 }
@@ -1204,7 +1203,7 @@ namespace WelroLia
                     var instances = ((WelroLia.BatteryInfo.Batteries)serializer.Deserialize(reader)).Instances;
 
                     // The list is replaced only if deserialization reached this point.
-                    batteries = instances?.Select(b => new BatteryDetails(b)).ToList();
+                    batteries = instances?.Select(b => new BatteryDetails(b)).ToList() ?? new List<BatteryDetails>();
 
                     reader.Close();
                 }
