@@ -137,7 +137,7 @@ namespace WelroLia
                 else if (!this.args.IsRunning && !this.args.AcConnected)
                 {
                     // Packet indicating user chose to proceed
-                    StartLoad(true);
+                    StartLoad(this.args.MaximizePower);
                     // This is read now so the UI gets progress and the prompt flag at once instead
                     // of waiting for the first poll.
                     var status = new BatteryStatus();
@@ -278,7 +278,8 @@ namespace WelroLia
         }
 
         /// <summary>
-        /// The method is public with a default argument, and the class itself always passes true.
+        /// The method is public with a default argument, and the class itself passes the user's
+        /// power choice.
         /// </summary>
         public void StartLoad(bool max = true)
         {
