@@ -84,6 +84,11 @@ namespace WelroLia
                 {
                     throw new System.ComponentModel.Win32Exception();
                 }
+                res = PowerSetActiveScheme(IntPtr.Zero, currentScheme);
+                if (res != 0)
+                {
+                    throw new System.ComponentModel.Win32Exception();
+                }
             }
             finally
             {
