@@ -32,7 +32,7 @@ namespace WelroLia
 
         /// <summary>
         /// Backing field for Localized, which creates it on first access. GuiEventReceived reads
-        /// this field directly rather than through the property.
+        /// it through the property.
         /// </summary>
         private LocalizedContent localized;
 
@@ -175,7 +175,7 @@ namespace WelroLia
                 // this same handler.
                 FrameworkContext.FireTestResultPrompt(new PromptEventArgs
                 {
-                    Query = localized.DetectedUnpressedKeysMsg + " " + localized.WantToQuit,
+                    Query = Localized.DetectedUnpressedKeysMsg + " " + Localized.WantToQuit,
                     ExitOnPass = true
                 });
             }
