@@ -114,7 +114,7 @@ namespace WelroLia
             }
 
             // A bare entry such as "silentmode" counts as true.
-            p = customProtocolParameters.FirstOrDefault(a => { return a.Contains(param, StringComparison.OrdinalIgnoreCase); });
+            p = customProtocolParameters.FirstOrDefault(a => { return a.Equals(param, StringComparison.OrdinalIgnoreCase); });
 
             if (p != null)
             {
