@@ -215,7 +215,7 @@ namespace WelroLia
             {
                 return new string[] { };
             }
-            else if (arg.Equals("dorlabex:", StringComparison.OrdinalIgnoreCase) || arg.Equals("dorlabex:///", StringComparison.OrdinalIgnoreCase))
+            else if (arg.Equals("dorlabex:", StringComparison.OrdinalIgnoreCase) || arg.Equals("dorlabex:///", StringComparison.OrdinalIgnoreCase) || !arg.StartsWith("dorlabex://", StringComparison.OrdinalIgnoreCase))
             {
                 return new string[] { };
             }
