@@ -53,9 +53,8 @@ namespace WelroLia
 			//  Cancel the close opertaion because user can only use the Ok button to get out of this window.
 			e.Cancel = true;
 
-			//  Hide and close are used as work around for AccessViolation emented exception of Window.Close() method.
+			//  Hide only, as calling Close again while the window is closing throws.
 			this.Hide();
-			this.Close();
 		}
 	}
 }

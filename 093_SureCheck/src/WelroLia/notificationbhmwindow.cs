@@ -61,9 +61,7 @@ namespace WelroLia
 
         private void Window_Closing(object sender, System.ComponentModel.CancelEventArgs e)
         {
-            e.Cancel = true; // Ignore only when the user intends to close this window through it's x button on uppper right corner.
-            Hide();
-            Close();
+            e.Cancel = false; // Let the window close, whether from a button, the link or its x button on upper right corner.
         }
 
         private void Hyperlink_RequestNavigate(object sender, RequestNavigateEventArgs e)
