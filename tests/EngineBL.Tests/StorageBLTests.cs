@@ -1,12 +1,16 @@
 using System;
 using System.Collections.Generic;
 using System.IO;
+using System.Threading;
+using System.Threading.Tasks;
 using CDXCore;
 using CDXCore.BaseClasses;
 using CDXCore.Interfaces;
 using Ixvevo.Bridge.Client.BusinessLogic.StorageBL;
 using Ixvevo.Bridge.Client.BusinessLogic.StorageBL.Data;
 using Ixvevo.Bridge.Client.BusinessLogic.StorageBL.Diagnostics;
+using IXVEVO.Vision.Models.CDX;
+using IXVEVO.Vision.Utils.Logging;
 using Xunit;
 
 namespace EngineBL.Tests
@@ -83,6 +87,60 @@ namespace EngineBL.Tests
             var overall = new SHSOverAllDiagnosticResponse(DateTime.UtcNow, DateTime.UtcNow, new List<ITaskResponse> { response });
 
             Assert.Equal(expected, overall.ResultCode);
+        }
+
+        /// <summary>
+        /// An update for a contract without device info fails, but leaves the drive list usable.
+        /// </summary>
+        [Fact]
+        public async Task FailedUpdateDoesNotBlockTheDriveList()
+        {
+            var handler = new MSRequestHndlr();
+
+            Assert.ThrowsAny<Exception>(() => handler.UpdateStoredContractByDUID(new CDXDataContract { CoreData = { DeviceInfo = null } }));
+
+            Task<bool> clear = Task.Run(() => handler.ClearStoredContracts());
+            Assert.Same(clear, await Task.WhenAny(clear, Task.Delay(5000)));
+        }
+
+        private sealed class Writer : IEventWriter
+        {
+            public Task<OverallResult> WriteEventAsync(string payload) => Task.FromResult(OverallResult.Successful);
+            public Task<OverallResult> WriteEventsAsync(IList<string> payloadList) => Task.FromResult(OverallResult.Successful);
+        }
+
+        private sealed class ShsTask(int n) : ICDXTask<object, SHSTaskResponse, ITaskMetaData>, ISHSTaskFactory
+        {
+            public ITaskMetaData MetaData => new Meta();
+            public ICDXTask<object, SHSTaskResponse, ITaskMetaData> GetTask(ILogger logger, StorageDeviceInfo input) => new ShsTask(n++);
+            public Task<SHSTaskResponse> ExecuteAsync(CancellationToken token, IProgress<int> progress, object input)
+                => n == 0 ? Task.FromResult(new SHSTaskResponse { StatusId = StatusId.Failed }) : throw new IOException("drive gone");
+        }
+
+        /// <summary>
+        /// When the second drive's SMART check throws, the first drive keeps its own result.
+        /// </summary>
+        [Fact]
+        public async Task SmartHealthFailureOnALaterDriveKeepsTheFirstDrivesResult()
+        {
+            string file = Path.Combine(Path.GetTempPath(), "enginebl-machine-" + Guid.NewGuid().ToString("N") + ".json");
+            File.WriteAllText(file, "{ \"root\\\\cimv2\": { \"CIM_StorageExtent\": { \"types\": { \"Index\": \"UInt32\" }, \"instances\": [ "
+                + "{ \"DeviceID\": \"disk-1\", \"Name\": \"\\\\\\\\.\\\\PHYSICALDRIVE0\", \"Index\": 0, \"MediaType\": \"Unspecified\", \"Model\": \"Disk A\", \"SerialNumber\": \"S1\" } ] } } }");
+            Environment.SetEnvironmentVariable("WMI_MACHINE_DESCRIPTION", file);
+            try
+            {
+                var diagnostic = new DecoupledSMARTHealthStatusDiagnostic(new LoggerEngine("shs", Path.Combine(Path.GetTempPath(), "enginebl-shs.log"), 0),
+                    new ShsTask(0), new Writer(), new List<IDevice> { new Disk(), new Disk() });
+
+                SHSDiagnosis diagnosis = await diagnostic.DiagnoseAsync(CancellationToken.None, null, null);
+
+                Assert.Equal(StatusId.Failed, Assert.Single(diagnosis.TaskResponses).StatusId);
+            }
+            finally
+            {
+                Environment.SetEnvironmentVariable("WMI_MACHINE_DESCRIPTION", null);
+                File.Delete(file);
+            }
         }
     }
 }
