@@ -141,7 +141,7 @@ namespace WelroLia
 				{
 					// The load starts before the first report, so the UI sees the test as running
 					// while the CPU is already busy.
-					StartLoad();
+					StartLoad(args.MaximizePower);
 
 					var batteryStatus = new BatteryStatus(); // Battery status reported by the OS
 
