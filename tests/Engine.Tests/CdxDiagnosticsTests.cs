@@ -6,6 +6,9 @@ using System.Threading.Tasks;
 using CDXCore.Events;
 using HPCDXTestsWrapperCPU;
 using HPCDXTestsWrapperVideo;
+using Ixvevo.Bridge.Client.BusinessLogic.BatteryBL;
+using Ixvevo.Bridge.Client.BusinessLogic.BatteryBL.BatteryTask;
+using Ixvevo.Bridge.Client.BusinessLogic.BatteryBL.DataTypes;
 using Ixvevo.Bridge.Client.BusinessLogic.CpuBL.Data;
 using Ixvevo.Bridge.Client.BusinessLogic.CpuBL.Diagnostics;
 using Ixvevo.Bridge.Client.BusinessLogic.VideoBL;
@@ -118,6 +121,28 @@ namespace Engine.Tests
 
             Assert.True(result.IsPass);
             Assert.Contains("Wireless Adapter", result.Logs);
+        }
+
+        private static CDXBatteryData Battery(BatteryDiagnosticProperties properties, BatteryTestResult result, BatteryDiagnosticVariables variables)
+            => CDXBatteryData.FromBatteryTestResponse(new BatteryTestResponse(DateTime.UtcNow, DateTime.UtcNow, CDXCore.StatusId.Passed, 0, "", new TotalBatteryInfo(properties, result, variables), default, default));
+
+        [Fact]
+        public void BatteryData_ReadsANegativeTimeoutCodeAsTimeout()
+        {
+            CDXBatteryData data = Battery(null, new BatteryTestResult { m_uiLogicTestResult = uint.MaxValue, m_uiChargeTestResult = uint.MaxValue }, null);
+
+            Assert.Equal("TIMEOUT", data.LogicState);
+            Assert.Equal("TIMEOUT", data.ChargeState);
+        }
+
+        [Fact]
+        public void BatteryData_ReportsNoChargeTestPassWhenTheTestWasNotRun()
+        {
+            var variables = new BatteryDiagnosticVariables { m_aCPowerOn = true, m_batteryCharge = true, m_chargeTempOk = true, m_aCAdapterOK = true };
+
+            CDXBatteryData data = Battery(new BatteryDiagnosticProperties { m_remainingCapacity = 40, m_fullChargeCapacity = 100 }, new BatteryTestResult(), variables);
+
+            Assert.DoesNotContain(IXVEVO.Vision.Utils.CDXClientInterface.CDXFields.ChargeTestPassKey, data.MessageKeys);
         }
 
         [Fact]
