@@ -15,7 +15,7 @@ internal partial class ResultCache
         /// </summary>
         public int MismatchCount()
         {
-            if (!(Actual == Expected))
+            if (Actual is null || !(Actual == Expected))
             {
                 return 1;
             }
