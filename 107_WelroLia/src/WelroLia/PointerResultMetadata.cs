@@ -84,12 +84,11 @@ public class PointerResultMetaData : ResultMetaData
     }
 
     /// <summary>
-    /// Any recorded raw data counts as a forced pass on cancel; this is the exact inverse of
-    /// IsCancelled.
+    /// Returns the value the caller set, so a cancelled test passes only when asked to.
     /// </summary>
     public override bool ForceCancelToPass
     {
-        get { return !string.IsNullOrEmpty(RawData); }
+        get { return base.ForceCancelToPass; }
         set { base.ForceCancelToPass = value; }
     }
 
