@@ -39,4 +39,17 @@ public class BlazorPointerTests
         Assert.Equal(0, meta.ToolError);
         Assert.Equal("0400", meta.MousePointerCeementResult);
     }
+
+    [Fact]
+    public async Task A_timer_started_while_another_runs_can_still_be_stopped()
+    {
+        var tool = new BlazorPointerTest(new TestGuids());
+        tool.StartTimer(30, null, null);
+        tool.StartTimer(30, null, null);
+        await Task.Delay(300);
+
+        Assert.True(tool.IsTimerRunning);
+        tool.StopTimer();
+        Assert.False(tool.IsTimerRunning);
+    }
 }

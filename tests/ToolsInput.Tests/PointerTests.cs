@@ -18,4 +18,12 @@ public class PointerTests
         Assert.Equal(1, fail.ToolError);
         Assert.False(fail.IsCancelled);
     }
+
+    [Theory]
+    [InlineData("null")]
+    [InlineData("{}")]
+    public void Pointer_result_fails_when_the_raw_data_holds_no_counts(string rawData)
+    {
+        Assert.Equal(1, new PointerResultMetaData { RawData = rawData }.ToolError);
+    }
 }
