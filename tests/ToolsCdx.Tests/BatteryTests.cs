@@ -37,6 +37,23 @@ public class BatteryTests
     }
 
     [Fact]
+    public void AcAdapter_FallsBackToEnglishForALanguageWithoutTexts()
+    {
+        var tool = new CDXACAdapterTest(NoScript, null, OneBattery(), new ToolIds());
+        tool.FrameworkContext = new Framework(LanguageDefaults.SLOVENIAN);
+
+        Assert.Equal(tool.Invariant.ToolName, tool.Localized.ToolName);
+    }
+
+    [Fact]
+    public void BatteryLogic_OffersNoCalibrationWithoutTheUefiDiagnostics()
+    {
+        var tool = new CDXBatteryLogicTest(NoScript, OneBattery(), new HpProductFamily("8918"), new ToolIds());
+
+        Assert.False(tool.CanRunCalibration);
+    }
+
+    [Fact]
     public async Task BatteryLogic_RunsAfterTheViewOpensAndReportsTheBatteries()
     {
         var batteries = OneBattery();

@@ -1,7 +1,10 @@
 using System;
+using System.ComponentModel;
 using System.IO;
+using System.Threading.Tasks;
 using AudioTools;
 using NAudio.Wave;
+using ToolFrameworkPackage;
 using WelroLia;
 using Xunit;
 
@@ -49,5 +52,55 @@ public class AudioInputOutputTests
         {
             File.Delete(file);
         }
+    }
+
+    [Fact]
+    public void TruncatedRecordingIsJudgedOnWhatItHolds()
+    {
+        string file = Path.Combine(Path.GetTempPath(), "h8-wave-" + Guid.NewGuid().ToString("N") + ".wav");
+        try
+        {
+            using (var writer = new WaveFileWriter(file, new WaveFormat(44100, 16, 1)))
+            {
+                for (int i = 0; i < 4410; i++)
+                {
+                    writer.WriteSample(0.5f * (float)Math.Sin(2 * Math.PI * 1000 * i / 44100));
+                }
+            }
+            using (var stream = File.OpenWrite(file))
+            {
+                stream.SetLength(stream.Length - 2000);
+            }
+
+            var evaluation = Task.Run(() => new WaveEvaluation(file));
+
+            Assert.True(evaluation.Wait(TimeSpan.FromSeconds(10)));
+            Assert.False(evaluation.Result.NoSound);
+        }
+        finally
+        {
+            File.Delete(file);
+        }
+    }
+
+    [Theory]
+    [InlineData("Eesti")]
+    [InlineData("Íslenska")]
+    [InlineData("Shqiptare")]
+    public void DeviceSelectPromptsHaveTexts(string language)
+    {
+        var texts = new AudioInputOutputTest.LocalizedContent(new Context { Language = language });
+
+        Assert.NotEmpty(texts.MicSelect);
+        Assert.NotEmpty(texts.SpeakerSelect);
+    }
+
+    private sealed class Context : ILocalizeContext
+    {
+        public string Language { get; set; }
+
+        public bool IsRTL => false;
+
+        public event PropertyChangedEventHandler LanguageChanged { add { } remove { } }
     }
 }
