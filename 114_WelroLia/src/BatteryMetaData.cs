@@ -793,7 +793,7 @@ namespace WelroLia
         private string[] GetDebugStrings(string index)
         {
             return LogDetails.Split(new[] { Environment.NewLine }, StringSplitOptions.None)
-                                            .Where(l => l.Contains($"ShowForBattery[{index.ToString()}]:"))?.
+                                            .Where(l => l.Contains($"ShowForBattery[{index}]:"))?.
                                             Select(l => l.Split(':')[1].Trim())?.ToArray() ?? new[] { "" };
         }
 
