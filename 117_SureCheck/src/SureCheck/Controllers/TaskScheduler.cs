@@ -33,7 +33,7 @@ namespace SureCheck.Controllers
     public static IEnumerable<Microsoft.Win32.TaskScheduler.Task> GetTasks(string namePrefix)
     {
       using (TaskService taskService = new TaskService())
-        return (IEnumerable<Microsoft.Win32.TaskScheduler.Task>) taskService.FindAllTasks(new Regex("^" + namePrefix + "*"), true);
+        return (IEnumerable<Microsoft.Win32.TaskScheduler.Task>) taskService.FindAllTasks(new Regex("^" + Regex.Escape(namePrefix)), true);
     }
 
     public static bool DeleteTasks(string namePrefix)
