@@ -15,7 +15,7 @@ namespace ToolFrameworkPackage
             this.MetaData = record.MetaData;
             this.MetaDataType = record.MetaDataType;
             this.Result = record.Result;
-            this.StartTime = record.StartTime;
+            this.SessionData = record.SessionData;
             this.StartTime = record.StartTime;
             this.StopTime = record.StopTime;
             this.ToolName = record.ToolName;
