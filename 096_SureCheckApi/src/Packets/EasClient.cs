@@ -32,16 +32,14 @@ namespace SureCheckApi.Packets
                 }
                 else
                 {
-                    // An empty string from a caught exception ends the loop here instead of
-                    // retrying; deserializing empty text gives default for T.
                     return FromJson<T>(json);
                 }
             }
             return default;
         }
         /// <summary>
-        /// Returns the body on HTTP 200, null on any other status so the caller retries, and an
-        /// empty string when an exception is thrown.
+        /// Returns the body on HTTP 200, and null on any other status or when an exception is
+        /// thrown, so the caller retries.
         /// </summary>
         private static async Task<string> PostAsync(string requestUri, object data)
         {
@@ -82,7 +80,7 @@ namespace SureCheckApi.Packets
             {
                 var logger = new EventLogger(recordLogname);
                 logger.Warning(recordNotificationSource, EventLoggerInstanceId.Commodity_Tracking, "Commodity Tracking POST exception", ex.Message);
-                return string.Empty;
+                return null;
             }
             finally
             {
