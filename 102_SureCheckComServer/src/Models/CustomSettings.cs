@@ -23,6 +23,8 @@ namespace SureCheckComServer.Models {
 
 					// Assert Repair Mode.
 					loadedSettings.RepairMode = platform.GetProgramName().ToLowerInvariant().Contains("repair");
+					loadedSettings.FileName = loadedSettings.FileName ?? settings.FileName;
+					loadedSettings.SearchPaths = loadedSettings.SearchPaths ?? settings.SearchPaths;
 
 					return loadedSettings;
 				}
