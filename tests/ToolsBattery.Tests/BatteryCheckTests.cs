@@ -68,4 +68,26 @@ public class BatteryCheckTests
         Assert.False(metaData.IsTestPassed);
         Assert.False(metaData.IsCancelled);
     }
+
+    [Fact]
+    public void BatteryReportWithNoResultsIsNotForcedToPass()
+    {
+        var metaData = new BatteryMetaData { ExecutionPassed = true, RawBatteryContent = "<BatteryTest></BatteryTest>" };
+
+        Assert.False(metaData.ForceCancelToPass);
+    }
+
+    [Fact]
+    public void BatteryWithoutAnIndexIsNamedPrimary()
+    {
+        // The selected battery's result carries no index field (v1).
+        var metaData = new BatteryMetaData
+        {
+            Instance = "0",
+            RawBatteryContent = "<BatteryTest><result><r i=\"5\">0</r></result></BatteryTest>",
+            LogDetails = "ShowForBattery[0]: Calibrate",
+        };
+
+        Assert.Equal("Primary", Assert.Single(metaData.GetTestedBatteriesInfo()).InstanceName);
+    }
 }
