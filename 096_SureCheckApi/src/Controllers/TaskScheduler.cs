@@ -119,7 +119,7 @@ namespace SureCheckApi.Controllers
 				return false;
 			}
 
-			if (!task.Path.StartsWith(path, System.StringComparison.InvariantCultureIgnoreCase))
+			if (!task.Path.TrimStart('\\').StartsWith(path, System.StringComparison.InvariantCultureIgnoreCase))
 			{
 				return false;
 			}
