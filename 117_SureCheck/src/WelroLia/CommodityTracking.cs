@@ -29,7 +29,7 @@ namespace WelroLia
                 {
                     failureId = failureID,
                     productNo = systemInfo.Product,
-                    userCountryCode = new RegionInfo(CultureInfo.CurrentCulture.LCID).TwoLetterISORegionName,
+                    userCountryCode = GetUserCountryCode(),
                     origin = "Windiag",
                     diagVersion = GetDiagVersion(systemInfo),
                     OSversion = systemInfo.SystemInformation.ServiceVersion.ToString(),
@@ -43,6 +43,18 @@ namespace WelroLia
                 return null;
             }
             return response.sections.Select(s => s.url);
+        }
+
+        private static string GetUserCountryCode()
+        {
+            try
+            {
+                return new RegionInfo(CultureInfo.CurrentCulture.LCID).TwoLetterISORegionName;
+            }
+            catch (ArgumentException)
+            {
+                return string.Empty;
+            }
         }
 
         private static string GetDiagVersion(SystemInfo systemInfo)
