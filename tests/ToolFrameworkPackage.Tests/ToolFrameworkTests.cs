@@ -29,6 +29,19 @@ public class ToolFrameworkTests
     }
 
     [Fact]
+    public async Task RecordsLoggedWithASessionAreFoundBySession()
+    {
+        var env = new TestEnvironment(new InProcessTool());
+        var results = await env.RunAsync(new[] { new InProcessTool() }, TimeSpan.FromSeconds(30));
+        var history = new History2(env.Platform, new LocalizedSystemInfo(env.SystemInfo, env.Trace), env.SystemInfo, env.Framework, env.Localizer, env.Provider);
+        var session = new SessionData { SessionId = Guid.NewGuid().ToString(), LaunchPoint = 1 };
+
+        await history.LogReading(results, session);
+
+        Assert.Single(history.GetRecords(session));
+    }
+
+    [Fact]
     public async Task FailingProcessToolIsRecordedAsFailed()
     {
         var env = new TestEnvironment(new ShellTool());
