@@ -120,7 +120,9 @@ public partial class LargeAlertWindow : ThemedWindow
                 };
             }
 
-            _dataContextObject = new
+            // One property list serves both data contexts: without an offer here, and with the
+            // matching offer once LoadOffersAsync finds one, as an anonymous object is read-only.
+            object DataContextWithOffer(Visibility offerCardVisibility, string offerType, string offerButtonText, string offerButtonUrl, string offerName) => new
             {
                 Description1Text = d2,
                 Description2Text = d3,
@@ -141,16 +143,17 @@ public partial class LargeAlertWindow : ThemedWindow
                 SupportUrl = supportUrl,
                 YesText = localizer.GetLocalizedString("Yes"),
                 OkText = localizer.GetLocalizedString("Ok"),
-                OfferCardVisibility = Visibility.Collapsed,
-                OfferType = "",
-                OfferButtonText = "",
-                OfferButtonUrl = "",
-                OfferName = ""
+                OfferCardVisibility = offerCardVisibility,
+                OfferType = offerType,
+                OfferButtonText = offerButtonText,
+                OfferButtonUrl = offerButtonUrl,
+                OfferName = offerName
             };
+            _dataContextObject = DataContextWithOffer(Visibility.Collapsed, "", "", "", "");
             DataContext = _dataContextObject;
-            // Offers load only after the data context is set, because LoadOffersAsync writes its
-            // results into that object.
-            await LoadOffersAsync();
+            // Offers load only after the data context is set, because LoadOffersAsync replaces it
+            // with one that shows the offer.
+            await LoadOffersAsync(DataContextWithOffer);
             // Clearing the flag after each load means a later Loaded without a fresh
             // SetBatteryEventInfo call takes the notification window path above.
             _hasExternalBatteryEventInfo = false;
@@ -275,7 +278,7 @@ public partial class LargeAlertWindow : ThemedWindow
         Hide();
     }
 
-    private async Task LoadOffersAsync()
+    private async Task LoadOffersAsync(Func<Visibility, string, string, string, string, object> dataContextWithOffer)
     {
         try
         {
@@ -343,34 +346,12 @@ public partial class LargeAlertWindow : ThemedWindow
                     // off it.
                     Dispatcher.Invoke(() =>
                     {
-                        dynamic dc = DataContext!;
-                        _dataContextObject = new
-                        {
-                            Description1Text = dc.Description1Text,
-                            Description2Text = dc.Description2Text,
-                            Description3Text = dc.Description3Text,
-                            ToolName = dc.ToolName,
-                            ToolVersion = dc.ToolVersion,
-                            TestId = dc.TestId,
-                            Instance = dc.Instance,
-                            StartTime = dc.StartTime,
-                            ExecutionDuration = dc.ExecutionDuration,
-                            ResultValue = dc.ResultValue,
-                            ErrorCode = dc.ErrorCode,
-                            FailIdText = dc.FailIdText,
-                            LogHeading = dc.LogHeading,
-                            LogData = dc.LogData,
-                            QrCodeSource = dc.QrCodeSource,
-                            OpenSupportText = dc.OpenSupportText,
-                            SupportUrl = dc.SupportUrl,
-                            YesText = dc.YesText,
-                            OkText = dc.OkText,
-                            OfferCardVisibility = Visibility.Visible,
-                            OfferType = matchingOffer.OfferType ?? "Special Offer",
-                            OfferButtonText = matchingOffer.ButtonText ?? matchingOffer.PrimaryButtonText ?? "Learn More",
-                            OfferButtonUrl = matchingOffer.ButtonURL ?? matchingOffer.StoreURL ?? "https://www.contoso.example",
-                            OfferName = matchingOffer.Name ?? ""
-                        };
+                        _dataContextObject = dataContextWithOffer(
+                            Visibility.Visible,
+                            matchingOffer.OfferType ?? "Special Offer",
+                            matchingOffer.ButtonText ?? matchingOffer.PrimaryButtonText ?? "Learn More",
+                            matchingOffer.ButtonURL ?? matchingOffer.StoreURL ?? "https://www.contoso.example",
+                            matchingOffer.Name ?? "");
                         DataContext = _dataContextObject;
                     });
                 }
