@@ -107,10 +107,10 @@ namespace IXVEVO.Vision.Utils.CDXClientInterface.Api.Diagnostics
             NICWirelessTestInput input = null;
             // The values start empty so values from an earlier run cannot end the loop
             // at once; being local, they are not shared between runs.
-            var _wifiName = string.Empty;
-            var _wifiCode = string.Empty;
+            string wifiName = string.Empty;
+            string wifiCode = string.Empty;
 
-            while (_wifiName == string.Empty)
+            while (wifiName == string.Empty)
             {
                 cancellation.ThrowIfCancellationRequested();
                 c.SharedData.Borrow(data =>
@@ -120,12 +120,12 @@ namespace IXVEVO.Vision.Utils.CDXClientInterface.Api.Diagnostics
                     if (data.WifiName.Length > 0)
                     {
 
-                        _wifiName = data.WifiName;
-                        _wifiCode = data.WifiCode;
+                        wifiName = data.WifiName;
+                        wifiCode = data.WifiCode;
                     }
                     // The input is rebuilt on each poll, so the returned one holds the values from
                     // the pass where the name was found.
-                    input = new NICWirelessTestInput() { AccessPointName = _wifiName, AccessPointPassword = _wifiCode };
+                    input = new NICWirelessTestInput() { AccessPointName = wifiName, AccessPointPassword = wifiCode };
 
                 });
 
