@@ -1,13 +1,12 @@
-// ReSharper disable once CheckNamespace
 using ZALRIRA.SharedLib.InteractionTracking;
 using ToolFrameworkPackage.LogRecordModels;
 
-namespace A;
+namespace ZALRIRA.SharedLib.InteractionTracking;
 
 /// <summary>
 /// Adds no members of its own; it is a plain list of interaction records.
 /// </summary>
-internal class A : List<UserInteractionRecord>
+internal class UserInteractionRecordList : List<UserInteractionRecord>
 {
 
 }
