@@ -376,7 +376,7 @@ namespace ToolFrameworkPackage
 
         private void WriteFactoryXml(SystemMountPoint rootedMountedPartition, List<TestDescription> tests)
         {
-            a.TestListBuilder factoryXml = new a.TestListBuilder();
+            TestListBuilder factoryXml = new TestListBuilder();
             foreach (TestDescription test in tests)
             {
                 // Overwrites FileName on the caller's TestDescription objects. The caller's list

@@ -1,4 +1,4 @@
-namespace a;
+namespace ToolFrameworkPackage;
 
 using System;
 using System.Collections.Generic;
