@@ -211,8 +211,8 @@ namespace App.Interop
         /// <summary>
         /// Closes a kernel handle (076 SafeNativeHandle).
         /// </summary>
-        [DllImport("kernel32.dll", EntryPoint = "CloseHandle", SetLastError = true)]
-        internal static extern bool A(IntPtr handle);
+        [DllImport("kernel32.dll", SetLastError = true)]
+        internal static extern bool CloseHandle(IntPtr handle);
     }
 }
 

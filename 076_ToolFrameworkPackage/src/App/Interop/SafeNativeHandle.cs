@@ -10,6 +10,6 @@ internal class SafeNativeHandle : Microsoft.Win32.SafeHandles.SafeHandleZeroOrMi
     protected override bool ReleaseHandle()
     {
         // do the actual work required to release the wrapped unmanaged resource.
-        return NativeMethods.A(handle);
+        return NativeMethods.CloseHandle(handle);
     }
 }
