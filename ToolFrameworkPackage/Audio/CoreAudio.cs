@@ -290,7 +290,7 @@ namespace WelroLia.Audio.Interop
         /// <summary>
         /// Activates an interface of the device (IMMDevice::Activate without activation parameters).
         /// </summary>
-        public static int A(this IMMDevice device, ClassContext context, ref Guid iid, out object result)
+        public static int Activate(this IMMDevice device, ClassContext context, ref Guid iid, out object result)
         {
             return device.Activate(ref iid, context, IntPtr.Zero, out result);
         }
@@ -409,7 +409,7 @@ namespace WelroLia.Audio.Interop
         /// The endpoint's volume control, or null when the device has none.
         /// </summary>
         public AudioEndpointVolume? AudioEndpointVolume =>
-            device.A(ClassContext.ALL, ref IID_IAudioEndpointVolume, out var volume) == 0 && volume is IAudioEndpointVolume endpointVolume
+            device.Activate(ClassContext.ALL, ref IID_IAudioEndpointVolume, out var volume) == 0 && volume is IAudioEndpointVolume endpointVolume
                 ? new AudioEndpointVolume(endpointVolume)
                 : null;
 
@@ -503,7 +503,7 @@ namespace App.Interop
             this.jackDescription = jackDescription;
         }
 
-        public List<KSJACK_DESCRIPTION> A()
+        public List<KSJACK_DESCRIPTION> GetJackDescriptions()
         {
             var jacks = new List<KSJACK_DESCRIPTION>();
             if (jackDescription == null)

@@ -23,7 +23,7 @@ namespace AudioDevices
             using (KsJackDescriptionHandle jackDescription = GetJackDescription())
             {
                 // Gives an empty list, never null, when the device offers no jack description.
-                return jackDescription?.A() ?? new List<KSJACK_DESCRIPTION>();
+                return jackDescription?.GetJackDescriptions() ?? new List<KSJACK_DESCRIPTION>();
             }
         }
 
@@ -34,7 +34,7 @@ namespace AudioDevices
             {
                 // A failing HRESULT becomes an exception here and is swallowed below, so callers
                 // get null.
-                Marshal.ThrowExceptionForHR(deviceInterface.A(ClassContext.ALL, ref IID_IKsJackDescription, out m_pJackDescription));
+                Marshal.ThrowExceptionForHR(deviceInterface.Activate(ClassContext.ALL, ref IID_IKsJackDescription, out m_pJackDescription));
                 return new KsJackDescriptionHandle(m_pJackDescription as IKsJackDescription);
             }
             catch
