@@ -159,7 +159,7 @@ public class DecoupledDRVDiagnostic : ICDXDiagnostic<DRVDiagnosis, object, DRVDi
                 // The drive index is taken from its DUID, not from the loop position, because
                 // skipped drives would shift the position.
                 i = InformationCollector.GetDriveIndexByDUID(response.DUID);
-                var returnCode = returnCodeMapper.MapReturnCode(StorageStatusCodes.ReturnCodeLookup2.A(response.ResultCode.ToString(), i));
+                var returnCode = returnCodeMapper.MapReturnCode(StorageStatusCodes.ReturnCodeLookup2.MessageKey(response.ResultCode.ToString(), i));
                 var resultCodeTranslation = response.ResultCode.ToString();
 
                 // The mapped code has to be written onto the response before DiagnosticID is

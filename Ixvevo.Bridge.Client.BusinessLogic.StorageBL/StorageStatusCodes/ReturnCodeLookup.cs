@@ -55,19 +55,19 @@ namespace StorageStatusCodes
         }
 
         /// <summary>SMART health warning of a drive.</summary>
-        public static string A(int driveNumber)
+        public static string MessageKey(int driveNumber)
         {
             return FailureKeyPrefix + DriveCode(SmartErrorCode.STORAGE_SMART_CHECK_ERROR, driveNumber);
         }
 
         /// <summary>SMART / read-verify result of a drive.</summary>
-        public static string A(string resultCode, int driveNumber)
+        public static string MessageKey(string resultCode, int driveNumber)
         {
             return IsPass(resultCode) ? PassKey : FailureKeyPrefix + DriveCode(SmartErrorCode.STORAGE_SMART_CHECK_ERROR, driveNumber);
         }
 
         /// <summary>Short or extended DST result of a drive.</summary>
-        public static string A(string resultCode, TestType testMode, int driveNumber)
+        public static string MessageKey(string resultCode, TestType testMode, int driveNumber)
         {
             if (IsPass(resultCode))
             {

@@ -288,7 +288,7 @@ namespace Ixvevo.Bridge.Client.BusinessLogic.StorageBL.Diagnostics
                         // result code and the test mode, picks the lookup key that the mapper
                         // turns into a ReturnCode.
                         driveIndex = InformationCollector.GetDriveIndexByDUID(taskResponse.DUID);
-                        ReturnCode returnCode = mapper.MapReturnCode(ReturnCodeLookup2.A(taskResponse.ResultCode.ToString(), input.TestMode, driveIndex));
+                        ReturnCode returnCode = mapper.MapReturnCode(ReturnCodeLookup2.MessageKey(taskResponse.ResultCode.ToString(), input.TestMode, driveIndex));
                         // The raw code text is captured before ApplyReturnCode replaces
                         // ResultCode, because the telemetry event needs the drive's original
                         // value.

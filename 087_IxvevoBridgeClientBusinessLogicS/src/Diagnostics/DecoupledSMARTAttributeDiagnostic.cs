@@ -149,7 +149,7 @@ public class DecoupledSMARTAttributeDiagnostic :
                     // return code, so skipped drives do not shift the codes of later ones.
                     deviceCount = InformationCollector.GetDriveIndexByDUID(response.DUID);
 
-                    ReturnCode rCode = cdxResourceMapper.MapReturnCode(ReturnCodeLookup2.A(response.ResultCode.ToString(), deviceCount));
+                    ReturnCode rCode = cdxResourceMapper.MapReturnCode(ReturnCodeLookup2.MessageKey(response.ResultCode.ToString(), deviceCount));
                     string resultCode = response.ResultCode.ToString();
 
                     // The mapped code and description are written first because DiagnosticID is

@@ -195,14 +195,14 @@ namespace Ixvevo.Bridge.Client.BusinessLogic.StorageBL.Diagnostics
                     // index, and it turns the status into Warning.
                     if (warningFlagEnabled)
                     {
-                        rCode = rcMap.MapReturnCode(ReturnCodeLookup2.A(passfailResultCode));
+                        rCode = rcMap.MapReturnCode(ReturnCodeLookup2.MessageKey(passfailResultCode));
                         response.StatusId = StatusId.Warning;
                         _logger.Warn(7, LogUtils.SSIMessages.DriveWarning);
                     }
                     else
                     {
                         _logger.Normal(0, LogUtils.SSIMessages.CheckingResult);
-                        rCode = rcMap.MapReturnCode(ReturnCodeLookup2.A(response.ResultCode.ToString(), passfailResultCode));
+                        rCode = rcMap.MapReturnCode(ReturnCodeLookup2.MessageKey(response.ResultCode.ToString(), passfailResultCode));
                     }
 
                     tasks.Add(response);
