@@ -40,43 +40,29 @@ public partial class HardwareTab
     private string GetInstalledDirectory() => Path.Combine(GetStorageDirectory(), "installed");
 
     /// <summary>The profile the tab shows.</summary>
-    private string B() => Path.Combine(GetPrimaryDirectory(), ProfileFileName);
+    private string GetPrimaryProfilePath() => Path.Combine(GetPrimaryDirectory(), ProfileFileName);
 
     /// <summary>The current scan, the source an accepted entry is copied from.</summary>
-    private string C() => Path.Combine(GetStagingDirectory(), ProfileFileName);
+    private string GetStagingProfilePath() => Path.Combine(GetStagingDirectory(), ProfileFileName);
 
     /// <summary>The accepted baseline, the copy an accepted entry is written to.</summary>
-    private string c() => Path.Combine(GetInstalledDirectory(), ProfileFileName);
+    private string GetInstalledProfilePath() => Path.Combine(GetInstalledDirectory(), ProfileFileName);
 
     /// <summary>The section's array under the hardware object, or null.</summary>
-    private static JsonArray A(JsonNode root, string section) => root?[pa.yy.Fd()]?[section] as JsonArray;
+    private static JsonArray GetSectionArray(JsonNode root, string section) => root?[pa.yy.Fd()]?[section] as JsonArray;
 
-    private static void A(JsonNode root, string section, JsonArray items) =>
+    private static void SetSectionArray(JsonNode root, string section, JsonArray items) =>
         (root[pa.yy.Fd()] ??= new JsonObject())[section] = items;
 
     // ── Loading ──────────────────────────────────────────────────────────────
 
     private Task LoadDataAsync() => LoadHardwareAsync();
 
-    private Task a() => LoadDataAsync();
-
-    private void B(JsonElement hardware) => ParseSystemSection(hardware);
-    private void b(JsonElement hardware) => ParseAdapterSection(hardware);
-    private void C(JsonElement hardware) => ParseGraphicsSection(hardware);
-    private void c(JsonElement hardware) => ParseProcessorSection(hardware);
-    private void d(JsonElement hardware) => ParseNetworkSection(hardware);
-    private void E(JsonElement hardware) => ParseGpuSection(hardware);
-    private void e(JsonElement hardware) => ParseDisplaySection(hardware);
-    private void f(JsonElement hardware) => ParseModelSection(hardware);
-    private void G(JsonElement hardware) => ParseMemorySection(hardware);
-
     /// <summary>MAC address of a network adapter entry.</summary>
-    private static string H(JsonElement adapter) => ReadValue(adapter, pa.yy.fH());
+    private static string GetMacAddress(JsonElement adapter) => ReadValue(adapter, pa.yy.fH());
 
     /// <summary>Name of the graphics processor a display entry is driven by.</summary>
-    private static string h(JsonElement display) => ReadValue(display, pa.yy.fN());
-
-    private static string g(JsonElement value) => FormatValue(value);
+    private static string GetDisplayGpuName(JsonElement display) => ReadValue(display, pa.yy.fN());
 
     private static string ReadValue(JsonElement entry, string property)
     {
@@ -86,9 +72,6 @@ public partial class HardwareTab
         return FormatValue(value) ?? string.Empty;
     }
 
-    /// <summary>Section title as the change descriptions carry it, whatever the language.</summary>
-    private static string C(string section) => ToDisplayName(section);
-
     private string GetPropertyLabel(string name) => ToDisplayName(name);
 
     // ── Comparison ───────────────────────────────────────────────────────────
@@ -97,7 +80,7 @@ public partial class HardwareTab
     /// Compares the shown profile with the other copy (see GetSecondaryDirectory) when changes
     /// are shown. The comparison is optional: a missing or unreadable copy leaves no changes.
     /// </summary>
-    private async Task A(JsonElement hardware)
+    private async Task CompareWithBaselineAsync(JsonElement hardware)
     {
         if (!ShowChanges)
             return;
@@ -226,10 +209,6 @@ public partial class HardwareTab
         return ReadValue(entry, key).Trim();
     }
 
-    private bool H(string section) => HasNewInstances(section);
-
-    private bool h(string section) => HasMissingInstances(section);
-
     // RenderSectionTable passes the instance position of the row (the separators before it).
     internal bool IsRowAdded(string section, int instanceIndex) => IsNewInstance(section, instanceIndex);
 
@@ -247,11 +226,7 @@ public partial class HardwareTab
 
     public IReadOnlyList<string> GetSelectedSectionKeys() => _selectedInstances.ToList();
 
-    private void A(bool selectAll) => ApplySelectAll(selectAll);
-
     private void ApplySelectAllMode(bool selectAll) => ApplySelectAll(selectAll);
-
-    private Task A() => NotifySelectionsChangedAsync();
 
     private Task ApplyHardwareSelectionsAsync() => NotifySelectionsChangedAsync();
 
@@ -269,12 +244,6 @@ public partial class HardwareTab
 
     // ── Accepting changes ────────────────────────────────────────────────────
 
-    /// <summary>A new entry of the current scan, accepted into the baseline.</summary>
-    private Task C(string section, int instanceIndex) => RestoreNewInstanceFromDatabaseAsync(section, instanceIndex);
-
-    /// <summary>A changed entry of the current scan, accepted into the baseline.</summary>
-    private Task b(string section, int instanceIndex) => RestoreInstanceFromDatabaseAsync(section, instanceIndex);
-
     /// <summary>
     /// Makes the section of the current scan the section of the baseline, so the section shows no
     /// changes after the next load. A section the scan no longer has is dropped from the baseline.
@@ -282,8 +251,8 @@ public partial class HardwareTab
     private async Task ResetInstanceAsync(string section)
     {
         if (IsReadOnly) return;
-        string sourcePath = C();
-        string targetPath = c();
+        string sourcePath = GetStagingProfilePath();
+        string targetPath = GetInstalledProfilePath();
         if (!File.Exists(sourcePath)) return;
         try
         {
@@ -298,9 +267,9 @@ public partial class HardwareTab
             }
             target ??= new JsonObject();
 
-            var items = A(source, section);
+            var items = GetSectionArray(source, section);
             if (items != null)
-                A(target, section, (JsonArray)JsonNode.Parse(items.ToJsonString()));
+                SetSectionArray(target, section, (JsonArray)JsonNode.Parse(items.ToJsonString()));
             else
                 (target[pa.yy.Fd()] as JsonObject)?.Remove(section);
 

@@ -32,7 +32,7 @@ public partial class HardwareTab
                 fields = string.Join(yy.Kx(), names);
             }
 
-            yield return $"{yy.oc()}{C(section)}{yy.oD()}{instanceIndex}{(!string.IsNullOrWhiteSpace(fields) ? yy.od() + fields : yy.EH())}";
+            yield return $"{yy.oc()}{ToDisplayName(section)}{yy.oD()}{instanceIndex}{(!string.IsNullOrWhiteSpace(fields) ? yy.od() + fields : yy.EH())}";
         }
 
         _lastBatchChanges = null;
@@ -53,7 +53,7 @@ public partial class HardwareTab
         _savingInstances.Clear();
         _selectedInstances.Clear();
 
-        string configPath = B();
+        string configPath = GetPrimaryProfilePath();
 
         try
         {
@@ -77,18 +77,18 @@ public partial class HardwareTab
                     {
                         // All section builders read the same hardware object; any exception in
                         // them lands in the catch and becomes the error text.
-                        B(hardware);
-                        b(hardware);
-                        C(hardware);
-                        c(hardware);
+                        ParseSystemSection(hardware);
+                        ParseAdapterSection(hardware);
+                        ParseGraphicsSection(hardware);
+                        ParseProcessorSection(hardware);
                         ParseEthernetSection(hardware);
-                        d(hardware);
-                        E(hardware);
-                        e(hardware);
-                        f(hardware);
-                        G(hardware);
+                        ParseNetworkSection(hardware);
+                        ParseGpuSection(hardware);
+                        ParseDisplaySection(hardware);
+                        ParseModelSection(hardware);
+                        ParseMemorySection(hardware);
 
-                        await A(hardware);
+                        await CompareWithBaselineAsync(hardware);
                     }
                 }
             }
@@ -106,10 +106,10 @@ public partial class HardwareTab
 
         if (SelectAll)
         {
-            A(true);
+            ApplySelectAll(true);
         }
 
-        await A();
+        await NotifySelectionsChangedAsync();
         await InvokeAsync(StateHasChanged);
     }
 
@@ -140,13 +140,13 @@ public partial class HardwareTab
                 originalValues = new Dictionary<string, string>(changedValues, StringComparer.OrdinalIgnoreCase);
             }
 
-            await b(section, instanceIndex);
-            await global::A.D.A(section, instanceIndex, originalValues);
+            await RestoreInstanceFromDatabaseAsync(section, instanceIndex);
+            await SystemProfileChangeNotifier.NotifyAsync([(section, instanceIndex, originalValues)]);
 
             // Snapshot of open sections, restored after the reload so panels the user had open
             // stay open.
             var openSections = new HashSet<string>(_openSections, StringComparer.OrdinalIgnoreCase);
-            await a();
+            await LoadDataAsync();
             foreach (var openSection in openSections)
             {
                 _openSections.Add(openSection);

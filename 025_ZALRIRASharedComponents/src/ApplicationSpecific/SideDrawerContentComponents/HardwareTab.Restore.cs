@@ -25,13 +25,13 @@ namespace ZALRIRA.SharedComponents.ApplicationSpecific.SideDrawerContentComponen
             await InvokeAsync(StateHasChanged);
             try
             {
-                await C(section, instanceIndex);
-                await global::A.D.A(section, instanceIndex, null);
+                await RestoreNewInstanceFromDatabaseAsync(section, instanceIndex);
+                await SystemProfileChangeNotifier.NotifyAsync([(section, instanceIndex, null)]);
 
                 // Snapshot the expanded sections before reloading, then re-add them afterwards so
                 // panels the user had open stay open.
                 var coveredSections = new HashSet<string>(_openSections, StringComparer.OrdinalIgnoreCase);
-                await a();
+                await LoadDataAsync();
 
                 foreach (var openKey in coveredSections)
                     _openSections.Add(openKey);
@@ -53,8 +53,8 @@ namespace ZALRIRA.SharedComponents.ApplicationSpecific.SideDrawerContentComponen
             _savingInstances.Add(lockKey);
             try
             {
-                var dbPath = C();
-                var cachePath = c();
+                var dbPath = GetStagingProfilePath();
+                var cachePath = GetInstalledProfilePath();
                 if (!File.Exists(dbPath) || !File.Exists(cachePath)) return;
                 JsonNode dbRoot;
                 // ReadWrite sharing allows reading while another handle has the file open for
@@ -67,10 +67,10 @@ namespace ZALRIRA.SharedComponents.ApplicationSpecific.SideDrawerContentComponen
                     cacheRoot = await JsonNode.ParseAsync(cacheStream);
                 if (cacheRoot == null) return;
 
-                var dbArr = A(dbRoot, section);
+                var dbArr = GetSectionArray(dbRoot, section);
                 if (dbArr == null || dbArr.Count == 0)
                     return;
-                var cacheArr = A(cacheRoot, section);
+                var cacheArr = GetSectionArray(cacheRoot, section);
                 if (cacheArr == null || instanceIndex >= cacheArr.Count)
                     return;
 
@@ -178,8 +178,8 @@ namespace ZALRIRA.SharedComponents.ApplicationSpecific.SideDrawerContentComponen
             _savingInstances.Add(lockKey);
             try
             {
-                var dbPath = C();
-                var cachePath = c();
+                var dbPath = GetStagingProfilePath();
+                var cachePath = GetInstalledProfilePath();
                 if (!File.Exists(dbPath) || !File.Exists(cachePath)) return;
                 JsonNode dbRoot;
                 await using (var dbStream = new FileStream(dbPath, FileMode.Open, FileAccess.Read, FileShare.ReadWrite))
@@ -190,7 +190,7 @@ namespace ZALRIRA.SharedComponents.ApplicationSpecific.SideDrawerContentComponen
                     cacheRoot = await JsonNode.ParseAsync(cacheStream);
                 if (cacheRoot == null) return;
 
-                var dbArr = A(dbRoot, section);
+                var dbArr = GetSectionArray(dbRoot, section);
                 if (dbArr == null || sourceIndex >= dbArr.Count)
                     return;
 
@@ -200,13 +200,13 @@ namespace ZALRIRA.SharedComponents.ApplicationSpecific.SideDrawerContentComponen
                 // Detached copy, because a node already inside dbArr cannot be added to cacheArr.
                 var newItem = JsonNode.Parse(dbArr[sourceIndex].ToJsonString());
 
-                var cacheArr = A(cacheRoot, section);
+                var cacheArr = GetSectionArray(cacheRoot, section);
                 if (cacheArr == null)
                 {
                     // The section is absent from the working copy, so it is created holding just
                     // the restored item.
                     cacheArr = new JsonArray { newItem };
-                    A(cacheRoot, section, cacheArr);
+                    SetSectionArray(cacheRoot, section, cacheArr);
                 }
                 else
                 {

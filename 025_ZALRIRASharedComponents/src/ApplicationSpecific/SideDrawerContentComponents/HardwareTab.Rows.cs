@@ -119,46 +119,46 @@ public partial class HardwareTab : ComponentBase
   /// <returns>List of displayed fields.</returns>
   private List<(string Label, string Value)> GetVisibleRows(string sectionKey)
   {
-    if (!_hardwareRows.TryGetValue(sectionKey, out var list))
+    if (!_hardwareRows.TryGetValue(sectionKey, out var allRows))
     {
       return new();
     }
     
     if (ShowFullDetails)
     {
-      return list;
+      return allRows;
     }
     
     // Sections without a summary field set are always shown in full, even in summary mode.
-    if (!SummaryFields.TryGetValue(sectionKey, out var hashSet))
+    if (!SummaryFields.TryGetValue(sectionKey, out var summaryLabels))
     {
-      return list;
+      return allRows;
     }
     
-    var list2 = new List<(string, string)>();
-    foreach (var item in list)
+    var summaryRows = new List<(string, string)>();
+    foreach (var row in allRows)
     {
       // A row passes when both label and value are blank (a separator) or when its label is listed
       // as a summary field. The label match uses the set's own comparer.
-      if (string.IsNullOrWhiteSpace(item.Label) && string.IsNullOrWhiteSpace(item.Value) ||
-          hashSet.Contains(item.Label))
+      if (string.IsNullOrWhiteSpace(row.Label) && string.IsNullOrWhiteSpace(row.Value) ||
+          summaryLabels.Contains(row.Label))
       {
-        list2.Add(item);
+        summaryRows.Add(row);
       }
     }
     // Blank label/value pairs act as separators and are always kept by the filter. Trailing
     // separators are dropped so the summary does not end in an empty gap.
-    while (list2.Count > 0 && string.IsNullOrWhiteSpace(list2[list2.Count - 1].Item1) && string.IsNullOrWhiteSpace(list2[list2.Count - 1].Item2))
+    while (summaryRows.Count > 0 && string.IsNullOrWhiteSpace(summaryRows[summaryRows.Count - 1].Item1) && string.IsNullOrWhiteSpace(summaryRows[summaryRows.Count - 1].Item2))
     {
-      list2.RemoveAt(list2.Count - 1);
+      summaryRows.RemoveAt(summaryRows.Count - 1);
     }
     // When no summary field is present in the section, all rows are returned rather than an empty
     // list. The section then never renders blank in summary mode.
-    if (list2.Count == 0)
+    if (summaryRows.Count == 0)
     {
-      return list;
+      return allRows;
     }
-    return list2;
+    return summaryRows;
   }
 
   /// <summary>Formats a computer's Clock Speed.</summary>
@@ -173,13 +173,13 @@ public partial class HardwareTab : ComponentBase
     {
       return D.N;
     }
-    var str = g(jsonElement);
-    if (string.IsNullOrWhiteSpace(str))
+    var clockSpeed = FormatValue(jsonElement);
+    if (string.IsNullOrWhiteSpace(clockSpeed))
     {
       return D.N;
     }
     // The raw value is assumed to already be in MHz and is only given a unit suffix.
-    return str + " MHz";
+    return clockSpeed + " MHz";
   }
 
   /// <summary>Formats a hard disk drive free space value.</summary>
@@ -193,26 +193,26 @@ public partial class HardwareTab : ComponentBase
     {
       return D.N;
     }
-    var str = g(jsonElement);
-    if (string.IsNullOrWhiteSpace(str))
+    var freeSpace = FormatValue(jsonElement);
+    if (string.IsNullOrWhiteSpace(freeSpace))
     {
       return D.N;
     }
     // Zero, negative or non-numeric values are returned unchanged instead of being converted.
-    if (long.TryParse(str, out var num) && num > 0)
+    if (long.TryParse(freeSpace, out var freeBytes) && freeBytes > 0)
     {
       // Converts bytes to binary gigabytes. For example, 53687091200 bytes gives exactly 50 and
       // shows "50 GB", while 1610612736 bytes gives 1.5 and shows "1.5 GB".
-      var num2 = num / 1024.0 / 1024.0 / 1024.0;
+      var freeGigabytes = freeBytes / 1024.0 / 1024.0 / 1024.0;
       // Whole values are printed without decimals. Fractional values use one decimal with the
       // current culture's separators.
-      if (num2 != Math.Truncate(num2))
+      if (freeGigabytes != Math.Truncate(freeGigabytes))
       {
-        return $"{num2:N1} GB";
+        return $"{freeGigabytes:N1} GB";
       }
-      return $"{(long)num2} GB";
+      return $"{(long)freeGigabytes} GB";
     }
-    return str;
+    return freeSpace;
   }
 
   /// <summary>Toggles the expanded state of the source details panel.</summary>
@@ -269,16 +269,16 @@ public partial class HardwareTab : ComponentBase
     {
       return false;
     }
-    if (!_changedOriginalValues.TryGetValue(sectionKey, out var dictionary))
+    if (!_changedOriginalValues.TryGetValue(sectionKey, out var changedValues))
     {
       return false;
     }
     // Keys of a section's changed-value map are prefixed with the instance index and a colon. The
     // colon keeps index 1 from matching keys of index 10 or 11.
-    var text = $"{index}:";
-    foreach (var item in dictionary.Keys)
+    var indexPrefix = $"{index}:";
+    foreach (var key in changedValues.Keys)
     {
-      if (item.StartsWith(text, StringComparison.OrdinalIgnoreCase))
+      if (key.StartsWith(indexPrefix, StringComparison.OrdinalIgnoreCase))
       {
         return true;
       }

@@ -44,53 +44,53 @@ public partial class HardwareTab
     /// </summary>
     private bool IsSectionChanged(string section) {
         return _changedOriginalValues.ContainsKey(section) ||
-               H(section) || h(section);
+               HasNewInstances(section) || HasMissingInstances(section);
     }
 
     private void ParseSystemSection(JsonElement root) {
         if (!TryGetArray(root, pa.yy.fd(), out var items))
             return;
-        var list = new List<(string, string)>();
+        var entries = new List<(string, string)>();
         int count = items.GetArrayLength();
         int idx = 0;
         foreach (var el in items.EnumerateArray()) {
             idx++;
-            AddProperty(list, el, pa.yy.fE());
-            AddProperty(list, el, pa.yy.Iy());
-            AddProperty(list, el, pa.yy.fo());
-            AddProperty(list, el, pa.yy.fe());
-            AddProperty(list, el, pa.yy.fF());
-            AddSeparator(list, idx, count);
+            AddProperty(entries, el, pa.yy.fE());
+            AddProperty(entries, el, pa.yy.Iy());
+            AddProperty(entries, el, pa.yy.fo());
+            AddProperty(entries, el, pa.yy.fe());
+            AddProperty(entries, el, pa.yy.fF());
+            AddSeparator(entries, idx, count);
         }
 
-        SetSectionRows(pa.yy.fd(), list);
+        SetSectionRows(pa.yy.fd(), entries);
     }
 
     private void ParseAdapterSection(JsonElement root) {
         if (!TryGetArray(root, pa.yy.ff(), out var items))
             return;
-        var list = new List<(string, string)>();
+        var entries = new List<(string, string)>();
         int count = items.GetArrayLength();
         int idx = 0;
         foreach (var el in items.EnumerateArray()) {
             idx++;
-            AddProperty(list, el, pa.yy.IZ());
-            AddProperty(list, el, pa.yy.fG());
-            AddProperty(list, el, pa.yy.FF());
-            AddProperty(list, el, pa.yy.FP());
-            AddProperty(list, el, pa.yy.fg());
+            AddProperty(entries, el, pa.yy.IZ());
+            AddProperty(entries, el, pa.yy.fG());
+            AddProperty(entries, el, pa.yy.FF());
+            AddProperty(entries, el, pa.yy.FP());
+            AddProperty(entries, el, pa.yy.fg());
             // The MAC address comes from a helper instead of a plain property read and is shown
             // only when it is non-blank.
-            if (H(el) is { } mac && !string.IsNullOrWhiteSpace(mac))
-                list.Add((ToDisplayName(pa.yy.fH()), mac));
-            AddProperty(list, el, pa.yy.Iz());
-            AddProperty(list, el, pa.yy.fh());
-            AddProperty(list, el, pa.yy.iA());
-            AddProperty(list, el, pa.yy.ia());
-            AddSeparator(list, idx, count);
+            if (GetMacAddress(el) is { } mac && !string.IsNullOrWhiteSpace(mac))
+                entries.Add((ToDisplayName(pa.yy.fH()), mac));
+            AddProperty(entries, el, pa.yy.Iz());
+            AddProperty(entries, el, pa.yy.fh());
+            AddProperty(entries, el, pa.yy.iA());
+            AddProperty(entries, el, pa.yy.ia());
+            AddSeparator(entries, idx, count);
         }
 
-        SetSectionRows(pa.yy.ff(), list);
+        SetSectionRows(pa.yy.ff(), entries);
     }
 
     private void ParseGraphicsSection(JsonElement element) {
@@ -236,26 +236,26 @@ public partial class HardwareTab
     }
 
     private void AddDisplayRows(JsonElement arr) {
-        var list = new List<(string, string)>();
+        var entries = new List<(string, string)>();
         int count = arr.GetArrayLength();
         int idx = 0;
         foreach (var el in arr.EnumerateArray()) {
             idx++;
-            AddProperty(list, el, pa.yy.A());
-            AddProperty(list, el, pa.yy.Fe());
+            AddProperty(entries, el, pa.yy.A());
+            AddProperty(entries, el, pa.yy.Fe());
             // The GPU name is resolved per display through a helper and is skipped when it is
             // blank.
-            if (h(el) is { } gpuName && !string.IsNullOrWhiteSpace(gpuName))
-                list.Add((ToDisplayName(pa.yy.fN()), gpuName));
-            AddProperty(list, el, pa.yy.Fc());
-            AddProperty(list, el, pa.yy.io());
-            AddProperty(list, el, pa.yy.iP());
-            AddProperty(list, el, pa.yy.ip());
-            AddProperty(list, el, pa.yy.fp());
-            AddSeparator(list, idx, count);
+            if (GetDisplayGpuName(el) is { } gpuName && !string.IsNullOrWhiteSpace(gpuName))
+                entries.Add((ToDisplayName(pa.yy.fN()), gpuName));
+            AddProperty(entries, el, pa.yy.Fc());
+            AddProperty(entries, el, pa.yy.io());
+            AddProperty(entries, el, pa.yy.iP());
+            AddProperty(entries, el, pa.yy.ip());
+            AddProperty(entries, el, pa.yy.fp());
+            AddSeparator(entries, idx, count);
         }
 
-        SetSectionRows(pa.yy.Fg(), list);
+        SetSectionRows(pa.yy.Fg(), entries);
     }
 
     /// <summary>
@@ -265,7 +265,7 @@ public partial class HardwareTab
     private void ParseModelSection(JsonElement root) {
         if (!TryGetArray(root, pa.yy.IY(), out var items))
             return;
-        var list = new List<(string, string)>();
+        var entries = new List<(string, string)>();
         int count = items.GetArrayLength();
         int idx = 0;
         foreach (var el in items.EnumerateArray()) {
@@ -274,13 +274,13 @@ public partial class HardwareTab
             if (el.TryGetProperty(pa.yy.fo(), out var model) &&
                 model.ValueKind != JsonValueKind.Undefined && model.ValueKind != JsonValueKind.Null)
                 if (FormatValue(model) is { } modelTxt && !string.IsNullOrWhiteSpace(modelTxt))
-                    list.Add((pa.yy.A(), modelTxt));
-            AddProperty(list, el, pa.yy.iQ());
-            AddProperty(list, el, pa.yy.iq());
-            AddSeparator(list, idx, count);
+                    entries.Add((pa.yy.A(), modelTxt));
+            AddProperty(entries, el, pa.yy.iQ());
+            AddProperty(entries, el, pa.yy.iq());
+            AddSeparator(entries, idx, count);
         }
 
-        SetSectionRows(pa.yy.fn(), list);
+        SetSectionRows(pa.yy.fn(), entries);
     }
 
     private void ParseMemorySection(JsonElement element) {
@@ -305,7 +305,7 @@ public partial class HardwareTab
     }
 
     private string GetDisplayText() {
-        return B();
+        return GetPrimaryProfilePath();
     }
 
     /// <summary>
