@@ -34,39 +34,39 @@ namespace SureCheck.Controllers
       [FromQuery] int launchPoint = 0)
     {
       if (!WelroLia.HttpSecurity.Authorized(this.HttpContext))
-        return (IActionResult) this.Unauthorized();
+        return this.Unauthorized();
       if (tests == null)
-        return (IActionResult) this.BadRequest();
+        return this.BadRequest();
       // The whole request is rejected if any single test is unsupported.
-      if (!sessionRunner.TestsAreSupported((IEnumerable<ToolStatus>) tests))
-        return (IActionResult) this.BadRequest((object) "Cannot execute unknown or non-applicable diagnostics");
-      string str;
+      if (!sessionRunner.TestsAreSupported(tests))
+        return this.BadRequest("Cannot execute unknown or non-applicable diagnostics");
+      string id;
       if (!string.IsNullOrEmpty(sessionId))
       {
         // A duplicate is only detected among the ten retained sessions, ignoring case.
-        if (sessionRunner.Sessions.FirstOrDefault<SessionModel>((Func<SessionModel, bool>) (x => x.Id.Equals(sessionId, StringComparison.OrdinalIgnoreCase))) != null)
-          return (IActionResult) this.BadRequest((object) ("Supplied sessionId " + sessionId + " already used."));
-        str = sessionId;
+        if (sessionRunner.Sessions.FirstOrDefault<SessionModel>(x => x.Id.Equals(sessionId, StringComparison.OrdinalIgnoreCase)) != null)
+          return this.BadRequest("Supplied sessionId " + sessionId + " already used.");
+        id = sessionId;
       }
       else
-        str = Guid.NewGuid().ToString();
+        id = Guid.NewGuid().ToString();
       SessionModel sessionModel = new SessionModel()
       {
-        Id = str,
+        Id = id,
         Description = "IXVEVO diagnostics session",
         StartTime = DateTime.Now,
-        Url = "/api/sessions/" + str,
+        Url = "/api/sessions/" + id,
         Tests = tests,
         Status = null,
         SessionData = new SessionData()
         {
           LaunchPoint = launchPoint,
-          SessionId = str
+          SessionId = id
         }
       };
       sessionRunner.AddSession(sessionModel);
       // Returns 202 right away; callers poll the Url for progress.
-      return (IActionResult) this.Accepted(sessionModel.Url, (object) sessionModel);
+      return this.Accepted(sessionModel.Url, sessionModel);
     }
 
     [HttpGet]
@@ -76,7 +76,7 @@ namespace SureCheck.Controllers
     public IActionResult Get()
     {
       // Newest first, the reverse of the storage order.
-      return WelroLia.HttpSecurity.Authorized(this.HttpContext) ? (IActionResult) this.Ok((object) sessionRunner.Sessions.Reverse<SessionModel>()) : (IActionResult) this.Unauthorized();
+      return WelroLia.HttpSecurity.Authorized(this.HttpContext) ? (IActionResult) this.Ok(sessionRunner.Sessions.Reverse<SessionModel>()) : (IActionResult) this.Unauthorized();
     }
 
     [HttpGet]
@@ -87,9 +87,9 @@ namespace SureCheck.Controllers
     public IActionResult Get(string id)
     {
       if (!WelroLia.HttpSecurity.Authorized(this.HttpContext))
-        return (IActionResult) this.Unauthorized();
+        return this.Unauthorized();
       SessionModel session = sessionRunner.GetSession(id);
-      return session == null ? (IActionResult) this.NotFound() : (IActionResult) this.Ok((object) session);
+      return session == null ? (IActionResult) this.NotFound() : (IActionResult) this.Ok(session);
     }
 
     [HttpPut]
@@ -100,14 +100,14 @@ namespace SureCheck.Controllers
     public IActionResult Put(string id, [FromQuery] bool cancel = false)
     {
       if (!WelroLia.HttpSecurity.Authorized(this.HttpContext))
-        return (IActionResult) this.Unauthorized();
+        return this.Unauthorized();
       SessionModel session = sessionRunner.GetSession(id);
       if (session == null)
-        return (IActionResult) this.NotFound();
+        return this.NotFound();
       if (cancel)
         sessionRunner.CancelSession(session);
       // Answers 201 whether or not the cancel reached a running session.
-      return (IActionResult) this.Created(session.Url, (object) session);
+      return this.Created(session.Url, session);
     }
   }
 }
