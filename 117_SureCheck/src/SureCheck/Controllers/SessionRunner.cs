@@ -33,7 +33,7 @@ namespace SureCheck.Controllers
     /// Restored oldest first, since the event log is read newest first and then reversed; entries
     /// that failed to parse stay as null.
     /// </summary>
-    private IList<SessionModel> sessions { get; } = (IList<SessionModel>) RestoreSessions().ToList<SessionModel>();
+    private IList<SessionModel> sessions { get; } = RestoreSessions().ToList<SessionModel>();
 
     public SessionRunner()
     {
@@ -53,7 +53,7 @@ namespace SureCheck.Controllers
         }
         // A null Status marks a session as queued; the first one found is the oldest still
         // waiting.
-        SessionModel session = sessions.FirstOrDefault<SessionModel>((Func<SessionModel, bool>) (s => s.Status == null));
+        SessionModel session = sessions.FirstOrDefault<SessionModel>(s => s.Status == null);
         if (session == null)
         {
           await Task.Delay(1000);
@@ -73,7 +73,7 @@ namespace SureCheck.Controllers
         await UpdateStatusWhileSessionIsExecutingAsync(session);
         // Clearing this before logging means a cancel arriving now no longer reaches the
         // framework.
-        runningSession = (SessionModel) null;
+        runningSession = null;
         UnstageAll();
         EventLogSession(session);
         // One second passes between logging and reading history for this session.
@@ -86,7 +86,7 @@ namespace SureCheck.Controllers
 
     public SessionModel GetSession(string id)
     {
-      return sessions.FirstOrDefault<SessionModel>((Func<SessionModel, bool>) (s => s.Id == id));
+      return sessions.FirstOrDefault<SessionModel>(s => s.Id == id);
     }
 
     public void CancelSession(SessionModel session)
@@ -94,7 +94,7 @@ namespace SureCheck.Controllers
       // Only the running session can be cancelled; for a queued or finished one this does nothing.
       if (session != runningSession)
         return;
-      Framework.Cancel((string) null);
+      Framework.Cancel(null);
     }
 
     public void AddSession(SessionModel session)
@@ -113,10 +113,9 @@ namespace SureCheck.Controllers
     public bool TestsAreSupported(IEnumerable<ToolStatus> testsToExecute)
     {
       IEnumerable<ITool> supportedTools = GetSupportedTools();
-      foreach (ToolStatus tx in testsToExecute)
+      foreach (ToolStatus test in testsToExecute)
       {
-        ToolStatus ttx = tx;
-        if (supportedTools.FirstOrDefault<ITool>((Func<ITool, bool>) (st => st.Id == ttx.Id)) == null)
+        if (supportedTools.FirstOrDefault<ITool>(st => st.Id == test.Id) == null)
           return false;
       }
       return true;
@@ -134,8 +133,8 @@ namespace SureCheck.Controllers
           {
             // Each instance overwrites the previous one, so only the last decoded value stays on
             // the tool.
-            foreach (string str in test.Instances)
-              itool.Instance = HttpUtility.UrlDecode(str);
+            foreach (string encodedInstance in test.Instances)
+              itool.Instance = HttpUtility.UrlDecode(encodedInstance);
           }
         }
       }
@@ -148,7 +147,7 @@ namespace SureCheck.Controllers
         Framework.UnStage(toolStatus.Id, 0);
         ITool itool = Framework.Tool(toolStatus.Id);
         if (itool != null)
-          itool.Instance = (string) null;
+          itool.Instance = null;
       }
     }
 
@@ -213,7 +212,7 @@ namespace SureCheck.Controllers
       {
         // The log name, provider, event ID 133 and the limit of ten must match EventLogSession and
         // maxNumberOfSessions.
-        return GetEventRecords("IXVEVO Diagnostics", "*[System/Provider[@Name='Session']][System/EventID=133]", maxNumberOfSessions).Select<EventRecord, SessionModel>((Func<EventRecord, SessionModel>) (r => GetSession(r))).Reverse<SessionModel>().ToList();
+        return GetEventRecords("IXVEVO Diagnostics", "*[System/Provider[@Name='Session']][System/EventID=133]", maxNumberOfSessions).Select<EventRecord, SessionModel>(r => GetSession(r)).Reverse<SessionModel>().ToList();
       }
       catch (Exception ex)
       {
@@ -227,7 +226,7 @@ namespace SureCheck.Controllers
 
     private static SessionModel GetSession(EventRecord eventRecord)
     {
-      return eventRecord == null || eventRecord.Properties.Count < 2 ? (SessionModel) null : SessionExtensions.FromJson<SessionModel>(eventRecord.Properties[1].Value as string);
+      return eventRecord == null || eventRecord.Properties.Count < 2 ? null : SessionExtensions.FromJson<SessionModel>(eventRecord.Properties[1].Value as string);
     }
 
     private static IEnumerable<EventRecord> GetEventRecords(string logName, string query, int count)
@@ -260,9 +259,9 @@ namespace SureCheck.Controllers
       try
       {
         // Exceptions from reading or processing history are swallowed so the loop keeps running.
-        List<HistoryRecord> list = Framework.History.GetRecords(session.SessionData).ToList<HistoryRecord>();
-        foreach (HistoryRecord result in list)
-          WelroLia.MonitoringProcessor.ProcessRecord(result);
+        List<HistoryRecord> records = Framework.History.GetRecords(session.SessionData).ToList<HistoryRecord>();
+        foreach (HistoryRecord record in records)
+          WelroLia.MonitoringProcessor.ProcessRecord(record);
       }
       catch
       {
