@@ -911,12 +911,12 @@ namespace WelroLia
         private bool IsValidFailureIdFormat(string failureId)
         {
             // e.g. RLUSALSUFO-186932-GY48RV-PF4H40-YA8S00-CMM8MQ
-            string text = "[A-Z0-9]{6,6}";
+            string groupPattern = "[A-Z0-9]{6,6}";
             // Four dash-separated groups of exactly six uppercase letters or digits. The regex is
             // unanchored, so any input that contains such a run anywhere matches, including an id
             // with six groups like the example above. The caller upper-cases first because the
             // class has no lowercase letters.
-            string pattern = String.Format("{0}-{0}-{0}-{0}", text);
+            string pattern = String.Format("{0}-{0}-{0}-{0}", groupPattern);
             Match match = new Regex(pattern).Match(failureId);
             return match.Success;
         }

@@ -45,14 +45,14 @@ namespace WelroLia
                 {
                     string json = File.ReadAllText(settings.FileName);
                     // Deserialization takes FileName and SearchPaths from the file, and null JSON
-                    // content would make obj null and throw below.
-                    var obj = JsonConvert.DeserializeObject<Settings>(json);
+                    // content would make loadedSettings null and throw below.
+                    var loadedSettings = JsonConvert.DeserializeObject<Settings>(json);
                     // Repair mode is recomputed so a value saved in the file never overrides the
                     // current program name.
-                    obj.RepairMode = platform.GetProgramName().ToLowerInvariant().Contains("repair");
-                    obj.FileName = obj.FileName ?? settings.FileName;
-                    obj.SearchPaths = obj.SearchPaths ?? settings.SearchPaths;
-                    return obj;
+                    loadedSettings.RepairMode = platform.GetProgramName().ToLowerInvariant().Contains("repair");
+                    loadedSettings.FileName = loadedSettings.FileName ?? settings.FileName;
+                    loadedSettings.SearchPaths = loadedSettings.SearchPaths ?? settings.SearchPaths;
+                    return loadedSettings;
                 }
                 else
                 {
