@@ -2225,12 +2225,12 @@ public class CDXWirelessStressTest : ThinCDXWrapper<Views.WirelessStressTestView
 
         foreach (var o in disableBy)
         {
-            var obj = (ManagementObject)o;
+            var adapter = (ManagementObject)o;
             // The alias must equal NetConnectionID exactly. Only the first matching adapter is
             // disabled.
-            if ((string)obj["NetConnectionID"] == description)
+            if ((string)adapter["NetConnectionID"] == description)
             {
-                obj.InvokeMethod("Disable", null);
+                adapter.InvokeMethod("Disable", null);
                 return;
             }
         }
@@ -2251,12 +2251,12 @@ public class CDXWirelessStressTest : ThinCDXWrapper<Views.WirelessStressTestView
 
         foreach (var o in disableBy)
         {
-            var obj = (ManagementObject)o;
+            var adapter = (ManagementObject)o;
             // The same exact NetConnectionID match as DisableInterface is used, so the adapter
             // disabled earlier is the one enabled here.
-            if ((string)obj["NetConnectionID"] == description)
+            if ((string)adapter["NetConnectionID"] == description)
             {
-                obj.InvokeMethod("Enable", null);
+                adapter.InvokeMethod("Enable", null);
                 return;
             }
         }

@@ -67,14 +67,14 @@ namespace App.WifiSetup
 		/// </summary>
 		private static int GetIntValue(IDictionary<string, string> values, string key)
 		{
-			string text = GetValue(values, key);
-			if (string.IsNullOrEmpty(text))
+			string value = GetValue(values, key);
+			if (string.IsNullOrEmpty(value))
 			{
 				return -1;
 			}
 
 			int number;
-			if (int.TryParse(text, out number))
+			if (int.TryParse(value, out number))
 			{
 				return number;
 			}
