@@ -97,15 +97,15 @@ public class PointerResultMetaData : ResultMetaData
     public override string ToString()
     {
         // Cancellation overrides the pass or fail wording.
-        var text = ToolError == 0 ? StringTable.GetString93() : StringTable.GetString92();
+        var resultText = ToolError == 0 ? StringTable.GetString93() : StringTable.GetString92();
         if (IsCancelled)
         {
-            text = StringTable.GetString94();
+            resultText = StringTable.GetString94();
         }
 
         // ToolError runs first, so the record is parsed before it is serialized here.
-        var value = GuiData.SerializeActual();
-        var value2 = GuiData.SerializeExpected();
-        return string.Format(StringTable.GetString95(), text, value, value2);
+        var actual = GuiData.SerializeActual();
+        var expected = GuiData.SerializeExpected();
+        return string.Format(StringTable.GetString95(), resultText, actual, expected);
     }
 }
