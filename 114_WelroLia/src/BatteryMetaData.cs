@@ -693,10 +693,10 @@ namespace WelroLia
                 {
                     var xmlSerializer = XmlSerializer.FromTypes(new[] { typeof(BatteryInfo.Batteries) });
                     var reader = System.Xml.XmlReader.Create(new System.IO.StringReader(RawBatteryContent));
-                    var obj1 = (BatteryInfo.Batteries)xmlSerializer[0].Deserialize(reader);
+                    var batteries = (BatteryInfo.Batteries)xmlSerializer[0].Deserialize(reader);
                     // Each deserialised instance is wrapped in BatteryDetails, keeping the order
                     // from the XML.
-                    retVal = obj1.Instances?.Select(b => new BatteryDetails(b))?.ToList() ?? new List<BatteryDetails>();
+                    retVal = batteries.Instances?.Select(b => new BatteryDetails(b))?.ToList() ?? new List<BatteryDetails>();
                     reader.Close();
                 }
                 catch

@@ -181,7 +181,7 @@ namespace ToolFrameworkPackage.HardwareDiscovery
 
         private Dictionary<int, IBattery> GenerateDummyBatteryList(int count)
         {
-            Dictionary<int, IBattery> list = new Dictionary<int, IBattery>();
+            Dictionary<int, IBattery> batteries = new Dictionary<int, IBattery>();
             for (int i = 1; i <= count; i++)
             {
                 try
@@ -189,7 +189,7 @@ namespace ToolFrameworkPackage.HardwareDiscovery
                     // batteryNames has keys 1 to 3 only; a higher count throws
                     // KeyNotFoundException, which is caught, so those slots are skipped.
                     Battery b = new Battery { DeviceName = batteryNames[i], InstanceId = i, IsPresent = false };
-                    list.Add(b.InstanceId, b);
+                    batteries.Add(b.InstanceId, b);
                 }
                 catch
                 {
@@ -197,7 +197,7 @@ namespace ToolFrameworkPackage.HardwareDiscovery
                 }
             }
 
-            return list;
+            return batteries;
         }
         /// <summary>
         /// Obtains Instance 1 from the input string

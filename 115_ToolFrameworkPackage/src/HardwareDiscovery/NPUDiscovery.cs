@@ -47,16 +47,16 @@ public class NPUDiscovery : IHWDiscoverer
         if (!npus.Any())
         {
             ManagementObjectCollection amdNpuData = new ManagementObjectSearcher(StringConstants.WmiQuery_Amd_NPU_PnP).Get();
-            foreach (ManagementObject obj in amdNpuData)
+            foreach (ManagementObject device in amdNpuData)
             {
-                Npu npu = new Npu(NPUManufacturer.AMD, StringConstants.NPU_ACCELERATOR_TYPE, obj[StringConstants.WmiKey_DeviceName]?.ToString() ?? StringConstants.NA);
+                Npu npu = new Npu(NPUManufacturer.AMD, StringConstants.NPU_ACCELERATOR_TYPE, device[StringConstants.WmiKey_DeviceName]?.ToString() ?? StringConstants.NA);
                 npus.Add(npu);
             }
         }
         if (!npus.Any())
         {
             ManagementObjectCollection qualcommNpuAdapter = new ManagementObjectSearcher(StringConstants.WmiQuery_Qualcomm_NPU_Adapter).Get();
-            foreach (ManagementObject obj in qualcommNpuAdapter)
+            foreach (ManagementObject device in qualcommNpuAdapter)
             {
                 // Qualcomm adapters are kept only if the first video controller's name mentions
                 // Qualcomm or Adreno; GetGpuName reruns its query for each adapter.
@@ -66,7 +66,7 @@ public class NPUDiscovery : IHWDiscoverer
                     continue;
                 }
 
-                Npu npu = new Npu(NPUManufacturer.Qualcomm, StringConstants.NPU_ACCELERATOR_TYPE, obj[StringConstants.WmiKey_DeviceName]?.ToString() ?? StringConstants.NA);
+                Npu npu = new Npu(NPUManufacturer.Qualcomm, StringConstants.NPU_ACCELERATOR_TYPE, device[StringConstants.WmiKey_DeviceName]?.ToString() ?? StringConstants.NA);
                 npus.Add(npu);
             }
         }
@@ -78,14 +78,14 @@ public class NPUDiscovery : IHWDiscoverer
             string npuPnPQuery = StringConstants.WmiQuery_NPU_PnP;
             ManagementObjectCollection qualcommNpuData = new ManagementObjectSearcher(npuQuery).Get();
             ManagementObjectCollection qualcommNpuDataPnP = new ManagementObjectSearcher(npuPnPQuery).Get();
-            foreach (ManagementObject obj in qualcommNpuData)
+            foreach (ManagementObject device in qualcommNpuData)
             {
-                Npu npu = new Npu(NPUManufacturer.Unknown, StringConstants.NPU_ACCELERATOR_TYPE, obj[StringConstants.WmiKey_DeviceName]?.ToString() ?? StringConstants.NA);
+                Npu npu = new Npu(NPUManufacturer.Unknown, StringConstants.NPU_ACCELERATOR_TYPE, device[StringConstants.WmiKey_DeviceName]?.ToString() ?? StringConstants.NA);
                 npus.Add(npu);
             }
-            foreach (ManagementObject obj in qualcommNpuDataPnP)
+            foreach (ManagementObject device in qualcommNpuDataPnP)
             {
-                Npu npu = new Npu(NPUManufacturer.Unknown, StringConstants.NPU_ACCELERATOR_TYPE, obj[StringConstants.WmiKey_DeviceName]?.ToString() ?? StringConstants.NA);
+                Npu npu = new Npu(NPUManufacturer.Unknown, StringConstants.NPU_ACCELERATOR_TYPE, device[StringConstants.WmiKey_DeviceName]?.ToString() ?? StringConstants.NA);
                 npus.Add(npu);
             }
         }
