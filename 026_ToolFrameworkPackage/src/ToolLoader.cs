@@ -46,22 +46,22 @@ public class ToolLoader :
     /// A missing or unreadable path returns false here and in IsFile, so that path is dropped from
     /// loading rather than failing the load.
     /// </summary>
-    private static bool IsDirectory(string g)
+    private static bool IsDirectory(string path)
     {
         try // is the path a directory?
         {
-            return File.GetAttributes(g).HasFlag(FileAttributes.Directory);
+            return File.GetAttributes(path).HasFlag(FileAttributes.Directory);
         }
         catch (Exception)
         {
             return false;
         }
     }
-    private static bool IsFile(string g)
+    private static bool IsFile(string path)
     {
         try // is the path a file?
         {
-            return !File.GetAttributes(g).HasFlag(FileAttributes.Directory); // return true if it is not a directory
+            return !File.GetAttributes(path).HasFlag(FileAttributes.Directory); // return true if it is not a directory
         }
         catch (Exception)
         {
@@ -92,26 +92,26 @@ public class ToolLoader :
     /// </summary>
     private IEnumerable<ITool> LoadToolsFromAssemblies(List<Assembly> assemblies)
     {
-        List<ITool> l = [];
+        List<ITool> tools = [];
         foreach (Assembly assembly in assemblies)
         {
             IEnumerable<Assembly> embedded = LoadEmbeddedAssemblies(assembly);
             if (embedded.Any())
             {
-                l.AddRange(LoadToolsFromAssemblies(embedded.ToList()));
+                tools.AddRange(LoadToolsFromAssemblies(embedded.ToList()));
             }
-            l.AddRange(CreateTools(assembly));
+            tools.AddRange(CreateTools(assembly));
         }
-        return l;
+        return tools;
     }
     /// <summary>
     /// An assembly that fails to load yields null and is filtered out by the caller.
     /// </summary>
-    private Assembly? LoadAssembly(string g)
+    private Assembly? LoadAssembly(string path)
     {
         try
         {
-            return Assembly.LoadFile(Path.GetFullPath(g));
+            return Assembly.LoadFile(Path.GetFullPath(path));
         }
         catch (Exception)
         {
@@ -122,54 +122,54 @@ public class ToolLoader :
     /// Only resources whose names end with the suffix are treated as assemblies. Any resource that
     /// cannot be read or loaded is skipped silently.
     /// </summary>
-    private static IEnumerable<Assembly> LoadEmbeddedAssemblies(Assembly? g)
+    private static IEnumerable<Assembly> LoadEmbeddedAssemblies(Assembly? assembly)
     {
-        List<Assembly> l = [];
-        if (g == null)
+        List<Assembly> assemblies = [];
+        if (assembly == null)
         {
-            return l;
+            return assemblies;
         }
-        foreach (string s in g.GetManifestResourceNames())
+        foreach (string resourceName in assembly.GetManifestResourceNames())
         {
             try
             {
-                if (!s.EndsWith(StringTable.Literal0(), StringComparison.OrdinalIgnoreCase))
+                if (!resourceName.EndsWith(StringTable.Literal0(), StringComparison.OrdinalIgnoreCase))
                 {
                     continue;
                 }
-                using Stream? stream = g.GetManifestResourceStream(s);
+                using Stream? stream = assembly.GetManifestResourceStream(resourceName);
                 if (stream == null)
                 {
                     continue;
                 }
                 // The cast to int limits a resource to int range in size. ReadExactly throws if
                 // the stream ends early, which the catch turns into a skip.
-                byte[] array = new byte[stream.Length];
-                stream.ReadExactly(array, 0, (int)stream.Length);
-                l.Add(Assembly.Load(array));
+                byte[] assemblyBytes = new byte[stream.Length];
+                stream.ReadExactly(assemblyBytes, 0, (int)stream.Length);
+                assemblies.Add(Assembly.Load(assemblyBytes));
             }
             catch (Exception)
             {
             }
         }
-        return l;
+        return assemblies;
     }
-    private static IEnumerable<ITool> CreateTools(Assembly? g)
+    private static IEnumerable<ITool> CreateTools(Assembly? assembly)
     {
-        List<ITool> l = [];
-        if (g == null)
+        List<ITool> tools = [];
+        if (assembly == null)
         {
-            return l;
+            return tools;
         }
         // Only concrete types implementing ITool are considered. Types without a usable
         // parameterless constructor are ignored in the catch.
-        foreach (Type loadableType in g.GetTypes().Where(static type => !type.IsAbstract && type.GetInterfaces().Contains(typeof(ITool))))
+        foreach (Type loadableType in assembly.GetTypes().Where(static type => !type.IsAbstract && type.GetInterfaces().Contains(typeof(ITool))))
         {
             try // load the class from the assembly
             {
                 if (Activator.CreateInstance(loadableType) is ITool zalriraTool)
                 {
-                    l.Add(zalriraTool);
+                    tools.Add(zalriraTool);
                 }
             }
             catch (Exception)
@@ -177,7 +177,7 @@ public class ToolLoader :
                // could not be instantiated so ignore
             }
         }
-        return l;
+        return tools;
     }
     public Task<IToolLoader> Load(IEnumerable<ITool> toolsIn)
     {
@@ -302,8 +302,8 @@ public class ToolLoader :
     /// </summary>
     internal static string BuildToolKey(Type tool)
     {
-        string s = tool.Assembly.GetManifestResourceNames().Any(static g => g.EndsWith(StringTable.Literal156())) ? string.Empty : new Random().NextDouble().ToString();
-        return $"{tool.BaseType?.Name}{s}";
+        string suffix = tool.Assembly.GetManifestResourceNames().Any(static g => g.EndsWith(StringTable.Literal156())) ? string.Empty : new Random().NextDouble().ToString();
+        return $"{tool.BaseType?.Name}{suffix}";
     }
     /// <summary>
     /// Each context runs at most DOP at a time within the round, on whatever scheduler started this
@@ -354,8 +354,8 @@ public class ToolLoader :
             .Select(UninstallKey)
             .All(static g => g);
     }
-    private bool UninstallKey(IToolContextKey x)
+    private bool UninstallKey(IToolContextKey key)
     {
-        return ToolContextDictionary[x].Uninstall().Result;
+        return ToolContextDictionary[key].Uninstall().Result;
     }
 }
