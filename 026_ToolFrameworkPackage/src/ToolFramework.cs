@@ -785,9 +785,7 @@ public partial class ToolFramework : IToolFramework, IException, IDisposable
       var systemInfo = new SystemInfo(new SystemInformation(handler, smbios), handler, smbios, trace);
       var localizer = new Localizer(trace);
       var toolFactory = new ListToolFactory(tools);
-      IToolFramework toolFramework = new ToolFramework(platform, systemInfo, localizer, trace, toolFactory);
-
-      return toolFramework;
+      return new ToolFramework(platform, systemInfo, localizer, trace, toolFactory);
    }
 
    public static async Task<bool> ExecuteAsync(List<ITool> tools,
