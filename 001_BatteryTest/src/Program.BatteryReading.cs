@@ -19,8 +19,8 @@ namespace BatteryTest
         private UInt32 GetSupportedBatteryCount()
         {
             UInt32 BatteryCount = 0;
-            ManagementObjectSearcher s = new ManagementObjectSearcher("Select * from Win32_PnPEntity");
-            ManagementObjectCollection theCollectionOfResults = s.Get();
+            ManagementObjectSearcher searcher = new ManagementObjectSearcher("Select * from Win32_PnPEntity");
+            ManagementObjectCollection theCollectionOfResults = searcher.Get();
 
             // Test mode always reports 2, even though the query object above has already been
             // created.
@@ -31,9 +31,9 @@ namespace BatteryTest
             }
 
             BatteryCount = 0;
-            foreach (ManagementObject obj in theCollectionOfResults)
+            foreach (ManagementObject pnpEntity in theCollectionOfResults)
             {
-                PropertyDataCollection props = obj.Properties;
+                PropertyDataCollection props = pnpEntity.Properties;
 
                 if (props["DeviceID"].Value != null && props["DeviceID"].Value.ToString().Contains("PNP0C0A"))
                 {
@@ -57,19 +57,19 @@ namespace BatteryTest
             {
                 if ((BatteryIndex == 0) && (TestBatteryXmlData[0] != null))
                 {
-                    DataOut = (object)TestBatteryXmlData[0].InnerXml;
+                    DataOut = TestBatteryXmlData[0].InnerXml;
                     return 0;
                 }
 
                 if ((BatteryIndex == 1) && (TestBatteryXmlData[1] != null))
                 {
-                    DataOut = (object)TestBatteryXmlData[1].InnerXml;
+                    DataOut = TestBatteryXmlData[1].InnerXml;
                     return 0;
                 }
 
                 if ((BatteryIndex == 2) && (TestBatteryXmlData[2] != null))
                 {
-                    DataOut = (object)TestBatteryXmlData[2].InnerXml;
+                    DataOut = TestBatteryXmlData[2].InnerXml;
                     return 0;
                 }
 

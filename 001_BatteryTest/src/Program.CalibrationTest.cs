@@ -156,7 +156,7 @@ namespace BatteryTest
 				{
 					TimeSpan ChargeTimeout;
 					Object BatteryXmlDataObject;
-					uint result1;
+					uint batteryInfoResult;
 
 					if(CheckBatteryAlarms(SelectedBatteryIndex, BatteryData, BatteryInfo) == false)
 					{
@@ -169,11 +169,11 @@ namespace BatteryTest
 					Thread.Sleep(30*1000);
 
 					// Reload Battery XmlData
-					result1 = GetBatteryInfo( SelectedBatteryIndex, out BatteryXmlDataObject );
+					batteryInfoResult = GetBatteryInfo( SelectedBatteryIndex, out BatteryXmlDataObject );
 					// When the read fails, the previous parse stays in place and only TestResult
 					// records the failure code. The capacity below is then taken from the last
 					// good data.
-					if(result1 == 0)
+					if(batteryInfoResult == 0)
 					{
 						// A fresh document is created on every poll, so fields absent from the new
 						// XML do not survive from the previous one.
@@ -192,7 +192,7 @@ namespace BatteryTest
 					} 
 					else
 					{
-						BatteryData[SelectedBatteryIndex].TestResult = result1;
+						BatteryData[SelectedBatteryIndex].TestResult = batteryInfoResult;
 					}
 						
 					CurrentCapacity = GetBatteryCapacity( SelectedBatteryIndex, BatteryData, BatteryInfo );
