@@ -260,9 +260,7 @@ namespace WelroLia
                 );
 
                 // Get tool result
-                var statusResult = result.ToBoolResult();
-
-                return statusResult;
+                return result.ToBoolResult();
             }
             catch (IXVEVO.Vision.Utils.CDXClientInterface.Api.CDXException e)
             {
