@@ -124,9 +124,8 @@ namespace Ixvevo.Bridge.Client.BusinessLogic.NetworkBL
                             response.StartTime = startTime;
                             response.StatusId = StatusId.FAIL;
                             await ProcessResponseAndEvent(ipRCode, response, encoder);
-                            var response1 = new WirelessModuleOverAllDiagnosticResponse(startTime, DateTime.UtcNow, StatusId.FAIL, Convert.ToInt32(ipRCode.Code), ipRCode.Description);
-                            WirelessModuleDiagnosis result = new WirelessModuleDiagnosis(taskResponses: taskResponses, diagResponse: response1);
-                            return result;
+                            var overallResponse = new WirelessModuleOverAllDiagnosticResponse(startTime, DateTime.UtcNow, StatusId.FAIL, Convert.ToInt32(ipRCode.Code), ipRCode.Description);
+                            return new WirelessModuleDiagnosis(taskResponses: taskResponses, diagResponse: overallResponse);
                         }
                     }
                     catch (Exception ex)
@@ -162,9 +161,8 @@ namespace Ixvevo.Bridge.Client.BusinessLogic.NetworkBL
                         response.StartTime = startTime;
                         response.StatusId = StatusId.CLOSED;
                         await ProcessResponseAndEvent(rCode, response, encoder);
-                        var response1 = new WirelessModuleOverAllDiagnosticResponse(startTime, endTime, StatusId.CLOSED, Convert.ToInt32(rCode.Code), rCode.Description);
-                        WirelessModuleDiagnosis result = new WirelessModuleDiagnosis(taskResponses: taskResponses, diagResponse: response1);
-                        return result;
+                        var overallResponse = new WirelessModuleOverAllDiagnosticResponse(startTime, endTime, StatusId.CLOSED, Convert.ToInt32(rCode.Code), rCode.Description);
+                        return new WirelessModuleDiagnosis(taskResponses: taskResponses, diagResponse: overallResponse);
                     }
                     else
                     {
@@ -177,9 +175,8 @@ namespace Ixvevo.Bridge.Client.BusinessLogic.NetworkBL
                         // call below sets them again along with metadata, IDs and the event.
                         ProcessResponseAndEvent(response, rCode);
                         await ProcessResponseAndEvent(rCode, response, encoder);
-                        var response1 = new WirelessModuleOverAllDiagnosticResponse(startTime, endTime, StatusId.FAIL, Convert.ToInt32(rCode.Code), rCode.Description);
-                        WirelessModuleDiagnosis result = new WirelessModuleDiagnosis(taskResponses: taskResponses, diagResponse: response1);
-                        return result;                        
+                        var overallResponse = new WirelessModuleOverAllDiagnosticResponse(startTime, endTime, StatusId.FAIL, Convert.ToInt32(rCode.Code), rCode.Description);
+                        return new WirelessModuleDiagnosis(taskResponses: taskResponses, diagResponse: overallResponse);                        
                     }
                     
                 }
@@ -241,8 +238,8 @@ namespace Ixvevo.Bridge.Client.BusinessLogic.NetworkBL
                 response.StartTime = startTime;
                 response.StatusId = StatusId.FAIL;
                 await ProcessResponseAndEvent(rCode, response, encoder);
-                var response1 = new WirelessModuleOverAllDiagnosticResponse(startTime, DateTime.UtcNow, StatusId.FAIL, Convert.ToInt32(rCode.Code), rCode.Description);
-                return new WirelessModuleDiagnosis(taskResponses: taskResponses, diagResponse: response1);
+                var overallResponse = new WirelessModuleOverAllDiagnosticResponse(startTime, DateTime.UtcNow, StatusId.FAIL, Convert.ToInt32(rCode.Code), rCode.Description);
+                return new WirelessModuleDiagnosis(taskResponses: taskResponses, diagResponse: overallResponse);
             }
             catch (Exception ex)
             {
@@ -252,8 +249,8 @@ namespace Ixvevo.Bridge.Client.BusinessLogic.NetworkBL
                 response.StartTime = startTime;
                 response.StatusId = StatusId.FAIL;
                 await ProcessResponseAndEvent(rCode, response, encoder);
-                var response1 = new WirelessModuleOverAllDiagnosticResponse(startTime, DateTime.UtcNow, StatusId.FAIL, Convert.ToInt32(rCode.Code), rCode.Description);
-                return new WirelessModuleDiagnosis(taskResponses: taskResponses, diagResponse: response1);
+                var overallResponse = new WirelessModuleOverAllDiagnosticResponse(startTime, DateTime.UtcNow, StatusId.FAIL, Convert.ToInt32(rCode.Code), rCode.Description);
+                return new WirelessModuleDiagnosis(taskResponses: taskResponses, diagResponse: overallResponse);
             }
             // Normal completion builds the overall result from the collected task responses. If
             // cancellation stops the loop partway, only the devices that already ran are included.

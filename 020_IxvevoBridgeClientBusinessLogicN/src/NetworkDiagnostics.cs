@@ -47,12 +47,12 @@ public class NetworkDiagnostics
     public IList<CDXDataContract> GetBaseListContents()
     {
         var x = 0;
-        IList<CDXDataContract> list1 = new List<CDXDataContract>();
+        IList<CDXDataContract> contracts = new List<CDXDataContract>();
         // Calls GetBaseValueByScore with fillData true, so each entry gets its names and ids; with
         // the current cases this gives eight entries, numbered 0 to 7.
-        for (; x < count; x++) list1.Add(GetBaseValueByScore(x, true));
+        for (; x < count; x++) contracts.Add(GetBaseValueByScore(x, true));
 
-        return list1;
+        return contracts;
     }
 
     /// <summary>

@@ -141,9 +141,7 @@ namespace Ixvevo.Bridge.Client.BusinessLogic.NetworkBL
         {
             // Returns a copy built by the copy constructor, so callers do not share the incoming
             // instance.
-            var odj = new CDXDataContract(inComing);
-
-            return odj;
+            return new CDXDataContract(inComing);
         }
 
         public override void UpdateRequestFromParent(CDXDataContract inComingParent = null)

@@ -282,8 +282,7 @@ namespace Ixvevo.Bridge.Client.BusinessLogic.NetworkBL.Diagnostics
             }
 
             // Runs even when the user declines; the list is then empty and nothing is executed.
-            var results = await RunTestsForTierAsync(testsToRunonUserApproval);
-            return results;
+            return await RunTestsForTierAsync(testsToRunonUserApproval);
 
         }
     }
