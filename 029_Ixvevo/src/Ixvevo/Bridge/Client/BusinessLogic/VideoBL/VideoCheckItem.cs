@@ -81,8 +81,7 @@ namespace Ixvevo.Bridge.Client.BusinessLogic.VideoBL
         /// </summary>
         protected override CDXDataContract CustomizeOutGoingContract(CDXDataContract inComing)
         {
-            var ccoutGoing = new CDXDataContract(inComing);
-            return ccoutGoing;
+            return new CDXDataContract(inComing);
         }
 
         /// <summary>

@@ -76,14 +76,14 @@ namespace Ixvevo.Bridge.Client.BusinessLogic.VideoBL
         public IList<CDXDataContract> GetBaseListContents()
         {
             int j = 0;
-            IList<CDXDataContract> list = new List<CDXDataContract>();
+            IList<CDXDataContract> contracts = new List<CDXDataContract>();
             while (j < this.count)
             {
-                list.Add(this.GetBaseValueByScore(j, true));
+                contracts.Add(this.GetBaseValueByScore(j, true));
                 j++;
             }
 
-            return list;
+            return contracts;
         }
 
         /// <summary>

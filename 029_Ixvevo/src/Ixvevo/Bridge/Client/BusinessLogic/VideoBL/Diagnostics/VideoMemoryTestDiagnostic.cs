@@ -114,14 +114,12 @@ namespace Ixvevo.Bridge.Client.BusinessLogic.VideoBL.Diagnostics
                 diagnosticResponse.SetServiceCode(string.Empty);
                 diagnosticResponse.PopulatePassOrFailId();
 
-                var result = new BaseDiagnosticResult(taskResponses, device, diagnosticResponse);
-                return result;
+                return new BaseDiagnosticResult(taskResponses, device, diagnosticResponse);
 
             }
             catch
             {
-                var result = new VideoDiagnosticResult(taskResponses, device);
-                return result;
+                return new VideoDiagnosticResult(taskResponses, device);
             }
 
         }
