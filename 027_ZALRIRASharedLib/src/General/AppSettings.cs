@@ -182,10 +182,10 @@ namespace ZALRIRA.SharedLib.General
                 // The list property is looked up by reflection, so a Director without it still
                 // works. When the property is missing or blank, the fixed fallback task name is
                 // used instead.
-                var t = Director!.GetType();
-                var m = t.GetProperty("IXMEVELSupportTestList", BindingFlags.Public | BindingFlags.Instance);
-                var val = m?.GetValue(Director) as string;
-                processedTestList.Add(string.IsNullOrWhiteSpace(val) ? "IXMEVELSupportTask" : val);
+                var directorType = Director!.GetType();
+                var listProperty = directorType.GetProperty("IXMEVELSupportTestList", BindingFlags.Public | BindingFlags.Instance);
+                var supportTestList = listProperty?.GetValue(Director) as string;
+                processedTestList.Add(string.IsNullOrWhiteSpace(supportTestList) ? "IXMEVELSupportTask" : supportTestList);
             }
             if(PSA)
             {
@@ -433,25 +433,25 @@ namespace ZALRIRA.SharedLib.General
             return parms.ToArray();
         }
 
-        private string GetCommand(PropertyInfo x)
+        private string GetCommand(PropertyInfo property)
         {
 
-            if (Attribute.GetCustomAttribute(x, typeof(UserOption)) != null)
-                return "--" + x.Name;
+            if (Attribute.GetCustomAttribute(property, typeof(UserOption)) != null)
+                return "--" + property.Name;
 
-            if (x.Name == nameof(TestList) || x.Name == nameof(SessionID))
-                return "--" + x.Name;
+            if (property.Name == nameof(TestList) || property.Name == nameof(SessionID))
+                return "--" + property.Name;
 
             // Any bool, string or int property can be set as "--Name". Other types have no switch
             // and give an empty string.
-            if (x.PropertyType == typeof(bool))
-                return "--" + x.Name;
+            if (property.PropertyType == typeof(bool))
+                return "--" + property.Name;
 
-            if (x.PropertyType == typeof(string))
-                return "--" + x.Name;
+            if (property.PropertyType == typeof(string))
+                return "--" + property.Name;
 
-            if (x.PropertyType == typeof(int))
-                return "--" + x.Name;
+            if (property.PropertyType == typeof(int))
+                return "--" + property.Name;
 
             return string.Empty;
         }

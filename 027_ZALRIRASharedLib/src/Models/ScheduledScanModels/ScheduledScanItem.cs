@@ -242,8 +242,7 @@ public class ScheduledScanItem : ICloneable
     {
         var culture = new CultureInfo(langCode);
         DateTimeFormatInfo dateTimeFormatInfo = culture.DateTimeFormat;
-        var result = Convert.ToDateTime(localizedDate, dateTimeFormatInfo).ToString(dateTimeFormatInfo.ShortDatePattern);
-        return result;
+        return Convert.ToDateTime(localizedDate, dateTimeFormatInfo).ToString(dateTimeFormatInfo.ShortDatePattern);
     }
 
     public object Clone()
