@@ -159,7 +159,7 @@ using ZALRIRA.CommercialSkin.Components.RelatedProductsComponents;
     [Inject] private ZALRIRA.SharedLib.Interfaces.Services.IInteractionTrackerService EventTrackerService { get; set; } = default!;
     [Inject] private ToolFrameworkPackage.IHpPrivacySettings _hpPrivacySettings { get; set; } = default!;
 
-    private async void OnPrivacySettingsChanged(object? sender, EventArgs d)
+    private async void OnPrivacySettingsChanged(object? sender, EventArgs e)
     {
         await InvokeAsync(StateHasChanged);
     }

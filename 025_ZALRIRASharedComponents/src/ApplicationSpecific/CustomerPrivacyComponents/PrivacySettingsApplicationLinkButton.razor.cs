@@ -89,9 +89,9 @@ namespace ZALRIRA.SharedComponents.ApplicationSpecific.CustomerPrivacyComponents
             return items.FirstOrDefault(IsPrivacySettingsTool);
         }
 
-        private bool IsPrivacySettingsTool(TestItem c)
+        private bool IsPrivacySettingsTool(TestItem item)
         {
-            return c.Tool.Id == ToolId;
+            return item.Tool.Id == ToolId;
         }
 
         private async Task LaunchPrivacySettingsAsync()

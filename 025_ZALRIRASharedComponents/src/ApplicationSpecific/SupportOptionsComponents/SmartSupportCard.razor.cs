@@ -95,7 +95,7 @@ public class SmartSupportCard : ComponentBase, IDisposable
     /// May fire off the UI thread, so the re-render goes through InvokeAsync to refresh the
     /// button's disabled state and tooltip.
     /// </summary>
-    private async void InternetConnectionUpdated(object? d, bool e)
+    private async void InternetConnectionUpdated(object? sender, bool e)
     {
         await InvokeAsync(StateHasChanged);
     }
