@@ -175,15 +175,15 @@ namespace WelroLia
 
                 using var searcher = new ManagementObjectSearcher(query);
                 using var collection = searcher.Get();
-                foreach (var obj in collection)
+                foreach (var device in collection)
                 {
-                    var deviceName = obj?[ary.auo.BQ()]?.ToString()?.Trim();
+                    var deviceName = device?[ary.auo.BQ()]?.ToString()?.Trim();
                     var
-           version = obj?[ary.auo.u()]?.ToString()?.Trim() ?? ary.auo.aL();
+           version = device?[ary.auo.u()]?.ToString()?.Trim() ?? ary.auo.aL();
 
                     if (string.IsNullOrWhiteSpace(deviceName))
                     {
-                        obj?.Dispose();
+                        device?.Dispose();
                         continue;
                     }
 
@@ -192,7 +192,7 @@ namespace WelroLia
                     {
                         results.Add((deviceName, version));
                     }
-                    obj?.Dispose();
+                    device?.Dispose();
                 }
             }
             catch { }
@@ -207,16 +207,16 @@ namespace WelroLia
             {
                 using var searcher = new ManagementObjectSearcher(ary.auo.Br());
                 using var collection = searcher.Get();
-                foreach (var obj in collection)
+                foreach (var device in collection)
                 {
-                    var deviceName = obj?[ary.auo.BQ()]?.ToString()?.Trim();
-                    var version = obj?[ary.auo.u()]?.ToString()?.Trim() ?? ary.auo.aL();
+                    var deviceName = device?[ary.auo.BQ()]?.ToString()?.Trim();
+                    var version = device?[ary.auo.u()]?.ToString()?.Trim() ?? ary.auo.aL();
 
                     if (!string.IsNullOrWhiteSpace(deviceName))
                     {
                         results.Add((deviceName, version));
                     }
-                    obj?.Dispose();
+                    device?.Dispose();
                 }
             }
             catch { }
@@ -228,15 +228,15 @@ namespace WelroLia
                 {
                     using var searcher = new ManagementObjectSearcher(ary.auo.BS());
                     using var collection = searcher.Get();
-                    foreach (var obj in collection)
+                    foreach (var device in collection)
                     {
-                        var name = obj?[ary.auo.BQ()]?.ToString()?.Trim();
-                        var version = obj?[ary.auo.u()]?.ToString()?.Trim() ?? ary.auo.aL();
+                        var name = device?[ary.auo.BQ()]?.ToString()?.Trim();
+                        var version = device?[ary.auo.u()]?.ToString()?.Trim() ?? ary.auo.aL();
                         if (!string.IsNullOrWhiteSpace(name) && !results.Any(r => r.DeviceName.Equals(name, StringComparison.OrdinalIgnoreCase)))
                         {
                             results.Add((name, version));
                         }
-                        obj?.Dispose();
+                        device?.Dispose();
                     }
                 }
                 catch { }
@@ -252,16 +252,16 @@ namespace WelroLia
             {
                 using var searcher = new ManagementObjectSearcher(ary.auo.Bs());
                 using var collection = searcher.Get();
-                foreach (var obj in collection)
+                foreach (var device in collection)
                 {
-                    var deviceName = obj?[ary.auo.BQ()]?.ToString()?.Trim();
-                    var version = obj?[ary.auo.u()]?.ToString()?.Trim() ?? ary.auo.aL();
+                    var deviceName = device?[ary.auo.BQ()]?.ToString()?.Trim();
+                    var version = device?[ary.auo.u()]?.ToString()?.Trim() ?? ary.auo.aL();
 
                     if (!string.IsNullOrWhiteSpace(deviceName))
                     {
                         results.Add((deviceName, version));
                     }
-                    obj?.Dispose();
+                    device?.Dispose();
                 }
             }
             catch { }
@@ -273,15 +273,15 @@ namespace WelroLia
                 {
                     using var searcher = new ManagementObjectSearcher(ary.auo.BT());
                     using var collection = searcher.Get();
-                    foreach (var obj in collection)
+                    foreach (var device in collection)
                     {
-                        var name = obj?[ary.auo.BQ()]?.ToString()?.Trim();
-                        var version = obj?[ary.auo.u()]?.ToString()?.Trim() ?? ary.auo.aL();
+                        var name = device?[ary.auo.BQ()]?.ToString()?.Trim();
+                        var version = device?[ary.auo.u()]?.ToString()?.Trim() ?? ary.auo.aL();
                         if (!string.IsNullOrWhiteSpace(name) && !results.Any(r => r.DeviceName.Equals(name, StringComparison.OrdinalIgnoreCase)))
                         {
                             results.Add((name, version));
                         }
-                        obj?.Dispose();
+                        device?.Dispose();
                     }
                 }
                 catch { }
@@ -297,16 +297,16 @@ namespace WelroLia
             {
                 using var searcher = new ManagementObjectSearcher(ary.auo.Bt());
                 using var collection = searcher.Get();
-                foreach (var obj in collection)
+                foreach (var device in collection)
                 {
-                    var deviceName = obj?[ary.auo.BQ()]?.ToString()?.Trim();
-                    var version = obj?[ary.auo.u()]?.ToString()?.Trim() ?? ary.auo.aL();
+                    var deviceName = device?[ary.auo.BQ()]?.ToString()?.Trim();
+                    var version = device?[ary.auo.u()]?.ToString()?.Trim() ?? ary.auo.aL();
 
                     if (!string.IsNullOrWhiteSpace(deviceName))
                     {
                         results.Add((deviceName, version));
                     }
-                    obj?.Dispose();
+                    device?.Dispose();
                 }
             }
             catch { }
@@ -318,15 +318,15 @@ namespace WelroLia
                 {
                     using var searcher = new ManagementObjectSearcher(ary.auo.BU());
                     using var collection = searcher.Get();
-                    foreach (var obj in collection)
+                    foreach (var device in collection)
                     {
-                        var name = obj?[ary.auo.BQ()]?.ToString()?.Trim();
-                        var version = obj?[ary.auo.u()]?.ToString()?.Trim() ?? ary.auo.aL();
+                        var name = device?[ary.auo.BQ()]?.ToString()?.Trim();
+                        var version = device?[ary.auo.u()]?.ToString()?.Trim() ?? ary.auo.aL();
                         if (!string.IsNullOrWhiteSpace(name) && !results.Any(r => r.DeviceName.Equals(name, StringComparison.OrdinalIgnoreCase)))
                         {
                             results.Add((name, version));
                         }
-                        obj?.Dispose();
+                        device?.Dispose();
                     }
                 }
                 catch { }
@@ -342,16 +342,16 @@ namespace WelroLia
             {
                 using var searcher = new ManagementObjectSearcher(ary.auo.Bu());
                 using var collection = searcher.Get();
-                foreach (var obj in collection)
+                foreach (var device in collection)
                 {
-                    var deviceName = obj?[ary.auo.BQ()]?.ToString()?.Trim();
-                    var version = obj?[ary.auo.u()]?.ToString()?.Trim() ?? ary.auo.aL();
+                    var deviceName = device?[ary.auo.BQ()]?.ToString()?.Trim();
+                    var version = device?[ary.auo.u()]?.ToString()?.Trim() ?? ary.auo.aL();
 
                     if (!string.IsNullOrWhiteSpace(deviceName))
                     {
                         results.Add((deviceName, version));
                     }
-                    obj?.Dispose();
+                    device?.Dispose();
                 }
             }
             catch { }
@@ -363,15 +363,15 @@ namespace WelroLia
                 {
                     using var searcher = new ManagementObjectSearcher(ary.auo.BV());
                     using var collection = searcher.Get();
-                    foreach (var obj in collection)
+                    foreach (var device in collection)
                     {
-                        var name = obj?[ary.auo.BQ()]?.ToString()?.Trim();
-                        var version = obj?[ary.auo.u()]?.ToString()?.Trim() ?? ary.auo.aL();
+                        var name = device?[ary.auo.BQ()]?.ToString()?.Trim();
+                        var version = device?[ary.auo.u()]?.ToString()?.Trim() ?? ary.auo.aL();
                         if (!string.IsNullOrWhiteSpace(name) && !results.Any(r => r.DeviceName.Equals(name, StringComparison.OrdinalIgnoreCase)))
                         {
                             results.Add((name, version));
                         }
-                        obj?.Dispose();
+                        device?.Dispose();
                     }
                 }
                 catch { }
@@ -387,16 +387,16 @@ namespace WelroLia
             {
                 using var searcher = new ManagementObjectSearcher(ary.auo.Bv());
                 using var collection = searcher.Get();
-                foreach (var obj in collection)
+                foreach (var device in collection)
                 {
-                    var deviceName = obj?[ary.auo.BQ()]?.ToString()?.Trim();
-                    var version = obj?[ary.auo.u()]?.ToString()?.Trim() ?? ary.auo.aL();
+                    var deviceName = device?[ary.auo.BQ()]?.ToString()?.Trim();
+                    var version = device?[ary.auo.u()]?.ToString()?.Trim() ?? ary.auo.aL();
 
                     if (!string.IsNullOrWhiteSpace(deviceName))
                     {
                         results.Add((deviceName, version));
                     }
-                    obj?.Dispose();
+                    device?.Dispose();
                 }
             }
             catch { }
@@ -408,15 +408,15 @@ namespace WelroLia
                 {
                     using var searcher = new ManagementObjectSearcher(ary.auo.BW());
                     using var collection = searcher.Get();
-                    foreach (var obj in collection)
+                    foreach (var device in collection)
                     {
-                        var name = obj?[ary.auo.BQ()]?.ToString()?.Trim();
-                        var version = obj?[ary.auo.u()]?.ToString()?.Trim() ?? ary.auo.aL();
+                        var name = device?[ary.auo.BQ()]?.ToString()?.Trim();
+                        var version = device?[ary.auo.u()]?.ToString()?.Trim() ?? ary.auo.aL();
                         if (!string.IsNullOrWhiteSpace(name) && !results.Any(r => r.DeviceName.Equals(name, StringComparison.OrdinalIgnoreCase)))
                         {
                             results.Add((name, version));
                         }
-                        obj?.Dispose();
+                        device?.Dispose();
                     }
                 }
                 catch { }
@@ -432,16 +432,16 @@ namespace WelroLia
             {
                 using var searcher = new ManagementObjectSearcher(ary.auo.Bw());
                 using var collection = searcher.Get();
-                foreach (var obj in collection)
+                foreach (var device in collection)
                 {
-                    var deviceName = obj?[ary.auo.BQ()]?.ToString()?.Trim();
-                    var version = obj?[ary.auo.u()]?.ToString()?.Trim() ?? ary.auo.aL();
+                    var deviceName = device?[ary.auo.BQ()]?.ToString()?.Trim();
+                    var version = device?[ary.auo.u()]?.ToString()?.Trim() ?? ary.auo.aL();
 
                     if (!string.IsNullOrWhiteSpace(deviceName))
                     {
                         results.Add((deviceName, version));
                     }
-                    obj?.Dispose();
+                    device?.Dispose();
                 }
             }
             catch { }
@@ -453,15 +453,15 @@ namespace WelroLia
                 {
                     using var searcher = new ManagementObjectSearcher(ary.auo.BX());
                     using var collection = searcher.Get();
-                    foreach (var obj in collection)
+                    foreach (var device in collection)
                     {
-                        var name = obj?[ary.auo.BQ()]?.ToString()?.Trim();
-                        var version = obj?[ary.auo.u()]?.ToString()?.Trim() ?? ary.auo.aL();
+                        var name = device?[ary.auo.BQ()]?.ToString()?.Trim();
+                        var version = device?[ary.auo.u()]?.ToString()?.Trim() ?? ary.auo.aL();
                         if (!string.IsNullOrWhiteSpace(name) && !results.Any(r => r.DeviceName.Equals(name, StringComparison.OrdinalIgnoreCase)))
                         {
                             results.Add((name, version));
                         }
-                        obj?.Dispose();
+                        device?.Dispose();
                     }
                 }
                 catch { }
@@ -483,15 +483,15 @@ namespace WelroLia
                 // Cache hardware devices to filter the adapters below.
                 var hardwareNetworkDevices = GetHardwareNetworkDevices();
 
-                foreach (var obj in collection)
+                foreach (var device in collection)
                 {
-                    var deviceName = obj?[ary.auo.BQ()]?.ToString()?.Trim();
+                    var deviceName = device?[ary.auo.BQ()]?.ToString()?.Trim();
 
-                    var version = obj?[ary.auo.u()]?.ToString()?.Trim() ?? ary.auo.aL();
+                    var version = device?[ary.auo.u()]?.ToString()?.Trim() ?? ary.auo.aL();
 
                     if (string.IsNullOrWhiteSpace(deviceName))
                     {
-                        obj?.Dispose();
+                        device?.Dispose();
                         continue;
                     }
 
@@ -515,7 +515,7 @@ namespace WelroLia
                             : string.Empty;
                         results.Add((prefix + deviceName, version));
                     }
-                    obj?.Dispose();
+                    device?.Dispose();
                 }
             }
             catch { }
@@ -535,15 +535,15 @@ namespace WelroLia
             {
                 using var searcher = new ManagementObjectSearcher(ary.auo.BZ());
                 using var collection = searcher.Get();
-                foreach (var obj in collection)
+                foreach (var device in collection)
                 {
-                    var friendlyName = obj?[ary.auo.S()]?.ToString()?.Trim();
-                    var deviceId     = obj?[ary.auo.Bz()]?.ToString() ?? string.Empty;
-                    var driverClass  = obj?[ary.auo.bA()]?.ToString();
+                    var friendlyName = device?[ary.auo.S()]?.ToString()?.Trim();
+                    var deviceId     = device?[ary.auo.Bz()]?.ToString() ?? string.Empty;
+                    var driverClass  = device?[ary.auo.bA()]?.ToString();
 
                     if (string.IsNullOrWhiteSpace(friendlyName))
                     {
-                        obj?.Dispose();
+                        device?.Dispose();
                         continue;
                     }
 
@@ -556,7 +556,7 @@ namespace WelroLia
                         result.Add(friendlyName);
                     }
 
-                    obj?.Dispose();
+                    device?.Dispose();
                 }
             }
             catch { }
@@ -591,16 +591,16 @@ namespace WelroLia
             {
                 using var searcher = new ManagementObjectSearcher(ary.auo.bF());
                 using var collection = searcher.Get();
-                foreach (var obj in collection)
+                foreach (var device in collection)
                 {
-                    var deviceName = obj?[ary.auo.BQ()]?.ToString()?.Trim();
-                    var version = obj?[ary.auo.u()]?.ToString()?.Trim() ?? ary.auo.aL();
+                    var deviceName = device?[ary.auo.BQ()]?.ToString()?.Trim();
+                    var version = device?[ary.auo.u()]?.ToString()?.Trim() ?? ary.auo.aL();
 
                     if (!string.IsNullOrWhiteSpace(deviceName))
                     {
                         results.Add((deviceName, version));
                     }
-                    obj?.Dispose();
+                    device?.Dispose();
                 }
             }
             catch { }
@@ -619,15 +619,15 @@ namespace WelroLia
             {
                 using var searcher = new ManagementObjectSearcher(ary.auo.bf());
                 using var collection = searcher.Get();
-                foreach (var obj in collection)
+                foreach (var device in collection)
                 {
-                    var deviceName = obj?[ary.auo.S()]?.ToString()?.Trim();
-                    var version = obj?[ary.auo.bG()]?.ToString()?.Trim() ?? ary.auo.aL();
+                    var deviceName = device?[ary.auo.S()]?.ToString()?.Trim();
+                    var version = device?[ary.auo.bG()]?.ToString()?.Trim() ?? ary.auo.aL();
                     if (!string.IsNullOrWhiteSpace(deviceName))
                     {
                         results.Add((deviceName, version));
                     }
-                    obj?.Dispose();
+                    device?.Dispose();
                 }
             }
             catch { }
@@ -636,10 +636,10 @@ namespace WelroLia
             {
                 using var searcher = new ManagementObjectSearcher(ary.auo.bg());
                 using var collection = searcher.Get();
-                foreach (var obj in collection)
+                foreach (var device in collection)
                 {
-                    var deviceName = obj?[ary.auo.BQ()]?.ToString()?.Trim();
-                    var version = obj?[ary.auo.u()]?.ToString()?.Trim();
+                    var deviceName = device?[ary.auo.BQ()]?.ToString()?.Trim();
+                    var version = device?[ary.auo.u()]?.ToString()?.Trim();
 
                     // Entries from this second query are used only when both name and version are
                     // present, so a missing version never replaces one found by the first query.
@@ -659,7 +659,7 @@ namespace WelroLia
                             results.Add((deviceName, version));
                         }
                     }
-                    obj?.Dispose();
+                    device?.Dispose();
                 }
             }
             catch { }
@@ -678,17 +678,17 @@ namespace WelroLia
             {
                 using var searcher = new ManagementObjectSearcher(query);
                 using var collection = searcher.Get();
-                foreach (var obj in collection)
+                foreach (var device in collection)
                 {
-                    string deviceName = obj?[ary.auo.S()]?.ToString()?.Trim();
+                    string deviceName = device?[ary.auo.S()]?.ToString()?.Trim();
 
-                    var version = obj?[ary.auo.u()]?.ToString()?.Trim() ?? ary.auo.aL();
+                    var version = device?[ary.auo.u()]?.ToString()?.Trim() ?? ary.auo.aL();
 
                     if (!string.IsNullOrWhiteSpace(deviceName))
                     {
                         results.Add((deviceName, version));
                     }
-                    obj?.Dispose();
+                    device?.Dispose();
                 }
             }
             catch { }
