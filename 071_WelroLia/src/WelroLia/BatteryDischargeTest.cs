@@ -258,12 +258,12 @@ namespace WelroLia
 		{
 			// With max set, all cores but one are used, and never fewer than one thread. On 8
 			// cores that gives 7 threads.
-			var num = max ? Math.Max(Environment.ProcessorCount - 1, 1) : 1;
+			var threadCount = max ? Math.Max(Environment.ProcessorCount - 1, 1) : 1;
 			var stressors = new List<IStressor>()
 				{
 					new CPUStressor()
 					{
-						NumThreads = num,
+						NumThreads = threadCount,
           
 					}    
 				};
