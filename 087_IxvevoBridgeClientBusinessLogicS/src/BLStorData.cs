@@ -41,7 +41,7 @@ namespace Ixvevo.Bridge.Client.BusinessLogic.StorageBL
             logOut = new LoggerEngine(StringResources.GetString96(), Ixvevo.Bridge.Client.BusinessLogic.CommonBL.Utilities.UtilitiesHelper.LogFileNamePath(), RtnCdCDXBLMStor.Code);
             ResultItem = new LogItem();
             logOut.SetLogFileName(CDXCmnData.GetInstance().LogOut.GetLogFileName());
-            logOut.SetLogSeverity((int)CDXCmnData.GetInstance().LogOut.SystemSeverityLevel());
+            logOut.SetLogSeverity(CDXCmnData.GetInstance().LogOut.SystemSeverityLevel());
             }
         #endregion // Constructor Section
 

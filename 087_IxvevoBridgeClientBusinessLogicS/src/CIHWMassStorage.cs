@@ -104,7 +104,7 @@ namespace Ixvevo.Bridge.Client.BusinessLogic.StorageBL
             mSLogOut = new LoggerEngine(StringResources.GetString170(), UtilitiesHelper.LogFileNamePath(),
                 RtnCdCDXBLMStor.Code);
             mSLogOut.SetLogFileName(CDXCmnData.GetInstance().LogOut.GetLogFileName());
-            mSLogOut.SetLogSeverity((int)CDXCmnData.GetInstance().LogOut.SystemSeverityLevel());
+            mSLogOut.SetLogSeverity(CDXCmnData.GetInstance().LogOut.SystemSeverityLevel());
             MSResultItem = new LogItem();
 
             internalSetList = new CDXDataContract[0];
@@ -978,7 +978,7 @@ namespace Ixvevo.Bridge.Client.BusinessLogic.StorageBL
         {
             LoggerEngine tmpLog = new LoggerEngine(StringResources.GetString273(), CDXCmnData.GetInstance().LogOut.GetLogFileName(),
                 RtnCdCDXBLMStor.Code);
-            tmpLog.SetLogSeverity((int)CDXCmnData.GetInstance().LogOut.SystemSeverityLevel());
+            tmpLog.SetLogSeverity(CDXCmnData.GetInstance().LogOut.SystemSeverityLevel());
 
             tmpLog.Dbg3(55323, StringResources.GetString274());
             internalSetList = localData.InternalListPasser;
@@ -1068,7 +1068,7 @@ namespace Ixvevo.Bridge.Client.BusinessLogic.StorageBL
         {
             LoggerEngine tmpLog = new LoggerEngine(StringResources.GetString277(), CDXCmnData.GetInstance().LogOut.GetLogFileName(),
                 RtnCdCDXBLMStor.Code);
-            tmpLog.SetLogSeverity((int)CDXCmnData.GetInstance().LogOut.SystemSeverityLevel());
+            tmpLog.SetLogSeverity(CDXCmnData.GetInstance().LogOut.SystemSeverityLevel());
             currentPercentHolder = 100;
             tmpLog.Dbg2(55323, CurrentTaskName + StringResources.GetString209());
 
@@ -1103,7 +1103,7 @@ namespace Ixvevo.Bridge.Client.BusinessLogic.StorageBL
             LoggerEngine tmpLog = new LoggerEngine(StringResources.GetString282(),
                 CDXCmnData.GetInstance().LogOut.GetLogFileName(),
                 RtnCdCDXBLMStor.Code);
-            tmpLog.SetLogSeverity((int)CDXCmnData.GetInstance().LogOut.SystemSeverityLevel());
+            tmpLog.SetLogSeverity(CDXCmnData.GetInstance().LogOut.SystemSeverityLevel());
             tmpLog.Dbg3(55325, StringResources.GetString283());
             _discoverAllDrivesForTaskInProgress = true;
             CIContract.CoreData.StateInfo.State = StringResources.GetString173();
@@ -1131,7 +1131,7 @@ namespace Ixvevo.Bridge.Client.BusinessLogic.StorageBL
             LoggerEngine tmpLog = new LoggerEngine(StringResources.GetString285(),
                 CDXCmnData.GetInstance().LogOut.GetLogFileName(),
                 RtnCdCDXBLMStor.Code);
-            tmpLog.SetLogSeverity((int)CDXCmnData.GetInstance().LogOut.SystemSeverityLevel());
+            tmpLog.SetLogSeverity(CDXCmnData.GetInstance().LogOut.SystemSeverityLevel());
             currentPercentHolder = 100;
             CIContract.CoreData.StateInfo.Progress = (int)currentPercentHolder;
             tmpLog.Dbg2(55324, StringResources.GetString286());
@@ -1165,7 +1165,7 @@ namespace Ixvevo.Bridge.Client.BusinessLogic.StorageBL
             LoggerEngine tmpLog = new LoggerEngine(StringResources.GetString290(),
                 CDXCmnData.GetInstance().LogOut.GetLogFileName(),
                 RtnCdCDXBLMStor.Code);
-            tmpLog.SetLogSeverity((int)CDXCmnData.GetInstance().LogOut.SystemSeverityLevel());
+            tmpLog.SetLogSeverity(CDXCmnData.GetInstance().LogOut.SystemSeverityLevel());
             tmpLog.Dbg3(55325, StringResources.GetString291());
             _discoverDriveListInProgress = true;
             CIContract.CoreData.StateInfo.State = StringResources.GetString173();
@@ -1173,14 +1173,14 @@ namespace Ixvevo.Bridge.Client.BusinessLogic.StorageBL
                                                                             55962);
 
             int numArgs = ParentDiag.CoreData.TaskArguments.ArgumentList.Count;
-            int index = 0, num = 0;
+            int index = 0, addedDriveCount = 0;
             CIContract.CoreData.UIRendering = new UIRender();
             CIContract.CoreData.UIRendering.Parameters = new UIParameter[numArgs];
             while (index < numArgs && !cancelling)
             {
-                // Each argument names a single drive. num only counts the drives that were
+                // Each argument names a single drive. addedDriveCount only counts the drives that were
                 // actually added, so it can be smaller than the number of arguments.
-                num += reqHandler.FillTaskDriveListWithSingleDrive(CDXCmnData.GetInstance().DeviceScanList,
+                addedDriveCount += reqHandler.FillTaskDriveListWithSingleDrive(CDXCmnData.GetInstance().DeviceScanList,
                     ParentDiag.CoreData.TaskArguments.ArgumentList[index].TaskArgumentValue);
                 CIContract.CoreData.UIRendering.Parameters[index] = new UIParameter()
                 {
@@ -1189,7 +1189,7 @@ namespace Ixvevo.Bridge.Client.BusinessLogic.StorageBL
                 };
                 index++;
             }
-            localData.TotalDriveTaskCount = num;
+            localData.TotalDriveTaskCount = addedDriveCount;
         }
 
         private void discoverDriveList_RunWorkerCompleted(object sender, RunWorkerCompletedEventArgs e)
@@ -1197,7 +1197,7 @@ namespace Ixvevo.Bridge.Client.BusinessLogic.StorageBL
             LoggerEngine tmpLog = new LoggerEngine(StringResources.GetString292(),
                 CDXCmnData.GetInstance().LogOut.GetLogFileName(),
                 RtnCdCDXBLMStor.Code);
-            tmpLog.SetLogSeverity((int)CDXCmnData.GetInstance().LogOut.SystemSeverityLevel());
+            tmpLog.SetLogSeverity(CDXCmnData.GetInstance().LogOut.SystemSeverityLevel());
 
             currentPercentHolder = 100;
             CIContract.CoreData.StateInfo.Progress = (int)currentPercentHolder;
@@ -1232,7 +1232,7 @@ namespace Ixvevo.Bridge.Client.BusinessLogic.StorageBL
             LoggerEngine tmpLog = new LoggerEngine(StringResources.GetString297(),
                 CDXCmnData.GetInstance().LogOut.GetLogFileName(),
                 RtnCdCDXBLMStor.Code);
-            tmpLog.SetLogSeverity((int)CDXCmnData.GetInstance().LogOut.SystemSeverityLevel());
+            tmpLog.SetLogSeverity(CDXCmnData.GetInstance().LogOut.SystemSeverityLevel());
             tmpLog.Dbg3(55327, StringResources.GetString298());
             CIContract.CoreData.StateInfo.State = StringResources.GetString173();
             CIContract.CoreData.ReturnCode = tmpLog.ConvertSeverityAndRtnCodeToFullReturnCode(LogSeverity.NORMAL, 55963);
@@ -1582,7 +1582,7 @@ namespace Ixvevo.Bridge.Client.BusinessLogic.StorageBL
             LoggerEngine tmpLog = new LoggerEngine(StringResources.GetString321(),
                 CDXCmnData.GetInstance().LogOut.GetLogFileName(),
                 RtnCdCDXBLMStor.Code);
-            tmpLog.SetLogSeverity((int)CDXCmnData
+            tmpLog.SetLogSeverity(CDXCmnData
                 .GetInstance().LogOut.SystemSeverityLevel());
 
             CIContract.CoreData.StateInfo.Progress = 100;
@@ -1625,7 +1625,7 @@ namespace Ixvevo.Bridge.Client.BusinessLogic.StorageBL
             LoggerEngine tmpLog = new LoggerEngine(StringResources.GetString325(),
                 CDXCmnData.GetInstance().LogOut.GetLogFileName(),
                 RtnCdCDXBLMStor.Code);
-            tmpLog.SetLogSeverity((int)CDXCmnData.GetInstance().LogOut.SystemSeverityLevel());
+            tmpLog.SetLogSeverity(CDXCmnData.GetInstance().LogOut.SystemSeverityLevel());
             tmpLog.Dbg3(55329, StringResources.GetString326());
             CIContract.CoreData.ReturnMessage = StringResources.GetString327();
             _logHDDResultInProgress = true;
@@ -1800,7 +1800,7 @@ namespace Ixvevo.Bridge.Client.BusinessLogic.StorageBL
             LoggerEngine tmpLog = new LoggerEngine(StringResources.GetString337(),
                 CDXCmnData.GetInstance().LogOut.GetLogFileName(),
                 RtnCdCDXBLMStor.Code);
-            tmpLog.SetLogSeverity((int)CDXCmnData
+            tmpLog.SetLogSeverity(CDXCmnData
                 .GetInstance().LogOut.SystemSeverityLevel());
             _logHDDResultCompleted = true;
             _logHDDResultInProgress = false;
@@ -1846,7 +1846,7 @@ namespace Ixvevo.Bridge.Client.BusinessLogic.StorageBL
             LoggerEngine tmpLog = new LoggerEngine(StringResources.GetString342(),
                 CDXCmnData.GetInstance().LogOut.GetLogFileName(),
                 RtnCdCDXBLMStor.Code);
-            tmpLog.SetLogSeverity((int)CDXCmnData
+            tmpLog.SetLogSeverity(CDXCmnData
                 .GetInstance().LogOut.SystemSeverityLevel());
 
             int rtnValue = -1;
@@ -1875,7 +1875,7 @@ namespace Ixvevo.Bridge.Client.BusinessLogic.StorageBL
             LoggerEngine tmpLog = new LoggerEngine(StringResources.GetString344(),
                 CDXCmnData.GetInstance().LogOut.GetLogFileName(),
                 RtnCdCDXBLMStor.Code);
-            tmpLog.SetLogSeverity((int)CDXCmnData.GetInstance().LogOut.SystemSeverityLevel());
+            tmpLog.SetLogSeverity(CDXCmnData.GetInstance().LogOut.SystemSeverityLevel());
 
             bool isSupported = true;
             //NVMe SSD drive needs additional validation to determine its DST (self-test) Supported via property

@@ -20,12 +20,12 @@ namespace Ixvevo.Bridge.Client.BusinessLogic.StorageBL.Data
             // and a null DUID matches nothing.
             string strSerialNumber = strgNativeTestInput.DUID;
             var searcher = new ManagementObjectSearcher("SELECT * FROM CIM_StorageExtent");
-            foreach (var obj in searcher.Get())
+            foreach (var extent in searcher.Get())
             {
-                if ((obj["DeviceID"]?.ToString()).Equals(strSerialNumber, StringComparison.OrdinalIgnoreCase))
+                if ((extent["DeviceID"]?.ToString()).Equals(strSerialNumber, StringComparison.OrdinalIgnoreCase))
                 {
                     // A null Name overwrites any handle string set earlier.
-                    strgNativeTestInput.DrvHandleStr = obj["Name"]?.ToString();
+                    strgNativeTestInput.DrvHandleStr = extent["Name"]?.ToString();
                 }
             }
             return strgNativeTestInput;
@@ -43,11 +43,11 @@ namespace Ixvevo.Bridge.Client.BusinessLogic.StorageBL.Data
             try
             {
                 var searcher = new ManagementObjectSearcher("SELECT * FROM CIM_StorageExtent");
-                foreach (var obj in searcher.Get())
+                foreach (var extent in searcher.Get())
                 {
-                    if ((obj["DeviceID"]?.ToString()).Equals(duid, StringComparison.OrdinalIgnoreCase))
+                    if ((extent["DeviceID"]?.ToString()).Equals(duid, StringComparison.OrdinalIgnoreCase))
                     {
-                        driveIndex = int.Parse(obj["Index"]?.ToString());
+                        driveIndex = int.Parse(extent["Index"]?.ToString());
                     }
                 }
             }

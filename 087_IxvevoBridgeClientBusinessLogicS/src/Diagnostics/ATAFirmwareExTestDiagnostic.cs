@@ -254,8 +254,7 @@ namespace Ixvevo.Bridge.Client.BusinessLogic.StorageBL.Diagnostics
         {
             // Returns a new contract built from the incoming one instead of handing back the same
             // instance.
-            var returnCDX = new CDXDataContract(inComing);
-            return returnCDX;
+            return new CDXDataContract(inComing);
         }
     }
 }

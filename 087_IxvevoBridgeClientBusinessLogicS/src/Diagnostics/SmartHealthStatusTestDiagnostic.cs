@@ -632,17 +632,17 @@ namespace Ixvevo.Bridge.Client.BusinessLogic.StorageBL.Diagnostics
         /// A null array gives an empty array, not null. Otherwise each byte becomes its decimal
         /// string at the same index.
         /// </summary>
-        private static string[] ByteArrayToStringArray(byte[] array)
+        private static string[] ByteArrayToStringArray(byte[] bytes)
         {
             string[] returnArray = new string[0];
-            if (array != null)
+            if (bytes != null)
             {
-                int num = array.Length;
+                int length = bytes.Length;
                 int index = 0;
-                returnArray = new string[num];
-                while (index < num)
+                returnArray = new string[length];
+                while (index < length)
                 {
-                    returnArray[index] = array[index].ToString();
+                    returnArray[index] = bytes[index].ToString();
                     ++index;
                 }
             }
