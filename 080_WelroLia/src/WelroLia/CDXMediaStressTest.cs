@@ -181,14 +181,14 @@ namespace WelroLia
 			return _executionResult;
 		}
 
-		private void ProcessProgressEvent(ProgressEventArgs obj)
+		private void ProcessProgressEvent(ProgressEventArgs progress)
 		{
 			// Any percentage of 100 or more counts as finished. A progress source that overshoots,
 			// such as one reporting 101, still ends the test just once per event that meets the
 			// threshold. Repeated events at 100 would set the result and call ContinueExecution
 			// again.
-			TestExecutionStatus status = obj.Percentage >= 100 ? TestExecutionStatus.Finished : TestExecutionStatus.Running;
-			OnUpdateViewModel?.Invoke(this, new UpdateMediaStressTestViewModelEventArgs(obj.Percentage, status));
+			TestExecutionStatus status = progress.Percentage >= 100 ? TestExecutionStatus.Finished : TestExecutionStatus.Running;
+			OnUpdateViewModel?.Invoke(this, new UpdateMediaStressTestViewModelEventArgs(progress.Percentage, status));
 			if (TestExecutionStatus.Finished == status)
 			{
 				// A success result is stored before execution resumes, so ExExecute returns it. A
@@ -516,17 +516,17 @@ namespace WelroLia
 		/// </summary>
 		private static string DefaultLanguage(ILocalizeContext Localize)
 		{
-			string foo = StringTable.GetText10();
+			string languageCode = StringTable.GetText10();
 			foreach (var language in SupportedLanguages.Values)
 			{
 				if (language.Value == Localize.Language)
 				{
-					foo = language.Key;
+					languageCode = language.Key;
 					break;
 				}
 			}
 
-			return foo;
+			return languageCode;
 		}
 	}
 }
