@@ -106,7 +106,7 @@ namespace IXVEVO.Vision.HW.Devices.NIC
                 case var _ when commandName == GetClassRegistryValueCommand():
                     {
                         returnedLogItems.Component = GetClassRegistryValueCommand();
-                        returnObject.data = (object)inComingObj.GetClassRegistryValue((string)inComingData);
+                        returnObject.data = inComingObj.GetClassRegistryValue((string)inComingData);
                         returnObject.type = typeof(object);
 
                         // A null registry result counts as failure; an empty string still counts
@@ -123,7 +123,7 @@ namespace IXVEVO.Vision.HW.Devices.NIC
                 case var _ when commandName == GetDeviceInstanceIDPathRegistryValueCommand():
                     {
                         returnedLogItems.Component = GetDeviceInstanceIDPathRegistryValueCommand();
-                        returnObject.data = (object)inComingObj.GetDeviceInstanceIDPathRegistryValue((string)inComingData);
+                        returnObject.data = inComingObj.GetDeviceInstanceIDPathRegistryValue((string)inComingData);
                         returnObject.type = typeof(object);
 
                         if (returnObject.data == null)
@@ -138,7 +138,7 @@ namespace IXVEVO.Vision.HW.Devices.NIC
                 case var _ when commandName == GetDeviceInstanceIDPathPropertyItemCommand():
                     {
                         returnedLogItems.Component = GetDeviceInstanceIDPathPropertyItemCommand();
-                        returnObject.data = (PropertyItem)inComingObj.GetDeviceInstanceIDPathPropertyItemFromRegistry((string)inComingData);
+                        returnObject.data = inComingObj.GetDeviceInstanceIDPathPropertyItemFromRegistry((string)inComingData);
                         returnObject.type = typeof(PropertyItem);
 
                         if (returnObject.data == null)
@@ -155,7 +155,7 @@ namespace IXVEVO.Vision.HW.Devices.NIC
                 case var _ when commandName == ReturnDataAsDictionaryCommand():
                     {
                         returnedLogItems.Component = ReturnDataAsDictionaryCommand();
-                        returnObject.data = (object)inComingObj.ReturnDataAsDictionary();
+                        returnObject.data = inComingObj.ReturnDataAsDictionary();
                         returnObject.type = typeof(IDictionary<string, string>);
 
                         if (returnObject.data == null)
