@@ -133,7 +133,7 @@ namespace IXVEVO.Telemetry
             /// </summary>
             public override string ToString()
             {
-                int percent = Measure & (int)(0x000F);
+                int percent = Measure & 0x000F;
                 var batterystatus = $" [{Measure}]";
                 var state = (BatteryState_Enum)(Measure - percent);
                 // Without INITIALIZED only the raw value is shown, since the other bits are not

@@ -53,7 +53,7 @@ namespace ToolFrameworkPackage.Uefi
                     return false;
                 }
 
-                result = (T)deserializedResult;
+                result = deserializedResult;
 
                 return true;
             }

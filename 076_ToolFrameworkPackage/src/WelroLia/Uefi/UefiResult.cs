@@ -158,17 +158,17 @@ namespace WelroLia.Uefi
         public XElement GetCeementElement(SystemMountPoint efi, System.DateTime staging)
         {
             XElement ceement = null;
-            var alle = this.ReadCeementElements(efi);
-            if(alle.Count() == 0)
+            var ceementElements = this.ReadCeementElements(efi);
+            if(ceementElements.Count() == 0)
             {
                 return ceement;
             }
 
             // get the first element for which uefistagingtime > stagingtime.
-            for (int i = 0; i < alle.Count(); i++)
+            for (int i = 0; i < ceementElements.Count(); i++)
             {
-                DateTime k = alle.ElementAt(i).Key;
-                ceement = alle.ElementAt(i).Value;
+                DateTime k = ceementElements.ElementAt(i).Key;
+                ceement = ceementElements.ElementAt(i).Value;
                 if (k > staging)
                 {
                     break;
