@@ -31,10 +31,10 @@ namespace WelroLia
                     var seqToCheck = element.Attribute("sequence-id").Value.ToString();
                     if (seqToCheck.Equals(id))
                     {
-                        foreach (var element2 in element.Descendants("attribute"))
+                        foreach (var attribute in element.Descendants("attribute"))
                         {
-                            var name = element2.Attribute("name").Value;
-                            var val = element2.Attribute("value").Value;
+                            var name = attribute.Attribute("name").Value;
+                            var val = attribute.Attribute("value").Value;
                             parameter.Add(name, val);
                         }
                     }

@@ -177,16 +177,16 @@ namespace WelroLia
             {
                 // ReadEvent returns null once the query is exhausted, which ends the loop. An
                 // empty log just leaves the list empty.
-                var event1 = sysLogReader.ReadEvent();
-                while (event1 != null)
+                var eventRecord = sysLogReader.ReadEvent();
+                while (eventRecord != null)
                 {
                     // Records without a creation time are skipped, so the later time comparisons
                     // never see a null on the left side.
-                    if (event1.TimeCreated != null && event1.TimeCreated >= bugCheckQueryTime)
+                    if (eventRecord.TimeCreated != null && eventRecord.TimeCreated >= bugCheckQueryTime)
                     {
-                        fetchedEventRecords.Add(event1);
+                        fetchedEventRecords.Add(eventRecord);
                     }
-                    event1 = sysLogReader.ReadEvent();
+                    eventRecord = sysLogReader.ReadEvent();
                 }
             }
 

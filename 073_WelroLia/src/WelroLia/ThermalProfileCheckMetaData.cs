@@ -45,8 +45,7 @@ namespace WelroLia
             {
                 // 1 when any profile failed, otherwise 0. An empty list gives 0, because that case
                 // is reported through IsCancelled.
-                var ret = Profiles.Where(t => t.Status == ThermalProfileChangeStateEnumerator.Fail).Any() ? 1 : 0;
-                return ret; 
+                return Profiles.Where(t => t.Status == ThermalProfileChangeStateEnumerator.Fail).Any() ? 1 : 0;
             }
         }
     }

@@ -676,9 +676,9 @@ namespace AudioTools
                 // Clamps the level to 0–100 and scales it to the 0.0–1.0 scalar; for example, 150
                 // becomes 1.0 and 40 becomes 0.4. Mute is turned on only for exactly 0, so -5
                 // gives a scalar of 0 but leaves mute off.
-                var level2 = Math.Max(Math.Min(level, 100), 0) / 100.0f;
+                var volumeScalar = Math.Max(Math.Min(level, 100), 0) / 100.0f;
 
-                mmDevice.AudioEndpointVolume.MasterVolumeLevelScalar = level2;
+                mmDevice.AudioEndpointVolume.MasterVolumeLevelScalar = volumeScalar;
                 mmDevice.AudioEndpointVolume.Mute = level == 0;
 
             }

@@ -2903,9 +2903,9 @@ namespace WelroLia
         {
             string fname = inputInstance.Filename;
             var passed = true;
-            var s1 = Localized.DeviceNumber + inputInstance.DeviceNumber + " , " + inputInstance.ProductName;
+            var deviceDescription = Localized.DeviceNumber + inputInstance.DeviceNumber + " , " + inputInstance.ProductName;
 
-            this.Log(s1);
+            this.Log(deviceDescription);
 
             // A missing file means the recording never produced output. It is logged with the path
             // and returns null rather than a failed result.
