@@ -22,8 +22,7 @@ internal static class AppHelpers
 																			  CoreWebView2EnvironmentOptions? existing = null)
 	{
 		var info = services.GetRequiredService<ISystemInfo>();
-		var options = GetWebViewEnvironmentOptions(info, existing);
-		return options;
+		return GetWebViewEnvironmentOptions(info, existing);
 	}
 
 	public static bool IsLocalhost(Uri uri)

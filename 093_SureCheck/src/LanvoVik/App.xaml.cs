@@ -234,11 +234,11 @@ public partial class App
             TextLogging.Info($"Checking if the app has running instance");
 
             // Try to open existing semaphore
-            _semaphore = new Semaphore(0, 1, _current.ProcessName, out var created1);
+            _semaphore = new Semaphore(0, 1, _current.ProcessName, out var createdNew);
             // A second instance is allowed when CYMETOR_PARALLEL is set to any value, or when a
             // command is being executed. Otherwise this launch exits with code 3, even if no other
             // process with the same name is found.
-            if (!(created1 || Environment.GetEnvironmentVariable("CYMETOR_PARALLEL") != null || _settings.ExecutingCommand))
+            if (!(createdNew || Environment.GetEnvironmentVariable("CYMETOR_PARALLEL") != null || _settings.ExecutingCommand))
             {
                 var foundProc = Process.GetProcessesByName(_current.ProcessName).FirstOrDefault(p => p.Id != _current.Id);
                 if (foundProc != null)

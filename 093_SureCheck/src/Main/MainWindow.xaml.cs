@@ -290,12 +290,12 @@ namespace Main
             TextLogging.Info("InitializeLoadAsync Task.WhenAll reached");
             // Both tasks start before either is awaited, so device discovery and driver discovery
             // run at the same time.
-            var t1 = StartDiscovery();
-            var t2 = HandleDriverDiscovery();
+            var discoveryTask = StartDiscovery();
+            var driverDiscoveryTask = HandleDriverDiscovery();
 
             TextLogging.Info("InitializeLoadAsync discovery started");
-            await t1.ConfigureAwait(false);
-            await t2.ConfigureAwait(false);
+            await discoveryTask.ConfigureAwait(false);
+            await driverDiscoveryTask.ConfigureAwait(false);
             TextLogging.Info("InitializeLoadAsync Completed");
         }
 
@@ -1231,9 +1231,9 @@ namespace Main
                 }
                 
             }
-            catch (Exception ex2)
+            catch (Exception ex)
             {
-                _trace.Error($"Error during application shutdown: {ex2.Message}");
+                _trace.Error($"Error during application shutdown: {ex.Message}");
                 // Ensure we still try to close the application
             }
             finally
@@ -1252,9 +1252,9 @@ namespace Main
 
                     Application.Current.Shutdown();
                 }
-                catch (Exception ex3)
+                catch (Exception ex)
                 {
-                    _trace.Error($"Error during final shutdown cleanup: {ex3.Message}");
+                    _trace.Error($"Error during final shutdown cleanup: {ex.Message}");
                 }
             }
         }

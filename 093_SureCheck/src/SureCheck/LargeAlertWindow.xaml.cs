@@ -59,16 +59,16 @@ public partial class LargeAlertWindow : ThemedWindow
                 return;
             }
 
-            var d2 = localizer.GetLocalizedString(textKey2);
-            var d3 = GetLocalizedOrFallback(
+            var description1Text = localizer.GetLocalizedString(textKey2);
+            var description2Text = GetLocalizedOrFallback(
                 localizer,
                 "BatteryIssueDetectedBodyLine",
                 "Contoso PC Hardware Diagnostics Windows has detected an issue with your battery.");
-            var d4 = GetLocalizedOrFallback(
+            var description3Text = GetLocalizedOrFallback(
                 localizer,
                 "BatteryWeakCapacityPrefaceBodyLine",
                 "Weak battery: The current maximum charge capacity is less than fifty percent of the original design capacity. The battery may need to be replaced.");
-            var yes = localizer.GetLocalizedString("ResultLabelText") + " " + localizer.GetLocalizedString("Failed");
+            var failedResultText = localizer.GetLocalizedString("ResultLabelText") + " " + localizer.GetLocalizedString("Failed");
             var unknown = localizer.GetLocalizedString("Unknown");
             // Each detail line reads "label value". A missing event or field shows the localized
             // "Unknown" text.
@@ -78,7 +78,7 @@ public partial class LargeAlertWindow : ThemedWindow
             var instance = localizer.GetLocalizedString("Instance") + ": " + (_batteryEventInfo?.Instance ?? unknown);
             var startTime = localizer.GetLocalizedString("StartTime") + ": " + (_batteryEventInfo?.FormattedStartTime ?? unknown);
             var executionDuration = localizer.GetLocalizedString("ExecutionDurationLabelText") + " " + (_batteryEventInfo?.ExecutionDuration ?? unknown);
-            var result = yes;
+            var result = failedResultText;
             var errorCode = localizer.GetLocalizedString("ErrorCodeLabelText") + " " + (_batteryEventInfo?.ErrorCode ?? unknown);
             var failId = localizer.GetLocalizedString("FailIdLabelText") + " " + (_batteryEventInfo?.FailureId ?? unknown);
             var logHeading = "Log Data";
@@ -96,7 +96,7 @@ public partial class LargeAlertWindow : ThemedWindow
                 var errorCode2 = _batteryEventInfo.ErrorCode;
                 // Only error codes 625 and 622 are matched here, and both keep the generic issue
                 // line. Every other code keeps the default text.
-                d3 = errorCode2 switch
+                description2Text = errorCode2 switch
                 {
                     "625" => GetLocalizedOrFallback(
                         localizer,
@@ -106,17 +106,17 @@ public partial class LargeAlertWindow : ThemedWindow
                         localizer,
                         "BatteryIssueDetectedBodyLine",
                         "Contoso PC Hardware Diagnostics Windows has detected an issue with your battery."),
-                    _ => d3
+                    _ => description2Text
                 };
                 // Code 625 swaps the fourth line to the very-weak-capacity wording (under 25%).
                 // All other codes keep the weak-capacity wording (under 50%).
-                d4 = errorCode2 switch
+                description3Text = errorCode2 switch
                 {
                     "625" => GetLocalizedOrFallback(
                         localizer,
                         "BatteryVeryWeakCapacityPrefaceBodyLine",
                         "Very weak battery: The current maximum charge capacity is less than twenty-five percent of the original design capacity. The battery may need to be replaced."),
-                    _ => d4
+                    _ => description3Text
                 };
             }
 
@@ -124,9 +124,9 @@ public partial class LargeAlertWindow : ThemedWindow
             // matching offer once LoadOffersAsync finds one, as an anonymous object is read-only.
             object DataContextWithOffer(Visibility offerCardVisibility, string offerType, string offerButtonText, string offerButtonUrl, string offerName) => new
             {
-                Description1Text = d2,
-                Description2Text = d3,
-                Description3Text = d4,
+                Description1Text = description1Text,
+                Description2Text = description2Text,
+                Description3Text = description3Text,
                 ToolName = toolName,
                 ToolVersion = testVersion,
                 TestId = testId,

@@ -94,8 +94,7 @@ namespace WelroLia
             {
                 using (var client = new HttpClient())
                 {
-                    string result = await client.GetStringAsync(requestUri);
-                    return result;
+                    return await client.GetStringAsync(requestUri);
                 }
             }
             catch (Exception)
