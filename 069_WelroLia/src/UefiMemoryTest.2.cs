@@ -1,6 +1,0 @@
-using ToolFrameworkPackage;
-using ToolFrameworkPackage.Wmi;
-
-namespace WelroLia
-{
-}
