@@ -403,22 +403,22 @@ namespace DeviceTree
             // Walks the first child, then follows the sibling chain until the API stops returning
             // CR_SUCCESS.
             nint child = nint.Zero
-               , child1 = nint.Zero;
+               , currentChild = nint.Zero;
 
             if (Win32.CM_Get_Child_Ex(ref child, this._deviceHandle, 0, this._machineHandle) == Win32.CR_SUCCESS)
             {
-                child1 = child;
+                currentChild = child;
                 nint sibling = nint.Zero;
 
-                yield return new DeviceNode(child1, this);
+                yield return new DeviceNode(currentChild, this);
 
                 // Sibling is looked up from the most recent node, so each step advances one
                 // position along the chain.
-                while (Win32.CM_Get_Sibling_Ex(ref sibling, child1, 0, this._machineHandle) == Win32.CR_SUCCESS)
+                while (Win32.CM_Get_Sibling_Ex(ref sibling, currentChild, 0, this._machineHandle) == Win32.CR_SUCCESS)
                 {
-                    child1 = sibling;
+                    currentChild = sibling;
 
-                    var node = new DeviceNode(child1, this);
+                    var node = new DeviceNode(currentChild, this);
 
                     yield return node;
                 }

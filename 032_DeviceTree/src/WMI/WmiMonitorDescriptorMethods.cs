@@ -111,14 +111,14 @@ public class WmiMonitorDescriptorMethods {
     // over to the next.
     methodParameters[StringTable.Text10()] = blockId;
     try {
-      ManagementBaseObject methodParameters2 = instance.InvokeMethod(StringTable.Text9(), methodParameters, null);
-      ushort num = Convert.ToUInt16(methodParameters2[StringTable.Text11()]);
+      ManagementBaseObject outParameters = instance.InvokeMethod(StringTable.Text9(), methodParameters, null);
+      ushort blockType = Convert.ToUInt16(outParameters[StringTable.Text11()]);
       // Only type codes 1 and 255 are treated as a valid block; any other code counts as no block.
-      if (num == 1 || num == 255) {
+      if (blockType == 1 || blockType == 255) {
         return new EdidBlock {
           Id = blockId,
-          Type = num,
-          Content = (byte[])methodParameters2[StringTable.Text12()]
+          Type = blockType,
+          Content = (byte[])outParameters[StringTable.Text12()]
         };
       }
       return null;

@@ -1571,20 +1571,20 @@ namespace WelroLia
         /// </summary>
         public override string GetLocalizedString(string key)
         {
-            foreach (PropertyInfo key1 in Localized.GetType().GetProperties())
+            foreach (PropertyInfo property in Localized.GetType().GetProperties())
             {
-                if (key1.Name.ToLowerInvariant().Equals(key.ToLowerInvariant()))
-                    return key1?.GetValue(Localized)?.ToString() ?? key;
+                if (property.Name.ToLowerInvariant().Equals(key.ToLowerInvariant()))
+                    return property?.GetValue(Localized)?.ToString() ?? key;
             }
             return key;
         }
 
         public override string GetInvariantString(string key)
         {
-            foreach (PropertyInfo key1 in Invariant.GetType().GetProperties())
+            foreach (PropertyInfo property in Invariant.GetType().GetProperties())
             {
-                if (key1.Name.ToLowerInvariant().Equals(key.ToLowerInvariant()))
-                    return key1?.GetValue(Invariant)?.ToString() ?? key;
+                if (property.Name.ToLowerInvariant().Equals(key.ToLowerInvariant()))
+                    return property?.GetValue(Invariant)?.ToString() ?? key;
             }
             return key;
         }
