@@ -90,10 +90,10 @@ namespace Ixvevo.Bridge.Client.BusinessLogic.CpuBL
             {
                 return inst;
             }
-            object obj = GetInstance(cd.TaskName);
-            if (obj is IDiagnostic)
+            object createdInstance = GetInstance(cd.TaskName);
+            if (createdInstance is IDiagnostic)
             {
-                inst = (IDiagnostic)obj;
+                inst = (IDiagnostic)createdInstance;
                 return inst;
             }
             else

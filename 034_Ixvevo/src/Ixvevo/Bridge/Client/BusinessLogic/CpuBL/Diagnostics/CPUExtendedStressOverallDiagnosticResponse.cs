@@ -52,22 +52,22 @@ public class CPUExtendedStressOverallDiagnosticResponse: ITaskResponse
         // since All would be true on it.
         bool cpuStressFailed = taskResponses.Any() && taskResponses.All(
             task =>
-                (object)task != null 
+                task != null 
                 && task is ITaskResponse 
-                && StatusCodeFromResult(((ITaskResponse)task).ResultCode) == 208);
+                && StatusCodeFromResult(task.ResultCode) == 208);
 
         // Heat and scaling fail if any single non-null response carries that status code.
         bool cpuHeatFailed = taskResponses.Any(
             task => 
-                (object)task != null 
+                task != null 
                 && task is ITaskResponse 
-                && StatusCodeFromResult(((ITaskResponse)task).ResultCode) == 708);
+                && StatusCodeFromResult(task.ResultCode) == 708);
 
         bool cpuScalingFailed = taskResponses.Any(
             task =>
-                (object)task != null
+                task != null
                 && task is ITaskResponse
-                && StatusCodeFromResult(((ITaskResponse)task).ResultCode) == 808);
+                && StatusCodeFromResult(task.ResultCode) == 808);
 
         // Order gives precedence: stress, then scaling, then heat, so one response list yields a
         // single status.

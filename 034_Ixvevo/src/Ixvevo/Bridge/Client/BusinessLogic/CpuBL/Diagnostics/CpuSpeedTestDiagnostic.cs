@@ -301,17 +301,17 @@ namespace Ixvevo.Bridge.Client.BusinessLogic.CpuBL.Diagnostics
         DiagnosticResultData ParseResult(string result)
         {
             DiagnosticResultData returnData = new DiagnosticResultData { internalReturnCode = string.Empty, statusId = CpuStatusId.Undefined, returnMessage = string.Empty, taskVersion = string.Empty, taskid = Guid.Empty };
-            JObject obj = JObject.Parse(result);
+            JObject resultJson = JObject.Parse(result);
             // The reply comes in two shapes, and the presence of this key decides how it is read:
             // as a nested object or as a full data contract.
-            if (!obj.TryGetValue(StringTable.GetString139(), out JToken token))
+            if (!resultJson.TryGetValue(StringTable.GetString139(), out JToken token))
             {
                 // A missing nested key raises an exception here, which fails the whole run.
-                returnData.internalReturnCode = obj[StringTable.GetString140()][StringTable.GetString141()].ToString();
+                returnData.internalReturnCode = resultJson[StringTable.GetString140()][StringTable.GetString141()].ToString();
                 returnData.statusId = ConvertDiagnosticReturnCodeToHealthStatusId(returnData.internalReturnCode);
-                returnData.returnMessage = (string)obj[StringTable.GetString140()][StringTable.GetString142()];
-                returnData.taskVersion = (string)obj[StringTable.GetString140()][StringTable.GetString143()];
-                Guid.TryParse((string)obj[StringTable.GetString140()][StringTable.GetString144()], out returnData.taskid);
+                returnData.returnMessage = (string)resultJson[StringTable.GetString140()][StringTable.GetString142()];
+                returnData.taskVersion = (string)resultJson[StringTable.GetString140()][StringTable.GetString143()];
+                Guid.TryParse((string)resultJson[StringTable.GetString140()][StringTable.GetString144()], out returnData.taskid);
             }
             else
             {

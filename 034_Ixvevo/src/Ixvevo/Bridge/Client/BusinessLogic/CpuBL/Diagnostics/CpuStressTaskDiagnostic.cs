@@ -126,13 +126,13 @@ namespace Ixvevo.Bridge.Client.BusinessLogic.CpuBL.Diagnostics
         {
             // Maps a step count to a percentage capped at 100: step 1 gives 20, step 5 gives 60,
             // step 9 or more gives 100.
-            double num = (progressIncrement + 1)/10.0;
-            if (num > 1.0)
+            double progressFraction = (progressIncrement + 1)/10.0;
+            if (progressFraction > 1.0)
             {
-                num = 1.0;
+                progressFraction = 1.0;
             }
 
-            this.m_CPUStressTestProgress = (int)(num*100.0);
+            this.m_CPUStressTestProgress = (int)(progressFraction*100.0);
             CDXCmnData.GetInstance().LogOut.Dbg2(
                 0xD6F0,
                 StringTable.GetString149() +
@@ -159,7 +159,7 @@ namespace Ixvevo.Bridge.Client.BusinessLogic.CpuBL.Diagnostics
              DateTime startTime = DateTime.UtcNow;
             string requestJson = string.Empty;
             CpuStatusId cpuStatusId = CpuStatusId.Undefined;
-            CDXDataContract cdxDataContract1 = new CDXDataContract();
+            CDXDataContract replyContract = new CDXDataContract();
             CDXDataContract taskDataContract = this.CdxRequestPayload(device);
              ReturnCode returnCode = new ReturnCode(
                  StringTable.GetString130(),
@@ -227,14 +227,14 @@ namespace Ixvevo.Bridge.Client.BusinessLogic.CpuBL.Diagnostics
                         0,
                         string.Format(StringTable.GetString153(), json),
                         0.0);
-                    cdxDataContract1.Deserialize(json);
+                    replyContract.Deserialize(json);
                     // The reply is parsed into both contracts; holderContract is public and keeps
                     // the last reply for callers after the run.
                     holderContract.Deserialize(json);
                     cpuStatusId = CpuDiagnosticPackage.ParseStatusId(
-                        cdxDataContract1.CoreData.ReturnCode.ToString());
+                        replyContract.CoreData.ReturnCode.ToString());
                     var errorCode = LoggerEngine.GetLocalCodeStringFromReturnCodeString(
-                        cdxDataContract1.CoreData.ReturnCode.ToString());
+                        replyContract.CoreData.ReturnCode.ToString());
                     CDXCmnData.GetInstance().LogOut.Normal(
                         0,
                         string.Format(StringTable.GetString133(), errorCode),
@@ -242,11 +242,11 @@ namespace Ixvevo.Bridge.Client.BusinessLogic.CpuBL.Diagnostics
                     returnCode =
                         new BusinessReturnCodeMapper(
                             errorCode).GetReturnCode(
-                            cdxDataContract1.CoreData.ReturnCode.ToString());
+                            replyContract.CoreData.ReturnCode.ToString());
                     this.WinDiagsErrorCode = returnCode.WinDiagsCode;
                     // A missing or malformed TaskID leaves guid as Guid.Empty instead of throwing.
-                    Guid.TryParse(cdxDataContract1.CoreData.TaskID, out guid);
-                    holderContract.CoreData.ReturnCode = cdxDataContract1.CoreData.ReturnCode;
+                    Guid.TryParse(replyContract.CoreData.TaskID, out guid);
+                    holderContract.CoreData.ReturnCode = replyContract.CoreData.ReturnCode;
                     out_response = new TaskResponse(
                         this.Name,
                         this.Description,
@@ -254,7 +254,7 @@ namespace Ixvevo.Bridge.Client.BusinessLogic.CpuBL.Diagnostics
                         startTime,
                         DateTime.UtcNow,
                         guid,
-                        cdxDataContract1.CoreData.TaskVersion,
+                        replyContract.CoreData.TaskVersion,
                         (int)cpuStatusId,
                         returnCode.CodeAsInt,
                         SolutionType.Undefined,
@@ -304,7 +304,7 @@ namespace Ixvevo.Bridge.Client.BusinessLogic.CpuBL.Diagnostics
                      startTime,
                      DateTime.UtcNow,
                      guid,
-                     cdxDataContract1.CoreData.TaskVersion,
+                     replyContract.CoreData.TaskVersion,
                      (int)cpuStatusId,
                      returnCode.CodeAsInt,
                      SolutionType.Undefined,

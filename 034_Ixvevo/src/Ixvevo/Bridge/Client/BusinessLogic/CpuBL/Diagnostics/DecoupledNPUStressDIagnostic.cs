@@ -186,20 +186,20 @@ namespace Ixvevo.Bridge.Client.BusinessLogic.CpuBL.Diagnostics
 
                 // The numeric result code is translated to a message key before mapping, so the
                 // WinDiags code and description come from the mapper and not from the task.
-                var resultCode2 = rCodeMapper.MapReturnCode(ReturnCodeMapping.ReturnCodeTranslator.ResolveMessageKey(taskResponse.ResultCode.ToString()));
+                var mappedCode = rCodeMapper.MapReturnCode(ReturnCodeMapping.ReturnCodeTranslator.ResolveMessageKey(taskResponse.ResultCode.ToString()));
                 string resultCodeStr = taskResponse.ResultCode.ToString();
                 // Called once without an ID so that DiagnosticID is built from the mapped code,
                 // then again below to attach the generated pass and fail IDs.
-                Set_Status(taskResponse, resultCode2);
+                Set_Status(taskResponse, mappedCode);
 
                 // DiagnosticID
                 var WinDiagsVersion = CPUConsts.CreateWinDiagsVersionInfo(CPUConsts.WinDiagsCPUTestType.NPUStressTest);
-                var diagnosticId = new DiagnosticID(_logger, taskResponse, resultCode2, encoder, WinDiagsVersion, appMetaData);
+                var diagnosticId = new DiagnosticID(_logger, taskResponse, mappedCode, encoder, WinDiagsVersion, appMetaData);
                 diagnosticId.PopulateIDs();
-                Set_Status(taskResponse, resultCode2, diagnosticId);
+                Set_Status(taskResponse, mappedCode, diagnosticId);
                 _logger.Normal(0, $"taskResponse = {taskResponse}");
 
-                EventEntry135 eventEntry = new EventEntry135(taskResponse, appMetaData, systemInformation, diagnosticId, resultCode2.WinDiagsCode, resultCodeStr, string.Empty, taskResponse.DUID);
+                EventEntry135 eventEntry = new EventEntry135(taskResponse, appMetaData, systemInformation, diagnosticId, mappedCode.WinDiagsCode, resultCodeStr, string.Empty, taskResponse.DUID);
                 // send the event data
                 taskResponse.Event = eventEntry;
 
