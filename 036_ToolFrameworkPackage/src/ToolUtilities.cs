@@ -135,10 +135,10 @@ namespace ToolFrameworkPackage
             // Only the folder named after the zip, as in "tools.zip" giving "tools", is cleared;
             // the entries themselves are extracted relative to workingDirectory, not into that
             // folder.
-            string workingDirectory1 = Path.Combine(workingDirectory, Path.GetFileNameWithoutExtension(fileName));
-            if (Directory.Exists(workingDirectory1))
+            string zipFolderPath = Path.Combine(workingDirectory, Path.GetFileNameWithoutExtension(fileName));
+            if (Directory.Exists(zipFolderPath))
             {
-                DirectoryInfo directory = new DirectoryInfo(workingDirectory1);
+                DirectoryInfo directory = new DirectoryInfo(zipFolderPath);
                 directory.Delete(true);
             }
 
