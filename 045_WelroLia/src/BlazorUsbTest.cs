@@ -249,8 +249,7 @@ public class BlazorUsbTest : ToolFrameworkPackage.InteractiveTestBase
             // Takes the first type whose name contains "CustomUI", in the order GetTypes returns
             // them. If none matches, the result is null and the built-in UI is used. GetTypes
             // throws ReflectionTypeLoadException if a type in the file cannot be loaded.
-            var type = assembly.GetTypes().FirstOrDefault(t => t.Name.Contains("CustomUI"));
-            return type;
+            return assembly.GetTypes().FirstOrDefault(t => t.Name.Contains("CustomUI"));
         }
         return null;
     }

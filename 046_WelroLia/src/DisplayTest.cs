@@ -322,15 +322,15 @@ public class DisplayTest : InteractiveTestBase
     /// </summary>
     public override string GetLocalizedString(string key)
     {
-        var obj = Localized;
+        var localizedContent = Localized;
         // Reflection means that a new text key needs both a dictionary entry and a matching public
         // property on LocalizedContent. Otherwise this method returns the key.
-        var propInfos = obj.GetType().GetProperties();
+        var propInfos = localizedContent.GetType().GetProperties();
         foreach (var propInfo in propInfos)
         {
             if (propInfo.Name.ToLowerInvariant().Equals(key.ToLowerInvariant()))
             {
-                var val = propInfo?.GetValue(obj);
+                var val = propInfo?.GetValue(localizedContent);
                 return val?.ToString() ?? key;
             }
         }
@@ -342,13 +342,13 @@ public class DisplayTest : InteractiveTestBase
     /// </summary>
     public override string GetInvariantString(string key)
     {
-        var obj = Invariant;
-        var propInfos = obj.GetType().GetProperties();
+        var invariantContent = Invariant;
+        var propInfos = invariantContent.GetType().GetProperties();
         foreach (var propInfo in propInfos)
         {
             if (propInfo.Name.ToLowerInvariant().Equals(key.ToLowerInvariant()))
             {
-                var val = propInfo?.GetValue(obj);
+                var val = propInfo?.GetValue(invariantContent);
                 return val?.ToString() ?? key;
             }
         }
