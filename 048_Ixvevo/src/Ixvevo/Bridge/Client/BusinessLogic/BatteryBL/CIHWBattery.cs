@@ -907,10 +907,10 @@ namespace Ixvevo.Bridge.Client.BusinessLogic.BatteryBL
             EventClass tmpEventClass;
 
             // Convert the full return code to its local code form
-            int int_Value276 = CIContract.CoreData.ReturnCode;
+            int fullReturnCode = CIContract.CoreData.ReturnCode;
             // Strips severity from the full return code to get the local code, then maps that
             // local code to a WinDiags code and a description.
-            tmpLocalCode = LoggerEngine.GetLocalCodeStringFromReturnCodeString(int_Value276.ToString());
+            tmpLocalCode = LoggerEngine.GetLocalCodeStringFromReturnCodeString(fullReturnCode.ToString());
             var RC = new ReturnCodeMapper();
             tmpReturnCodeDetails = RC.MapReturnCode(tmpLocalCode);
 
@@ -988,8 +988,8 @@ namespace Ixvevo.Bridge.Client.BusinessLogic.BatteryBL
             EventClass tmpEventClass;
 
             // Convert the full return code to its local code form
-            int int_Value276 = CIContract.CoreData.ReturnCode;
-            tmpLocalCode = LoggerEngine.GetLocalCodeStringFromReturnCodeString(int_Value276.ToString());
+            int fullReturnCode = CIContract.CoreData.ReturnCode;
+            tmpLocalCode = LoggerEngine.GetLocalCodeStringFromReturnCodeString(fullReturnCode.ToString());
             var RC = new ReturnCodeMapper();
             tmpReturnCodeDetails = RC.MapReturnCode(tmpLocalCode);
 

@@ -279,9 +279,9 @@ namespace Ixvevo.Bridge.Client.BusinessLogic.BatteryBL.BatteryTask
                     batteryAcAdapterResult.m_acAdapterTestResult = 2;
                     statusId = StatusId.Green;
 
-                    var result1 = LogOut.Normal(0, StringTable.GetString382());
+                    var logResult = LogOut.Normal(0, StringTable.GetString382());
 
-                    code = logVariableclass.ConvertLogReturnCodeToInt(result1.ReturnCode);
+                    code = logVariableclass.ConvertLogReturnCodeToInt(logResult.ReturnCode);
                     // Sets the stored progress directly without notifying the progress reporter.
                     m_acAdapterCheckProgress = 95;
                 }
@@ -313,7 +313,7 @@ namespace Ixvevo.Bridge.Client.BusinessLogic.BatteryBL.BatteryTask
 
             TotalAcAdapterInfo totalAcadapterInfo = new TotalAcAdapterInfo(batteryAcAdapterResult);
 
-            String result2 = String.Empty;
+            String localCode = String.Empty;
             // These defaults stay in place if mapping throws before returnCode is reassigned.
             ReturnCode returnCode = new ReturnCode(StringTable.GetString15(), StringTable.GetString5(), StringTable.GetString5(), StringTable.GetString5(), StringTable.GetString5(), StringTable.GetString5());
 
@@ -324,13 +324,13 @@ namespace Ixvevo.Bridge.Client.BusinessLogic.BatteryBL.BatteryTask
 
             try
             {
-                result2 = IXVEVO.Vision.Utils.Logging.LoggerEngine.GetLocalCodeStringFromReturnCodeString(code.ToString());
+                localCode = IXVEVO.Vision.Utils.Logging.LoggerEngine.GetLocalCodeStringFromReturnCodeString(code.ToString());
                
                 
                 
                 // The numeric log code is turned into a local code string and then mapped to a
                 // code, description and WinDiags code.
-                returnCode = ((IReturnCodeMapper)new ReturnCodeMapper()).MapReturnCode(result2);
+                returnCode = ((IReturnCodeMapper)new ReturnCodeMapper()).MapReturnCode(localCode);
 
                 // When the mapper returns null, the next uses of returnCode.Code below will throw.
                 if (returnCode != null)

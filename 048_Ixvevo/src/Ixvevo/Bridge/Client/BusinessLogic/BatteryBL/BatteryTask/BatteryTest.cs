@@ -337,9 +337,9 @@ namespace Ixvevo.Bridge.Client.BusinessLogic.BatteryBL.BatteryTask
             BatteryData tmpBatteryData = new BatteryData();
             BatteryInfo tmpBatteryInfo = new BatteryInfo();
 
-            JObject arr0 = await this.GetBatteryDataAsync(0);
+            JObject firstBatteryData = await this.GetBatteryDataAsync(0);
 
-            string s = (string)arr0[StringTable.GetString17()];
+            string s = (string)firstBatteryData[StringTable.GetString17()];
             BatteryCapacityBuffer = Convert.FromBase64String(s);
 
             await this.InitializeSystemInfoAsync();
@@ -3041,34 +3041,34 @@ namespace Ixvevo.Bridge.Client.BusinessLogic.BatteryBL.BatteryTask
         /// <returns>String.</returns>
         private string GetAdaptiveOptimizerText(int nAdaptiveSetting, int nAdaptiveStatus)
         {
-            string text;
+            string optimizerText;
             // Setting 0 gives one text regardless of status. Setting 1 and any other setting each
             // choose their text by whether status is 1.
             if (nAdaptiveSetting == 0)
             {
-                text = StringTable.GetString356();
+                optimizerText = StringTable.GetString356();
             }
             else if (nAdaptiveSetting == 1)
             {
                 if (nAdaptiveStatus == 1)
                 {
-                    text = StringTable.GetString357();
+                    optimizerText = StringTable.GetString357();
                 }
                 else
                 {
-                    text = StringTable.GetString358();
+                    optimizerText = StringTable.GetString358();
                 }
             }
             else if (nAdaptiveStatus == 1)
             {
-                text = StringTable.GetString359();
+                optimizerText = StringTable.GetString359();
             }
             else
             {
-                text = StringTable.GetString360();
+                optimizerText = StringTable.GetString360();
             }
 
-            return text;
+            return optimizerText;
         }
 
         /// <summary>

@@ -131,7 +131,7 @@ namespace Ixvevo.Bridge.Client.BusinessLogic.BatteryBL.Diagnostics
             }
 
             // Progress is left at 99 % whatever the outcome, including when the test did not run.
-            m_acAdapterCheckProgress = (int)99; // set as 99 % complete.
+            m_acAdapterCheckProgress = 99; // set as 99 % complete.
 
             return batteryDataContract;
         }
@@ -453,7 +453,7 @@ namespace Ixvevo.Bridge.Client.BusinessLogic.BatteryBL.Diagnostics
                     returnValue = CDXCmnData.GetInstance().ConvertLogReturnCodeToInt(logItem.ReturnCode);
                     // Progress moves to 95 % only after a pass in this method. The bad-adapter and
                     // unplugged paths leave it unchanged.
-                    m_acAdapterCheckProgress = (int)95;  // set as 95 % complete.
+                    m_acAdapterCheckProgress = 95;  // set as 95 % complete.
                 }
                 else // there might be something wrong with adapter.,  case 1013
                 {
@@ -549,7 +549,7 @@ namespace Ixvevo.Bridge.Client.BusinessLogic.BatteryBL.Diagnostics
         // Every cancellation check jumps here. The result is reported as DiagnosticNotRun with the
         // GetString12 code, and troubleshooter is null.
         cleanup:
-            m_acAdapterCheckProgress = (int)99;  // set as 99 % complete. 
+            m_acAdapterCheckProgress = 99;  // set as 99 % complete. 
             // The flag is cleared so that the next call on this instance does not stop at its
             // first check.
             CancellationPending = false;
@@ -573,7 +573,7 @@ namespace Ixvevo.Bridge.Client.BusinessLogic.BatteryBL.Diagnostics
         // Reached only from the system-ID list check. It reports DiagnosticNotRun with the
         // GetString8 code and also clears CancellationPending.
         NotApplicationSystemID:
-            m_acAdapterCheckProgress = (int)99;  // set as 99 % complete. 
+            m_acAdapterCheckProgress = 99;  // set as 99 % complete. 
             CancellationPending = false;
             returnStatus = BatteryStatusId.DiagnosticNotRun;
             errorString = StringTable.GetString8();
@@ -713,7 +713,7 @@ namespace Ixvevo.Bridge.Client.BusinessLogic.BatteryBL.Diagnostics
 
                 CDXCmnData.GetInstance().LogOut.Normal(14032, StringTable.GetString381()); // record the internal error information under verbose logging option
                 returnValue = CDXCmnData.GetInstance().ConvertLogReturnCodeToInt(logItem.ReturnCode);
-                m_acAdapterCheckProgress = (int)95;  // set as 95 % complete.
+                m_acAdapterCheckProgress = 95;  // set as 95 % complete.
             }
             else
             {
@@ -737,7 +737,7 @@ namespace Ixvevo.Bridge.Client.BusinessLogic.BatteryBL.Diagnostics
                     returnValue = CDXCmnData.GetInstance().ConvertLogReturnCodeToInt(logItem.ReturnCode);
                 }
                 // Progress moves to 95 % after either outcome of the rating read.
-                m_acAdapterCheckProgress = (int)95;  // set as 95 % complete. 
+                m_acAdapterCheckProgress = 95;  // set as 95 % complete. 
 
                 batteryAcAdapterResult.m_smartAdapterStatus = adapterRatingStatus;
 

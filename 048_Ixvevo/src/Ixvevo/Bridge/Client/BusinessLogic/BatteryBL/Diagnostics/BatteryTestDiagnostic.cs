@@ -1483,16 +1483,16 @@ namespace Ixvevo.Bridge.Client.BusinessLogic.BatteryBL.Diagnostics
                 m_BatterySystemInfo.FamilyID = skuString[0];
                 if (m_BatterySystemInfo.FamilyID != String.Empty)
                 {
-                    string str = m_BatterySystemInfo.FamilyID;
+                    string fullFamilyId = m_BatterySystemInfo.FamilyID;
                     try
                     {
                         // The family ID is cut at the first space. Without a space, IndexOf
                         // returns -1 and Substring throws, so the whole string is kept.
-                        m_BatterySystemInfo.FamilyID = str.Substring(0, str.IndexOf(' '));
+                        m_BatterySystemInfo.FamilyID = fullFamilyId.Substring(0, fullFamilyId.IndexOf(' '));
                     }
                     catch
                     {
-                        m_BatterySystemInfo.FamilyID = str;
+                        m_BatterySystemInfo.FamilyID = fullFamilyId;
                         CDXCmnData.GetInstance().LogOut.Normal(0, StringTable.GetString378());
                     }
                     m_BatterySystemInfo.FamilyType = GetFamilyTypeFromId(m_BatterySystemInfo.FamilyID);
@@ -1531,9 +1531,9 @@ namespace Ixvevo.Bridge.Client.BusinessLogic.BatteryBL.Diagnostics
             {
                 string temp = (String)result[StringTable.GetString17()];
                 int nResult = temp.Length;
-                Byte[] result1 = new Byte[4];
-                result1 = Convert.FromBase64String(temp);
-                if (result1.Length != 0) { k = result1[0] | result1[1] << 8 | result1[2] << 16 | result1[3] << 24; }
+                Byte[] returnedBytes = new Byte[4];
+                returnedBytes = Convert.FromBase64String(temp);
+                if (returnedBytes.Length != 0) { k = returnedBytes[0] | returnedBytes[1] << 8 | returnedBytes[2] << 16 | returnedBytes[3] << 24; }
                 else { k = -1; }
                 k = -1;
                 success = true;
@@ -2615,11 +2615,11 @@ namespace Ixvevo.Bridge.Client.BusinessLogic.BatteryBL.Diagnostics
             {
                 string temp = (String)resultData[StringTable.GetString17()];
                 int nResult = temp.Length;
-                Byte[] result1 = new Byte[4];
-                result1 = Convert.FromBase64String(temp);
+                Byte[] returnedBytes = new Byte[4];
+                returnedBytes = Convert.FromBase64String(temp);
                 // The first four returned bytes are combined little-endian into an int. A
                 // non-empty buffer with fewer than 4 bytes throws.
-                if (result1.Length != 0) { k = result1[0] | result1[1] << 8 | result1[2] << 16 | result1[3] << 24; }
+                if (returnedBytes.Length != 0) { k = returnedBytes[0] | returnedBytes[1] << 8 | returnedBytes[2] << 16 | returnedBytes[3] << 24; }
                 else { k = -1; }
                 success = true;
             }

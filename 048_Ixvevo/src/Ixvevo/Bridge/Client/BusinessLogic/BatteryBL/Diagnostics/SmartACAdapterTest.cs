@@ -165,18 +165,18 @@ namespace Ixvevo.Bridge.Client.BusinessLogic.BatteryBL.Diagnostics
             // "8A3C X" gives "8A3C".
             if (attributeFamilyId != string.Empty)
             {
-                var str = attributeFamilyId;
+                var familyId = attributeFamilyId;
                 try
                 {
-                    str = (str.Substring(0, str.IndexOf(' ')));
+                    familyId = (familyId.Substring(0, familyId.IndexOf(' ')));
                 }
                 catch
                 {
-                    str = attributeFamilyId;
+                    familyId = attributeFamilyId;
                     LogOut.Normal(0, ConstantCacheData.GetInstance().battery_6f262d84);
                 }
 
-                attributeFamilyId = str;
+                attributeFamilyId = familyId;
                 attributeFamilyIdInNum = batteryTestDiagnostic.GetFamilyTypeFromId(attributeFamilyId);
                 string attributeFamilyString = batteryTestDiagnostic.GetFamilyTypeName(attributeFamilyIdInNum);
                 LogOut.Normal(0, ConstantCacheData.GetInstance().battery_82e32aa2 + attributeFamilyString);
