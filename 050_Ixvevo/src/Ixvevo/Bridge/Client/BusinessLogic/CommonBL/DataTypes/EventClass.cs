@@ -411,7 +411,7 @@ namespace Ixvevo.Bridge.Client.BusinessLogic.CommonBL.DataTypes
                     {
                         // The error code is read as hex, so "FF" gives 255. An empty or invalid
                         // string gives -1.
-                        ret = Convert.ToInt32(_errorCode, (int)16);
+                        ret = Convert.ToInt32(_errorCode, 16);
                     }
                     catch (Exception)
                     {

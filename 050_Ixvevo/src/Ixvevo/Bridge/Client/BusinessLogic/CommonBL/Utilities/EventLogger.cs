@@ -37,8 +37,7 @@ namespace Ixvevo.Bridge.Client.BusinessLogic.CommonBL.Utilities
         /// </summary>
         public static async Task<string> SendEvent(string data)
         {
-            var eventDataResult = await ExecuteEventReport(data);
-            return eventDataResult;
+            return await ExecuteEventReport(data);
         }
 
         public static bool SendEventWithoutFusion(string message = "")

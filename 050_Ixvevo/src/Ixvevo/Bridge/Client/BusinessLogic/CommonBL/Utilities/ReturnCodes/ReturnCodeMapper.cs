@@ -423,8 +423,8 @@ namespace Ixvevo.Bridge.Client.BusinessLogic.CommonBL.Utilities.ReturnCodes
             {
                 // The external entry is chosen per device by offsetting from a base number. For
                 // example, DeviceNumber 2 gives 18026, appended to EXTERNAL_ERROR.
-                int num = 18024 + BaseDiagnosticPackage.DeviceNumber;
-                rc = m_componentList.GetReturnForCode(Constants.Constants.EXTERNAL_ERROR + num.ToString());
+                int externalCode = 18024 + BaseDiagnosticPackage.DeviceNumber;
+                rc = m_componentList.GetReturnForCode(Constants.Constants.EXTERNAL_ERROR + externalCode.ToString());
                 rc.Code = BuildBusinessLogicCode(rc.Code, ReturnCodeSeverity.Error);
             }
             else if (Regex.IsMatch(m_internalCode, "14201"))
@@ -507,8 +507,8 @@ namespace Ixvevo.Bridge.Client.BusinessLogic.CommonBL.Utilities.ReturnCodes
             // is built here, so the code stays as stored in the file.
             if (Regex.IsMatch(m_internalCode, StringTable.LocalText569()))
             {
-                int num = 18008 + BaseDiagnosticPackage.DeviceNumber;
-                rc = m_componentList.GetReturnForCode(Constants.Constants.EXTERNAL_ERROR + num.ToString());
+                int externalCode = 18008 + BaseDiagnosticPackage.DeviceNumber;
+                rc = m_componentList.GetReturnForCode(Constants.Constants.EXTERNAL_ERROR + externalCode.ToString());
             }
             else if (!Regex.IsMatch(m_internalCode, StringTable.LocalText570()))
             {
@@ -537,8 +537,8 @@ namespace Ixvevo.Bridge.Client.BusinessLogic.CommonBL.Utilities.ReturnCodes
             {
                 // DeviceNumber is added to 18000 to select the per-device external entry, which is
                 // reported as a warning.
-                int num = 18000 + BaseDiagnosticPackage.DeviceNumber;
-                rc = m_componentList.GetReturnForCode(Constants.Constants.EXTERNAL_ERROR + num.ToString());
+                int externalCode = 18000 + BaseDiagnosticPackage.DeviceNumber;
+                rc = m_componentList.GetReturnForCode(Constants.Constants.EXTERNAL_ERROR + externalCode.ToString());
                 rc.Code = BuildBusinessLogicCode(rc.Code, ReturnCodeSeverity.Warning);
             }
             else if (Regex.IsMatch(m_internalCode, StringTable.LocalText574()))
