@@ -233,12 +233,12 @@ namespace ToolFrameworkPackage
 				return "";
 			}
 
-			foreach (var obj in results)
+			foreach (var result in results)
 			{
 				// Each result becomes one line, so callers split the output on newlines or parse
 				// it as a single JSON or boolean text.
-				returnValue += $"{obj!.ToString()}{Environment.NewLine}";
-				Trace.Info($"(Success){obj}");
+				returnValue += $"{result!.ToString()}{Environment.NewLine}";
+				Trace.Info($"(Success){result}");
 			}
 			powerShell.Commands.Clear();
 			return returnValue;

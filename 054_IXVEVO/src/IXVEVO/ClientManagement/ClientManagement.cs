@@ -176,7 +176,7 @@ namespace IXVEVO.ClientManagement
         public void SetSetting(List<CMBiosSetting> candidates, KeyValuePair<CM_Name, CM_Value> kv)
         {
             string name = biosSettingsName[kv.Key];
-            string val = biosSettingsValue[kv.Value];
+            string settingValue = biosSettingsValue[kv.Value];
             var biosSetting = candidates.Where(c => c.Name.Equals(name)).FirstOrDefault();
             if (biosSetting == null)
             {
@@ -186,9 +186,9 @@ namespace IXVEVO.ClientManagement
             string setValueOption;
             // Read-only settings and settings of other classes are rejected here, before any
             // command runs.
-            if(!biosSetting.TryMakeSetValueOption(val, out setValueOption))
+            if(!biosSetting.TryMakeSetValueOption(settingValue, out setValueOption))
             {
-                throw new Exception($"Failed to update {name} to {val}");
+                throw new Exception($"Failed to update {name} to {settingValue}");
             }
 
             try
@@ -199,7 +199,7 @@ namespace IXVEVO.ClientManagement
             }
             catch (Exception ex)
             {
-                throw new Exception($"Failed to set {name} to {val}: {ex.Message}");
+                throw new Exception($"Failed to set {name} to {settingValue}: {ex.Message}");
             }
         }
 
