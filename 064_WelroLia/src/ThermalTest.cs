@@ -206,11 +206,11 @@ namespace WelroLia
             // "nb" and "no", so the code returned depends on enumeration order. Any word not in
             // the table gives "en".
             string result = "en";
-            foreach (var text in SupportedLanguages.Values)
+            foreach (var language in SupportedLanguages.Values)
             {
-                if (text.Value == context.Language)
+                if (language.Value == context.Language)
                 {
-                    result = text.Key;
+                    result = language.Key;
                     break;
                 }
             }

@@ -8,7 +8,7 @@ namespace WelroLia
 {
 	public class DriverInformation
 	{
-		private readonly DateTime? vb;
+		private readonly DateTime? driverVerDate;
 
 		public string Title
 		{
@@ -81,7 +81,7 @@ namespace WelroLia
 		}
 		public DateTime? DriverVerDate
 		{
-			get => this.vb;
+			get => this.driverVerDate;
 		}
 		public string UpdateID
 		{
@@ -112,8 +112,8 @@ namespace WelroLia
 			catch { this.DriverHardwareID = null; }
 
 			// The cast throws when no date is present, which leaves the date null.
-			try { this.vb = (DateTime)update!.DriverVerDate; }
-			catch { this.vb = null; }
+			try { this.driverVerDate = (DateTime)update!.DriverVerDate; }
+			catch { this.driverVerDate = null; }
 
 			try { this.UpdateID = update!.UpdateIdentity?.UpdateID; }
 			catch { this.UpdateID = null; }
