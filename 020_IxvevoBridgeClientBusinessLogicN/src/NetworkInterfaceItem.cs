@@ -141,7 +141,9 @@ namespace Ixvevo.Bridge.Client.BusinessLogic.NetworkBL
         {
             // Returns a copy built by the copy constructor, so callers do not share the incoming
             // instance.
-            return new CDXDataContract(inComing);
+            var odj = new CDXDataContract(inComing);
+
+            return odj;
         }
 
         public override void UpdateRequestFromParent(CDXDataContract inComingParent = null)

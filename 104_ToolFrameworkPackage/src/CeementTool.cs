@@ -58,7 +58,7 @@ namespace ToolFrameworkPackage
                 EventLogger eventLogger = new EventLogger(@"IXVEVO Diagnostics");
                 // Event id 0x86 with the "CEEment" category is what a reader of this log would
                 // filter on.
-                eventLogger.Information(@"CEEment", 0x86, @"CEEment result", xml);
+                eventLogger.Information(@"CEEment", 0x86, ((object)@"CEEment result"), ((object)xml));
             }
             catch (Exception)
             {
@@ -71,8 +71,8 @@ namespace ToolFrameworkPackage
         /// </summary>
         public XDocument GetCEEmentXmlDocument(HistoryRecord record)
         {
-            XDocument xmlDoc = new XDocument(new XElement(@"payload"));
-            XElement mainElement = new XElement(@"element", new XAttribute(@"name", @"Application"), new XAttribute(@"type", @"Description"), new XAttribute(@"sequence-id", @"1"));
+            XDocument xmlDoc = new XDocument(new XElement(((XName)@"payload")));
+            XElement mainElement = new XElement(((XName)@"element"), ((object)new XAttribute(((XName)@"name"), ((object)@"Application"))), ((object)new XAttribute(((XName)@"type"), ((object)@"Description"))), ((object)new XAttribute(((XName)@"sequence-id"), ((object)@"1"))));
 
             CeementInfo ceementInfo = new CeementInfo(ceementSystem);
             ceementInfo.StartTime = record.StartTime;
@@ -190,7 +190,7 @@ namespace ToolFrameworkPackage
 
         private XElement AddAttribute(string name, string value)
         {
-            return new XElement(@"attribute", new XAttribute(@"name", name), new XAttribute(@"value", value));
+            return new XElement(((XName)@"attribute"), ((object)new XAttribute(((XName)@"name"), ((object)name))), ((object)new XAttribute(((XName)@"value"), ((object)value))));
         }
 
         /// <summary>

@@ -153,14 +153,14 @@ namespace Ixvevo.Bridge.Client.BusinessLogic.NetworkBL.Diagnostics {
                 if (returnContract.CoreData.TaskArguments == null) {
                     returnContract.CoreData.TaskArguments = new TaskArguments();
                 }
-                ArgumentData argument = new ArgumentData();
-                argument.TaskArgumentName = "MacAddress";
-                argument.TaskArgumentValue = this.MACAddress;
-                returnContract.CoreData.TaskArguments.ArgumentList.Add(argument);
-                argument = new ArgumentData();
-                argument.TaskArgumentName = "MacRegex";
-                argument.TaskArgumentValue = this.MACRegex;
-                returnContract.CoreData.TaskArguments.ArgumentList.Add(argument);
+                ArgumentData arg1 = new ArgumentData();
+                arg1.TaskArgumentName = "MacAddress";
+                arg1.TaskArgumentValue = this.MACAddress;
+                returnContract.CoreData.TaskArguments.ArgumentList.Add(arg1);
+                arg1 = new ArgumentData();
+                arg1.TaskArgumentName = "MacRegex";
+                arg1.TaskArgumentValue = this.MACRegex;
+                returnContract.CoreData.TaskArguments.ArgumentList.Add(arg1);
             }
             return returnContract;
         }

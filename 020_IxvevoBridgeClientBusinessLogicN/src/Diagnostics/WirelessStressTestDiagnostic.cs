@@ -426,7 +426,8 @@ namespace Ixvevo.Bridge.Client.BusinessLogic.NetworkBL.Diagnostics
         {
             var serializedDataContract = inputContract;
             CDXCmnData.GetInstance().LogOut.Normal(0, Constants.DIAGNOSTIC_CONNECTING_TO_CDX + MaskAccessPointPassword(serializedDataContract), 0);
-            return Task.Run(async () => await ConnectorHelper.CDXConnection(serializedDataContract)).Result;
+            var resultContract = Task.Run(async () => await ConnectorHelper.CDXConnection(serializedDataContract)).Result;
+            return resultContract;
         }
 
         /// <summary>
