@@ -11,10 +11,10 @@ internal static class AppHelpers
 	{
 		var options = existing ?? new CoreWebView2EnvironmentOptions();
 		// A zero revision number turns developer tools off, while any other revision, or a null
-		// version, opens remote debugging on port 9222.
+		// version, leaves them on; no remote debugging port is opened.
 		options.AdditionalBrowserArguments = systemInfo.ApplicationVersion?.Revision == 0
 			? "--disable-devtools"
-			: $"--remote-debugging-port=9222";
+			: string.Empty;
 		return options;
 	}
 

@@ -126,6 +126,26 @@ namespace Host.Tests
         }
 
         /// <summary>
+        /// A request whose User-Agent is not the one the host stored is not authorized.
+        /// </summary>
+        [Fact]
+        public async Task RequestsFromAnotherUserAgentAreUnauthorized()
+        {
+            var host = new HostFramework();
+            var (app, client) = await StartWebApiAsync(host);
+            await using (app)
+            using (client)
+            {
+                client.DefaultRequestHeaders.UserAgent.ParseAdd("Mozilla/5.0");
+
+                var list = await client.GetAsync("api/sessions");
+
+                Assert.Equal(HttpStatusCode.Unauthorized, list.StatusCode);
+                await app.StopAsync();
+            }
+        }
+
+        /// <summary>
         /// 117 api/login/{agent}/{cso}: the framework takes the agent and CSO and a new history
         /// (History2 with the HTML, CEEment and CSV loggers) that loads in the background; its
         /// load reads the Windows event log, which is not there on this machine.

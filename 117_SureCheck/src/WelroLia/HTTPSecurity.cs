@@ -25,13 +25,14 @@ namespace WelroLia
 
         /// <summary>
         /// Authorize method for incoming requests.
-        /// Every request is accepted.
+        /// A request is accepted only when its User-Agent is the one stored by SetUserAgent; a call
+        /// made in process, without an HTTP request, is accepted.
         /// </summary>
         /// <param name="httpContext"></param>
         /// <returns></returns>
         public static bool Authorized(HttpContext httpContext)
         {
-            return true;
+            return httpContext == null || httpContext.Request.Headers.UserAgent.ToString() == DorlabexRegistry.GetUserAgent();
         }
     }
 }
