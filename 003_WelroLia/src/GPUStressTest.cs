@@ -873,9 +873,10 @@ namespace WelroLia
         /// </summary>
         public override bool ExPreInstall()
         {
-            // Blocks until the script call finishes. An exception from that call surfaces here
-            // wrapped in an AggregateException.
-            return IsWebGLAvailable().Result;
+            // Blocks until the script call finishes. The call runs on the thread pool, so its
+            // continuations do not need the caller's (possibly blocked) context. An exception from
+            // that call surfaces here wrapped in an AggregateException.
+            return Task.Run(() => IsWebGLAvailable().AsTask()).Result;
         }
 
         /// <summary>

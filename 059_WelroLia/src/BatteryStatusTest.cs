@@ -25,6 +25,7 @@ namespace WelroLia
             public LocalizedContent()
             {
                 Localize = new InvariantContext();
+                content = new Dictionary<string, Dictionary<string, string>>();
             }
 
             /// <summary>

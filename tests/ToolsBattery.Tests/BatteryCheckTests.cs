@@ -90,4 +90,11 @@ public class BatteryCheckTests
 
         Assert.Equal("Primary", Assert.Single(metaData.GetTestedBatteriesInfo()).InstanceName);
     }
+
+    [Fact]
+    public void BatteryStatusTextMissingFromItsTableIsAMissingKey()
+    {
+        // The table holds no texts here; a read reports the missing language or key.
+        Assert.Throws<KeyNotFoundException>(() => new BatteryStatusTest.LocalizedContent().Battery);
+    }
 }

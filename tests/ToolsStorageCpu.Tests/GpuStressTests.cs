@@ -31,6 +31,32 @@ public class GpuStressTests
         Assert.Equal("./_content/GPUStressTest/WelroLia.GPUStressTest.razor.js", module.Path);
     }
 
+    [Fact]
+    public void InstallCheckReturnsWhenCalledOnTheHostsBusyContext()
+    {
+        var tool = new GPUStressTest(Task.FromResult<IJSRuntime>(new ScriptRuntime(new ScriptModule { AnswersLater = true })));
+        bool? supported = null;
+        var host = new Thread(() =>
+        {
+            SynchronizationContext.SetSynchronizationContext(new BusyHostContext());
+            supported = tool.ExPreInstall();
+        }) { IsBackground = true };
+        host.Start();
+
+        Assert.True(host.Join(TimeSpan.FromSeconds(10)));
+        Assert.True(supported);
+    }
+
+    /// <summary>
+    /// A host's single-threaded context: what is posted to it runs only once its thread is free.
+    /// </summary>
+    private sealed class BusyHostContext : SynchronizationContext
+    {
+        public List<SendOrPostCallback> Pending { get; } = new();
+
+        public override void Post(SendOrPostCallback d, object state) => Pending.Add(d);
+    }
+
     /// <summary>
     /// The page's JS runtime as the WebView gives it: "import" loads the tool's module.
     /// </summary>
@@ -54,12 +80,14 @@ public class GpuStressTests
 
         public List<string> Calls { get; } = new();
 
+        public bool AnswersLater { get; init; }
+
         public ValueTask<TValue> InvokeAsync<TValue>(string identifier, object[] args) => InvokeAsync<TValue>(identifier, CancellationToken.None, args);
 
         public ValueTask<TValue> InvokeAsync<TValue>(string identifier, CancellationToken cancellationToken, object[] args)
         {
             Calls.Add(identifier);
-            return ValueTask.FromResult((TValue)(object)true);
+            return AnswersLater ? new ValueTask<TValue>(Task.Delay(10).ContinueWith(_ => (TValue)(object)true)) : ValueTask.FromResult((TValue)(object)true);
         }
 
         public ValueTask DisposeAsync() => ValueTask.CompletedTask;
