@@ -380,11 +380,11 @@ namespace WelroLia
 
             try
             {
-                // The first attempt targets one fixed device id, uses CPU memory and captures
-                // video only. It does not use the cameras in DiscoveredWebcams.
+                // The first attempt sets no device id, so MediaCapture uses the default video
+                // capture device; it uses CPU memory and captures video only. It does not use the
+                // cameras in DiscoveredWebcams.
                 MediaCaptureInitializationSettings mediaCaptureSettings = new MediaCaptureInitializationSettings
                 {
-                    VideoDeviceId = "d9517351-0000-0001-0000-100000000001",
                     MemoryPreference = MediaCaptureMemoryPreference.Cpu,
                     StreamingCaptureMode = StreamingCaptureMode.Video
                 };
@@ -447,7 +447,7 @@ namespace WelroLia
                     // Retry camera access after enabling
                     MediaCaptureInitializationSettings retrySettings = new MediaCaptureInitializationSettings();
                     // The retry uses default settings, so it lets MediaCapture pick the device
-                    // rather than reusing the fixed id from the first attempt. An exception thrown
+                    // as the first attempt does. An exception thrown
                     // here, inside a catch clause, is not handled by the sibling catch (Exception)
                     // and reaches the caller.
                     using MediaCapture mediaCaptureCheck = new MediaCapture();
