@@ -6,6 +6,7 @@ using ZALRIRA.SharedLib.Models.ComputerTestModels;
 using ZALRIRA.SharedLocalizer;
 using ZALRIRA.StandardComponents.ButtonComponents;
 using ZALRIRA.StandardComponents.IconComponents;
+using ZALRIRA.StandardComponents.SideDrawerComponents;
 using Microsoft.AspNetCore.Components;
 using Microsoft.AspNetCore.Components.Rendering;
 using Microsoft.AspNetCore.Components.Web;
@@ -23,6 +24,7 @@ namespace ZALRIRA.SharedComponents.ApplicationSpecific.CustomerPrivacyComponents
         [Inject] private ILocalizeContext LocalizeContext { get; set; } = null!;
         [Inject] private IInteractionTrackerService EventTrackerService { get; set; } = null!;
         [Inject] private IHpPrivacySettings _hpPrivacySettings { get; set; } = null!;
+        [CascadingParameter(Name = "SideDrawer")] private SideDrawer? SideDrawer { get; set; }
         private TestItem _psaTool;
         /// <summary>
         /// Parsed on every access; a malformed adapter id throws FormatException at the first
@@ -216,9 +218,9 @@ namespace ZALRIRA.SharedComponents.ApplicationSpecific.CustomerPrivacyComponents
 
         private int? GetTabIndex()
         {
-            // When the side drawer is closed, -1 takes the link out of the tab order; when it is
-            // open, null leaves the default tab order.
-            return UiState.ShowSideDrawer ? null : -1;
+            // Inside the side drawer, -1 takes the link out of the tab order while the drawer is
+            // closed; on a page or dialog, while the open drawer covers it. Null leaves the default.
+            return UiState.ShowSideDrawer == (SideDrawer is not null) ? null : -1;
         }
 
         private IconName GetArrowIcon()

@@ -42,7 +42,7 @@ public partial class ReferenceLink : ComponentBase
     /// <summary>
     /// Cascading parent that displays us
     /// </summary>
-    [CascadingParameter(Name = "Parent")] public AdditionalReferences? Parent { get; set; } = null!;
+    [CascadingParameter(Name = nameof(AdditionalReferences))] public AdditionalReferences? Parent { get; set; } = null!;
         
     /// <summary>
     /// The link text

@@ -53,7 +53,7 @@ namespace ZALRIRA.SharedComponents.ApplicationSpecific.TestViewComponents.Troubl
                     referencesBuilder.OpenComponent<ReferenceLink>(10);
                     // The callback is created with this component as receiver, so the click
                     // handler runs in its context.
-                    referencesBuilder.AddComponentParameter(11, "OnReferenceAnchorClick", EventCallback.Factory.Create<MouseEventArgs>(this, HandleReferenceClick));
+                    referencesBuilder.AddComponentParameter(11, "OnLinkClicked", EventCallback.Factory.Create<MouseEventArgs>(this, HandleReferenceClick));
                     referencesBuilder.AddAttribute(12, "ChildContent", (RenderFragment)(linkBuilder =>
                     {
                         linkBuilder.AddContent(13, SharedLocalizerService.Localized.NoSoundFromComputerLinkText);

@@ -57,7 +57,7 @@ namespace ZALRIRA.SharedComponents.ApplicationSpecific.TestViewComponents.Troubl
                 builder.AddAttribute(12, "ChildContent", (RenderFragment)(referencesBuilder =>
                 {
                     referencesBuilder.OpenComponent<ReferenceLink>(13);
-                    referencesBuilder.AddComponentParameter(14, "OnReferenceAnchorClick", EventCallback.Factory.Create<MouseEventArgs>(this, HandleReferenceClick));
+                    referencesBuilder.AddComponentParameter(14, "OnLinkClicked", EventCallback.Factory.Create<MouseEventArgs>(this, HandleReferenceClick));
                     referencesBuilder.AddAttribute(15, "ChildContent", (RenderFragment)(linkBuilder =>
                     {
                         linkBuilder.AddContent(16, SharedLocalizerService.Localized.MicrophoneTroubleshootingLinkText);

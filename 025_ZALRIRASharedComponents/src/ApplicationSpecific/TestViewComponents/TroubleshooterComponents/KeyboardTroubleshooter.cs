@@ -56,7 +56,7 @@ namespace ZALRIRA.SharedComponents.ApplicationSpecific.TestViewComponents.Troubl
                     referencesBuilder.OpenComponent<ReferenceLink>(13);
                     // Each link has its own handler so each click is tracked under its own page
                     // name.
-                    referencesBuilder.AddComponentParameter(14, "OnReferenceAnchorClick", EventCallback.Factory.Create<MouseEventArgs>(this, HandleReferenceClickWired));
+                    referencesBuilder.AddComponentParameter(14, "OnLinkClicked", EventCallback.Factory.Create<MouseEventArgs>(this, HandleReferenceClickWired));
                     referencesBuilder.AddAttribute(15, "ChildContent", (RenderFragment)(linkBuilder =>
                     {
                         linkBuilder.AddContent(16, SharedLocalizerService.Localized.KeyboardDesktopWiredTroubleshootingLinkText);
@@ -68,7 +68,7 @@ namespace ZALRIRA.SharedComponents.ApplicationSpecific.TestViewComponents.Troubl
                     // The second link uses sequence numbers 18 to 21, distinct from the first, so
                     // both links keep separate diff positions.
                     referencesBuilder.OpenComponent<ReferenceLink>(18);
-                    referencesBuilder.AddComponentParameter(19, "OnReferenceAnchorClick", EventCallback.Factory.Create<MouseEventArgs>(this, HandleReferenceClickWireless));
+                    referencesBuilder.AddComponentParameter(19, "OnLinkClicked", EventCallback.Factory.Create<MouseEventArgs>(this, HandleReferenceClickWireless));
                     referencesBuilder.AddAttribute(20, "ChildContent", (RenderFragment)(linkBuilder =>
                     {
                         linkBuilder.AddContent(21, SharedLocalizerService.Localized.WirelessKeyboardTroubleshootingLinkText);

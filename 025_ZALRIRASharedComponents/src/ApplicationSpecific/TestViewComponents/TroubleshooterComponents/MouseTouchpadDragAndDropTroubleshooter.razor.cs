@@ -90,18 +90,18 @@ public class MouseTouchpadDragAndDropTroubleshooter : TroubleshooterBase
         // Sequence numbers 13 to 26 are shared with the link text helpers: 16, 21 and 26 belong to
         // those helpers, so reusing them here would break render diffing.
         builder.OpenComponent<ReferenceLink>(13);
-        builder.AddComponentParameter(14, "OnClick", EventCallback.Factory.Create<MouseEventArgs>(this, OnWirelessMouseLinkClickAsync));
+        builder.AddComponentParameter(14, "OnLinkClicked", EventCallback.Factory.Create<MouseEventArgs>(this, OnWirelessMouseLinkClickAsync));
         builder.AddAttribute(15, "ChildContent", (RenderFragment)RenderWirelessMouseLinkText);
         builder.CloseComponent();
         // A plain comma separates the links; the last link has no trailing comma.
         builder.AddMarkupContent(17, ",");
         builder.OpenComponent<ReferenceLink>(18);
-        builder.AddComponentParameter(19, "OnClick", EventCallback.Factory.Create<MouseEventArgs>(this, OnWiredMouseLinkClickAsync));
+        builder.AddComponentParameter(19, "OnLinkClicked", EventCallback.Factory.Create<MouseEventArgs>(this, OnWiredMouseLinkClickAsync));
         builder.AddAttribute(20, "ChildContent", (RenderFragment)RenderWiredMouseLinkText);
         builder.CloseComponent();
         builder.AddMarkupContent(22, ",");
         builder.OpenComponent<ReferenceLink>(23);
-        builder.AddComponentParameter(24, "OnClick", EventCallback.Factory.Create<MouseEventArgs>(this, OnTouchpadLinkClickAsync));
+        builder.AddComponentParameter(24, "OnLinkClicked", EventCallback.Factory.Create<MouseEventArgs>(this, OnTouchpadLinkClickAsync));
         builder.AddAttribute(25, "ChildContent", (RenderFragment)RenderTouchpadLinkText);
         builder.CloseComponent();
     }

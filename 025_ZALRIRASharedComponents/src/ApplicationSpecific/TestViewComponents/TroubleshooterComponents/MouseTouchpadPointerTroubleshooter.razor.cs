@@ -89,17 +89,17 @@ public class MouseTouchpadPointerTroubleshooter : TroubleshooterBase
         // Sequence numbers 16, 21 and 26 are taken by the link text helpers, so the numbers in
         // this method skip over them.
         builder.OpenComponent<ReferenceLink>(13);
-        builder.AddComponentParameter(14, "OnClick", EventCallback.Factory.Create<MouseEventArgs>(this, OnWirelessMouseLinkClickAsync));
+        builder.AddComponentParameter(14, "OnLinkClicked", EventCallback.Factory.Create<MouseEventArgs>(this, OnWirelessMouseLinkClickAsync));
         builder.AddAttribute(15, "ChildContent", (RenderFragment)RenderWirelessMouseLinkText);
         builder.CloseComponent();
         builder.AddMarkupContent(17, ",");
         builder.OpenComponent<ReferenceLink>(18);
-        builder.AddComponentParameter(19, "OnClick", EventCallback.Factory.Create<MouseEventArgs>(this, OnWiredMouseLinkClickAsync));
+        builder.AddComponentParameter(19, "OnLinkClicked", EventCallback.Factory.Create<MouseEventArgs>(this, OnWiredMouseLinkClickAsync));
         builder.AddAttribute(20, "ChildContent", (RenderFragment)RenderWiredMouseLinkText);
         builder.CloseComponent();
         builder.AddMarkupContent(22, ",");
         builder.OpenComponent<ReferenceLink>(23);
-        builder.AddComponentParameter(24, "OnClick", EventCallback.Factory.Create<MouseEventArgs>(this, OnTouchpadLinkClickAsync));
+        builder.AddComponentParameter(24, "OnLinkClicked", EventCallback.Factory.Create<MouseEventArgs>(this, OnTouchpadLinkClickAsync));
         builder.AddAttribute(25, "ChildContent", (RenderFragment)RenderTouchpadLinkText);
         builder.CloseComponent();
     }

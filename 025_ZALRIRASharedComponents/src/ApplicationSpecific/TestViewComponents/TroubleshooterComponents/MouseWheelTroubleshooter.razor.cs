@@ -71,7 +71,7 @@ public class MouseWheelTroubleshooter : TroubleshooterBase
             __builder.AddComponentParameter(11, "HideFromScreenReader", Microsoft.AspNetCore.Components.CompilerServices.RuntimeHelpers.TypeCheck<bool>(HideFromScreenReader));
             __builder.AddAttribute(12, "ChildContent", (Microsoft.AspNetCore.Components.RenderFragment) (__builder2 => {
                 __builder2.OpenComponent<ReferenceLink>(13);
-                __builder2.AddComponentParameter(14, "OnReferenceClick", Microsoft.AspNetCore.Components.CompilerServices.RuntimeHelpers.TypeCheck<Microsoft.AspNetCore.Components.EventCallback<Microsoft.AspNetCore.Components.Web.MouseEventArgs>>(Microsoft.AspNetCore.Components.EventCallback.Factory.Create<Microsoft.AspNetCore.Components.Web.MouseEventArgs>(this, async () => 
+                __builder2.AddComponentParameter(14, "OnLinkClicked", Microsoft.AspNetCore.Components.CompilerServices.RuntimeHelpers.TypeCheck<Microsoft.AspNetCore.Components.EventCallback<Microsoft.AspNetCore.Components.Web.MouseEventArgs>>(Microsoft.AspNetCore.Components.EventCallback.Factory.Create<Microsoft.AspNetCore.Components.Web.MouseEventArgs>(this, async () => 
                 {
                     // The click is recorded before the page opens, and the page opens only after
                     // recording completes. If recording throws, the page does not open.
@@ -86,7 +86,7 @@ public class MouseWheelTroubleshooter : TroubleshooterBase
                 // a frame.
                 __builder2.AddMarkupContent(17, "\r\n                <br>\r\n                ");
                 __builder2.OpenComponent<ReferenceLink>(18);
-                __builder2.AddComponentParameter(19, "OnReferenceClick", Microsoft.AspNetCore.Components.CompilerServices.RuntimeHelpers.TypeCheck<Microsoft.AspNetCore.Components.EventCallback<Microsoft.AspNetCore.Components.Web.MouseEventArgs>>(Microsoft.AspNetCore.Components.EventCallback.Factory.Create<Microsoft.AspNetCore.Components.Web.MouseEventArgs>(this, async () => 
+                __builder2.AddComponentParameter(19, "OnLinkClicked", Microsoft.AspNetCore.Components.CompilerServices.RuntimeHelpers.TypeCheck<Microsoft.AspNetCore.Components.EventCallback<Microsoft.AspNetCore.Components.Web.MouseEventArgs>>(Microsoft.AspNetCore.Components.EventCallback.Factory.Create<Microsoft.AspNetCore.Components.Web.MouseEventArgs>(this, async () => 
                 {
                     // This label text is recorded for analytics. Changing it splits the click
                     // counts from earlier ones.
@@ -99,7 +99,7 @@ public class MouseWheelTroubleshooter : TroubleshooterBase
                 __builder2.CloseComponent();
                 __builder2.AddMarkupContent(22, "\r\n                <br>\r\n                ");
                 __builder2.OpenComponent<ReferenceLink>(23);
-                __builder2.AddComponentParameter(24, "OnReferenceClick", Microsoft.AspNetCore.Components.CompilerServices.RuntimeHelpers.TypeCheck<Microsoft.AspNetCore.Components.EventCallback<Microsoft.AspNetCore.Components.Web.MouseEventArgs>>(Microsoft.AspNetCore.Components.EventCallback.Factory.Create<Microsoft.AspNetCore.Components.Web.MouseEventArgs>(this, async () => 
+                __builder2.AddComponentParameter(24, "OnLinkClicked", Microsoft.AspNetCore.Components.CompilerServices.RuntimeHelpers.TypeCheck<Microsoft.AspNetCore.Components.EventCallback<Microsoft.AspNetCore.Components.Web.MouseEventArgs>>(Microsoft.AspNetCore.Components.EventCallback.Factory.Create<Microsoft.AspNetCore.Components.Web.MouseEventArgs>(this, async () => 
                 {
                     // The trackpad link records its own label, separate from the two mouse links.
                     await EventTrackerService.TrackLinkClickAsync(ApplicationArea.RemoteControlAssessment, ["Howto fix mouse problems (trackpad)"], ExternalPageTypes.MicroCenter);

@@ -68,7 +68,7 @@ public class VideoIOTroubleshooter : TroubleshooterBase
             __builder.AddComponentParameter(11, "HideFromScreenReader", Microsoft.AspNetCore.Components.CompilerServices.RuntimeHelpers.TypeCheck<bool>(HideFromScreenReader));
             __builder.AddAttribute(12, "ChildContent", (Microsoft.AspNetCore.Components.RenderFragment) (__builder2 => {
                 __builder2.OpenComponent<ReferenceLink>(13);
-                __builder2.AddComponentParameter(14, "OnReferenceClick", Microsoft.AspNetCore.Components.CompilerServices.RuntimeHelpers.TypeCheck<Microsoft.AspNetCore.Components.EventCallback<Microsoft.AspNetCore.Components.Web.MouseEventArgs>>(Microsoft.AspNetCore.Components.EventCallback.Factory.Create<Microsoft.AspNetCore.Components.Web.MouseEventArgs>(this, async () =>
+                __builder2.AddComponentParameter(14, "OnLinkClicked", Microsoft.AspNetCore.Components.CompilerServices.RuntimeHelpers.TypeCheck<Microsoft.AspNetCore.Components.EventCallback<Microsoft.AspNetCore.Components.Web.MouseEventArgs>>(Microsoft.AspNetCore.Components.EventCallback.Factory.Create<Microsoft.AspNetCore.Components.Web.MouseEventArgs>(this, async () =>
                 {
                     // Recording is awaited before the page opens, so a failure in recording stops
                     // the page from opening. The label is what gets counted.

@@ -50,7 +50,7 @@ public class WebcamTroubleshooter : TroubleshooterBase
                 (RenderFragment)((RenderTreeBuilder __builder3) =>
                 {
                     __builder3.OpenComponent<ReferenceLink>(7);
-                    __builder3.AddComponentParameter(8, "OnClick", EventCallback.Factory.Create<MouseEventArgs>(this,
+                    __builder3.AddComponentParameter(8, "OnLinkClicked", EventCallback.Factory.Create<MouseEventArgs>(this,
                         async () =>
                         {
                             // The click is tracked before the page opens; if tracking throws, the
