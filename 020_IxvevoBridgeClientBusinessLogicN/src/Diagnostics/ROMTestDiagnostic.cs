@@ -167,8 +167,9 @@ namespace Ixvevo.Bridge.Client.BusinessLogic.NetworkBL.Diagnostics
 		private void Status(CDXDataContract inputContract, ref CDXDataContract outputContract, IProgress<int> progress = null)
 		{
 			outputContract = new CDXDataContract(inputContract);
-			// Polls every 300 ms until the returned state is completed or failed. A null reply
-			// leaves outputContract unchanged, so the loop keeps polling with no timeout.
+			// Polls every 300 ms until the returned state is completed or failed. A null reply, or
+			// one that is no contract (the connector could not reach the service or the call
+			// failed), can never change the state, so polling ends there with the last good reply.
 			do
 			{
 				System.Threading.Thread.Sleep(300);
@@ -187,13 +188,16 @@ namespace Ixvevo.Bridge.Client.BusinessLogic.NetworkBL.Diagnostics
 				// because this method returns void and passes its result back through a ref
 				// parameter.
 				var outgoingJson = System.Threading.Tasks.Task.Run(async () => await ConnectorHelper.CDXConnection(incomingJson)).Result;
-				if (outgoingJson != null)
+				if (outgoingJson != null && outputContract.Deserialize(outgoingJson))
 				{
 					// The reply is written back into inputContract so that the next poll carries
 					// the connector's latest task data along with the updated status.
 					inputContract.Deserialize(outgoingJson);
-					outputContract.Deserialize(outgoingJson);
 					progress?.Report(outputContract.CoreData.StateInfo.Progress);
+				}
+				else
+				{
+					break;
 				}
 
 			}

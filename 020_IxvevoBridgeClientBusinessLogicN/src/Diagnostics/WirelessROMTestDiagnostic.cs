@@ -175,8 +175,8 @@ namespace Ixvevo.Bridge.Client.BusinessLogic.NetworkBL.Diagnostics {
             data = new CDXDataContract(incoming);
 
             // Polls every 300 ms until the service reports DONE or STOPPED. There is no timeout or
-            // attempt limit, so a service that never reaches either state keeps this loop, and the
-            // caller, running.
+            // attempt limit, so a service that keeps answering without reaching either state keeps
+            // this loop, and the caller, running.
             do {
                 Thread.Sleep(300);
 
@@ -200,15 +200,15 @@ namespace Ixvevo.Bridge.Client.BusinessLogic.NetworkBL.Diagnostics {
                 // .Result does not deadlock against the caller.
                 string resultsAsJson = Task.Run(CdxConnection).Result;
 
-                // A null reply skips the update, and the loop test then reads the state from the
-                // last good reply, so the request is simply sent again after the next sleep.
-                if (resultsAsJson == null)
-                    continue;
+                // A null reply, or one that is no contract (the connector could not reach the
+                // service or the call failed), can never change the state, so polling ends there
+                // and the caller gets the last good reply.
+                if (resultsAsJson == null || !data.Deserialize(resultsAsJson))
+                    break;
 
                 // Both contracts take the reply: incoming so the next request carries the
-                // service's latest state, and data so the caller gets the final result.
+                // service's latest state, and data (above) so the caller gets the final result.
                 incoming.Deserialize(resultsAsJson);
-                data.Deserialize(resultsAsJson);
                 progress?.Report(data.CoreData.StateInfo.Progress);
             } while (data.CoreData.StateInfo.State != Status.DONE.GetDescription() && data.CoreData.StateInfo.State != Status.STOPPED.GetDescription());
 

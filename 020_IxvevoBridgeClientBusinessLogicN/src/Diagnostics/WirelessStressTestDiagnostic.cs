@@ -203,16 +203,21 @@ namespace Ixvevo.Bridge.Client.BusinessLogic.NetworkBL.Diagnostics
                 // This blocks the calling thread until the connector replies. Task.Run keeps the
                 // async connector call off any captured synchronization context.
                 var response = Task.Run(async () => await ConnectorHelper.CDXConnection(incomingJson)).Result;
-                // A null response leaves both contracts unchanged, and the loop keeps polling.
-                if (response != null)
+                // A null response, or one that is no contract (the connector could not reach the
+                // service or the call failed), can never change the state, so polling ends there
+                // with the last good reply.
+                if (response != null && taskResult.Deserialize(response))
                 {
                     customerDataContract.Deserialize(response);
-                    taskResult.Deserialize(response);
 
                     if (progress != null && taskResult.CoreData?.StateInfo != null)
                     {
                         progress.Report(taskResult.CoreData.StateInfo.Progress);
                     }
+                }
+                else
+                {
+                    break;
                 }
                 //if either the task failed or the user cancled the task, quit the iterator loop
                 if (taskResult.CoreData?.StateInfo?.State == Constants.TASK_RESPONSE_SUBMIT_SUCCESSFUL || (setCancel = taskResult.CoreData?.StateInfo?.State) == Constants.TASK_RESPONSE_CANCELED) { break; }
