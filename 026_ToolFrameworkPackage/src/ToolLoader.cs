@@ -332,8 +332,8 @@ public class ToolLoader :
                     .Select(g => ToolContextDictionary[g].Uninstall().Result)
                     .ToList();
                 // results are evaluated before the keys are removed, because the query is lazy
-                // remove from dict
-                ToolContextDictionary.Keys.DistinctBy(static g => g.Id)
+                // remove from dict, every instance key of each id
+                ToolContextDictionary.Keys
                     .Where(g => toolsIn.Any(x => x.Id == g.Id))
                     .ForEach(g => ToolContextDictionary.TryRemove(g, out _));
                 return results.All(static g => g);

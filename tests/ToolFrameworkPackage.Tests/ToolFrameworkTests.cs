@@ -54,6 +54,21 @@ public class ToolFrameworkTests
     }
 
     [Fact]
+    public async Task UninstallRemovesEveryInstanceOfTheTool()
+    {
+        var env = new TestEnvironment(new InProcessTool());
+        var tool = new InProcessTool();
+        tool.Instances.Add("first");
+        tool.Instances.Add("second");
+        await env.Framework.ToolLoader.Load(new[] { tool });
+        Assert.Equal(2, env.Framework.ToolLoader.ToolContextDictionary.Count);
+
+        Assert.True(await env.Framework.ToolLoader.UnInstall(new[] { tool }));
+
+        Assert.Empty(env.Framework.ToolLoader.ToolContextDictionary);
+    }
+
+    [Fact]
     public void StripNonValidXmlCharactersDropsALoneSurrogate()
     {
         Assert.Equal("ab", ToolUtilities.StripNonValidXmlCharacters("a\uD800b"));

@@ -204,7 +204,16 @@ public class BelraRoAuthListener :IDisposable
 		{
 			// AsyncState is the listener passed to BeginGetContext. The field is the fallback.
 			var listener = (HttpListener)(result.AsyncState ?? _listener);
-            var context = listener.EndGetContext(result);
+			HttpListenerContext context;
+			try
+			{
+				context = listener.EndGetContext(result);
+			}
+			catch (Exception exception) when (exception is HttpListenerException or ObjectDisposedException)
+			{
+				// The accept was aborted by StopListening or Dispose, so there is no request to answer.
+				return;
+			}
 			var request = context.Request;
 			OnRequestReceived?.Invoke(request);
 
