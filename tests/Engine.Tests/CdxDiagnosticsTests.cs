@@ -173,5 +173,26 @@ namespace Engine.Tests
             Assert.NotEmpty(events.Events);
             Assert.Equal(808000000, diagnosis.OverallDiagnosticResponse.ResultCode);
         }
+
+        [Fact]
+        public void GpuStressOverall_ReportsAFailedStressTestAsAFailure()
+        {
+            var overall = new GPUStressOverallDiagnosticResponse(new GPUStressDiagnosticMetaData(), DateTime.UtcNow, DateTime.UtcNow,
+                new System.Collections.Generic.List<CDXCore.Interfaces.ITaskResponse> { new GPUStressTaskResponse { ResultCode = 808000001 }, new GPUStressTaskResponse { ResultCode = 208000000 } });
+
+            Assert.Equal(CDXCore.StatusId.DiagFail, overall.StatusId);
+        }
+
+        [Fact]
+        public void VideoMemoryOverall_ReportsAPassingRunAsPassedAndANotApplicableOneAsNA()
+        {
+            var passed = new DecoupledVideoMemoryDiagnostic.VideoMemoryOverallDiagnosticResponse(new DecoupledVideoMemoryDiagnostic.VideoMemoryDiagnosticMetaData(), DateTime.UtcNow, DateTime.UtcNow,
+                new System.Collections.Generic.List<CDXCore.Interfaces.ITaskResponse> { new DecoupledVideoMemoryDiagnostic.VideoMemoryTaskResponse { ResultCode = 0 } });
+            var notApplicable = new DecoupledVideoMemoryDiagnostic.VideoMemoryOverallDiagnosticResponse(new DecoupledVideoMemoryDiagnostic.VideoMemoryDiagnosticMetaData(), DateTime.UtcNow, DateTime.UtcNow,
+                new System.Collections.Generic.List<CDXCore.Interfaces.ITaskResponse> { new DecoupledVideoMemoryDiagnostic.VideoMemoryTaskResponse { ResultCode = 808000001 } });
+
+            Assert.Equal(CDXCore.StatusId.Passed, passed.StatusId);
+            Assert.Equal(CDXCore.StatusId.NA, notApplicable.StatusId);
+        }
     }
 }

@@ -1,7 +1,10 @@
+using System;
 using System.Linq;
+using System.Threading;
 using System.Threading.Tasks;
 using Ixvevo.Bridge.Client.BusinessLogic.CommonBL.Interfaces;
 using Ixvevo.Bridge.Client.BusinessLogic.CpuBL.Diagnostics;
+using Ixvevo.Bridge.Client.BusinessLogic.CpuBL.Diagnostics.Tests;
 using IXVEVO.Vision.HW.Devices;
 using Xunit;
 
@@ -18,6 +21,17 @@ namespace EngineBL.Tests
             var result = await health.RunDiagnosticAsync(device);
 
             Assert.Equal(2, result.TaskResponses.Count);
+        }
+
+        [Fact]
+        public async Task SpeedTestAnswersWithTheResponseOfItsRun()
+        {
+            var speedTest = new CpuSpeedTest(new DeviceItem { Name = "CPU0" });
+
+            var response = await speedTest.ExecuteAsync(CancellationToken.None, new Progress<int>(), new CpuSpeedTestParameters());
+
+            Assert.Equal(speedTest.ActionName, response.Name);
+            Assert.Equal(speedTest.StartTime, response.StartTime);
         }
     }
 }

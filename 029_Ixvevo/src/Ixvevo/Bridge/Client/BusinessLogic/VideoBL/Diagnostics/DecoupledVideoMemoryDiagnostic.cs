@@ -361,13 +361,14 @@ namespace Ixvevo.Bridge.Client.BusinessLogic.VideoBL.Diagnostics
                 }
                 else
                 {
-                    // A list with no responses, or with codes outside 208, 808 and 708, ends up NA
-                    // here, the same status as an explicit 808.
-                    statusId = StatusId.NA; // Default to N/A for empty or unknown responses
+                    // Responses with codes outside 208, 808 and 708 passed; a list with no
+                    // responses ends up NA, the same status as an explicit 808.
+                    statusId = taskResponses.Any() ? StatusId.Passed : StatusId.NA;
                 }
 
-                // Get result code and description from OverallVideoResultCodes
-                var overallResult = OverallVideoResultCodes.Values[statusId];
+                // Get result code and description from OverallVideoResultCodes, which lists only
+                // the non-passing statuses; Passed and NA get code 0 and no description.
+                var overallResult = OverallVideoResultCodes.Values.GetValueOrDefault(statusId);
                 ResultCode = overallResult.Item1;
                 ResultDescription = overallResult.Item2;
                 StatusId = statusId; // Store the StatusId directly

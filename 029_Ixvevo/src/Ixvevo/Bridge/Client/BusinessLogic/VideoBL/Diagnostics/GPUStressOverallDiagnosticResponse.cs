@@ -80,7 +80,7 @@ public class GPUStressOverallDiagnosticResponse : ITaskResponse
         }
         else if (isAnyFail)
         {
-            status = StatusId.Canceled;
+            status = StatusId.DiagFail;
         }
         else if (isAnyMissing)
         {

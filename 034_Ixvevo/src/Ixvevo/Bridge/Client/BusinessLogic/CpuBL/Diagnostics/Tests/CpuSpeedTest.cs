@@ -74,8 +74,9 @@ namespace Ixvevo.Bridge.Client.BusinessLogic.CpuBL.Diagnostics.Tests;
             {
                 this.ReturnCode = cdxResult.CoreData.ReturnCode;
             }
-            // Returns an empty response; the connector's return code is kept only in the private
-            // ReturnCode field.
-            return new TaskResponse();
+            // The response carries the run's times and the connector's return code (-1 when its
+            // reply did not deserialize), with the status taken from that code.
+            return new TaskResponse(ActionName, ActionName, string.Empty, this.StartTime, this.EndTime, ActionID, string.Empty,
+                (int)CpuDiagnosticPackage.ParseStatusId(this.ReturnCode.ToString()), this.ReturnCode, SolutionType.Undefined);
         }
     }
