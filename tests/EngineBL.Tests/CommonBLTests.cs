@@ -1,5 +1,7 @@
 using System;
 using System.Collections.Generic;
+using System.IO;
+using System.Linq;
 using System.Threading.Tasks;
 using DiagnosticPackages;
 using Ixvevo.Bridge.Client.BusinessLogic.CommonBL;
@@ -8,6 +10,7 @@ using Ixvevo.Bridge.Client.BusinessLogic.CommonBL.Interfaces;
 using Ixvevo.Bridge.Client.BusinessLogic.CommonBL.Utilities;
 using Ixvevo.Bridge.Client.BusinessLogic.CommonBL.Utilities.ReturnCodes;
 using IXVEVO.Vision.HW.Devices;
+using Newtonsoft.Json.Linq;
 using Xunit;
 
 namespace EngineBL.Tests
@@ -98,6 +101,46 @@ namespace EngineBL.Tests
             var mapper = new ReturnCodeMapper(internalCode);
 
             Assert.Equal(expected, mapper.GetReturnCodeforTest("Src.Kernel.Diagnostic.AnyTest").Code);
+        }
+
+        [Fact]
+        public void MapperWithoutModuleOrMapGivesTheUnknownError()
+        {
+            var rc = new ReturnCodeMapper("0").GetReturnCode("123");
+
+            Assert.Equal(Ixvevo.Bridge.Client.BusinessLogic.CommonBL.Utilities.Constants.Constants.DIAG_CDX_MAPPING_UNKNOWN_ERROR_CODE, rc.Code);
+        }
+
+        [Fact]
+        public void MalformedReturnCodeFileGivesTheDefaultEntry()
+        {
+            string path = Path.Combine(Path.GetTempPath(), Guid.NewGuid() + "_Return_Codes.xml");
+            File.WriteAllText(path, "<ReturnCodes><ReturnCode Code=");
+            try
+            {
+                Assert.Equal("123", new ReturnCodeParser(path).GetReturnForCode("123").Code);
+            }
+            finally
+            {
+                File.Delete(path);
+            }
+        }
+
+        [Fact]
+        public void SupportedDiagnosticsListsEachGroupUnderItsOwnCapability()
+        {
+            Version stored = BaseDiagnosticPackage.FusionVersion;
+            BaseDiagnosticPackage.FusionVersion = new Version(1, 48);
+            try
+            {
+                var caps = (JObject)JObject.Parse(UtilitiesHelper.GetSupportedDiagnostics())["HPDiagnosticCapabilities"];
+
+                Assert.Equal(new[] { "HPDiag.Cap.DeviceEnumeration" }, caps.Properties().Single(p => p.Name.Contains("HPSysInfoCap")).Value.ToObject<string[]>());
+            }
+            finally
+            {
+                BaseDiagnosticPackage.FusionVersion = stored;
+            }
         }
 
         [Fact]

@@ -1929,6 +1929,21 @@ namespace Ixvevo.Bridge.Client.BusinessLogic.BatteryBL.BatteryTask
         /// </returns>
         internal async Task<JObject> GetBatteryDataAsync(int BatteryIndex)
         {
+            // The information object reads only the battery it was made for, so another index is
+            // read through a new object of the same kind made for that battery.
+            if (BatteryIndex != this.nBatteryNumber)
+            {
+                if (this.batteryInformation is HPQWMIBattSystemInformation)
+                {
+                    return new HPQWMIBattSystemInformation(BatteryIndex).BatteryData;
+                }
+
+                if (this.batteryInformation is FusionBattSystemInformation)
+                {
+                    return new FusionBattSystemInformation(BatteryIndex).BatteryData;
+                }
+            }
+
             return this.batteryInformation.BatteryData;
         }
 

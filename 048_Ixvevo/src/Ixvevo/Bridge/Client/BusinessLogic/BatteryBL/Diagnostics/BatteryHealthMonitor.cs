@@ -16,9 +16,9 @@ namespace Ixvevo.Bridge.Client.BusinessLogic.BatteryBL.Diagnostics
 {
     /// <summary>
     /// Same flow as the battery diagnostic but runs the battery test in health mode; it reuses the
-    /// battery test ID and the battery diagnostic metadata.
+    /// battery test ID and reports its own health monitor metadata.
     /// </summary>
-    public class BatteryHealthMonitor : ICDXDiagnostic<BatteryHealthMonitorDiagnosis, object, BatteryDiagnosticMetaData>
+    public class BatteryHealthMonitor : ICDXDiagnostic<BatteryHealthMonitorDiagnosis, object, BatteryHealthMonitorMetaData>
     {
         IBattSystemInformation battSystemInformation;
         IBatteryInformation batteryInformation;
@@ -55,10 +55,10 @@ namespace Ixvevo.Bridge.Client.BusinessLogic.BatteryBL.Diagnostics
             }
         }
         /// <summary>
-        /// The metadata is the battery diagnostic type, not the health monitor type defined below,
-        /// so the name and GUID reported are the battery diagnostic's.
+        /// The metadata is the health monitor type defined below, so the name and GUID reported
+        /// are the health monitor's.
         /// </summary>
-        public BatteryDiagnosticMetaData MetaData => new BatteryDiagnosticMetaData();
+        public BatteryHealthMonitorMetaData MetaData => new BatteryHealthMonitorMetaData();
 
         public async Task<BatteryHealthMonitorDiagnosis> DiagnoseAsync(CancellationToken cancellationToken, IProgress<int> progress, object input)
         {

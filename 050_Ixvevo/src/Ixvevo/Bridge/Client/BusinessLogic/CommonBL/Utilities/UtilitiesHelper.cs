@@ -262,9 +262,9 @@ namespace Ixvevo.Bridge.Client.BusinessLogic.CommonBL.Utilities
             #region Adding all the diags to the list
             // Keys come from SetDiagVers. Dictionary.Add throws on a duplicate key, so these four
             // names must stay distinct.
-            listOfAllDiags.Add(SetDiagVers(DIAGS_CAP), systemInventoryDiags);
+            listOfAllDiags.Add(SetDiagVers(DIAGS_CAP), dorlaBexCap);
             listOfAllDiags.Add(SetDiagVers(APP_HELPER_CAP), applicationHelperDiags);
-            listOfAllDiags.Add(SetDiagVers(SYS_INFO_CAP), dorlaBexCap);
+            listOfAllDiags.Add(SetDiagVers(SYS_INFO_CAP), systemInventoryDiags);
             listOfAllDiags.Add(SetDiagVers(NETWORK_CAP), networkDiags);
             #endregion
 

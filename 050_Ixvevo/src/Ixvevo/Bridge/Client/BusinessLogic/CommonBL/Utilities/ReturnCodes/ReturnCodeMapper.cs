@@ -108,8 +108,8 @@ namespace Ixvevo.Bridge.Client.BusinessLogic.CommonBL.Utilities.ReturnCodes
                                             Constants.Constants.RC_MESSAGE_UNKNOWN_ERROR);
 
             // The internal entry is read only for its severity, which is applied to the external
-            // code below.
-            ReturnCode intermRC = this.m_internalComponentList.GetReturnForCode(internalcode);
+            // code below. With an Undefined module there is no internal file, so it stays null.
+            ReturnCode intermRC = this.m_internalComponentList?.GetReturnForCode(internalcode);
 
             // With no internal-to-external map, the unknown-error code is returned as built above.
             // It does not go through the unrecoverable-error fallback below.

@@ -173,14 +173,14 @@ namespace Ixvevo.Bridge.Client.BusinessLogic.CommonBL.Utilities.ReturnCodes
             // is null, or when an exception is thrown.
             ReturnCode returnCode = new ReturnCode(errorCode, string.Empty, StringTable.LocalText348(), StringTable.LocalText349(),
                                                     StringTable.LocalText350(), string.Empty);
-            // Loading is lazy and repeats on each call while no codes have been read.
-            if (this.ReturnCodesList.Count == 0)
-            {
-                this.LoadReturnCodes();
-            }
-
             try
             {
+                // Loading is lazy and repeats on each call while no codes have been read.
+                if (this.ReturnCodesList.Count == 0)
+                {
+                    this.LoadReturnCodes();
+                }
+
                 if (this.ReturnCodesList.Count != 0 && errorCode != null)
                 {
                     // The comparison is ordinal and case-sensitive through string.Compare with
