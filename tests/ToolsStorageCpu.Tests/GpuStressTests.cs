@@ -48,13 +48,11 @@ public class GpuStressTests
     }
 
     /// <summary>
-    /// A host's single-threaded context: what is posted to it runs only once its thread is free.
+    /// A host's single-threaded context whose thread stays busy: what is posted to it never runs.
     /// </summary>
     private sealed class BusyHostContext : SynchronizationContext
     {
-        public List<SendOrPostCallback> Pending { get; } = new();
-
-        public override void Post(SendOrPostCallback d, object state) => Pending.Add(d);
+        public override void Post(SendOrPostCallback d, object state) { }
     }
 
     /// <summary>

@@ -447,9 +447,8 @@ namespace WelroLia
                     // Retry camera access after enabling
                     MediaCaptureInitializationSettings retrySettings = new MediaCaptureInitializationSettings();
                     // The retry uses default settings, so it lets MediaCapture pick the device
-                    // as the first attempt does. An exception thrown
-                    // here, inside a catch clause, is not handled by the sibling catch (Exception)
-                    // and reaches the caller.
+                    // as the first attempt does. An exception thrown here, inside a catch clause,
+                    // is not handled by the sibling catch (Exception) and reaches the caller.
                     using MediaCapture mediaCaptureCheck = new MediaCapture();
                 SystemOutput($"about to initialize retry mediacapture");
                 await mediaCaptureCheck.InitializeAsync(retrySettings);
