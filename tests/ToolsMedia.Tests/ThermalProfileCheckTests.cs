@@ -34,7 +34,8 @@ public class ThermalProfileCheckTests
         Assert.Equal(arch != Architecture.Arm64 && arch != Architecture.Arm, tool.ExPreInstall());
         Assert.Equal(0, result.MetaData.ToolError);
         Assert.False(result.MetaData.IsCancelled);
-        Assert.Contains(bios.Commands, c => c.Command == 131080 && c.Data.SequenceEqual(new[] { 0xFF, 0x20, 0x00, 0x00 }));
+        lock (bios.Commands)
+            Assert.Contains(bios.Commands, c => c.Command == 131080 && c.Data.SequenceEqual(new[] { 0xFF, 0x20, 0x00, 0x00 }));
     }
 
     [Fact]
@@ -69,7 +70,8 @@ public class ThermalProfileCheckTests
         {
             for (var i = 0; i < 400 && cpu == null; i++)
             {
-                cpu = host.Data.ToArray().OfType<ThermalZone>().FirstOrDefault(z => z.Zone == ThermalZonesEnumerator.CPU);
+                lock (host.Data)
+                    cpu = host.Data.ToArray().OfType<ThermalZone>().FirstOrDefault(z => z.Zone == ThermalZonesEnumerator.CPU);
                 if (cpu == null)
                     await Task.Delay(25);
             }
@@ -96,7 +98,8 @@ public class ThermalProfileCheckTests
 
     /// <summary>
     /// The BIOS WMI interface as the tool's IAlneTo reaches it: the policy query (no payload)
-    /// answers with the version in byte 3; mode commands succeed or are refused.
+    /// answers with the version in byte 3; mode commands succeed or are refused. The CPU monitor
+    /// polls it from its own thread, so the command list is locked.
     /// </summary>
     private sealed class Bios(bool accept, int policyVersion = 1) : IAlneTo
     {
@@ -104,7 +107,8 @@ public class ThermalProfileCheckTests
 
         public ICynotroBDataOut RunHpWmiCmd(ICybeZoCommandSet cmd)
         {
-            Commands.Add(cmd);
+            lock (Commands)
+                Commands.Add(cmd);
             return new Output(cmd.Size == 0 || accept, new byte[] { 0, 0, 0, (byte)policyVersion });
         }
     }

@@ -64,7 +64,11 @@ internal sealed class ToolHost : IFrameworkContext
     {
     }
 
-    public void FireTestDataReceived(object data) => Data.Add(data);
+    public void FireTestDataReceived(object data)
+    {
+        lock (Data)
+            Data.Add(data);
+    }
 
     public void FireTestResultPrompt(object data) => Prompts.Add(data);
 
