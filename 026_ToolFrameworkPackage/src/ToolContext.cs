@@ -791,8 +791,8 @@ namespace ToolFrameworkPackage
                 // Step 1: cancel if needed
                 if (this.Cancelling || this.Cancelled)
                 {
-                    // if closing or has been closed, do not lock resources.
-                    return (null, false);
+                    // if closing or has been closed, do not lock resources and skip execution.
+                    return (null, true);
                 }
 
                 // Step 2: get lock

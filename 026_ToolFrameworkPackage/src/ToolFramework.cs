@@ -573,8 +573,9 @@ public partial class ToolFramework : IToolFramework, IException, IDisposable
 
    public Dictionary<Guid, string> Suspend()
    {
-      // Keyed by tool id, so two loaded instances of the same tool throw on the duplicate key.
-      return ToolLoader.ToolContextDictionary.Values.ToDictionary(k => k.Tool.Id, t => t.Suspend());
+      // Keyed by tool id, as Resume reads it: every instance is suspended, and the first state
+      // saved for an id is kept.
+      return ToolLoader.ToolContextDictionary.Values.Select(t => (t.Tool.Id, State: t.Suspend())).DistinctBy(s => s.Id).ToDictionary(s => s.Id, s => s.State);
    }
 
    private void Resume(Dictionary<Guid, string> state)

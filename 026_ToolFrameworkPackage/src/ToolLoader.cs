@@ -161,9 +161,19 @@ public class ToolLoader :
         {
             return tools;
         }
+        // Types whose dependencies cannot be resolved come back null and are skipped.
+        Type?[] types;
+        try
+        {
+            types = assembly.GetTypes();
+        }
+        catch (ReflectionTypeLoadException e)
+        {
+            types = e.Types;
+        }
         // Only concrete types implementing ITool are considered. Types without a usable
         // parameterless constructor are ignored in the catch.
-        foreach (Type loadableType in assembly.GetTypes().Where(static type => !type.IsAbstract && type.GetInterfaces().Contains(typeof(ITool))))
+        foreach (Type loadableType in types.Where(static type => type != null && !type.IsAbstract && type.GetInterfaces().Contains(typeof(ITool))))
         {
             try // load the class from the assembly
             {

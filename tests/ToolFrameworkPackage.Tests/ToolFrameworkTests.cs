@@ -1,6 +1,8 @@
 using System;
 using System.IO;
 using System.Linq;
+using System.Reflection;
+using System.Reflection.Emit;
 using System.Threading.Tasks;
 using Xunit;
 
@@ -90,4 +92,93 @@ public class ToolFrameworkTests
             if (Directory.Exists(root)) Directory.Delete(root, true);
         }
     }
+
+    [Fact]
+    public async Task RerunOfACancelledToolUnderALockNameIsSkipped()
+    {
+        var tool = new CancelledTool();
+        var env = new TestEnvironment(tool);
+        Assert.Equal(State.Cancelled, Assert.Single(await env.RunAsync(new[] { tool }, TimeSpan.FromSeconds(30))).ExecutionState);
+        env.Framework.Director = DispatchProxy.Create<IDirector, LockNameDirector>();
+        var context = Assert.Single(env.Framework.ToolLoader.ToolContextDictionary.Values);
+
+        var result = await context.Execute(TimeSpan.FromSeconds(30), 0, string.Empty);
+
+        Assert.False(result.Evaluate());
+        Assert.Equal(1, tool.Runs);
+    }
+
+    [Fact]
+    public async Task SuspendWithTwoInstancesOfOneToolKeepsOneStatePerTool()
+    {
+        var env = new TestEnvironment(new InProcessTool());
+        var tool = new InProcessTool();
+        tool.Instances.Add("first");
+        tool.Instances.Add("second");
+        await env.Framework.ToolLoader.Load(new[] { tool });
+
+        var state = env.Framework.Suspend();
+
+        Assert.Equal(tool.Id, Assert.Single(state).Key);
+    }
+
+    [Fact]
+    public async Task ScannedAssemblyWithAnUnresolvableDependencyStillLoadsItsTools()
+    {
+        var dir = Path.Combine(Path.GetTempPath(), Guid.NewGuid().ToString("N"));
+        Directory.CreateDirectory(dir);
+        try
+        {
+            var missing = new PersistedAssemblyBuilder(new AssemblyName("MissingDependency"), typeof(object).Assembly);
+            var missingBase = missing.DefineDynamicModule("MissingDependency").DefineType("MissingBase", TypeAttributes.Public);
+            missingBase.DefineDefaultConstructor(MethodAttributes.Public);
+            missingBase.CreateType();
+            var scanned = new PersistedAssemblyBuilder(new AssemblyName("ScannedTools"), typeof(object).Assembly);
+            var module = scanned.DefineDynamicModule("ScannedTools");
+            var broken = module.DefineType("Broken", TypeAttributes.Public, missingBase);
+            broken.DefineDefaultConstructor(MethodAttributes.Public);
+            broken.CreateType();
+            var scannedTool = module.DefineType("ScannedTool", TypeAttributes.Public, typeof(InProcessTool));
+            scannedTool.DefineDefaultConstructor(MethodAttributes.Public);
+            scannedTool.CreateType();
+            var path = Path.Combine(dir, "ScannedTools.dll");
+            scanned.Save(path);
+            var env = new TestEnvironment(new InProcessTool());
+
+            await env.Framework.ToolLoader.Load(path);
+
+            Assert.Equal("ScannedTool", Assert.Single(env.Framework.ToolLoader.ToolContextDictionary.Values).Tool.GetType().Name);
+        }
+        finally
+        {
+            if (Directory.Exists(dir)) Directory.Delete(dir, true);
+        }
+    }
+}
+
+/// <summary>
+/// A tool whose run ends cancelled; it counts its runs.
+/// </summary>
+public class CancelledTool : AssemblyToolBase
+{
+    public override Guid Id => new("3C4D5E6F-7081-4923-A4B5-C6D7E8F90A1B");
+
+    public override string ToolName => "Cancelled tool";
+
+    public int Runs { get; private set; }
+
+    public override Task<ITestResult> ExExecute(TimeSpan duration, IFrameworkContext framework, string instance = "", string commandLineArgs = null)
+    {
+        Runs++;
+        return Task.FromResult<ITestResult>(new BoolTestResult(false) { ExecutionState = State.Cancelled });
+    }
+}
+
+/// <summary>
+/// A director that puts every tool under one lock name.
+/// </summary>
+public class LockNameDirector : DispatchProxy
+{
+    protected override object Invoke(MethodInfo targetMethod, object[] args) =>
+        targetMethod.Name == nameof(IDirector.ToolLockName) ? "tests" : null;
 }
