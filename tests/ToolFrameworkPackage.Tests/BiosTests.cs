@@ -1,5 +1,7 @@
 using System;
 using System.Collections.Generic;
+using System.IO;
+using System.Reflection;
 using System.Threading.Tasks;
 using IXVEVO.ClientManagement;
 using IXVEVO.Telemetry;
@@ -51,6 +53,25 @@ public class BiosTests
             Assert.Equal(960, rpm);
         }
         monitor.Dispose();
+    }
+
+    /// <summary>
+    /// A UEFI history whose only record is older than the staging time holds no result of the
+    /// staged run, so the pending result has no element.
+    /// </summary>
+    [Fact]
+    public void UefiResultHasNoElementWhenEveryRecordPredatesTheStaging()
+    {
+        var root = Directory.CreateTempSubdirectory().FullName + "/";
+        var history = (string)typeof(DiagnosticsManager).GetField("UEFI_CEEMENT_FILE", BindingFlags.NonPublic | BindingFlags.Static)!.GetValue(null)!;
+        File.WriteAllText(root + history,
+            "<history><element><attribute name=\"p0\" value=\"2021-03-02 08:01:27\"/></element></history>");
+        var efi = new SystemMountPoint();
+        typeof(SystemMountPoint).GetField("mountPoint", BindingFlags.NonPublic | BindingFlags.Instance)!.SetValue(efi, root);
+
+        var result = new WelroLia.Uefi.UefiResult(efi, new DateTime(2021, 3, 2, 9, 0, 0));
+
+        Assert.Null(result.Element);
     }
 
     /// <summary>

@@ -168,9 +168,9 @@ namespace WelroLia.Uefi
             for (int i = 0; i < ceementElements.Count(); i++)
             {
                 DateTime k = ceementElements.ElementAt(i).Key;
-                ceement = ceementElements.ElementAt(i).Value;
                 if (k > staging)
                 {
+                    ceement = ceementElements.ElementAt(i).Value;
                     break;
                 }
             }
