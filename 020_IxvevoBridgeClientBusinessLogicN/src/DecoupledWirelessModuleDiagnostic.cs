@@ -105,8 +105,7 @@ namespace Ixvevo.Bridge.Client.BusinessLogic.NetworkBL
                         {
                             _logger.Warn(0, Constants.LogMessages.DecoupledWirelessModuleDiagnostic.TargetIPAddressIsNull + wirelessInfo.Description + Constants.LogMessages.DecoupledWirelessModuleDiagnostic.TargetIPAddressIsNullValidateAddress);
                             // A lookup that finds no matching adapter or no DHCP server returns
-                            // Constants.Diagnostics.NA rather than null, and only an empty result
-                            // reaches the fallback below.
+                            // an empty string, which takes the fallback below.
                             input.TargetIPAddress = GetDhcpServerAddress(device);
                             if (string.IsNullOrEmpty(input.TargetIPAddress))
                             {
@@ -281,12 +280,12 @@ namespace Ixvevo.Bridge.Client.BusinessLogic.NetworkBL
         }
         /// <summary>
         /// Matches the adapter by comparing NetworkInterface.Description with the device name. If
-        /// several DHCP server addresses exist, the last one wins. The default is
-        /// Constants.Diagnostics.NA.
+        /// several DHCP server addresses exist, the last one wins. The default is an empty
+        /// string.
         /// </summary>
         internal string GetDhcpServerAddress(IDevice device)
         {
-            var DNSServerAddress = Constants.Diagnostics.NA;
+            var DNSServerAddress = string.Empty;
             foreach (NetworkInterface networkInterface in NetworkInterface.GetAllNetworkInterfaces())
             {
                 if (networkInterface.Description == device.Name)

@@ -58,12 +58,11 @@ namespace Ixvevo.Bridge.Client.BusinessLogic.StorageBL
             bool AnyNonfatals = taskResponses.Any(b => (b != null && GetOverAllResultCode(b.ResultCode) == 808));
 
             StatusId sid;
-            // Order sets precedence: all-cancelled beats everything, and any non-fatal result
-            // yields pass even when fails are also present, so a fail only shows when no non-fatal
-            // exists.
+            // Order sets precedence: all-cancelled beats everything, and any fail beats a
+            // non-fatal result, so one failing drive makes the whole run fail.
             if (AreAllCancelled) sid = StatusId.PASS;
-            else if (AnyNonfatals) sid = StatusId.Pass;
             else if (AnyFails) sid = StatusId.Fail;
+            else if (AnyNonfatals) sid = StatusId.Pass;
             else sid = StatusId.Pass;
 
             (int, string) overAlls = Data.OverallResultCodes.Values[sid];

@@ -69,6 +69,18 @@ namespace Engine.Tests
         }
 
         [Fact]
+        public void StorageItem_SmartFlagKeepsTheConnectionNumber()
+        {
+            var storage = new StorageItem();
+            storage.ConnectionNumber = 3;
+
+            storage.SMARTEnabled = true;
+
+            Assert.Equal(3, storage.ConnectionNumber);
+            Assert.True(storage.SMARTEnabled);
+        }
+
+        [Fact]
         public void StorageItem_WithoutStorageData_KeepsItsProperties()
         {
             var storage = new StorageItem();

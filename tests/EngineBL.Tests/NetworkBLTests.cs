@@ -3,8 +3,12 @@ using System.Collections.Generic;
 using System.Threading;
 using System.Threading.Tasks;
 using CDXCore;
+using CDXCore.Interfaces;
+using Ixvevo.Bridge.Client.BusinessLogic.NetworkBL;
+using Ixvevo.Bridge.Client.BusinessLogic.NetworkBL.Data;
 using Ixvevo.Bridge.Client.BusinessLogic.NetworkBL.Interfaces;
 using Ixvevo.Bridge.Client.BusinessLogic.NetworkBL.Tests;
+using IXVEVO.Vision.Utils.Logging;
 using Xunit;
 
 namespace EngineBL.Tests
@@ -28,6 +32,60 @@ namespace EngineBL.Tests
 
             Assert.Equal(1026, response.ResultCode);
             Assert.Equal(StatusId.DevicesFound, response.StatusId);
+        }
+
+        private sealed class Adapter : IDevice
+        {
+            public string DeviceID => "PCI\\VEN_8086&DEV_2725\\0";
+            public string Name => "No such wireless adapter";
+            public string DUID => "wlan-1";
+            public string Manufacturer => string.Empty;
+            public string ClassName => string.Empty;
+            public string DeviceInstanceID => string.Empty;
+            public string DeviceName => string.Empty;
+            public uint DevInst => 0;
+            public IntPtr DevHandle => IntPtr.Zero;
+            public string Type => string.Empty;
+            public string Status => string.Empty;
+            public string ClassGUID => string.Empty;
+            public string Model => string.Empty;
+            public string Description => string.Empty;
+            public string Service => string.Empty;
+            public string[] HardwareIDs => new string[0];
+        }
+
+        private sealed class Writer : IEventWriter
+        {
+            public Task<OverallResult> WriteEventAsync(string payload) => Task.FromResult(OverallResult.Successful);
+            public Task<OverallResult> WriteEventsAsync(IList<string> payloadList) => Task.FromResult(OverallResult.Successful);
+        }
+
+        private sealed class ModuleTask : ICDXTask<NICWirelessTestInput, ITaskResponse, ITaskMetaData>, INICWMTaskFactory
+        {
+            public string Target;
+            public ITaskMetaData MetaData => new WirelessModuleDiagnosticMetaData();
+            public ICDXTask<NICWirelessTestInput, ITaskResponse, ITaskMetaData> GetTask(ILogger logger, NICDeviceInfo nicTaskInput) => this;
+            public Task<ITaskResponse> ExecuteAsync(CancellationToken token, IProgress<int> progress, NICWirelessTestInput input)
+            {
+                Target = input.TargetIPAddress;
+                return Task.FromResult<ITaskResponse>(new WirelessModuleTaskResponse { StatusId = StatusId.Pass, DUID = "wlan-1" });
+            }
+        }
+
+        /// <summary>
+        /// Without a target address and without a DHCP server for the adapter, the wireless
+        /// module test still runs, against the DNS fallback address.
+        /// </summary>
+        [Fact]
+        public async Task WirelessModuleWithoutDhcpServerRunsAgainstTheFallbackAddress()
+        {
+            var task = new ModuleTask();
+            var diagnostic = new DecoupledWirelessModuleDiagnostic(new LoggerEngine("wm", System.IO.Path.Combine(System.IO.Path.GetTempPath(), "enginebl-wm.log"), 0),
+                task, new Writer(), new List<IDevice> { new Adapter() });
+
+            await diagnostic.DiagnoseAsync(CancellationToken.None, null, new NICWirelessTestInput());
+
+            Assert.Equal(Constants.Diagnostics.DNSServerAdd, task.Target);
         }
 
         [Theory]

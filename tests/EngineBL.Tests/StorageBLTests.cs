@@ -90,6 +90,21 @@ namespace EngineBL.Tests
         }
 
         /// <summary>
+        /// A failing drive keeps the drive summary at Fail when another drive reports a non-fatal
+        /// result.
+        /// </summary>
+        [Fact]
+        public void DriveSummaryFailsWhenAnotherDriveIsNonFatal()
+        {
+            var failed = new TaskResponse(new Meta(), DateTime.UtcNow, DateTime.UtcNow, StatusId.Completed, 708000003, string.Empty);
+            var nonFatal = new TaskResponse(new Meta(), DateTime.UtcNow, DateTime.UtcNow, StatusId.Completed, 808000003, string.Empty);
+
+            var overall = new DRVOverAllDiagnosticResponse(DateTime.UtcNow, DateTime.UtcNow, new List<ITaskResponse> { failed, nonFatal });
+
+            Assert.Equal(StatusId.Fail, overall.StatusId);
+        }
+
+        /// <summary>
         /// An update for a contract without device info fails, but leaves the drive list usable.
         /// </summary>
         [Fact]

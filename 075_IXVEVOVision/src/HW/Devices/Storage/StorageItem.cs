@@ -350,13 +350,9 @@ namespace IXVEVO.Vision.HW.Devices.Storage
         {
             get
             {
-                // This reads the connection number property and its index, not sMARTEnabled_index,
-                // so it shares storage with ConnectionNumber.
-                return StorData.GetInstance().ConvertToBool(GetPropertyByIndex(connectionNumber_index, ac.ad.F()));
+                return StorData.GetInstance().ConvertToBool(GetPropertyByIndex(sMARTEnabled_index, StoragePropertyKeys.SMART_ENABLED));
             }
-            // Writing here also overwrites ConnectionNumber, since both use the same property name
-            // and index.
-            set { connectionNumber_index = SetPropertyByIndex(connectionNumber_index, ac.ad.F(), value.ToString()); }
+            set { sMARTEnabled_index = SetPropertyByIndex(sMARTEnabled_index, StoragePropertyKeys.SMART_ENABLED, value.ToString()); }
         }
 
         //This is more of an internal handle that is used by DSM only, it is actually a string!!
@@ -396,7 +392,6 @@ namespace IXVEVO.Vision.HW.Devices.Storage
         {
             get
             {
-                // Shares its property with SMARTEnabled; a value such as "True" parses as -1 here.
                 return StorData.GetInstance().ConvertToInt(GetPropertyByIndex(connectionNumber_index, ac.ad.F()));
             }
             set { connectionNumber_index = SetPropertyByIndex(connectionNumber_index, ac.ad.F(), value.ToString()); }
