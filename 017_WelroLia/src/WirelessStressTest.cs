@@ -437,27 +437,29 @@ namespace WelroLia
                 {
                     Cancel("Timeout reached");
                 }
-
-                // We want to set back the previous interface priority
-                if (previousWifiInterface != null)
+                finally
                 {
-                    PowerShellTool.SetNetIPInterfaceInterfaceMetric(previousWifiInterface.InterfaceIndex, previousWifiInterface.InterfaceMetric);
-                }
-                // We want to set back the ethernet interface to the state it was before performing the test
-                if (ethernetIPInterface != null)
-                {
-                    Enable(ethernetIPInterface.InterfaceAlias);
-                    await Task.Delay(5 * 1000);
-                }
-                // If wifi was connected previously we want to set it back
-                if (wifiWasConnected)
-                {
-                    LogMsg("-------------------------");
-                    LogMsg("Connect wlan interface " + SelectedInterface.InterfaceName);
-                    // Reconnects using the test network's profile, not whatever profile was active
-                    // before the test started.
-                    SelectedInterface.Connect(WlanConnectionMode.TemporaryProfile, Dot11BssType.Infrastructure, profilexml);
-                    await Task.Delay(5 * 1000);
+                    // We want to set back the previous interface priority
+                    if (previousWifiInterface != null)
+                    {
+                        PowerShellTool.SetNetIPInterfaceInterfaceMetric(previousWifiInterface.InterfaceIndex, previousWifiInterface.InterfaceMetric);
+                    }
+                    // We want to set back the ethernet interface to the state it was before performing the test
+                    if (ethernetIPInterface != null)
+                    {
+                        Enable(ethernetIPInterface.InterfaceAlias);
+                        await Task.Delay(5 * 1000);
+                    }
+                    // If wifi was connected previously we want to set it back
+                    if (wifiWasConnected)
+                    {
+                        LogMsg("-------------------------");
+                        LogMsg("Connect wlan interface " + SelectedInterface.InterfaceName);
+                        // Reconnects using the test network's profile, not whatever profile was active
+                        // before the test started.
+                        SelectedInterface.Connect(WlanConnectionMode.TemporaryProfile, Dot11BssType.Infrastructure, profilexml);
+                        await Task.Delay(5 * 1000);
+                    }
                 }
                 profilexml = "";
                 // fake delay to avoid jumpy screens

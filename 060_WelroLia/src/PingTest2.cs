@@ -337,10 +337,10 @@ namespace WelroLia
 
                             break;
                         case "cancel":
-                            // The tool is stopped first, then the run is marked as cancelled so
+                            // The run is marked as cancelled before the tool is stopped, so
                             // the metadata reports a user cancel.
-                            FrameworkContext.CancelTool();
                             isCancelled = true;
+                            FrameworkContext.CancelTool();
                             break;
                     }
                 }

@@ -1,7 +1,9 @@
 extern alias Wireless;
 extern alias Ping2;
 
+using System;
 using System.Linq;
+using System.Threading.Tasks;
 using ToolFrameworkPackage;
 using ToolFrameworkPackage.NativeWifi;
 using Xunit;
@@ -34,5 +36,20 @@ public class AdapterChoiceTests
         Assert.True(tool.ExPreInstall());
         Assert.Equal(new[] { "Ethernet" }, tool.Instances);
         Assert.False(new Ping2::WelroLia.PingTest2(TestEnvironment.Adapters(wired: false)).ExPreInstall());
+    }
+
+    [Fact]
+    public async Task PingTest2ReportsCancelAtThePromptAsCancelled()
+    {
+        var tool = new Ping2::WelroLia.PingTest2(TestEnvironment.Adapters());
+        var host = new ToolHost(tool);
+        var run = tool.ExExecute(TimeSpan.FromMinutes(1), host, "Ethernet");
+        // The framework may finish the run before the tool's cancel handler goes on.
+        host.AfterCancelTool = () => run.Wait(TimeSpan.FromSeconds(10));
+        await host.WaitForDataAsync();
+
+        await tool.GuiEventReceived("{\"Description\":\"cancel\"}");
+
+        Assert.Equal(State.Cancelled, (await run.WaitAsync(TimeSpan.FromSeconds(20))).ExecutionState);
     }
 }

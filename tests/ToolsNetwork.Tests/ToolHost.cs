@@ -42,6 +42,11 @@ internal sealed class ToolHost : IFrameworkContext
 
     public TimeSpan RemainingExecutionTime => TimeSpan.FromMinutes(1);
 
+    /// <summary>
+    /// Runs once the tool has been told to cancel, before CancelTool returns to the tool.
+    /// </summary>
+    public Action AfterCancelTool { get; set; }
+
     public async Task<ITestResult> RunAsync(Func<Task> page)
     {
         State = State.Running;
@@ -78,6 +83,7 @@ internal sealed class ToolHost : IFrameworkContext
     {
         State = State.Cancelling;
         tool.ExCancel();
+        AfterCancelTool?.Invoke();
     }
 
     public void AbortTool()

@@ -1620,8 +1620,8 @@ namespace WelroLia
                         // _isCancelled carries the user's cancel into ResultMetaData.
                         case "cancel":
                             {
-                                FrameworkContext.CancelTool();
                                 _isCancelled = true;
+                                FrameworkContext.CancelTool();
                                 break;
                             }
                     }

@@ -313,8 +313,8 @@ namespace WelroLia
                 }
                 else if (description == FormatHost.StringTable.GetString5())
                 {
-                    FrameworkContext.CancelTool();
                     _isCancelled = true;
+                    FrameworkContext.CancelTool();
                 }
                 else if (description == FormatHost.StringTable.GetString6())
                 {
