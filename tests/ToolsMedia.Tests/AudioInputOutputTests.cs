@@ -95,6 +95,19 @@ public class AudioInputOutputTests
         Assert.NotEmpty(texts.SpeakerSelect);
     }
 
+    [Fact]
+    public async Task RunLogIsHandedToTheFrameworkAtCleanup()
+    {
+        var tool = new AudioInputOutputTest(new TestGuids());
+        var host = new ToolHost(tool);
+
+        // An empty payload is only logged and leaves the tool running.
+        await tool.GuiEventReceived("null");
+        tool.CleanupTest();
+
+        Assert.Contains(tool.Localized.TestCancelledByUser, host.LogData);
+    }
+
     private sealed class Context : ILocalizeContext
     {
         public string Language { get; set; }

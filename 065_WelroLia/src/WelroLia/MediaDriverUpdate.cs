@@ -19,11 +19,11 @@ namespace WelroLia
         }
 
         /// <summary>
-        /// Entries whose class starts with the BIOS prefix are included here too, so a firmware
-        /// entry can appear in both this check and the firmware check.
+        /// Only entries whose class starts with the media prefix are included; firmware entries
+        /// are left to the firmware check.
         /// </summary>
         internal override IEnumerable<DriverInformation> GetDiscoveredDriverInfos()
-            => DiscoveredDrivers.Values.Where(d => d.DriverClass.StartsWith(DriverTestStrings.BIOS) || d.DriverClass.StartsWith(DriverTestStrings.MEDIA));
+            => DiscoveredDrivers.Values.Where(d => d.DriverClass.StartsWith(DriverTestStrings.MEDIA));
 
         private readonly Guid id;
         public override Guid Id => id;

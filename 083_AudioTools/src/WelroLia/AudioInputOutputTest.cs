@@ -2467,7 +2467,7 @@ namespace WelroLia
         /// </summary>
         public override void CleanupTest()
         {
-            Log(logMsg.ToString());
+            base.Log(logMsg.ToString());
         }
 
         /// <summary>
