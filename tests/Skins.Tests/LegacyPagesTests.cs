@@ -106,6 +106,33 @@ public class LegacyPagesTests : LegacyContext
         cut.WaitForAssertion(() => Assert.Equal(["Quick test"], cut.FindAll(".info-tab-list li").Select(li => li.TextContent.Trim())));
     }
 
+    private sealed class RunnableSystemTests : ZALRIRA.LegacySkin.Pages.Test.SystemTests
+    {
+        public Task<List<Interfaces.IToolResult>> Run() => ExecuteComponentTests();
+    }
+
+    private static async IAsyncEnumerable<ITestResult> FailingRun()
+    {
+        await Task.Yield();
+        throw new InvalidOperationException("service unavailable");
+#pragma warning disable CS0162
+        yield break;
+#pragma warning restore CS0162
+    }
+
+    [Fact]
+    public async Task System_tests_run_again_after_a_run_that_failed()
+    {
+        Services.AddSingleton(Auto<IDirector>.With(("ToolGroups()", new List<IToolGroup> { Group("Quick test", true) })));
+        Services.AddSingleton(Auto<IToolFramework>.With(("ExecuteAsync()", FailingRun())));
+
+        var cut = Render<RunnableSystemTests>();
+        cut.WaitForAssertion(() => Assert.Contains("Quick test", cut.Markup));
+        await Assert.ThrowsAsync<InvalidOperationException>(() => cut.InvokeAsync(() => cut.Instance.Run()));
+
+        await Assert.ThrowsAsync<InvalidOperationException>(() => cut.InvokeAsync(() => cut.Instance.Run()));
+    }
+
     [Fact]
     public void Component_tests_page_lists_the_component_groups_of_the_director()
     {

@@ -57,4 +57,26 @@ public class ListTestsTests : BunitContext
 
         cut.WaitForAssertion(() => Assert.Equal(["Memory Test"], cut.FindAll("li").Select(li => li.TextContent)));
     }
+
+    /// <summary>Interface double whose every member fails, as a service that is down.</summary>
+    public class Failing<T> : DispatchProxy where T : class
+    {
+        public static T Create() => DispatchProxy.Create<T, Failing<T>>();
+
+        protected override object? Invoke(MethodInfo? targetMethod, object?[]? args) =>
+            throw new InvalidOperationException("service unavailable");
+    }
+
+    [Fact]
+    public void A_failure_fetching_the_test_list_reaches_the_error_boundary()
+    {
+        var loader = Failing<IToolLoader>.Create();
+        Services.AddSingleton(new AppSettings { Framework = With<IToolFramework>.Create(new() { ["ToolLoader"] = loader }) });
+        Services.AddSingleton(Fake<IEventLogger>.Create());
+        JSInterop.Mode = JSRuntimeMode.Loose;
+
+        var cut = Render<Microsoft.AspNetCore.Components.Web.ErrorBoundary>(ps => ps.AddChildContent<ListTests>());
+
+        cut.WaitForAssertion(() => Assert.Single(cut.FindAll(".blazor-error-boundary")));
+    }
 }

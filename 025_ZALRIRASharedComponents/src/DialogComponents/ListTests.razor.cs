@@ -22,9 +22,9 @@ public partial class ListTests : ComponentBase
 	private bool busy = true;
 
 	/// <summary>
-	/// Being async void, exceptions thrown after the first await are not returned to the renderer.
+	/// Returns its task to the renderer, so a failure fetching the list reaches the renderer.
 	/// </summary>
-	protected override async void OnInitialized()
+	protected override async Task OnInitializedAsync()
 	{
 		this.tests = await this.Settings.GetTestList();
 		this.busy = false;

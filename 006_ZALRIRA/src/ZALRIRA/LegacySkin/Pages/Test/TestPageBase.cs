@@ -144,63 +144,73 @@ public class TestPageBase : ComponentBase, IInvokeableComponent, IDisposable
         TestService.IsCancelling = false;
         TestService.IsCancelled = false;
 
-        StateHasChanged();
-
-        testResultsComponent?.ToolResults.Clear();
-
-        currentTestExecuting = null;
-        BuildTestList();
-
-        // Execution is bounded by a one-day timeout; results stream back one at a time, so the
-        // results view fills as each tool finishes.
-        var items = Framework.ExecuteAsync(TimeSpan.FromDays(1), true);
-        await using var iter = items.GetAsyncEnumerator();
-
-        while (await iter.MoveNextAsync())
+        try
         {
-            var result = iter.Current;
-            var failureId = "";
+            StateHasChanged();
 
-            // A failure ID is built only for failed results and a pass ID only for completed ones;
-            // other states leave both empty.
-            if (result.ExecutionState == State.Failed)
-                failureId = WarrantyGenerator.GenerateFailureId(result.Id, Convert.ToUInt32(result.MetaData?.ToolError),
-                    SystemInfo.SerialNumber, null, result.StartTime);
+            testResultsComponent?.ToolResults.Clear();
 
-            var passId = result.ExecutionState == State.ExecutionComplete
-                ? PassID.CalculatePassID(result.Id, PassID.AppType.Software, SystemInfo.ApplicationVersion?.ToString() ?? string.Empty)
-                : string.Empty;
+            currentTestExecuting = null;
+            BuildTestList();
 
-            var tool = await Discovery.Resolve(result.Id);
-            var hasTroubleShooting = tool?.HasTroubleshootingUI ?? false;
+            // Execution is bounded by a one-day timeout; results stream back one at a time, so the
+            // results view fills as each tool finishes.
+            var items = Framework.ExecuteAsync(TimeSpan.FromDays(1), true);
+            await using var iter = items.GetAsyncEnumerator();
 
-            var svm = new ToolResult
+            while (await iter.MoveNextAsync())
             {
-                HasTroubleshootingUI = hasTroubleShooting,
-                PassID = passId,
-                FailureId = failureId,
-                StartTime = result.StartTime,
-                Instance = result.Instance,
-                Result = result.ExecutionState,
-                ElapsedTime = result.EndTime.Subtract(result.StartTime),
-                Id = result.Id,
-                StopTime = result.EndTime,
-                ToolName = result.ToolName
-            };
+                var result = iter.Current;
+                var failureId = "";
 
-            testResultsComponent?.ToolResults.Add(svm);
+                // A failure ID is built only for failed results and a pass ID only for completed ones;
+                // other states leave both empty.
+                if (result.ExecutionState == State.Failed)
+                    failureId = WarrantyGenerator.GenerateFailureId(result.Id, Convert.ToUInt32(result.MetaData?.ToolError),
+                        SystemInfo.SerialNumber, null, result.StartTime);
 
-            // Only tools that appear as a mapped ID, and only while a pipe name is configured,
-            // have their results forwarded on the channel, prefixed with "Result:".
-            if (IsToolMapped(result.Id))
-            {
-                var json = Newtonsoft.Json.JsonConvert.SerializeObject(svm);
-                await ServiceProvider.GetRequiredService<Channel<string>>().Writer
-                    .WriteAsync("Result:" + json);
-            }
+                var passId = result.ExecutionState == State.ExecutionComplete
+                    ? PassID.CalculatePassID(result.Id, PassID.AppType.Software, SystemInfo.ApplicationVersion?.ToString() ?? string.Empty)
+                    : string.Empty;
+
+                var tool = await Discovery.Resolve(result.Id);
+                var hasTroubleShooting = tool?.HasTroubleshootingUI ?? false;
+
+                var svm = new ToolResult
+                {
+                    HasTroubleshootingUI = hasTroubleShooting,
+                    PassID = passId,
+                    FailureId = failureId,
+                    StartTime = result.StartTime,
+                    Instance = result.Instance,
+                    Result = result.ExecutionState,
+                    ElapsedTime = result.EndTime.Subtract(result.StartTime),
+                    Id = result.Id,
+                    StopTime = result.EndTime,
+                    ToolName = result.ToolName
+                };
+
+                testResultsComponent?.ToolResults.Add(svm);
+
+                // Only tools that appear as a mapped ID, and only while a pipe name is configured,
+                // have their results forwarded on the channel, prefixed with "Result:".
+                if (IsToolMapped(result.Id))
+                {
+                    var json = Newtonsoft.Json.JsonConvert.SerializeObject(svm);
+                    await ServiceProvider.GetRequiredService<Channel<string>>().Writer
+                        .WriteAsync("Result:" + json);
+                }
 
             
-            StateHasChanged();
+                StateHasChanged();
+            }
+        }
+        catch
+        {
+            // A failed run ends like a finished one: no run in progress and nothing left staged.
+            TestService.IsExecuting = false;
+            Framework.UnStage();
+            throw;
         }
 
         TestService.IsExecuting = false;
