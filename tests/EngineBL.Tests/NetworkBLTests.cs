@@ -8,6 +8,7 @@ using Ixvevo.Bridge.Client.BusinessLogic.NetworkBL;
 using Ixvevo.Bridge.Client.BusinessLogic.NetworkBL.Data;
 using Ixvevo.Bridge.Client.BusinessLogic.NetworkBL.Interfaces;
 using Ixvevo.Bridge.Client.BusinessLogic.NetworkBL.Tests;
+using IXVEVO.Vision.Utils.CDXClientInterface.Utilities;
 using IXVEVO.Vision.Utils.Logging;
 using Xunit;
 
@@ -32,26 +33,6 @@ namespace EngineBL.Tests
 
             Assert.Equal(1026, response.ResultCode);
             Assert.Equal(StatusId.DevicesFound, response.StatusId);
-        }
-
-        private sealed class Adapter : IDevice
-        {
-            public string DeviceID => "PCI\\VEN_8086&DEV_2725\\0";
-            public string Name => "No such wireless adapter";
-            public string DUID => "wlan-1";
-            public string Manufacturer => string.Empty;
-            public string ClassName => string.Empty;
-            public string DeviceInstanceID => string.Empty;
-            public string DeviceName => string.Empty;
-            public uint DevInst => 0;
-            public IntPtr DevHandle => IntPtr.Zero;
-            public string Type => string.Empty;
-            public string Status => string.Empty;
-            public string ClassGUID => string.Empty;
-            public string Model => string.Empty;
-            public string Description => string.Empty;
-            public string Service => string.Empty;
-            public string[] HardwareIDs => new string[0];
         }
 
         private sealed class Writer : IEventWriter
@@ -81,7 +62,7 @@ namespace EngineBL.Tests
         {
             var task = new ModuleTask();
             var diagnostic = new DecoupledWirelessModuleDiagnostic(new LoggerEngine("wm", System.IO.Path.Combine(System.IO.Path.GetTempPath(), "enginebl-wm.log"), 0),
-                task, new Writer(), new List<IDevice> { new Adapter() });
+                task, new Writer(), new List<IDevice> { new Device { DeviceID = "PCI\\VEN_8086&DEV_2725\\0", Name = "No such wireless adapter", DUID = "wlan-1" } });
 
             await diagnostic.DiagnoseAsync(CancellationToken.None, null, new NICWirelessTestInput());
 

@@ -10,6 +10,7 @@ using Ixvevo.Bridge.Client.BusinessLogic.StorageBL;
 using Ixvevo.Bridge.Client.BusinessLogic.StorageBL.Data;
 using Ixvevo.Bridge.Client.BusinessLogic.StorageBL.Diagnostics;
 using IXVEVO.Vision.Models.CDX;
+using IXVEVO.Vision.Utils.CDXClientInterface.Utilities;
 using IXVEVO.Vision.Utils.Logging;
 using Xunit;
 
@@ -17,25 +18,7 @@ namespace EngineBL.Tests
 {
     public class StorageBLTests
     {
-        private sealed class Disk : IDevice
-        {
-            public string DeviceID => @"\\.\PHYSICALDRIVE0";
-            public string Name => "Disk A";
-            public string DUID => "disk-1";
-            public string Manufacturer => string.Empty;
-            public string ClassName => string.Empty;
-            public string DeviceInstanceID => string.Empty;
-            public string DeviceName => string.Empty;
-            public uint DevInst => 0;
-            public IntPtr DevHandle => IntPtr.Zero;
-            public string Type => string.Empty;
-            public string Status => string.Empty;
-            public string ClassGUID => string.Empty;
-            public string Model => "Disk A";
-            public string Description => string.Empty;
-            public string Service => string.Empty;
-            public string[] HardwareIDs => new string[0];
-        }
+        private static Device Disk() => new Device { DeviceID = @"\\.\PHYSICALDRIVE0", Name = "Disk A", DUID = "disk-1", Model = "Disk A" };
 
         private sealed class Meta : ITaskMetaData
         {
@@ -62,7 +45,7 @@ namespace EngineBL.Tests
             Environment.SetEnvironmentVariable("WMI_MACHINE_DESCRIPTION", file);
             try
             {
-                StorageDeviceInfo info = InformationCollector.FindDriveType(new StorageDeviceInfo(new Disk()));
+                StorageDeviceInfo info = InformationCollector.FindDriveType(new StorageDeviceInfo(Disk()));
 
                 Assert.Equal(expected, info.DriveType);
             }
@@ -145,7 +128,7 @@ namespace EngineBL.Tests
             try
             {
                 var diagnostic = new DecoupledSMARTHealthStatusDiagnostic(new LoggerEngine("shs", Path.Combine(Path.GetTempPath(), "enginebl-shs.log"), 0),
-                    new ShsTask(0), new Writer(), new List<IDevice> { new Disk(), new Disk() });
+                    new ShsTask(0), new Writer(), new List<IDevice> { Disk(), Disk() });
 
                 SHSDiagnosis diagnosis = await diagnostic.DiagnoseAsync(CancellationToken.None, null, null);
 
