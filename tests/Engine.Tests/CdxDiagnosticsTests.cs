@@ -162,6 +162,16 @@ namespace Engine.Tests
         }
 
         [Fact]
+        public void CpuExtendedStressOverall_ReportsAPassingRunAsPassed()
+        {
+            var overall = new CPUExtendedStressOverallDiagnosticResponse(new CPUExtendedStressDiagnosticMetaData(), DateTime.UtcNow, DateTime.UtcNow,
+                new System.Collections.Generic.List<CDXCore.Interfaces.ITaskResponse> { new CPUExtendedStressTaskResponse { ResultCode = 208000000 } });
+
+            Assert.Equal(CDXCore.StatusId.Passed, overall.StatusId);
+            Assert.Equal(208000000, overall.ResultCode);
+        }
+
+        [Fact]
         public async Task GpuStressDiagnosis_FoldsItsResponseIntoAListedOverallCode()
         {
             var events = new EmbeddedEventsBridge();

@@ -3,6 +3,7 @@ using System.Net.NetworkInformation;
 using System.Threading.Tasks;
 using Ixvevo.Bridge.Client.Error;
 using Ixvevo.Bridge.Client.SDKs.CpuSDK;
+using Ixvevo.Bridge.Client.SDKs.CpuSDK.Enums;
 using Ixvevo.Bridge.Client.SDKs.NetworkSDK;
 using Newtonsoft.Json.Linq;
 using Xunit;
@@ -83,6 +84,13 @@ namespace Engine.Tests
 
             Assert.Equal(0, (int)JObject.Parse(answer)["ReturnCode"]);
             Assert.True((int)JObject.Parse(answer)["CoreCount"] > 0);
+        }
+
+        [Fact]
+        public void BiosCpuEventNotificationResult_KeepsTheRegisterTexts()
+        {
+            Assert.Equal("Enum_BiosCpuEventNotificationResult_SpecifiedEventIdWasAdded",
+                BiosCpuEventNotificationResult.ResultMessages[BiosCpuEventNotificationResult.SpecifiedEventIdWasAdded]);
         }
     }
 }

@@ -23,16 +23,17 @@ namespace Ixvevo.Bridge.Client.SDKs.CpuSDK.Enums
         public static int SpecifiedEventIdIsNotRegistered = 3;
 
         /// <summary>
-        /// The index initializer assigns instead of adding, so keys 0 to 3 are written twice
-        /// without throwing. Lookups for 0 to 3 return the unregister texts, and the register texts
-        /// are never kept.
+        /// Texts of the register-side codes. The unregister-side codes use the same keys 0 to 3,
+        /// so their texts are kept apart in UnregisterResultMessages.
         /// </summary>
         public static System.Collections.Generic.Dictionary<int, string> ResultMessages = new System.Collections.Generic.Dictionary<int, string>() {
             [EventListeningStopped] = "Enum_BiosCpuEventNotificationResult_EventListeningStopped",
             [SpecifiedEventIdWasAdded] = "Enum_BiosCpuEventNotificationResult_SpecifiedEventIdWasAdded",
             [ChangedToAllEventsListening] = "Enum_BiosCpuEventNotificationResult_ChangedToAllEventsListening",
-            [SpecifiedEventIdIsAlreadyRegistered] = "Enum_BiosCpuEventNotificationResult_SpecifiedEventIdIsAlreadyRegistered",
+            [SpecifiedEventIdIsAlreadyRegistered] = "Enum_BiosCpuEventNotificationResult_SpecifiedEventIdIsAlreadyRegistered"
+        };
 
+        public static System.Collections.Generic.Dictionary<int, string> UnregisterResultMessages = new System.Collections.Generic.Dictionary<int, string>() {
             [RequestedStopEventListening] = "Enum_BiosCpuEventNotificationResult_RequestedStopEventListening",
             [SpecifiedEventIdWasRemoved] = "Enum_BiosCpuEventNotificationResult_SpecifiedEventIdWasRemoved",
             [BiosEventNotificationNotRegistered] = "Enum_BiosCpuEventNotificationResult_BiosEventNotificationNotRegistered",

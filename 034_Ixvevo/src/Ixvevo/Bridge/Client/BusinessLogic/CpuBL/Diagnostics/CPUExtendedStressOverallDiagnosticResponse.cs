@@ -48,16 +48,16 @@ public class CPUExtendedStressOverallDiagnosticResponse: ITaskResponse
 
         taskResponses ??= new List<ITaskResponse>();
 
-        // Stress fails only if every response is a stress failure; an empty list never counts,
+        // Passed only if every response is in the 208 group; an empty list never counts,
         // since All would be true on it.
-        bool cpuStressFailed = taskResponses.Any() && taskResponses.All(
+        bool cpuStressPassed = taskResponses.Any() && taskResponses.All(
             task =>
                 task != null 
                 && task is ITaskResponse 
                 && StatusCodeFromResult(task.ResultCode) == 208);
 
-        // Heat and scaling fail if any single non-null response carries that status code.
-        bool cpuHeatFailed = taskResponses.Any(
+        // Abort (708) and failure (808) each count if any single non-null response carries that code.
+        bool cpuStressAborted = taskResponses.Any(
             task => 
                 task != null 
                 && task is ITaskResponse 
@@ -69,20 +69,20 @@ public class CPUExtendedStressOverallDiagnosticResponse: ITaskResponse
                 && task is ITaskResponse
                 && StatusCodeFromResult(task.ResultCode) == 808);
 
-        // Order gives precedence: stress, then scaling, then heat, so one response list yields a
-        // single status.
+        // Order gives precedence: all-208 passes, then any 808 fails before any 708 aborts, so one
+        // response list yields a single status.
         StatusId newStatus;
-        if (cpuStressFailed)
+        if (cpuStressPassed)
         {
-            newStatus = StatusId.STRESS_FAIL;
+            newStatus = StatusId.Passed;
         }
         else if (cpuScalingFailed)
         {
             newStatus = StatusId.SCALING_FAIL;
         }
-        else if (cpuHeatFailed)
+        else if (cpuStressAborted)
         {
-            newStatus = StatusId.HEAT_FAIL;
+            newStatus = StatusId.Aborted;
         }
         else 
         {
