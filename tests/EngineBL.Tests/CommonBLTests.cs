@@ -85,6 +85,31 @@ namespace EngineBL.Tests
         }
 
         [Fact]
+        public void PackageRunsOnTheDevicesSetByItsCaller()
+        {
+            bool skip = CDXCmnData.GetInstance().SkipFusionVersionCheck;
+            CDXCmnData.GetInstance().SkipFusionVersionCheck = true;
+            try
+            {
+                var device = new DeviceItem();
+                var diagnosed = new BaseDiagnosticResult(new Dictionary<TaskResponse, List<ISolution>> { { Response(0), new List<ISolution>() } }, device);
+                var package = new Package { DevList = new DeviceList { device } };
+
+                Assert.Same(diagnosed, Assert.Single(package.RunDiagnostic(new FakeDiagnostic(diagnosed))));
+            }
+            finally
+            {
+                CDXCmnData.GetInstance().SkipFusionVersionCheck = skip;
+            }
+        }
+
+        [Fact]
+        public async Task RunDiagnosticsHandsBackTheFailureOfADiagnostic()
+        {
+            await Assert.ThrowsAsync<NotImplementedException>(() => new Package().RunDiagnostics(new List<IDiagnostic> { new FakeDiagnostic(null) }));
+        }
+
+        [Fact]
         public void BusinessLogicCodeIsSeverityDigitSplitterAndCode()
         {
             var mapper = new ReturnCodeMapper("0");
@@ -126,11 +151,13 @@ namespace EngineBL.Tests
             }
         }
 
-        [Fact]
-        public void SupportedDiagnosticsListsEachGroupUnderItsOwnCapability()
+        [Theory]
+        [InlineData(1, 48)]
+        [InlineData(2, 10)]
+        public void SupportedDiagnosticsListsEachGroupUnderItsOwnCapability(int major, int minor)
         {
             Version stored = BaseDiagnosticPackage.FusionVersion;
-            BaseDiagnosticPackage.FusionVersion = new Version(1, 48);
+            BaseDiagnosticPackage.FusionVersion = new Version(major, minor);
             try
             {
                 var caps = (JObject)JObject.Parse(UtilitiesHelper.GetSupportedDiagnostics())["HPDiagnosticCapabilities"];

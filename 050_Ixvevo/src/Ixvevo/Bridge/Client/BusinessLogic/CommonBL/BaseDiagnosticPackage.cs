@@ -396,11 +396,11 @@ namespace Ixvevo.Bridge.Client.BusinessLogic.CommonBL
         {
             CDXCmnData.GetInstance().LogOut.Dbg3(0, "BaseDiagnosticPackage.GetListOfDevices", 0);
             var output = new DeviceList();
-            //181v59: separting out a check that the minor version is < 55 and that its not TPA. 
-            bool minorFive = FusionVersion!.Minor < 55;
+            //181v59: separting out a check that the version is below 1.55 and that its not TPA. 
+            bool minorFive = FusionVersion!.Major < 2 && FusionVersion.Minor < 55;
             bool isTpa = CDXCmnData.GetInstance().SkipFusionVersionCheck || isDebug;
             // Devices are collected only while DevList is null. Once DevList is set, later calls
-            // return an empty list.
+            // return the devices it holds.
             if (DevList == null)
             {
                 DevList = new DeviceList();
@@ -435,6 +435,13 @@ namespace Ixvevo.Bridge.Client.BusinessLogic.CommonBL
                             output.Add((IListDevice)item);
                         }
                     }
+                }
+            }
+            else
+            {
+                foreach (var item in DevList)
+                {
+                    output.Add(item);
                 }
             }
             return output;
@@ -493,7 +500,7 @@ namespace Ixvevo.Bridge.Client.BusinessLogic.CommonBL
         ///     Runs diagnostic item objects within the list async, but doesn't pass back/handle any callback
         /// </summary>
         /// <param name="diagnostics">list of diagnostics items</param>
-        public async void RunDiagnostics(IList<IDiagnostic> diagnostics)
+        public async Task RunDiagnostics(IList<IDiagnostic> diagnostics)
         {
             CDXCmnData.GetInstance().LogOut.Dbg3(0, "BaseDiagnosticPackage.RunDiagnostics", 0);
             foreach (IDiagnostic diagnostic in diagnostics)

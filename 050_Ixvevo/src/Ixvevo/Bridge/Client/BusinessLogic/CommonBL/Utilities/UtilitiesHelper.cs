@@ -238,9 +238,9 @@ namespace Ixvevo.Bridge.Client.BusinessLogic.CommonBL.Utilities
             {
                 if (fusionVersion.Major >= 1)
                 {
-                    // Minor is tested on its own within Major >= 1. So 1.55 gets both groups
-                    // below, and 1.50 gets only this first one.
-                    if (fusionVersion.Minor >= 48)
+                    // Minor is tested only within Major 1; any later major gets both groups.
+                    // So 1.55 gets both groups below, and 1.50 gets only this first one.
+                    if (fusionVersion.Major > 1 || fusionVersion.Minor >= 48)
                     {
                         systemInventoryDiags.Add(NEW_DIAG_NAMESPACE + DEVICE_ENUM_TEST);
                         dorlaBexCap.Add(DEVICE_ENUM_TEST);
@@ -248,7 +248,7 @@ namespace Ixvevo.Bridge.Client.BusinessLogic.CommonBL.Utilities
                         applicationHelperDiags.Add(POST_RESULTS);
                     }
 
-                    if (fusionVersion.Minor >= 55)
+                    if (fusionVersion.Major > 1 || fusionVersion.Minor >= 55)
                     {
                         networkDiags.Add(NEW_DIAG_NAMESPACE + NETWORK_ADDRESSING_TEST);
                         networkDiags.Add(NETWORK_ADDRESSING_TEST);
