@@ -134,6 +134,20 @@ public class LegacyPagesTests : LegacyContext
     }
 
     [Fact]
+    public void A_test_page_disposed_after_the_next_one_started_leaves_that_page_its_run_hooks()
+    {
+        Services.AddSingleton(Auto<IDirector>.With(("ToolGroups()", new List<IToolGroup> { Group("Quick test", true) })));
+        var old = Render<ZALRIRA.LegacySkin.Pages.Test.SystemTests>();
+        Render<Launcher>();
+
+        old.Instance.Dispose();
+
+        var framework = Services.GetRequiredService<IToolFramework>();
+        Assert.NotNull(framework.PreExecute);
+        Assert.NotNull(framework.PostExecute);
+    }
+
+    [Fact]
     public void Component_tests_page_lists_the_component_groups_of_the_director()
     {
         Services.AddSingleton(Auto<IDirector>.With(("ToolGroups()", new List<IToolGroup> { Group("Quick test", true), Group("Memory", false) })));

@@ -1,8 +1,11 @@
 using Microsoft.JSInterop;
+using ToolFrameworkPackage;
 using Xunit;
 using ZALRIRA.SharedLib.Helpers;
 using ZALRIRA.SharedLib.Interfaces.State;
+using ZALRIRA.SharedLib.Enums;
 using ZALRIRA.SharedLib.Models.ScheduledScanModels;
+using ZALRIRA.SharedLocalizer;
 
 namespace UiShared.Tests;
 
@@ -26,6 +29,26 @@ public class SharedLibModelTests
         scan.ApplyChanges(edited);
 
         Assert.Equal(new[] { DayOfWeek.Monday }, scan.DaysOfWeek);
+    }
+
+    private sealed class Texts : LocalizerBase, ILocalizeContext
+    {
+        public string Language { get; set; } = "Texts";
+        public bool IsRTL => false;
+        public event System.ComponentModel.PropertyChangedEventHandler LanguageChanged { add { } remove { } }
+        public override string GetLocalizedString(string key) => key == "TaskWeeklyTriggerTemplate" ? "Every {1} at {0}" : key.ToUpperInvariant();
+        public override string GetInvariantString(string key) => GetLocalizedString(key);
+    }
+
+    [Fact]
+    public void A_weekly_scan_on_two_days_names_both_days_in_its_message()
+    {
+        var scan = new ScheduledScanItem { Recurrence = TimeRecurrence.Weekly, DaysOfWeek = [DayOfWeek.Monday, DayOfWeek.Wednesday] };
+
+        var message = scan.GetDisplayMessage(new SharedLocalizerContext(new Texts()), "en");
+
+        Assert.Contains("MONDAY", message);
+        Assert.Contains("WEDNESDAY", message);
     }
 
     [Fact]

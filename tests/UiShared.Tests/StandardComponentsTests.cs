@@ -65,6 +65,32 @@ public class StandardComponentsTests : BunitContext
     }
 
     [Fact]
+    public void Accordion_item_removed_from_the_content_is_no_longer_drawn_and_comes_back_when_added_again()
+    {
+        ComponentFactories.AddStub<ExpandableCard>(ps => b => b.AddContent(0, ps.Get(c => c.HeaderContent)));
+        RenderFragment Items(bool second) => b =>
+        {
+            b.OpenComponent<AccordionItem>(0);
+            b.AddComponentParameter(1, "Id", "one");
+            b.AddComponentParameter(2, "HeaderContent", (RenderFragment)(h => h.AddContent(0, "One")));
+            b.CloseComponent();
+            if (second)
+            {
+                b.OpenComponent<AccordionItem>(3);
+                b.AddComponentParameter(4, "Id", "two");
+                b.AddComponentParameter(5, "HeaderContent", (RenderFragment)(h => h.AddContent(0, "Two")));
+                b.CloseComponent();
+            }
+        };
+        var cut = Render<Accordion>(p => p.Add(a => a.ChildContent, Items(true)));
+
+        cut.Render(p => p.Add(a => a.ChildContent, Items(false)));
+        cut.WaitForAssertion(() => Assert.Equal("One", cut.Find("div.accordion").TextContent));
+        cut.Render(p => p.Add(a => a.ChildContent, Items(true)));
+        cut.WaitForAssertion(() => Assert.Equal("OneTwo", cut.Find("div.accordion").TextContent));
+    }
+
+    [Fact]
     public async Task Accordion_item_toggled_by_the_user_tells_the_parent_bound_to_it()
     {
         ComponentFactories.AddStub<ExpandableCard>();

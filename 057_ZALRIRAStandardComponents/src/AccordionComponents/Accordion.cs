@@ -32,6 +32,18 @@ namespace ZALRIRA.StandardComponents.AccordionComponents
             return InvokeAsync(StateHasChanged);
         }
 
+        /// <summary>
+        /// Called by an item when it is disposed (e.g. dropped from ChildContent), so it is no longer
+        /// drawn and a new item with its Id can register.
+        /// </summary>
+        public void UnregisterChild(AccordionItem item)
+        {
+            if (_children.Remove(item))
+            {
+                StateHasChanged();
+            }
+        }
+
         protected override void BuildRenderTree(RenderTreeBuilder builder)
         {
             builder.OpenComponent<CascadingValue<Accordion>>(0);
@@ -44,7 +56,7 @@ namespace ZALRIRA.StandardComponents.AccordionComponents
                 content.AddMarkupContent(4, "<div class=\"hp-horizontal-line\"></div>");
                 content.OpenElement(5, "div");
                 content.AddAttribute(6, "class", "accordion");
-                // Items appear in registration order, and nothing ever removes them from the list.
+                // Items appear in registration order; a disposed item removes itself from the list.
                 foreach (var childItem in _children)
                 {
                     content.AddContent(7, childItem.Render);

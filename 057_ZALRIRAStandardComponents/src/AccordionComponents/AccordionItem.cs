@@ -5,10 +5,10 @@ using Microsoft.AspNetCore.Components;
 namespace ZALRIRA.StandardComponents.AccordionComponents
 {
     /// <summary>
-    /// Registers with the cascaded Accordion, which renders it via Render; AllowMultipleExpanded is
-    /// not read anywhere in this class.
+    /// Registers with the cascaded Accordion, which renders it via Render, and unregisters when
+    /// disposed; AllowMultipleExpanded is not read anywhere in this class.
     /// </summary>
-    public class AccordionItem : ComponentBase
+    public class AccordionItem : ComponentBase, IDisposable
     {
         /// <summary>
         /// Required reference to the parent accordion.
@@ -100,6 +100,11 @@ namespace ZALRIRA.StandardComponents.AccordionComponents
             // Parent is required, so the item must sit inside an Accordion for this to find a
             // registry.
             return Parent.RegisterChild(this);
+        }
+
+        public void Dispose()
+        {
+            Parent.UnregisterChild(this);
         }
     }
 }

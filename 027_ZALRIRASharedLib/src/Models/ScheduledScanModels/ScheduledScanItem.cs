@@ -189,8 +189,11 @@ public class ScheduledScanItem : ICloneable
             message = message.Replace("{N}", NumericValue.ToString());
         }
         message = message.Replace("{0}", DateTimeHelpers.GetLocalizedTimeString(StartTime, langCode));
-        // Only the first listed day is named; First throws when DaysOfWeek is empty.
-        string daylist = EnumHelpers.GetDisplayName(DaysOfWeek.First(), localizerService);
+        // AllSelectedDays names every listed day; the other options name only the first, and First
+        // throws when DaysOfWeek is empty.
+        string daylist = dayDisplayOptions == MultiDayDisplayOption.AllSelectedDays
+            ? string.Join(", ", DaysOfWeek.Select(day => EnumHelpers.GetDisplayName(day, localizerService)))
+            : EnumHelpers.GetDisplayName(DaysOfWeek.First(), localizerService);
 
         message = message.Replace("{1}", daylist);
         return message;

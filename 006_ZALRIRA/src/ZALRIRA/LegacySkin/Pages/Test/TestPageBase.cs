@@ -426,8 +426,15 @@ public class TestPageBase : ComponentBase, IInvokeableComponent, IDisposable
     public void Dispose()
     {
         TestService.PropertyChanged -= PropertyChangedEventHandler;
-        Framework.PreExecute = null;
-        Framework.PostExecute = null;
+        // The hooks are single slots; they are cleared only if no other page has taken them since.
+        if (Framework.PreExecute?.Target == this)
+        {
+            Framework.PreExecute = null;
+        }
+        if (Framework.PostExecute?.Target == this)
+        {
+            Framework.PostExecute = null;
+        }
         progress?.Dispose();
         progress = null;
         backgroundToolInProgress?.Dispose();
