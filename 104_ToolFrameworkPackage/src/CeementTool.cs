@@ -93,6 +93,8 @@ namespace ToolFrameworkPackage
             ceementInfo.AddToElement(mainElement, "SequenceStartTime");
             if (record.Result == State.Failed)
             {
+                ceementInfo.ErrorCode = record.ErrorCode;
+                ceementInfo.FailureId = record.FailureId;
                 ceementInfo.AddToElement(mainElement, "ErrorCode");
                 ceementInfo.AddToElement(mainElement, "FailureId");
             }

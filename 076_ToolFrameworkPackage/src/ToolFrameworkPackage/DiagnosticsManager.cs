@@ -479,7 +479,7 @@ namespace ToolFrameworkPackage
                 return GetMemoryTestResult(out result);
             }
 
-            return GetThermalTestResult(UEFI_TEST_DEFINITIONS_FILE, out result);
+            return GetThermalTestResult(HPHWDIAGS_LAUNCH_MARKER, out result);
         }
 
         private void ResetUefiExecutionEnvironment(SystemMountPoint rootedMountedPartition, Guid id)
@@ -496,7 +496,7 @@ namespace ToolFrameworkPackage
             else
             {
                 rootedMountedPartition.Delete(UEFI_FACTORY_XML);
-                rootedMountedPartition.Delete(UEFI_TEST_DEFINITIONS_FILE);
+                rootedMountedPartition.Delete(HPHWDIAGS_LAUNCH_MARKER);
             }
             AddTrace("UEFI execution environment reset");
         }
@@ -665,9 +665,9 @@ namespace ToolFrameworkPackage
         {
             string caller = null;
 
-            if (rootedMountedPartition.FileExists(UEFI_TEST_DEFINITIONS_FILE))
+            if (rootedMountedPartition.FileExists(HPHWDIAGS_LAUNCH_MARKER))
             {
-                caller = rootedMountedPartition.ReadAllText(UEFI_TEST_DEFINITIONS_FILE);
+                caller = rootedMountedPartition.ReadAllText(HPHWDIAGS_LAUNCH_MARKER);
             }
             return caller;
         }
@@ -689,7 +689,7 @@ namespace ToolFrameworkPackage
                 return false;
             }
 
-            rootedMountedPartition.WriteAllText(UEFI_TEST_DEFINITIONS_FILE, callerGuidString);
+            rootedMountedPartition.WriteAllText(HPHWDIAGS_LAUNCH_MARKER, callerGuidString);
 
             return true;
         }

@@ -240,7 +240,7 @@ namespace IXVEVO.Telemetry
                     Results.Add(reading);
 
             var batteryDuration = bios.ReadInt(10, 2);
-            if (TryMakeTelemetryReading<int?>(batteryDuration, out reading, TelemetryProperty.DurationFull, UnitOfMeasure.Celsius))
+            if (TryMakeTelemetryReading<int?>(batteryDuration, out reading, TelemetryProperty.DurationFull, UnitOfMeasure.MINUTE))
                 if (reading != null) 
                     Results.Add(reading);
             // Reads 16 bytes at offset 62; PowerIsOnline returns false when the buffer is shorter

@@ -46,9 +46,9 @@ namespace IXVEVO.Telemetry
             {
                 monitoringTask = Task.Run(async () =>
                 {
-                    // Sampling, notification and the delay all run inside the try. Any exception,
-                    // including cancellation of the delay, ends the loop permanently, and the
-                    // monitor does not restart.
+                    // Sampling and notification run inside the try, so a failed sample is skipped
+                    // and the next one is taken after the delay. Only cancellation of the delay
+                    // ends the loop.
                     while (true)
                     {
                         try
@@ -59,12 +59,11 @@ namespace IXVEVO.Telemetry
                             IObserver<IEnumerable<ITelemetryReading>>[] snapshot;
                             lock (observers) { snapshot = observers.ToArray(); }
                             foreach (var b in snapshot) b.OnNext(sample);
-                            await Task.Delay(MinimumEventPeriod, tokenSource.Token);
                         }
                         catch (Exception e)
                         {
-                            break;
                         }
+                        await Task.Delay(MinimumEventPeriod, tokenSource.Token);
                     }
                 }, tokenSource.Token);
             }
