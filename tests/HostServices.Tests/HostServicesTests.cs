@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.Dynamic;
 using System.Security.Cryptography;
 using System.Text;
 using System.Linq;
@@ -94,6 +95,23 @@ public class HostServicesTests
 
         Assert.NotNull(result);
         Assert.False(result.IsCDXSupported);
+    }
+
+    [Fact]
+    public void ADriverUpdateForAPresentDeviceCarriesThatDevicesDriverVersion()
+    {
+        dynamic update = new ExpandoObject();
+        update.Title = "Intel Corporation - Display - 31.0.101.5000";
+        update.Description = update.DriverModel = update.DriverClass = update.DriverManufacturer = update.UninstallationNotes = update.SupportUrl = "";
+        update.Type = 1;
+        update.IsPresent = true;
+        update.IsDownloaded = update.IsInstalled = update.RebootRequired = false;
+        update.WindowsDriverUpdateEntries = new List<object>();
+        update.DriverHardwareID = @"PCI\VEN_8086&DEV_A7A1";
+
+        DriverInformation driver = new DriverInformation(update);
+
+        Assert.Equal("31.0.101.4502", driver.CurrentVersion);
     }
 
     private sealed class FixedLanguage : ILocalizeContext

@@ -83,6 +83,24 @@ public class AudioInputOutputTests
         }
     }
 
+    [Fact]
+    public void AnUnreadableRecordingIsJudgedSilent()
+    {
+        string file = Path.Combine(Path.GetTempPath(), "h8-wave-" + Guid.NewGuid().ToString("N") + ".wav");
+        try
+        {
+            File.WriteAllText(file, "not a wave file");
+
+            var evaluation = new WaveEvaluation(file);
+
+            Assert.True(evaluation.NoSound);
+        }
+        finally
+        {
+            File.Delete(file);
+        }
+    }
+
     [Theory]
     [InlineData("Eesti")]
     [InlineData("Íslenska")]

@@ -160,8 +160,12 @@ namespace WelroLia
                     // without disposing it or its subscription.
                     HardwareMonitor = new HardwareMonitor(TimeSpan.FromSeconds(3));
                     // Each device change starts a full discovery; the lock in StartDiscovery runs
-                    // overlapping triggers one at a time.
-                    HardwareMonitor.DeviceChangedObservable.Subscribe(async ts => await StartDiscovery());
+                    // overlapping triggers one at a time. A failed discovery is logged, not rethrown.
+                    HardwareMonitor.DeviceChangedObservable.Subscribe(async ts =>
+                    {
+                        try { await StartDiscovery(); }
+                        catch (Exception ex) { await EventLogger.ErrorAsync("ToolFramework", LogInstanceId, new object[] { ex.Message }); }
+                    });
                 }
                 else
                 {

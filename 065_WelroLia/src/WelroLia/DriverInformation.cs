@@ -163,7 +163,7 @@ namespace WelroLia
 			return desc.DriverHardwareID;
 		}
 
-		/// <summary>Gets the name of the present device whose id contains the given hardware id.</summary>
+		/// <summary>Gets the driver version of the present device whose id contains the given hardware id.</summary>
 		private static string? getCurrentVersion(string? hwid)
 		{
 			// With no hardware id there is nothing to match, so no device query is made.
@@ -174,7 +174,7 @@ namespace WelroLia
 			{
 				string normalised = hwid.ToUpperInvariant();
 
-				using var searcher = new ManagementObjectSearcher(@"SELECT DeviceID, Name FROM Win32_PnPEntity");
+				using var searcher = new ManagementObjectSearcher(@"SELECT DeviceID, DriverVersion FROM Win32_PnPSignedDriver");
 
 				foreach (ManagementBaseObject mo in searcher.Get())
 				{
@@ -187,9 +187,9 @@ namespace WelroLia
 					var arr = ids as string[] ?? new[] { ids.ToString()! };
 
 					// This is a case-insensitive substring match, so the first device whose id
-					// contains the hardware id wins. Its Name is returned, not a version.
+					// contains the hardware id wins. Its driver version is returned.
 					if (arr.Any(id => id.ToUpperInvariant().Contains(normalised)))
-						return mo["Name"]?.ToString();
+						return mo["DriverVersion"]?.ToString();
 				}
 			}
 			catch

@@ -31,7 +31,7 @@ namespace AudioTools
             try
             {
                 // If the file cannot be opened, the reader throws on the null stream and the outer
-                // catch leaves all fields at their defaults.
+                // catch reports the recording as holding no sound.
                 using (Stream stream = GetFileStream(file))
                 {
                     using (WaveFileReader reader = new WaveFileReader(stream))
@@ -74,7 +74,7 @@ namespace AudioTools
                     }
                 }
             }
-            catch { }
+            catch { LowSound = NoSound = true; }
         }
         /// <summary>
         /// Returns properties as string.

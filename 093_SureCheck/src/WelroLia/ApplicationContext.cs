@@ -31,6 +31,11 @@ namespace WelroLia
         private static Task DiscoveryTask { get; set; }
 
         /// <summary>
+        /// The last tool load started by LoadTools; WaitForAllToolsToBeLoaded ends with its error if it failed.
+        /// </summary>
+        private static Task LoadToolsTask;
+
+        /// <summary>
         /// Global reference to the tool framework the application will be using during its execution.
         /// </summary>
         public static ToolFrameworkPackage.ToolFramework ToolFramework { get; private set; }
@@ -161,14 +166,16 @@ namespace WelroLia
         }
 
         /// <summary>
-        /// This polls the shared static flag once per second. It never returns if tool loading
-        /// never reaches the point where the flag is set.
+        /// This polls the shared static flag once per second. If the last tool load failed, it
+        /// ends with that load's error instead of waiting for the flag.
         /// </summary>
         public static async Task WaitForAllToolsToBeLoaded()
         {
             // Lets be lazy but not stupid.
             while (!ToolsAreLoaded)
             {
+                if (LoadToolsTask?.IsFaulted == true)
+                    await LoadToolsTask;
                 await Task.Delay(1000);
             }
         }
@@ -178,8 +185,8 @@ namespace WelroLia
             if (!ToolsAreLoaded)
             {
                 // ToolsAreLoaded is only set at the end of this continuation. If any step before
-                // that throws, the flag stays false.
-                await InitializeSureCheck().ContinueWith
+                // that throws, the flag stays false and LoadToolsTask holds the error.
+                await (LoadToolsTask = InitializeSureCheck().ContinueWith
                     (
                         async prev =>
                         {
@@ -202,7 +209,7 @@ namespace WelroLia
 
                             ToolsAreLoaded = true;
                         }
-                    ).Unwrap();
+                    ).Unwrap());
             }
         }
 
