@@ -37,6 +37,10 @@ namespace WelroLia
         public virtual TimeSpan MinimumEventPeriod { get; set; } = TimeSpan.MinValue;
         private bool NotificationComplete { get; set; }
         private bool ConnectionAttemptFail { get; set; }
+        /// <summary>
+        /// Set by Cancel, so ConnectAndPing does not turn a cancelled ping run into a Fail.
+        /// </summary>
+        private bool CancelCalled { get; set; }
 
         private readonly IInstanceDictionary<WlanClient.WlanInterface> wlaninterfaces;
         private readonly IInstanceDictionary<NetworkDevice> _networkDevices;
@@ -262,7 +266,7 @@ namespace WelroLia
 
         /// <summary>
         /// Fail, Cancel and Pass all finish by calling CancelTool. They differ only in the flags
-        /// that drive ResultMetaData.
+        /// that drive ResultMetaData, and Cancel also sets CancelCalled.
         /// </summary>
         public override void Fail(string msg = "")
         {
@@ -281,6 +285,7 @@ namespace WelroLia
             LogMsg("-------------------------");
             LogMsg("Test canceled.");
             IsCancelled = true;
+            CancelCalled = true;
             IsTestPassed = false;
             ForceCancelToPass = false;
             FrameworkContext.CancelTool();
@@ -366,6 +371,7 @@ namespace WelroLia
         private async Task ConnectAndPing(string ssid, string code)
         {
             ForceCancelToPass = false;
+            CancelCalled = false;
 
             if (SelectedInterface == null)
             {
@@ -469,7 +475,7 @@ namespace WelroLia
                 {
                     Pass();
                 }
-                else
+                else if (!CancelCalled)
                 {
                     Fail();
                 }

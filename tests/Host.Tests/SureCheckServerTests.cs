@@ -126,6 +126,23 @@ namespace Host.Tests
         }
 
         /// <summary>
+        /// 117 SessionRunner: a listing of the sessions can still be read after a POST adds one.
+        /// </summary>
+        [Fact]
+        public void SessionsListingSurvivesAnAddedSession()
+        {
+            var type = typeof(WelroLia.WebServer).Assembly.GetType("SureCheck.Controllers.SessionRunner");
+            using var runner = (IDisposable)Activator.CreateInstance(type);
+            var add = type.GetMethod("AddSession");
+            add.Invoke(runner, new object[] { new SureCheck.Models.SessionModel { Id = "first" } });
+            var listing = ((IEnumerable<SureCheck.Models.SessionModel>)type.GetProperty("Sessions").GetValue(runner)).GetEnumerator();
+
+            Assert.True(listing.MoveNext());
+            add.Invoke(runner, new object[] { new SureCheck.Models.SessionModel { Id = "second" } });
+            Assert.False(listing.MoveNext());
+        }
+
+        /// <summary>
         /// A request whose User-Agent is not the one the host stored is not authorized.
         /// </summary>
         [Fact]

@@ -53,7 +53,7 @@ namespace SureCheck.Controllers
         }
         // A null Status marks a session as queued; the first one found is the oldest still
         // waiting.
-        SessionModel session = sessions.FirstOrDefault<SessionModel>(s => s.Status == null);
+        SessionModel session = Sessions.FirstOrDefault<SessionModel>(s => s.Status == null);
         if (session == null)
         {
           await Task.Delay(1000);
@@ -82,11 +82,22 @@ namespace SureCheck.Controllers
       }
     }
 
-    public IEnumerable<SessionModel> Sessions => sessions;
+    /// <summary>
+    /// A copy taken under the lock that AddSession holds, so callers can enumerate it while a
+    /// session is added.
+    /// </summary>
+    public IEnumerable<SessionModel> Sessions
+    {
+      get
+      {
+        lock (sessions)
+          return sessions.ToList<SessionModel>();
+      }
+    }
 
     public SessionModel GetSession(string id)
     {
-      return sessions.FirstOrDefault<SessionModel>(s => s.Id == id);
+      return Sessions.FirstOrDefault<SessionModel>(s => s.Id == id);
     }
 
     public void CancelSession(SessionModel session)
@@ -100,9 +111,12 @@ namespace SureCheck.Controllers
     public void AddSession(SessionModel session)
     {
       // Drops the oldest entries, queued ones included, so that at most ten remain after the add.
-      while (sessions.Count<SessionModel>() >= maxNumberOfSessions)
-        sessions.RemoveAt(0);
-      sessions.Add(session);
+      lock (sessions)
+      {
+        while (sessions.Count<SessionModel>() >= maxNumberOfSessions)
+          sessions.RemoveAt(0);
+        sessions.Add(session);
+      }
     }
 
     public void Dispose()
