@@ -43,6 +43,25 @@ namespace Ixvevo.Bridge.Client.BusinessLogic.StorageBL
 
         #region private_supporting_methods
 
+        private static readonly object taskDriveListDataLockSync = new object();
+
+        /// <summary>
+        /// Takes the list flag when no other caller holds it; the check and the set are made under
+        /// one lock, so two callers cannot both take it. Returns false when the flag is held.
+        /// </summary>
+        private static bool TakeTaskDriveListDataLock()
+            {
+            lock (taskDriveListDataLockSync)
+                {
+                if (BLStorData.GetInstance().TaskDriveListDataLock)
+                    {
+                    return false;
+                    }
+                BLStorData.GetInstance().TaskDriveListDataLock = true;
+                return true;
+                }
+            }
+
         /// <summary>
         /// Returns a copy of the entry at index, so callers cannot change the shared list through
         /// it; an index out of range gives a new empty contract, not an exception.
@@ -54,13 +73,11 @@ namespace Ixvevo.Bridge.Client.BusinessLogic.StorageBL
                 {
                 BLStorData.GetInstance().LogOut.Dbg3(10001, StringResources.GetString81(), 0d);
 
-                // Spins until no other caller holds the flag; the check and the set below are
-                // separate steps, so two callers can both pass before either sets it.
-                while (BLStorData.GetInstance().TaskDriveListDataLock) { }
+                // Spins until this caller takes the flag; the check and the set are one step, so
+                // only one caller at a time gets past.
+                while (!TakeTaskDriveListDataLock()) { }
 
                 BLStorData.GetInstance().LogOut.Dbg3(10001, StringResources.GetString82(), 0d);
-
-                BLStorData.GetInstance().TaskDriveListDataLock = true;
                 if (index < BLStorData.GetInstance().TaskDriveList.Count)
                     {
                     localItem = new CDXDataContract(BLStorData.GetInstance().TaskDriveList[index]);
@@ -159,11 +176,9 @@ namespace Ixvevo.Bridge.Client.BusinessLogic.StorageBL
             {
             BLStorData.GetInstance().LogOut.Dbg2(10001, StringResources.GetString81(), 0d);
 
-            while (BLStorData.GetInstance().TaskDriveListDataLock) { }
+            while (!TakeTaskDriveListDataLock()) { }
 
             BLStorData.GetInstance().LogOut.Dbg2(10001, StringResources.GetString82(), 0d);
-
-            BLStorData.GetInstance().TaskDriveListDataLock = true;
             BLStorData.GetInstance().TaskDriveList.Clear();
             BLStorData.GetInstance().TaskDriveListDataLock = false;
             // Read after the flag is released, so an add from another caller can make this false.
@@ -179,11 +194,9 @@ namespace Ixvevo.Bridge.Client.BusinessLogic.StorageBL
             {
             BLStorData.GetInstance().LogOut.Dbg2(10001, StringResources.GetString81(), 0d);
 
-            while (BLStorData.GetInstance().TaskDriveListDataLock) { }
+            while (!TakeTaskDriveListDataLock()) { }
 
             BLStorData.GetInstance().LogOut.Dbg2(10001, StringResources.GetString82(), 0d);
-
-            BLStorData.GetInstance().TaskDriveListDataLock = true;
             int index;
             try
                 {
@@ -208,11 +221,9 @@ namespace Ixvevo.Bridge.Client.BusinessLogic.StorageBL
             {
             BLStorData.GetInstance().LogOut.Dbg2(10001, StringResources.GetString81(), 0d);
 
-            while (BLStorData.GetInstance().TaskDriveListDataLock) { }
+            while (!TakeTaskDriveListDataLock()) { }
 
             BLStorData.GetInstance().LogOut.Dbg2(10001, StringResources.GetString82(), 0d);
-
-            BLStorData.GetInstance().TaskDriveListDataLock = true;
             int index = FindIndexByContract(inComing);
             if (index != -1)
                 {
@@ -261,11 +272,9 @@ namespace Ixvevo.Bridge.Client.BusinessLogic.StorageBL
                 {
                 BLStorData.GetInstance().LogOut.Dbg2(10001, StringResources.GetString81(), 0d);
 
-                while (BLStorData.GetInstance().TaskDriveListDataLock) { }
+                while (!TakeTaskDriveListDataLock()) { }
 
                 BLStorData.GetInstance().LogOut.Dbg2(10001, StringResources.GetString82(), 0d);
-
-                BLStorData.GetInstance().TaskDriveListDataLock = true;
                 if (systemList[index].Type == StringResources.GetString84() ||
                     systemList[index].Type == StringResources.GetString85() ||
                     systemList[index].Type == StringResources.GetString86())
@@ -295,11 +304,9 @@ namespace Ixvevo.Bridge.Client.BusinessLogic.StorageBL
                 {
                 BLStorData.GetInstance().LogOut.Dbg2(10001, StringResources.GetString81(), 0d);
 
-                while (BLStorData.GetInstance().TaskDriveListDataLock) { }
+                while (!TakeTaskDriveListDataLock()) { }
 
                 BLStorData.GetInstance().LogOut.Dbg2(10001, StringResources.GetString82(), 0d);
-
-                BLStorData.GetInstance().TaskDriveListDataLock = true;
                 CDXDataContract daFile = new (systemList[index].ConvertToCDXModel());
                 daFile.CoreData.DeviceInfo.DevProperties = new DevProperties();
                 BLStorData.GetInstance().TaskDriveList.Add(new CDXDataContract(daFile));

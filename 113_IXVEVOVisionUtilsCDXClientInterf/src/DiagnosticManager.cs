@@ -88,6 +88,7 @@ namespace IXVEVO.Vision.Utils.CDXClientInterface
             }
             finally
             {
+                watchdog.Dispose();
                 _cancellationTokenSource.Dispose();
                 _cancellationTokenSource = null;
             }

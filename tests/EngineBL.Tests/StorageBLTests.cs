@@ -101,6 +101,26 @@ namespace EngineBL.Tests
             Assert.Same(clear, await Task.WhenAny(clear, Task.Delay(5000)));
         }
 
+        /// <summary>
+        /// Drives added from several threads at once all land in the drive list.
+        /// </summary>
+        [Fact]
+        public async Task ConcurrentDriveFillsKeepEveryDrive()
+        {
+            var handler = new MSRequestHndlr();
+            handler.ClearStoredContracts();
+            var drives = new IXVEVO.Vision.HW.Devices.DeviceList { new IXVEVO.Vision.HW.Devices.DeviceItem { DUID = "disk-1" } };
+
+            Task all = Task.WhenAll(Enumerable.Range(0, 4).Select(_ => Task.Run(() =>
+            {
+                for (int i = 0; i < 500; i++) handler.FillTaskDriveListWithSingleDrive(drives, "disk-1");
+            })));
+
+            Assert.Same(all, await Task.WhenAny(all, Task.Delay(10000)));
+            Assert.Equal("disk-1", handler.GetTaskDriveListContractByIndex(1999).CoreData.DeviceInfo.DUID);
+            handler.ClearStoredContracts();
+        }
+
         private sealed class Writer : IEventWriter
         {
             public Task<OverallResult> WriteEventAsync(string payload) => Task.FromResult(OverallResult.Successful);
