@@ -439,10 +439,7 @@ namespace Ixvevo.Bridge.Client.BusinessLogic.CommonBL
             }
             else
             {
-                foreach (var item in DevList)
-                {
-                    output.Add(item);
-                }
+                output.AddRange(DevList);
             }
             return output;
         }
