@@ -428,8 +428,9 @@ namespace WelroLia
 
                 // Stop the ping cycle after 120 seconds
                 CancellationTokenSource tokenSource = new CancellationTokenSource();
-                // Once 120 s have passed, any delay in PingingCycle that takes the token throws
-                // TaskCanceledException, which is caught below as a timeout.
+                // Once 120 s have passed, PingingCycle stops at the end of its current cycle: with
+                // six or more cycles done it passes, else it throws TaskCanceledException, which is
+                // caught below as a timeout.
                 tokenSource.CancelAfter(TimeSpan.FromSeconds(120));
 
                 // Perform Ping with the selected interface by seting it to a higher priority
@@ -506,13 +507,14 @@ namespace WelroLia
                 LogMsg("Connect wlan interface " + SelectedInterface.InterfaceName);
                 SelectedInterface.Connect(WlanConnectionMode.TemporaryProfile, Dot11BssType.Infrastructure, profileXml);
                 // wait 5 seconds
-                await Task.Delay(5*1000,token);
+                await Task.Delay(5*1000);
                 // The fixed 5 s wait runs first; the loop then holds until a ConnectionComplete
-                // notification has arrived and the interface has left Authenticating. Both waits
-                // observe the token, so the 120 s limit can end the cycle here.
-                while (SelectedInterface.InterfaceState.Equals(WlanInterfaceState.Authenticating) || NotificationComplete == false)
+                // notification has arrived and the interface has left Authenticating, or until the
+                // 120 s limit is reached. Neither wait throws on the limit; the check after the
+                // disconnect decides.
+                while ((SelectedInterface.InterfaceState.Equals(WlanInterfaceState.Authenticating) || NotificationComplete == false) && !token.IsCancellationRequested)
                 {
-                    await Task.Delay(100, token);
+                    await Task.Delay(100);
                 }
                 // Any failure here ends the test at once. The metric and Ethernet are restored
                 // before Cancel, so the error screen appears with the network already back.
@@ -561,8 +563,8 @@ namespace WelroLia
                     }
                 }
                 LogMsg("Disconnect wlan interface " + SelectedInterface.InterfaceName);
-                // Waits 1 s before the disconnect. This delay also observes the timeout.
-                await Task.Delay(1 * 1000, token);
+                // Waits 1 s before the disconnect. This delay does not observe the timeout.
+                await Task.Delay(1 * 1000);
                 SelectedInterface.Disconnect();
                 // The token is checked only once per iteration, after the disconnect. If time ran
                 // out with i of 5 or more (six or more cycles done), the run counts as passed.

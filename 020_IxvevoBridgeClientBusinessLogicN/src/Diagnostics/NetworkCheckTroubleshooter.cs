@@ -205,12 +205,13 @@ namespace Ixvevo.Bridge.Client.BusinessLogic.NetworkBL.Diagnostics
                 });
             }
 
-            // Reached only when every tier still fails after its fixes, or when tier 3 is reached
-            // with no tier passing.
+            // Reached when no tier's fixes cleared its failures, or when every tier passed at once.
+            // Only the first is a network error: a failure found and not fixed stays in the responses.
             progress?.Report(100);
+            var failureFound = EvaluateTestResults(_taskResponses);
             return new NetworkCheckDiagnosis(MetaData,
-              _taskResponses, new TaskResponse(MetaData.TaskName, MetaData.TaskDescription, CommonResources.VisualExperienceDiagnosticNetworkError,
-              DateTime.UtcNow, DateTime.UtcNow, MetaData.TaskGuid, MetaData.TaskVersion, StatusId.FailedGeneric, -1, SolutionType.NONE, "No Solution", 0));
+              _taskResponses, new TaskResponse(MetaData.TaskName, MetaData.TaskDescription, failureFound ? CommonResources.VisualExperienceDiagnosticNetworkError : CommonResources.Empty,
+              DateTime.UtcNow, DateTime.UtcNow, MetaData.TaskGuid, MetaData.TaskVersion, failureFound ? StatusId.FailedGeneric : StatusId.Success, -1, SolutionType.NONE, "No Solution", 0));
 
         }
 
