@@ -75,4 +75,20 @@ public class ConverterTests
         Assert.Equal(AuthenticationStatus.Died, died.Task.Result);
         listener.StopListening();
     }
+
+    [Fact]
+    public async Task SignInListener_WhosePortIsTaken_EndsTheSessionInsteadOfReportingInitialized()
+    {
+        using var listener = new BelraRoAuthListener(new BelraRoLocalizerContext(new TestLocalizeContext()), "http://127.0.0.1:{0}/");
+        using var blocker = new System.Net.Sockets.TcpListener(System.Net.IPAddress.Loopback, listener.UsedPort);
+        blocker.Start();
+        var first = new TaskCompletionSource<AuthenticationStatus>();
+        listener.OnProgressChanged += status => { first.TrySetResult(status); return Task.CompletedTask; };
+        listener.OnCompleted += args => { first.TrySetResult(args.Status); return Task.CompletedTask; };
+
+        listener.StartListening(TimeSpan.FromSeconds(30));
+
+        Assert.Same(first.Task, await Task.WhenAny(first.Task, Task.Delay(5000)));
+        Assert.Equal(AuthenticationStatus.Died, first.Task.Result);
+    }
 }

@@ -36,6 +36,7 @@ namespace Ixvevo.Bridge.Client.BusinessLogic.StorageBL.Diagnostics
         {
             Name = StringResources.GetString371();
             Description = StringResources.GetString372();
+            StorageDiagnosticId = 2;
             DiagnosticId = StorageDiagnosticId;
             MinimumFusionVersion = new Version(1, 55);
         }

@@ -45,6 +45,7 @@ namespace Ixvevo.Bridge.Client.BusinessLogic.StorageBL.Diagnostics
         {
             Name = Resource_HealthCheck_DriveFirmware.GetString(Resource_HealthCheck_DriveFirmware.ATA_FIRMWARE_SETTINGS_UPDATE_NAME);
             Description = Resource_HealthCheck_DriveFirmware.GetString(Resource_HealthCheck_DriveFirmware.ATA_FIRMWARE_SETTINGS_UPDATE_DESCRIPTION);
+            StorageDiagnosticId = 1;
             DiagnosticId = StorageDiagnosticId;
         }
 

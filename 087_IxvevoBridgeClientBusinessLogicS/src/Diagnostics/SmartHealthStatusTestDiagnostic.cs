@@ -37,6 +37,7 @@ namespace Ixvevo.Bridge.Client.BusinessLogic.StorageBL.Diagnostics
         {
             this.Name = StringResources.GetString299();
             this.Description = StringResources.GetString448();
+            this.StorageDiagnosticId = 3;
             this.DiagnosticId = this.StorageDiagnosticId;
             this.MinimumFusionVersion = new Version(1, 55);
 

@@ -150,12 +150,17 @@ public class BelraRoAuthListener :IDisposable
 			{
 				try
 				{
-					// A failed start is swallowed. IsListening then stays false, the loop below
-					// never runs, and only Initialized is reported.
+					// A failed start (for example a port already in use) ends the session as Died
+					// instead of reporting Initialized while nothing listens.
 					_listener.Start();
 				}
 				catch (Exception exception) when (exception is HttpListenerException)
 				{
+					OnCompleted?.Invoke(new AuthCompletedEventArgs()
+					{
+						Status = AuthenticationStatus.Died
+					});
+					return Task.CompletedTask;
 				}
 			}
 
