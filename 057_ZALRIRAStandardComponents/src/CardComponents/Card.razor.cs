@@ -64,6 +64,19 @@ public class Card : ComponentBase
         StateHasChanged();
     }
 
+    /// <summary>
+    /// Called by the body when it is disposed (e.g. dropped from the markup), so it is no longer
+    /// drawn and a later body can register.
+    /// </summary>
+    public void RemoveCardBody(CardBody body)
+    {
+        if (_body == body)
+        {
+            _body = null;
+            StateHasChanged();
+        }
+    }
+
     public void SetCardFooter(CardFooter footer)
     {
         if (_footer is not null && _footer.Id == footer.Id)

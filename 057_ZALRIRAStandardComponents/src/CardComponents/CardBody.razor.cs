@@ -8,7 +8,7 @@ namespace ZALRIRA.StandardComponents.CardComponents;
 /// Collects CardText and CardLink children and renders them inside the card through its Render
 /// fragment.
 /// </summary>
-public class CardBody : ComponentBase
+public class CardBody : ComponentBase, IDisposable
 {
     private readonly List<CardText> _cardTexts = [];
     private readonly List<CardLink> _cardLinks = [];
@@ -59,6 +59,18 @@ public class CardBody : ComponentBase
     }
 
     /// <summary>
+    /// Called by a text when it is disposed (e.g. dropped from the markup), so it is no longer drawn.
+    /// </summary>
+    public void RemoveText(CardText text)
+    {
+        if (_cardTexts.Remove(text))
+        {
+            StateHasChanged();
+            Parent.Rerender();
+        }
+    }
+
+    /// <summary>
     /// All CardBodies need to be able to render
     /// card links.
     /// </summary>
@@ -74,10 +86,24 @@ public class CardBody : ComponentBase
         Parent.Rerender();
     }
 
+    public void RemoveLink(CardLink link)
+    {
+        if (_cardLinks.Remove(link))
+        {
+            StateHasChanged();
+            Parent.Rerender();
+        }
+    }
+
     public void Rerender()
     {
         this.Parent.Rerender();
         StateHasChanged();
+    }
+
+    public void Dispose()
+    {
+        this.Parent.RemoveCardBody(this);
     }
 
     protected override void BuildRenderTree(RenderTreeBuilder __builder)

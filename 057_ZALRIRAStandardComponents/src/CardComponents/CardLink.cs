@@ -5,10 +5,10 @@ using Microsoft.AspNetCore.Components.Rendering;
 namespace ZALRIRA.StandardComponents.CardComponents
 {
     /// <summary>
-    /// Registers with the cascaded CardBody so the body can draw this link through Render;
-    /// BuildRenderTree is the markup used when the component draws itself.
+    /// Registers with the cascaded CardBody so the body can draw this link through Render, and
+    /// unregisters when disposed; BuildRenderTree is the markup used when the component draws itself.
     /// </summary>
-    public class CardLink : ComponentBase
+    public class CardLink : ComponentBase, IDisposable
     {
         /// <summary>
         /// Last Disabled and TabIndex seen, so OnParametersSet asks the parent body to redraw only
@@ -98,6 +98,11 @@ namespace ZALRIRA.StandardComponents.CardComponents
             // ParentBody comes from a cascading value named "ParentBody"; used outside a CardBody
             // it is null and this call throws.
             ParentBody.AddLink(this);
+        }
+
+        public void Dispose()
+        {
+            ParentBody.RemoveLink(this);
         }
 
         protected override void OnParametersSet()

@@ -6,9 +6,9 @@ namespace ZALRIRA.StandardComponents.CardComponents
 {
     /// <summary>
     /// Registers with the cascaded CardBody, which can draw it through Render instead of its own
-    /// render tree.
+    /// render tree, and unregisters when disposed.
     /// </summary>
-    public class CardText : ComponentBase
+    public class CardText : ComponentBase, IDisposable
     {
         /// <summary>
         /// The display body in which to render the text.
@@ -51,6 +51,11 @@ namespace ZALRIRA.StandardComponents.CardComponents
         {
             // Throws if no CardBody cascades a value named "ParentBody".
             ParentBody.AddText(this);
+        }
+
+        public void Dispose()
+        {
+            ParentBody.RemoveText(this);
         }
 
         public RenderFragment Render => builder =>
