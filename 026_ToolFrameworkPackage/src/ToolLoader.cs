@@ -194,12 +194,12 @@ public class ToolLoader :
         return Task.Run<IToolLoader>(async () => 
         {
             // Tools that already carry a FrameworkContext are skipped, as are ids already present
-            // under the default instance key.
+            // under any instance key.
             List<ToolContext> Contexts =
                 toolsIn
                     .Where(static g => g.FrameworkContext == null)
                     .Select(g => new ToolContext(g, toolFramework, localizeContext, toolFramework.Trace, systemInfo, State.NoInstall, StringTable.Literal18()))
-                    .Where(g => !ToolContextDictionary.ContainsKey(new ToolContextKey(g.Tool.Id, StringTable.Literal18())))
+                    .Where(g => !ToolContextDictionary.Keys.Any(k => k.Id == g.Tool.Id))
                     .ToList();
             List<ToolContext> installed = new List<ToolContext>();
             int DOP = 6;
@@ -217,7 +217,7 @@ public class ToolLoader :
                     // time.
                     List<Queue<ToolContext>> contextsForParallelProcessing =
                         Contexts
-                            .Where(g => !ToolContextDictionary.ContainsKey(new ToolContextKey(g.Tool.Id, StringTable.Literal18())))
+                            .Where(g => !ToolContextDictionary.Keys.Any(k => k.Id == g.Tool.Id))
                             .GroupBy(static g => BuildToolKey(g.Tool.GetType()))
                             .Select(static g => new Queue<ToolContext>(g))
                             .ToList();
@@ -253,7 +253,7 @@ public class ToolLoader :
             {
                 installed =
                 (from context in Contexts
-                    where !ToolContextDictionary.ContainsKey(new ToolContextKey(context.Tool.Id, StringTable.Literal18()))
+                    where !ToolContextDictionary.Keys.Any(k => k.Id == context.Tool.Id)
                     where context.Install().Result
                     select context).ToList();
                 await eventLogger.InformationAsync(StringTable.Literal163(), EventLoggerInstanceId.ParallelLoaderId, $"{StringTable.Literal167()}{sw.Elapsed}");

@@ -71,6 +71,21 @@ public class ToolFrameworkTests
     }
 
     [Fact]
+    public async Task LoadingAnInstancedToolAgainDoesNotInstallItAgain()
+    {
+        var env = new TestEnvironment(new InProcessTool());
+        var first = new InProcessTool();
+        first.Instances.Add("first");
+        await env.Framework.ToolLoader.Load(new[] { first });
+        var again = new InProcessTool();
+        again.Instances.Add("first");
+
+        await env.Framework.ToolLoader.Load(new[] { again });
+
+        Assert.Equal(State.NoInstall, ((ToolContext)again.FrameworkContext).InstallationState);
+    }
+
+    [Fact]
     public void StripNonValidXmlCharactersDropsALoneSurrogate()
     {
         Assert.Equal("ab", ToolUtilities.StripNonValidXmlCharacters("a\uD800b"));
