@@ -7,12 +7,12 @@ namespace ToolFrameworkPackage.Wmi;
 public class BatteryStaticData : WmiBase
 {
     /// <summary>
-    /// All four flags are read through the same boolean conversion.
+    /// Active is a flag; the device name, instance name and unique id are text.
     /// </summary>
     public bool Active => GetPropertyValue<bool>(BG());
-    public bool DeviceName => GetPropertyValue<bool>(BQ());
-    public bool InstanceName => GetPropertyValue<bool>(BI());
-    public bool UniqueID => GetPropertyValue<bool>(lv());
+    public string DeviceName => GetPropertyValue<string>(BQ());
+    public string InstanceName => GetPropertyValue<string>(BI());
+    public string UniqueID => GetPropertyValue<string>(lv());
 
     /// <summary>
     /// The new modifier hides the static Get inherited from WmiBase.
